@@ -1,0 +1,9 @@
+namespace Beyond.Param.Enum
+{
+    /// <summary>
+    /// Declares no members and adds only its type name.
+    /// </summary>
+    public class DataSync
+    {
+    }
+}

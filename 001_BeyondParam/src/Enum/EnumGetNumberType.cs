@@ -1,0 +1,17 @@
+namespace Beyond.Param.Enum
+{
+    /// <summary>
+    /// 获取单号类型
+    /// </summary>
+    public enum EnumGetNumberType
+    {
+        /// <summary>
+        /// 获取已存在单号
+        /// </summary>
+        ExistReQueryNumber = 2,
+        /// <summary>
+        /// 获取新单号
+        /// </summary>
+        NewNumber = 1
+    }
+}

@@ -1,0 +1,17 @@
+using Beyond.Entity.DBEntity;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity.Find;
+
+namespace Beyond.Business.API
+{
+    /// <summary>
+    /// Holds no members apart from what BaseBLL provides.
+    /// </summary>
+    public class FPXPrintApiBLL : BaseBLL
+    {
+        public FPXPrintApiBLL()
+        {
+
+        }
+    }
+}

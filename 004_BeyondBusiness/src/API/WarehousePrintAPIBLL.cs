@@ -1,0 +1,1146 @@
+using Beyond.Business;
+using Beyond.Business.Dapper;
+using Beyond.Business.SystemBase;
+using Beyond.Business.Transport;
+using Beyond.Business.TransportNew;
+using Beyond.Common;
+using Beyond.Connect;
+using Beyond.Entity.API;
+using Beyond.Entity.DBEntity;
+using Beyond.Entity.TransportNew;
+using Beyond.Param.PushDataParam;
+using Beyond.WebFrame.Param.Common;
+using BeyondV3.Utility;
+using Bradavio.DMSFrame.Access;
+using Bradavio.DMSFrame.BLL;
+using Bradavio.DMSFrame.Entity;
+using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace Beyond.Business.API
+{
+    /// <summary>
+    ///  获取打印客户订单原
+    /// </summary>
+    public partial class WarehousePrintAPIBLL : Bradavio.DMSFrame.BLL.BaseBLL
+    {
+        private static object symObj = new object();
+
+
+        private bool IsYunda = false;
+        private bool IsKJY = false;
+        private bool IsWz = false;
+        private bool IsHkzt = false;
+        private bool IsTtkd = false;
+        /// <summary>
+        /// 验证证书
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="certificate"></param>
+        /// <param name="chain"></param>
+        /// <param name="errors"></param>
+        /// <returns></returns>
+        public bool CheckValidationResult(object sender, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, System.Net.Security.SslPolicyErrors errors)
+        {
+            return errors == System.Net.Security.SslPolicyErrors.None;
+        }
+
+        /// <summary>
+        /// 读取base64数据，转换为图片
+        /// </summary>
+        /// <param name="base64string"></param>
+        public Bitmap GetImageFromBase64(string base64string)
+        {
+            var bytes = Convert.FromBase64String(base64string);
+            MemoryStream ms = new MemoryStream(bytes);
+            Bitmap bitmap = new Bitmap(ms);
+            return bitmap;
+        }
+
+        //显示图片
+        protected string GetImage(string img)
+        {
+            return BeyondV3.Utility.FileHandler.GetFileServerPath(0, "USPSLabel", FileType.None, img, "");
+        }
+
+        /// <summary>
+        /// 获取增值服务
+        /// </summary>
+        /// <param name="AddedServices"></param>
+        /// <param name="FinishedAddedServices"></param>
+        /// <returns></returns>
+        private string ReturnAddedServices(string AddedServices, string FinishedAddedServices, int photograph)
+        {
+            string str = "";
+            if (photograph > 0)
+            {
+                str += "拍照,";
+            }
+            if (AddedServices.Contains("4") && !FinishedAddedServices.Contains("4"))
+            {
+                str += "清点,";
+            }
+            if (AddedServices.Contains("6") && !FinishedAddedServices.Contains("6"))
+            {
+                str += "加固,";
+            }
+            return str.TrimEnd(',');
+        }
+
+        /// <summary>
+        /// 获取已支付的订单
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public List<OutListResponse> GetExWarehouseScanningList2(OutListRequest request)
+        {
+            try
+            {
+                var dp = new
+                {
+                    WarehouseID = request.WarehouseID,
+                    ChannelCode = request.ChannelCode,
+                    HasStoreCode = request.HasStoreCode,
+                    OrderBy = request.OrderBy,
+                    ProductCode = request.ProductCode,
+                    IsPayTime = request.isPayTime,
+                    BeginTime = request.BeginPayTime,
+                    EndTime = request.EndPayTime,
+                    UserCode = request.UserCode,
+                    TransportFormName = request.TransportFormName
+                };
+                List<WarehouseOutListView> list = DbHelper.GetList<WarehouseOutListView>(@"EXEC dbo.sp_WarehouseOutList @WarehouseID ,@ChannelCode ,@HasStoreCode ,@OrderBy ,@ProductCode ,@IsPayTime ,@BeginTime ,@EndTime ,@UserCode,@TransportFormName", dp)
+                    ?? new List<WarehouseOutListView>();
+                var response = new List<OutListResponse>();
+                if (list.Any())
+                {
+                    //身份证号是否限流
+                    var sysKeyValueCommon = DbHelper.Get<Sys_KeyValueCommon>("SELECT [Value] FROM dbo.Sys_KeyValueCommon WITH ( NOLOCK ) WHERE KType='ChannelCode' AND [Key]='IDCardLimit' AND DeleteUser=0 ")
+                        ?? new Sys_KeyValueCommon();
+
+                    //自动发货
+                    foreach (var item in list.Where(a => a.IsCustomerDelivery == (int)CustomerSpecifyDeliveryType.Automatic && !string.IsNullOrEmpty(a.TransportOrderCode)).ToList())
+                    {
+                        Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { ExpressCompanyCode = item.ExpressCompanyCode },
+                           a => a.TransportOrderCode == item.TransportOrderCode && a.DeleteUser == 0);
+                    }
+
+                    // Merged orders show the order code; single parcels show their delivery code.
+                    // Duplicate removal below depends on this choice of key.
+                    Func<WarehouseOutListView, OutListResponse> convert = a =>
+                    new OutListResponse
+                    {
+                        IsPay = a.PayFlag == (short)PayType.Paid ? "已支付" : "未支付",
+                        ChannelCode = a.ChannelCode,
+                        Products = a.Products,
+                        TransportOrderCode = a.IsMerger ? a.TransportOrderCode : a.DeliveryCode,
+                        TransportOrderID = a.TransportOrderID,
+                        StoreCode = a.StoreCode,
+                        PayDate = a.PayDate,
+                        UserCode = a.UserCode,
+                        City = a.City,
+                        ExpressCompanyCode = a.ExpressCompanyCode,
+                        IdCard = a.IDCard,
+                        Mobile = a.Mobile,
+                        Address = a.Address,
+                        AddedServices = ReturnAddedServices(a.AddedServices, a.FinishedAddedServices, a.Photograph),
+                        TrueName = a.TrueName,
+                        WarehouseInTime = a.WarehouseInTime
+                    };
+
+                    var hasReBuild = new List<string>();
+                    var keyValueCommon = DbHelper.Get<Sys_KeyValueCommon>("SELECT [Value] FROM dbo.Sys_KeyValueCommon WITH ( NOLOCK ) WHERE KType='InfoRepeatForTimes' AND [Key]='InfoRepeatForTimes' AND DeleteUser=0 ")
+                        ?? new Sys_KeyValueCommon();
+
+                    // Stays all zero when the setting or the channel entry is absent, which leaves
+                    // the repeat check off.
+                    var readtimses = new int[3];
+                    if (!string.IsNullOrEmpty(keyValueCommon.Value))
+                    {
+                        // The channel code is put into the pattern unescaped, with \b on both
+                        // sides, so a code containing regex characters changes what is matched.
+                        // The lookbehind keeps the channel prefix out of the matched value.
+                        var str = @"(?<=\b" + request.ChannelCode + @"\b\:)\d{1,3}\:\d{1,3}\:\d{1,3}";
+                        if (Regex.IsMatch(keyValueCommon.Value, str))
+                        {
+                            var str1 = Regex.Match(keyValueCommon.Value, str).Value;
+                            var strArray = str1.Split(':');
+
+                            for (int i = 0; i < strArray.Length; i++)
+                            {
+                                // Each part holds at most three digits per the pattern, so
+                                // int.Parse cannot overflow here.
+                                readtimses[i] = int.Parse(strArray[i]);
+                            }
+                        }
+                    }
+
+                    var sbIds = new StringBuilder();
+                    //非合单
+                    foreach (var item in list)
+                    {
+                        // Repeat limits come from the InfoRepeatForTimes setting as
+                        // "<ChannelCode>:m:i:a", e.g. "ABC:2:3:5" gives at most 2 parcels per
+                        // mobile, 3 per ID card and 5 per address for channel ABC. A zero mobile
+                        // limit turns off all three checks.
+                        if (readtimses.Length >= 3 && readtimses[0] > 0)
+                        {
+                            // Counts run against the rows already accepted into response, so the
+                            // first N rows in stored-procedure order are kept and later ones are
+                            // held back. The test is equality, so a limit of 0 for the ID card or
+                            // address never matches once any parcel is accepted.
+                            if ((!(string.IsNullOrEmpty(item.Mobile)) && response.Count(w => w.Mobile == item.Mobile) == readtimses[0]) ||
+                                (!(string.IsNullOrEmpty(item.IDCard)) && response.Count(w => w.IdCard == item.IDCard) == readtimses[1]) ||
+                                (!(string.IsNullOrEmpty(item.Address)) && response.Count(w => w.Address == item.Address) == readtimses[2])
+
+                             )
+                            {
+                                // Held-back parcel IDs are gathered as a comma-separated list and
+                                // passed on after the loop.
+                                sbIds.Append(item.TransportFormMstID).Append(',');
+                                continue;
+                            }
+                        }
+
+                        var rsp = convert(item);
+                        //把已合单的过滤掉
+                        if (response.Any(a => a.TransportOrderCode == rsp.TransportOrderCode))
+                        {
+                            continue;
+                        }
+
+                        //非合单 同一个订单中 一个身份证与多个收货人
+                        if (!string.IsNullOrEmpty(sysKeyValueCommon.Value) && sysKeyValueCommon.Value.Contains(item.ChannelCode) && !string.IsNullOrEmpty(item.IDCard))
+                        {
+                            if (hasReBuild.Contains(item.IDCard))
+                            {
+                                continue;
+                            }
+                            else
+                            {
+                                hasReBuild.Add(item.IDCard);
+                                // The search covers the whole list, including rows skipped above,
+                                // so the row shown can be one that did not pass the repeat check.
+                                var firstIDCard = list.Where(a => a.IDCard == item.IDCard).OrderBy(a => a.OSWarehouseInTime).FirstOrDefault();
+                                if (firstIDCard != null)
+                                {
+                                    rsp = convert(firstIDCard);
+                                }
+                            }
+                        }
+
+                        var newRieTimes = new int[2];
+
+                        // This setting is read again for every row inside the loop, once per
+                        // parcel.
+                        var keyValueCommon1 = DbHelper.Get<Sys_KeyValueCommon>("SELECT [Value] FROM dbo.Sys_KeyValueCommon WITH ( NOLOCK ) WHERE KType='InfoRepeatForWareHou' AND [Key]='InfoRepeatForWareHouse' AND DeleteUser=0 ")
+                ?? new Sys_KeyValueCommon();
+
+                        if (!string.IsNullOrEmpty(keyValueCommon1.Value))
+                        {
+
+                            //获取仓库标识
+                            var houseCode = GetHouseCode(item.VWarehouseID, item.ChannelCode);
+                            if (houseCode != "")
+                            {
+                                // Format is "<houseCode>:n:m", e.g. "DEFRA-ABC:2:4" caps 2 parcels
+                                // per recipient name and 4 per mobile.
+                                var str = @"(?<=\b" + houseCode + @"\b\:)\d{1,3}\:\d{1,3}";
+                                if (Regex.IsMatch(keyValueCommon1.Value, str))
+                                {
+                                    var str1 = Regex.Match(keyValueCommon1.Value, str).Value;
+                                    var strArray = str1.Split(':');
+
+                                    for (int i = 0; i < strArray.Length; i++)
+                                    {
+                                        newRieTimes[i] = int.Parse(strArray[i]);
+                                    }
+                                }
+
+                            }
+                        }
+
+
+                        // As above, a zero name limit turns off both checks. Parcels skipped here
+                        // are not added to sbIds.
+                        if (newRieTimes.Length >= 2 && newRieTimes[0] > 0)
+                        {
+                            if ((!(string.IsNullOrEmpty(item.TrueName)) && response.Count(w => w.TrueName == item.TrueName) == newRieTimes[0]) ||
+                                (!(string.IsNullOrEmpty(item.Mobile)) && response.Count(w => w.Mobile == item.Mobile) == newRieTimes[1])
+
+                             )
+                            {
+                                continue;
+                            }
+                        }
+
+                        response.Add(rsp);
+                    }
+
+                    // The call returns early on an empty or very short list; the list is passed
+                    // with its trailing comma trimmed.
+                    UpdateTR_OperateTimeStatus(sbIds.ToString().TrimEnd(','), true);
+
+                }
+
+                //排序
+                if (request.OrderBy == "2")
+                    response = response.OrderBy(a => a.PayDate).ToList();
+                else if (request.OrderBy == "1")
+                    response = response.OrderBy(a => a.StoreCode).ToList();
+                else
+                    response = response.OrderBy(a => a.PayDate).OrderBy(a => a.StoreCode).ToList();
+                return response;
+            }
+            catch (Exception e)
+            {
+                // Any failure, including a bad config number, gives null rather than an empty
+                // list, so callers must check for null.
+                return null;
+            }
+
+        }
+
+        /// <summary>
+        /// 更改
+        /// </summary>
+        /// <param name="Idlist"></param>
+        public void UpdateTR_OperateTimeStatus(string Idlist, bool isrepet)
+        {
+            if (string.IsNullOrEmpty(Idlist) || Idlist.Length < 2)
+                return;
+        }
+
+        /// <summary>
+        /// 退件出库单
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public List<OutListReturnedGoods> GetReturnedList(OutListRequest request)
+        {
+            try
+            {
+                var dp = new
+                {
+                    WarehouseID = request.WarehouseID,
+                    ChannelCode = request.ChannelCode,
+                    HasStoreCode = request.HasStoreCode,
+                    OrderBy = request.OrderBy,
+                    ProductCode = request.ProductCode,
+                    IsPayTime = request.isPayTime,
+                    BeginTime = request.BeginPayTime,
+                    EndTime = request.EndPayTime,
+                    UserCode = request.UserCode
+                };
+                List<OutListReturnedGoods> list = DbHelper.GetList<OutListReturnedGoods>(@"EXEC dbo.sp_WarehouseReturnedList @WarehouseID ,@ChannelCode ,@HasStoreCode ,@OrderBy ,@ProductCode ,@IsPayTime ,@BeginTime ,@EndTime ,@UserCode", dp)
+                    ?? new List<OutListReturnedGoods>();
+
+                return list;
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+
+        }
+
+
+        /// <summary>
+        /// 打印跨境易
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public TransportOrderEx PrintKJYOrder(Params param)
+        {
+            var code = param.StrIn;
+            var iid = param.IntIn;
+            // The scanned input may be "code^x". One part means a normal print. Two parts force a
+            // new waybill even if one already exists. Three or more parts skip waybill assignment
+            // and go straight to logging and printing.
+            var codes = code.Split('^');
+            code = codes[0];
+            var tempEntity = new TransportOrderEx();
+
+            #region 验证
+            // The scanned code is first taken as a parcel delivery code and then as an order code.
+            // The fallback excludes StatusFlag -15 rather than the Trash enum value.
+            var fromOrder = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            TR_TransportOrderMst order = null;
+            if (fromOrder != null)
+            {
+                order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0);
+            }
+            else
+            {
+                order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0);
+                fromOrder = Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -15);
+            }
+
+            if (order == null)
+            {
+                tempEntity.BagName = "没有需要操作的订单";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            var fromList = new List<TR_TransportFromMst>();
+
+            // fromOrder is dereferenced without a null check, so an order found by code with no
+            // live parcel row throws here.
+            if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
+            {
+                fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
+                && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+            }
+            else
+            {
+                var fromOrder1 = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
+                if (fromOrder1 != null)
+                    fromList.Add(fromOrder1);
+            }
+
+            var problem = new StringBuilder();
+            // The first problem or returned parcel stops the scan. Only one message is ever
+            // reported.
+            foreach (var item in fromList)
+            {
+                if (item.ReturnFlag == (short)ReturnFlag.FAILURE)
+                {
+                    problem.AppendLine($"该转单下物流编号为：{item.OSDeliveryCode} 的货物被标为问题件，不能进行打单操作。");
+                    break;
+                }
+
+                if (item.IndemnityFlag > 0)
+                {
+                    problem.AppendLine($"该转单下物流编号为：{item.OSDeliveryCode} 的货物被标为退件单，不能进行打单操作。");
+                    break;
+                }
+            }
+
+            if (problem.Length > 0)
+            {
+                tempEntity.BagName = problem.ToString();
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+
+            if (order.PayFlag != (int)PayType.Paid)
+            {
+                tempEntity.BagName = "该订单还没有支付，请稍后再进行操作！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            #endregion
+            else if (!string.Equals("KJY", fromOrder.ChannelCode))
+            {
+                tempEntity.BagName = "该订单不属于中外运渠道，禁止打印！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            else
+            {
+                var threadIds = fromList.Select(a => a.TransportFormMstID).ToList();
+                if (threadIds == null || threadIds.Count < 1)
+                {
+                    threadIds = new List<long?>();
+                    threadIds.Add(fromOrder.TransportFormMstID);
+                }
+
+                // Reprint path: if a waybill already exists and there is no force flag, only the
+                // print time and user are updated, and the existing code is returned.
+                if (!string.IsNullOrEmpty(order.ExternalCode) && codes.Length == 1)
+                {
+                    var tem = new TR_TransportOrderMst();
+                    tem.PrintSingleDate = DateTime.Now;
+                    tem.PrintSingleUser = iid;
+                    Edit<TR_TransportOrderMst>(tem, a => a.TransportOrderID == order.TransportOrderID);
+                    tempEntity.IsFinish = true;
+                    tempEntity.BagName = "已经打单";
+                    tempEntity.ExternalCode = order.ExternalCode;
+                    return tempEntity;
+                }
+
+                #region 获取单号
+
+                if (codes.Length == 1 || codes.Length == 2)
+                {
+                    order.PrintSingleDate = DateTime.Now;
+                    order.PrintSingleUser = iid;
+
+                    var tsEntity = new TransactionScopeEntity();
+                    var now = DateTime.Now;
+
+                    var urlEn = "";
+                    var dtlOrder = new TR_TransportOrderDtl();
+                    dtlOrder = new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID);
+                    if (dtlOrder == null || string.IsNullOrEmpty(dtlOrder.City))
+                    {
+                        tempEntity.BagName = order.TransportOrderCode + "|地址信息不存在;";
+                        tempEntity.IsFinish = false;
+                        return tempEntity;
+                    }
+                    // These two user codes are exempt from the ID-and-name check. They instead
+                    // need the ID number and both ID image fields.
+                    if (fromOrder.UserCode.Trim() != "ValneRa" && fromOrder.UserCode.Trim() != "OTQGKNE" && (string.IsNullOrEmpty(dtlOrder.IDCard) || string.IsNullOrEmpty(order.TrueName)))
+                    {
+                        return new TransportOrderEx() { BagName = "此单未上传身份证，不能出库，请将该单进行上架。" };
+                    }
+                    if (fromOrder.UserCode.Trim() == "ValneRa" || fromOrder.UserCode.Trim() == "OTQGKNE")
+                    {
+                        if (string.IsNullOrEmpty(dtlOrder.IDCard) || string.IsNullOrEmpty(dtlOrder.IDCardFile) || string.IsNullOrEmpty(dtlOrder.IDCardFileEx))
+                        {
+                            return new TransportOrderEx() { BagName = "合作平台身份证数据不存在转运系统，请联系合作平台客服尽快上传身份证!" };
+                        }
+                    }
+
+                    // This takes any unused code from the stock pool. The read and the
+                    // mark-as-used happen in one transaction scope with no lock, so two concurrent
+                    // prints could pick the same code.
+                    var sp = Get<Tst_KJYCode>(a => a.IsReceive == false);
+                    if (sp == null)
+                    {
+                        tempEntity.BagName = "跨境易单号已经用完，请联系管理员进行添加。";
+                        tempEntity.IsFinish = false;
+                        return tempEntity;
+                    }
+                    order.ExternalCode = sp.KJYCode;
+                    order.DomesticDeliveryCode = sp.KJYCode;
+                    // ID 10 is used as the domestic carrier for this channel; the logistics
+                    // company lookup below relies on it existing.
+                    order.DomesticDeliveryID = 10;//默认跨境易
+                    tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+
+                    sp.IsReceive = true;
+                    sp.ReceiveTime = now;
+                    tsEntity.EditTS(sp, a => a.ID == sp.ID);
+
+                    var com = Get<Sys_LogisticsCompany>(a => a.LogisticsID == order.DomesticDeliveryID);
+                    var data = new UpdateDomesticDeliveryParam();
+                    data.ShipperOrderNo = order.DeliveryOrderNo;
+                    data.CarrierCompanyCode = com.LogisticsCode;
+                    data.CarrierDeliveryNo = order.ExternalCode;
+
+                    // The tracking push is queued outside the transaction scope, so it is recorded
+                    // even if the commit below fails.
+                    new Tst_PlatformPushListBLL().Insert("TRACKINGNO", order.PlatformId, data);
+
+                    // urlEn is never set above, so this branch does not run.
+                    if (urlEn != "")
+                    {
+                        var orderLog = new Log_OrderLog();
+                        orderLog.ActionType = (int)OperateAction.Create;
+                        orderLog.CreateUserID = Session.UserID;
+                        orderLog.Descriptions = "向跨境易提交订单异常信息";
+                        orderLog.OrderCode = "";//提交时，跨境易无返回值
+                        orderLog.RelateID = order.TransportOrderID;
+                        orderLog.RelateType = (short)LogRelateType.物流;
+                        orderLog.Remarks = urlEn;
+                        orderLog.CreateTime = DateTime.Now;
+                        orderLog.StatusFlag = (short)RecordStatus.Normal;
+                        tsEntity.AddTS(orderLog);
+
+                        tempEntity.BagName = order.TransportOrderCode + "|地址信息不存在;";
+                        tempEntity.IsFinish = false;
+                        return tempEntity;
+                    }
+
+                    var errMsg = "";
+                    // The order, the pool code and any log entries commit together, or nothing
+                    // commits.
+                    tempEntity.IsFinish = new TransactionScopeHandler().Update(tsEntity, ref errMsg);
+                    if (!tempEntity.IsFinish.Value)
+                    {
+                        tempEntity.BagName = errMsg;
+                        tempEntity.IsFinish = false;
+                        return tempEntity;
+                    }
+                }
+
+                #endregion
+
+                //跨境易打印日志
+                var orderLogI = new Log_OrderLog();
+                orderLogI.ActionType = (int)OperateAction.Create;
+                orderLogI.CreateUserID = iid;
+                orderLogI.Descriptions = "跨境易打单";
+                orderLogI.OrderCode = order.ExternalCode;
+                orderLogI.RelateID = order.TransportOrderID;
+                orderLogI.RelateType = (short)LogRelateType.物流;
+                orderLogI.Remarks = "跨境易打单单号：" + order.ExternalCode;
+                orderLogI.CreateTime = DateTime.Now;
+                orderLogI.StatusFlag = (short)RecordStatus.Normal;
+                Add(orderLogI);
+                // This instance flag is read by GetPrintZFData-related printing and only marks
+                // this object, so it must be set before that call.
+                IsKJY = true;
+
+                tempEntity = GetPrintZFData(code);
+
+                tempEntity.IsFinish = true;
+                return tempEntity;
+            }
+        }
+
+        /// <summary>
+        /// 打印测试单号
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public TransportOrderEx PrintTestOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                GetThridPartyCode(channelCode, order, tsEntity, now);
+            };
+            return PrintTestChannelOrder(param, param.StrIn2, action);
+        }
+
+        /// <summary>
+        /// 打印顺丰国际单号
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public TransportOrderEx PrintSinoGZOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+             {
+                 GetSINOGZCode(channelCode, order, tsEntity, now);
+             };
+            return PrintTestChannelOrder(param, "SINOGZ", action);
+        }
+
+        /// <summary>
+        /// 获取测试中转单号
+        /// </summary>
+        /// <param name="channelCode"></param>
+        /// <param name="order"></param>
+        /// <param name="tsEntity"></param>
+        /// <param name="now"></param>
+        private void GetThridPartyCode(string channelCode, TR_TransportOrderMst order, TransactionScopeEntity tsEntity, DateTime now)
+        {
+            // This draws the next unused test code from the pool; an empty pool throws with a
+            // delimited message that the caller parses.
+            var sp = Get<Tst_ThirdPartyCode>(a => a.Status == 0);
+            if (sp == null)
+            {
+                throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$"+ channelCode);
+            }
+            order.ExternalCode = sp.Code;
+            order.DomesticDeliveryCode = sp.Code;
+            tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+
+            var tempOrder1 = new TR_TransportFromMst();
+            tempOrder1.ChannelCode = channelCode;
+            // Every parcel row of the order is moved to the printing channel.
+            tsEntity.EditTS(tempOrder1, a => a.TransportOrderCode == order.TransportOrderCode);
+
+            sp.Status = (int)TstThirdPartyCodeStatusEnum.Used;
+            sp.UpdateTime = now;
+            tsEntity.EditTS(sp, a => a.ID == sp.ID);
+        }
+
+        #region 奇EMS打印单号
+        public TransportOrderEx PrintQIYINGHMOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                GetQIYINGHMCode(channelCode, order, tsEntity, now);
+            };
+            return PrintTestChannelOrder(param, "QIYINGHM", action);
+        }
+
+        private void GetQIYINGHMCode(string channelCode, TR_TransportOrderMst order, TransactionScopeEntity tsEntity, DateTime now)
+        {
+            // No pool is used: the order code itself serves as the external code, and the label is
+            // marked neutral.
+            order.ExternalCode = order.TransportOrderCode;
+            order.Neutral = true;
+            tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+
+            var tempOrder1 = new TR_TransportFromMst();
+            tempOrder1.ChannelCode = channelCode;
+            tsEntity.EditTS(tempOrder1, a => a.TransportOrderCode == order.TransportOrderCode);
+        }
+        #endregion
+
+        /// <summary>
+        /// 打印文件
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public TransportOrderEx PrintWzOrder(Params param)
+        {
+            var code = param.StrIn;
+            var iid = param.IntIn;
+            var codes = code.Split('^');
+            code = codes[0];
+            var tempEntity = new TransportOrderEx();
+            #region 验证
+            var fromOrder = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            TR_TransportOrderMst order = null;
+            if (fromOrder != null)
+            {
+                order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0);
+            }
+            else
+            {
+                order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0);
+                fromOrder = Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -15);
+            }
+
+            if (order == null)
+            {
+                tempEntity.BagName = "没有需要操作的订单";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+
+            var fromList = new List<TR_TransportFromMst>();
+
+            // Same unchecked fromOrder dereference as in the cross-border print.
+            if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
+            {
+                fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
+                && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+            }
+            else
+            {
+                var fromOrder1 = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
+                if (fromOrder1 != null)
+                    fromList.Add(fromOrder1);
+            }
+
+            var problem = new StringBuilder();
+            foreach (var item in fromList)
+            {
+                if (item.ReturnFlag == (short)ReturnFlag.FAILURE)
+                {
+                    problem.AppendLine($"该转单下物流编号为：{item.OSDeliveryCode} 的货物被标为问题件，不能进行打单操作。");
+                    break;
+                }
+
+                if (item.IndemnityFlag > 0)
+                {
+                    problem.AppendLine($"该转单下物流编号为：{item.OSDeliveryCode} 的货物被标为退件单，不能进行打单操作。");
+                    break;
+                }
+            }
+
+            if (problem.Length > 0)
+            {
+                tempEntity.BagName = problem.ToString();
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+
+            if (order.PayFlag != (int)PayType.Paid)
+            {
+                tempEntity.BagName = "该订单还没有支付，请稍后再进行操作！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+
+            #endregion
+
+            if (!string.IsNullOrEmpty(order.ExternalCode) && codes.Length == 1)
+            {
+                var tem = new TR_TransportOrderMst();
+                tem.PrintSingleDate = DateTime.Now;
+                tem.PrintSingleUser = iid;
+                Edit<TR_TransportOrderMst>(tem, a => a.TransportOrderID == order.TransportOrderID);
+                tempEntity.IsFinish = true;
+                tempEntity.BagName = "已经打单";
+                tempEntity.ExternalCode = order.ExternalCode;
+                return tempEntity;
+            }
+
+            #region 获取单号
+
+            if (codes.Length == 1 || codes.Length == 2)
+            {
+                order.PrintSingleDate = DateTime.Now;
+                order.PrintSingleUser = iid;
+                var tsEntity = new TransactionScopeEntity();
+                var now = DateTime.Now;
+
+                var dtlOrder = new TR_TransportOrderDtl();
+                dtlOrder = new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID);
+                if (dtlOrder == null || string.IsNullOrEmpty(dtlOrder.City))
+                {
+                    tempEntity.BagName = order.TransportOrderCode + "|地址信息不存在;";
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+                if (fromOrder.UserCode.Trim() != "ValneRa" && fromOrder.UserCode.Trim() != "OTQGKNE" && (string.IsNullOrEmpty(dtlOrder.IDCard) || string.IsNullOrEmpty(order.TrueName)))
+                {
+                    return new TransportOrderEx() { BagName = "此单未上传身份证，不能出库，请将该单进行上架。" };
+                }
+                if (fromOrder.UserCode.Trim() == "ValneRa" || fromOrder.UserCode.Trim() == "OTQGKNE")
+                {
+                    if (string.IsNullOrEmpty(dtlOrder.IDCard) || string.IsNullOrEmpty(dtlOrder.IDCardFile) || string.IsNullOrEmpty(dtlOrder.IDCardFileEx))
+                    {
+                        return new TransportOrderEx() { BagName = "合作平台身份证数据不存在转运系统，请联系合作平台客服尽快上传身份证!" };
+                    }
+                }
+
+                //获取转运单号
+                var sp = Get<Tst_WZCode>(a => a.IsReceive == false);
+                if (sp == null)
+                {
+                    tempEntity.BagName = "SP单号已经用完，请联系管理员进行添加。";
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+
+                order.ExternalCode = sp.WZCode;
+                order.DomesticDeliveryCode = sp.WZCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+
+                var tempOrder1 = new TR_TransportFromMst();
+                // All parcels of the order are switched to channel WZDG along with the waybill.
+                tempOrder1.ChannelCode = "WZDG";
+                tsEntity.EditTS(tempOrder1, a => a.TransportOrderCode == order.TransportOrderCode);
+
+                sp.IsReceive = true;
+                sp.ReceiveTime = now;
+                tsEntity.EditTS(sp, a => a.WZID == sp.WZID);
+
+                // The carrier code for the push comes from the WenZhou logistics entry; a missing
+                // entry makes com null and this throws.
+                var com = Get<Sys_LogisticsCompany>(a => a.LogisticsID == (int)DomesticDeliveryType.WenZhou);
+                var data = new UpdateDomesticDeliveryParam();
+                data.ShipperOrderNo = order.DeliveryOrderNo;
+                data.CarrierCompanyCode = com.LogisticsCode;
+                data.CarrierDeliveryNo = order.ExternalCode;
+
+                new Tst_PlatformPushListBLL().Insert("TRACKINGNO", order.PlatformId, data);
+                var errMsg = "";
+                tempEntity.IsFinish = new TransactionScopeHandler().Update(tsEntity, ref errMsg);
+                if (!tempEntity.IsFinish.Value)
+                {
+                    tempEntity.BagName = errMsg;
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+            }
+
+            #endregion
+
+            //打印日志
+            var orderLogI = new Log_OrderLog();
+            orderLogI.ActionType = (int)OperateAction.Create;
+            orderLogI.CreateUserID = iid;
+            orderLogI.Descriptions = "打单";
+            // Unlike the KJY log, this records the scanned code rather than the external waybill.
+            orderLogI.OrderCode = code;
+            orderLogI.RelateID = order.TransportOrderID;
+            orderLogI.RelateType = (short)LogRelateType.物流;
+            orderLogI.Remarks = "";
+            orderLogI.CreateTime = DateTime.Now;
+            orderLogI.StatusFlag = (short)RecordStatus.Normal;
+            Add(orderLogI);
+            IsWz = true;
+
+            tempEntity = GetPrintZFData(code);
+
+            tempEntity.IsFinish = true;
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 获取画像打印机信息
+        /// </summary>
+        /// <returns></returns>
+        public RuesltParam GetPaintMarker(GetPaintMarker marker)
+        {
+            RuesltParam rp = new RuesltParam();
+            string url = marker.url;
+            string site = marker.site;
+            string cus = marker.cus;
+            string password = marker.password;
+            // Parameters are built into the query string by concatenation without URL encoding.
+            // Note the extra space after the cus value, which is sent as is.
+            var str1 = "arg1=手机接口&arg2=通用_取大头笔&arg3={\"site\":\"" + site + "\",\"cus\":\"" + cus + " \",\"password\":\"" + password + "\",\"data\":[{\"key\":\"K00001\",\"prov\":\"" + marker.Province.Trim() + "\",\"city\":\"" + marker.City.Trim() + "\",\"area\":\"" + marker.District.Trim() + "\"}]}";
+
+            string urls = url + str1;
+            var request = (HttpWebRequest)WebRequest.Create(urls);
+            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+            var receiveStream = response.GetResponseStream();
+            StreamReader readStream = new StreamReader(receiveStream, System.Text.Encoding.UTF8);
+            string result = readStream.ReadToEnd();
+
+            readStream.Close();
+            receiveStream.Close();
+            // Streams and response are closed by hand; an exception in between leaves them open.
+            request.Abort();
+            response.Close();
+            // Only the first row's result and package fields are used.
+            DataTable dt = ConvertEHelper.JsonToDataTable(result);
+            if (dt != null && dt.Rows.Count > 0)
+            {
+                rp.StrOut = dt.Rows[0]["result"].ToString();
+                rp.StrOut2 = dt.Rows[0]["package"].ToString();
+                rp.BoolOut = true;
+            }
+            else
+            {
+                rp.StrOut = rp.StrOut2 = "";
+                rp.BoolOut = false;
+            }
+            return rp;
+        }
+
+        /// <summary>
+        /// 获取包裹问题件限制
+        /// </summary>
+        /// <param name="deliveryCode"></param>
+        /// <returns></returns>
+        public Tst_FromOrderLimitCode GetFromOrderLimitCode(string deliveryCode)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode);
+            if (mst == null)
+                return null;
+            else
+                return Get<Tst_FromOrderLimitCode>(a => a.TransportFormMstID == mst.TransportFormMstID);
+        }
+
+        /// <summary>
+        /// 货物下架
+        /// </summary>
+        /// <param name="code"></param>
+        /// <returns></returns>
+        public string HeXiangXiaJia(string code, int userID)
+        {
+            // Only shelved parcels (non-empty store code) can be taken off the shelf.
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash && a.ForeignStoreCode != "");
+            if (mst == null)
+            {
+                return "预报单不存在";
+            }
+            //事务
+            var tsEntity = new TransactionScopeEntity();
+
+            //货物预报
+            var oldStoreCode = mst.ForeignStoreCode;
+            // Clearing the store code is what marks the parcel off-shelf; the old code is kept for
+            // the log remark.
+            mst.ForeignStoreCode = "";
+            mst.OffChelfTime = DateTime.Now;
+
+            tsEntity.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
+
+            //海外Dtl
+            var odtl = new TR_TransportFromDtl();
+            odtl.DomesticOffShelfTime = DateTime.Now;
+            odtl.DomesticOffShelfUser = userID;
+
+            // A blank detail entity is used so only the off-shelf time and user are written.
+            tsEntity.EditTS(odtl, a => a.TransportFormMstID == mst.TransportFormMstID);
+
+            var orderLog = new Log_OrderLog();
+            orderLog.ActionType = (int)OperateAction.Create;
+            orderLog.CreateUserID = userID;
+            orderLog.Descriptions = "货物下架";
+            orderLog.OrderCode = "";
+            orderLog.RelateID = mst.TransportFormMstID;
+            orderLog.RelateType = (short)LogRelateType.国外仓库;
+            orderLog.Remarks = "货物由库位" + oldStoreCode + "下架";
+            orderLog.CreateTime = DateTime.Now;
+            orderLog.StatusFlag = (short)RecordStatus.Normal;
+            tsEntity.AddTS(orderLog);
+
+            var tch = new TransactionScopeHandler();
+            string msg = "";
+            bool result = tch.Update(tsEntity, ref msg);
+            if (result)
+            {
+                return "Y";
+            }
+            else
+                return "N";
+        }
+
+        /// <summary>
+        /// 根据规格品名，获货品
+        /// </summary>
+        /// <param name="codes"></param>
+        /// <returns></returns>
+        public RuesltParam namevalues(string codes)
+        {
+            var rps = new RuesltParam();
+            var dtoProList = GetProductList(codes);
+            // The total is price times quantity over all products, two decimals, e.g. 12.5×2 + 3 =
+            // "28.00".
+            rps.StrOut = dtoProList.Sum(a => Convert.ToDecimal(a.ProductPrice) * a.ProductNumber).ToString("F2");
+            int n = 0;
+            for (int i = 0; i < dtoProList.Count; i++)
+            {
+                // Up to three category names other than "other"/其他 are joined, each followed by a
+                // comma.
+                if (n < 3)
+                {
+                    if (dtoProList[i].CatagoryName != null)
+                    {
+                        if (dtoProList[i].CatagoryName.ToUpper() != ("other").ToUpper() && dtoProList[i].CatagoryName != "其他")
+                        {
+                            rps.StrOut2 += dtoProList[i].CatagoryName + ',';
+                            n++;
+                        }
+                    }
+                }
+            }
+            //只有单个品名，且是“其他”转拼音
+            if ((dtoProList.Count == 1 && dtoProList[0].CatagoryName.ToUpper() == ("other").ToUpper()) || dtoProList[0].CatagoryName == "其他")
+            {
+                rps.StrOut2 = PinYinHelper.Get(dtoProList[0].ProductName);
+            }
+            return rps;
+        }
+
+        /// <summary>
+        /// 获取货架代码
+        /// </summary>
+        /// <param name="wareHouseId"></param>
+        /// <returns></returns>
+        public string GetHouseCode(int? wareHouseId, string chanelcode)
+        {
+            string houseCode = "";
+            switch (wareHouseId)
+            {
+                // Only warehouse 11 has a house code; all others give "", which callers treat as
+                // no config.
+                case 11:
+                    if (!string.IsNullOrEmpty(chanelcode))
+                    {
+                        houseCode = "DEFRA-" + chanelcode;
+                    }
+                    break;
+            }
+            return houseCode;
+        }
+
+        /// <summary>
+        /// 添加催发货反馈(App调用)
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public RuesltParam UpdateUrgeOrder(UrgeDeliverRequest request)
+        {
+            var result = new RuesltParam();
+            var urgeDeliver = new List<Tst_UrgeDeliver>();
+            var tsEntity = new TransactionScopeEntity();
+            foreach (var i in request.urgeIdList)
+            {
+                var entity = new Tst_UrgeDeliver();
+                entity.UrgeStatus = request.stauts;
+                entity.UpdateTime = request.updateDate;
+                entity.UpdateUser = request.userId;
+                urgeDeliver.Add(entity);
+                // Each ID gets its own entity, and all updates commit in one transaction.
+                tsEntity.EditTS(entity, a => a.ID == i);
+            }
+            var errMsg = "";
+            result.BoolOut = new TransactionScopeHandler().Update(tsEntity, ref errMsg);
+            if (result.BoolOut)
+            {
+                // The queued job body is empty.
+                Action action = () =>
+                {
+                };
+                PushToJobManager.AsynExecute(action);
+
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 获取催发货配置
+        /// </summary>
+        /// <returns></returns>
+        public UrgeConfigList GetUrgeConfig()
+        {
+            UrgeConfigList config = new UrgeConfigList();
+            var Keys = new Sys_KeyValueCommonBLL().GetEntityByKeyAndKType("UrgeDeliver", "UrgeDeliver");
+            if (Keys != null)
+            {
+                // Value1 holds urge types and Value holds statuses, both as JSON lists; a missing
+                // setting returns empty config.
+                var UrgeType = JsonConvert.DeserializeObject<List<UrgeParam>>(Keys.Value1);
+                var UrgeStaus = JsonConvert.DeserializeObject<List<UrgeParam>>(Keys.Value);
+                config.ListStaus = UrgeStaus;
+                config.ListType = UrgeType;
+            }
+            return config;
+        }
+
+        /// <summary>
+        /// 异常问题件订单列表
+        /// </summary>
+        /// <param name="request"></param>
+        /// <returns></returns>
+        public List<TransportIssueDTO> GetTransportIssueItems(OutListRequest request)
+        {
+            string sql = @"select ttfm.TransportFormMstID,ttfm.OSDeliveryCode,ttfm.TransportOrderCode,ttom.DomesticDeliveryCode,ttfm.ForeignStoreCode,ttc.ChannelCode as ProductName,
+ttfm.ChannelCode ChannelName,mum.NewUserCode,ttfd.DomesticShelvesTime,tipd.CreateTime as OSHandTime,tipd.ProcessingOrder as OSRemark,tipd.ReturnName as RollbackName,tipd.ReturnPhone as RollbackPhone,
+(tipd.ReturnState+tipd.ReturnCity+tipd.ReturnDistrict+tipd.ReturnAddress) as RollbackAddress from Tst_Issue ti 
+inner join TR_TransportFromMst ttfm on ti.TransportFormMstID=ttfm.TransportFormMstID
+left join TR_TransportOrderMst ttom on ttom.TransportOrderCode=ttfm.TransportOrderCode
+left join TR_TransportFromDtl ttfd on ttfm.TransportFormMstID=ttfd.TransportFormMstID
+left join Tst_TransportChannel ttc on ttfm.ProductChannelID=ttc.ChannelID
+left join Mem_UserMst mum on ttfm.UserCode=mum.UserCode
+left join Tst_IssueProcessingDtl tipd on ti.TransportFormMstID=tipd.TransportFormMstID
+where ti.DeleteUser=0 and ttfm.DeleteUser=0 ";
+            // Date filters apply to the processing-detail time; with the left join, issues without
+            // a detail row drop out when a filter is set.
+            if (request.BeginPayTime != null)
+                sql += " and tipd.CreateTime>=@BeginTime";
+            if (request.EndPayTime != null)
+                sql += " and tipd.CreateTime<=@EndTime";
+            // Any value other than "按时间" sorts by store code.
+            if (request.OrderBy == "按时间")
+                sql += " order by tipd.CreateTime desc";
+            else
+                sql += " order by ttfm.ForeignStoreCode desc";
+            var resultList = DbHelper.GetList<TransportIssueDTO>(sql, new { BeginTime = request.BeginPayTime, EndTime = request.EndPayTime });
+            if (resultList != null && resultList.Count > 0)
+            {
+                foreach (var item in resultList)
+                {
+                    // Single-letter handling codes are mapped to display text; unknown codes pass
+                    // through unchanged.
+                    switch (item.OSRemark)
+                    {
+                        case "I":
+                            item.OSRemark = "到仓自提";
+                            break;
+                        case "U":
+                            item.OSRemark = "拆包上架";
+                            break;
+                        case "S":
+                            item.OSRemark = "顺丰寄付";
+                            break;
+                        case "R":
+                            item.OSRemark = "顺丰到付";
+                            break;
+                        case "H":
+                            item.OSRemark = "香港本地送货";
+                            break;
+                        case "O":
+                            item.OSRemark = "重新出库";
+                            break;
+                    }
+                }
+            }
+            return resultList;
+        }
+
+    }
+}

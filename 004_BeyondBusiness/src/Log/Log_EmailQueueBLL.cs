@@ -1,0 +1,43 @@
+using System.Threading;
+using Beyond.Business.Helpers;
+using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Param.Log;
+
+namespace Beyond.Business.Log
+{
+    public class Log_EmailQueueBLL: Hqew.DMSFrame.BLL.BaseBLL
+    {
+        /// <summary>
+        /// The lazy creation below has no lock, so concurrent first calls can each build a separate
+        /// instance.
+        /// </summary>
+        private static Log_EmailQueueBLL __instance = null;
+        
+        public static Log_EmailQueueBLL GetInstance()
+        {
+            if (__instance == null)
+                __instance = new Log_EmailQueueBLL();
+
+            return __instance;
+        }
+
+        /// <summary>
+        /// 单线程项列表发送
+        /// </summary>
+        /// <param name="emailQueue"></param>
+        public void SingleThreaSend(Log_EmailQueueEX emailQueue)
+        {
+            // Returns at once; sending runs on a pool thread, so the caller never sees its
+            // exceptions or completion.
+            ThreadPool.QueueUserWorkItem(ThreadSend, emailQueue);
+        }
+
+        private void ThreadSend(object emailQueue)
+        {
+            InsertSend((Log_EmailQueueEX)emailQueue);
+        }
+
+    }
+
+    
+}

@@ -1,0 +1,27 @@
+using System;
+
+
+using Beyond.Entity.DBEntity;
+using Beyond.WebFrame.Param.Common;
+using Hqew.DMSFrame.Entity.Query.Condition;
+using Hqew.DMSFrame.Framework.HelperFunction.DicHandler;
+
+namespace Beyond.Business.LogNew
+{
+    /// <summary>
+    /// 订单日志表
+    /// </summary>
+    public class Log_TR_OrderLogBLL : Hqew.DMSFrame.BLL.BaseBLL
+    {
+        public Beyond.WebFrame.Param.Common.RuesltParam Insert(Log_OrderLog entity)
+        {
+            var result = new Beyond.WebFrame.Param.Common.RuesltParam();
+            entity.CreateTime = DateTime.Now;
+            // Every new order log is stored with StatusFlag 1.
+            entity.StatusFlag = 1;
+            result.BoolOut =  Add(entity)>0;
+
+            return result;
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Lorlaria.Business.SinPost {
+    using System.Xml.Serialization;
+    using System.Web.Services.Protocols;
+    using System.Web.Services;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void CISCallCompletedEventHandler(object sender, CISCallCompletedEventArgs e);
+}

@@ -1,0 +1,13 @@
+using Beyond.Entity.DBEntity;
+using Beyond.WebFrame.Flags.Pay;
+using Hqew.DMSFrame.Entity.ExpressionClips;
+
+namespace Beyond.Business.Pay
+{
+    /// <summary>
+    /// 银行接口充值记录
+    /// </summary>
+    public class Log_PayFromBankBLL : Hqew.DMSFrame.BLL.BaseBLL
+    {
+    }
+}

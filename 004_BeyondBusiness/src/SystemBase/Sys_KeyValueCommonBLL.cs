@@ -1,0 +1,40 @@
+using Beyond.Business.Dapper;
+using Beyond.Entity.DBEntity;
+using QUADARIO.EntityDto;
+using Beyond.Common;
+using Beyond.Connect.WaybillOperate;
+using Beyond.Param.Order;
+using Beyond.Param;
+using Newtonsoft.Json.Linq;
+using Beyond.Param.Note;
+using Beyond.Entity.Note;
+using Beyond.Param.Tms;
+using Beyond.Param.Task;
+using Beyond.Param.Enum;
+using System.Data.Common;
+using Beyond.Param.WebView;
+
+namespace Beyond.Business.SystemBase
+{
+    /// <summary>
+    /// 业务类
+    /// </summary>
+    public partial class Sys_KeyValueCommonBLL : Hqew.DMSFrame.BLL.BaseBLL
+    {
+        /// <summary>
+        /// 获取keyvalue 对应的 value 的值
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="ktype"></param>
+        /// <returns></returns>
+        public string GetKeyValueCommonValStr(string key, string ktype)
+        {
+            // A missing row and a row with a null Value both give an empty string, so callers
+            // cannot tell the two apart.
+            Sys_KeyValueCommon entity = GetEntityByKeyAndKType(key, ktype);
+            if (entity == null)
+                return "";
+            return entity.Value ?? "";
+        }
+    }
+}

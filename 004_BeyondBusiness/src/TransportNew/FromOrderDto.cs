@@ -1,0 +1,46 @@
+using Hqew.DMSFrame.BLL;
+using Beyond.Entity;
+using Beyond.Entity.DBEntity;
+using Beyond.Entity.Dtos.Transport;
+using Beyond.Param.Transport;
+using Beyond.Param;
+using Beyond.Param.Common;
+using Beyond.Entity.Dtos.Product;
+using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Param.Supperrelation;
+using Beyond.Param.SystemBase;
+using Beyond.Business.SystemBase;
+using Beyond.Entity.Dtos;
+using Beyond.Param.Integral;
+using Beyond.Business.IntegralBLL;
+using Beyond.Entity.Dtos.ConsoleDto;
+using static Beyond.Param.Purchase.PurchaseOrderType;
+using Beyond.Business.OrderBLL;
+
+namespace Beyond.Business.TransportNew
+{
+    /// <summary>
+    /// 出运单附加数据
+    /// </summary>
+    public class FromOrderDto
+    {
+        /// <summary>
+        /// 要到达的国家
+        /// </summary>
+        public string CountryOfDestination { get; set; }
+        /// <summary>
+        /// 当前的国家
+        /// </summary>
+        public string ReceiptCountry { get; set; }
+
+        /// <summary>
+        /// 到达国家
+        /// </summary>
+        public int? DestinationCountryId { get; set; }
+
+        /// <summary>
+        /// 当前国家
+        /// </summary>
+        public int? ReceiptCountryId { get; set; }
+    }
+}

@@ -1,0 +1,135 @@
+using System.Linq;
+using BeyondV3.Utility.ExpressionExt;
+using Hqew.DMSFrame.BLL;
+using Beyond.Entity.DBEntity;
+using Beyond.Param.WebService;
+using Beyond.Param.Enum;
+using Hqew.DMSFrame.Entity;
+using System.Collections.Concurrent;
+using Beyond.Business.Usuario;
+using Beyond.Param.Common;
+using Beyond.Param.Usuario;
+using Beyond.Param.ClaimSettlement;
+using Beyond.Param;
+using Beyond.Business.Common;
+using Beyond.Business.SystemBase;
+using Beyond.Entity.DBEntity.ClaimSettlement;
+using Hqew.DMSFrame.Access;
+using Beyond.Entity.DBEntity.TransportNew;
+using Beyond.Param.Basedata;
+using Beyond.Param.Printer;
+using Beyond.Business.Basedata;
+using QUADARIO.EntityDto;
+using System.Transactions;
+using Beyond.Param.Charging;
+using Beyond.Param.ChargingV3;
+using Beyond.Param.CacheModel.LocalCache;
+using Hqew.DMSFrame.Entity.ExpressionClips;
+using System.Data.SqlClient;
+using Beyond.Param.ETMS;
+using Beyond.Param.ShippingOrder;
+using Newtonsoft.Json;
+using Beyond.Param.TransportOrderIn;
+using Beyond.Solution.Jdwl.JdSds.Param.BaseData;
+using Beyond.Connect.JB2B.Param;
+using Beyond.Connect.JB2B;
+using Beyond.Param.JdOpen;
+using Beyond.Business.Cache;
+using Beyond.Param.Jobs;
+using Beyond.Param.Usuario.ReceiptAddress;
+using Beyond.Param.Usuario.RefreshOrderStatus;
+using BeyondV3.Utility;
+using Beyond.DataMapping.JBDS;
+using Beyond.Param.TransportOrderIn.JD;
+using Beyond.Entity.DBEntity.Transport.Transport;
+using System.Web;
+using Beyond.Param.WorksheetHandle;
+using Beyond.Business.WorksheetHandle;
+using Beyond.Param.Customer.CostAccounting;
+using Beyond.Business.Dapper;
+using QUADARIO.EntityDto.Receive.Bewg;
+using Beyond.Connect.BEX;
+using Beyond.Connect;
+using Beyond.Param.BEX;
+using Beyond.Business.SORT;
+using warehouse;
+using Beyond.Connect.JD;
+using static Beyond.Connect.JD.IJdOrderInService;
+using Tms.Peralatan.Utilitas.Messaging;
+using Interface = Beyond.Connect.JD.Interface;
+using Tms.Peralatan.Utilitas.Messaging.Message;
+using Beyond.Solution.WH.Network;
+using Beyond.Solution.WH.Api;
+using Beyond.JD.JosOpenSDK;
+using Beyond.Business.TransportNew.Qo;
+using Beyond.Param.MAPI;
+using Beyond.Param.TransportNew.BatchAddTransportOrder;
+using JD.Open.SDK.Core.Request;
+using JD.Open.SDK.Core.Response;
+using API.Jd;
+
+namespace Beyond.Business.TransportNew 
+{
+    public class Pf_Otask_DataBLL
+    {
+        //根据派送单号获取来源单号
+        public string getXdOrderData(string orderCode, out string msg)
+        {
+            LogMonitor.InsertTrackLog(new TrackLogInfo()
+            {
+                Context = "获取XD单号[Start]",
+                OrderNo = orderCode,
+                IsNew = true,
+                Suffix = "GetXdOrderData"
+            }, null);
+
+            msg = "";
+            string originalCode = "";
+            // Starts as an empty object, not null. With zero or several matches its
+            // DeliveryOrderCode stays empty, so the source check below fails and "" is returned.
+            Pf_Otask_Data model = new Pf_Otask_Data();
+            var modelList = DbHelper.GetList<Pf_Otask_Data>("select   FpxOrderCode ,	DeliveryOrderCode   ,SourceOrderCode from  Pf_Otask_Data  where  DeleteUser=0 AND  DeliveryOrderCode=@DeliveryOrderCode ", new { DeliveryOrderCode = orderCode });
+             
+            // Two or more matches are ambiguous. The error is logged, msg is set, and no row is
+            // chosen.
+            if (modelList != null && modelList.Count > 1)
+            {
+                LogMonitor.InsertTrackLog(new TrackLogInfo()
+                {
+                    Context = "获取XD单号[error] 存在多条",
+                    OrderNo = orderCode,
+                    IsNew = true,
+                    Suffix = "GetXdOrderData"
+                }, null);
+
+                msg = "存在多条XD单号，请确认条形码单号是否正确！";
+            }
+
+            if (modelList != null && modelList.Count ==1)
+            {
+                model = modelList.FirstOrDefault();
+            }
+
+            // A matched row also needs a DeliveryOrderCode before its SourceOrderCode is returned.
+            if (model != null && !string.IsNullOrEmpty(model.DeliveryOrderCode))
+            {
+                originalCode = model.SourceOrderCode;
+            }
+
+            // The end log entry is written on every path and records the returned value, which may
+            // be empty.
+            LogMonitor.InsertTrackLog(new TrackLogInfo()
+            {
+                Context = "获取XD单号[end]  返回单号:"+originalCode,
+                OrderNo = orderCode,
+                IsNew = true,
+                Suffix = "GetXdOrderData"
+            }, null);
+
+            return originalCode;
+        }
+
+
+
+    }
+}

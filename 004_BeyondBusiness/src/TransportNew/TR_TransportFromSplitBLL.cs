@@ -1,0 +1,147 @@
+namespace Beyond.Business.TransportNew
+{
+    #region
+
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+
+    using Beyond.Business.Common;
+    using Beyond.Business.Filter;
+    using Beyond.Entity.DBEntity;
+    using Beyond.Entity.Winform;
+    using Beyond.WebFrame.Param.Common;
+
+    using Hqew.CollectionUtility;
+    using Hqew.DMSFrame.BLL;
+    using Hqew.DMSFrame.CacheWrapper;
+    using Hqew.DMSFrame.Entity;
+    using Hqew.DMSFrame.Entity.ExpressionClips;
+    using Hqew.DMSFrame.Param.Report;
+    using System.Text;
+
+    using BeyondV3.Utility.NonSqlCommon;
+    using Beyond.Business.Dapper;
+    #endregion
+
+    /// <summary>
+    /// TR_TransportFormSplit
+    /// </summary>
+    public class TR_TransportFromSplitBLL : BaseBLL
+    {
+        #region Methods
+
+
+
+        #region 记录箱子查询记录的操作方法
+        /// <summary>
+        /// 记录箱子查询记录的操作方法
+        /// </summary>
+        /// <param name="fromMstId">单子id</param>
+        /// <param name="sDeliveryCode">交货单编号</param>
+        /// <param name="operationId">操作人Id</param>
+        /// <returns></returns>
+        public bool AddSplitBoxLog(long? fromMstId, string sDeliveryCode, int operationId)
+        {
+            // Returns false without writing anything when the order id is missing, the delivery
+            // code is null or empty, or the operator id is below 1.
+            if (!fromMstId.HasValue || string.IsNullOrEmpty(sDeliveryCode) || operationId < 1) return false;
+            Log_OrderLog log = new Log_OrderLog()
+            {
+                ActionType = 1,
+                CreateUserID = operationId,
+                Descriptions = "打印装箱单",
+                OrderCode = sDeliveryCode,
+                RelateID = fromMstId,
+                RelateType = 0,
+                Remarks = "打印装箱单,准备分箱操作",
+                StatusFlag = 1,
+                CreateTime = DateTime.Now,
+                OrderLogID = 0
+            };
+            // Success means the add call returned a positive value; zero or a negative value is
+            // reported as false.
+            int addResult = this.Add(log);
+            return addResult > 0;
+        }
+        #endregion
+
+        #region 仓库分箱查看审核单据
+        /// <summary>
+        /// 仓库分箱查看审核单据信息
+        /// </summary>
+        /// <param name="warehouseId">仓库ID</param>
+        /// <param name="operationId">操作人ID</param>
+        /// <returns></returns>
+        public List<SimpleFromOrder> GetWarehouseSplitBoxOutList(int warehouseId, int operationId,bool? hasStoreCode, string transportFormName)
+        {
+            // The ingest time shown is the later of the foreign-warehouse arrival time and the
+            // creation time. Only undeleted, non-indemnity orders in status 2 with split-mode
+            // warehouse operation are listed.
+            StringBuilder sb = new StringBuilder(@"SELECT f.TransportFormMstID, f.ForeignStoreCode, CASE WHEN f.ForeignWarehouseInTime<f.CreateTime THEN f.CreateTime ELSE  f.ForeignWarehouseInTime
+END AS ForeignWarehouseInTime
+, f.OSDeliveryCode,c.ChannelName as ProductName,f.ChannelCode 
+FROM dbo.TR_TransportFromMst f WITH(NOLOCK)
+LEFT JOIN Tst_TransportChannel c WITH(NOLOCK) ON f.ProductChannelID = c.ChannelID
+WHERE f.DeleteUser = 0 AND f.ReturnFlag >= 0 and f.IndemnityFlag = 0 and f.StatusFlag = 2 and f.WarehouseOperateMode = 'SPL'");
+            // Only the exact lowercase "hk" selects the NEW-ORDER-HK form. Any other non-empty
+            // value excludes it, and null or empty applies no form filter.
+            if (!string.IsNullOrEmpty(transportFormName) && transportFormName.Equals("hk"))
+            {
+                sb.AppendFormat(" AND f.transportFormName ='NEW-ORDER-HK' ");
+            }
+            else if(!string.IsNullOrEmpty(transportFormName) && !transportFormName.Equals("hk"))
+            {
+                sb.AppendFormat(" AND f.transportFormName !='NEW-ORDER-HK' ");
+            }
+            // A warehouse id of zero or less lists every warehouse.
+            if (warehouseId > 0)
+            {
+                sb.AppendFormat(" AND f.WarehouseID = {0}", warehouseId);
+            }
+            // Null means no storage-code filter. False lists orders with an empty storage code and
+            // true lists those with one.
+            if (hasStoreCode == false)
+            {
+                sb.Append(" AND f.ForeignStoreCode = ''");
+            }
+            else if (hasStoreCode == true)
+            {
+                sb.Append(" AND f.ForeignStoreCode <> ''");
+            }
+            // Orders are grouped by channel code, then channel name, then listed from earliest
+            // arrival.
+            sb.Append(" ORDER BY f.ChannelCode ASC,c.ChannelName ASC,f.ForeignWarehouseInTime ASC");
+            return DbHelper.GetList<SimpleFromOrder>(sb.ToString());
+        }
+        #endregion
+
+        /// <summary>
+        /// 递交异常
+        /// </summary>
+        /// <param name="param">参数</param>
+        /// <returns>结果</returns>
+        public RuesltParam SumbitException(Params param)
+        {
+            RuesltParam result = new RuesltParam();
+            // Only Remarks and ReturnFlag are set here. ReturnFlag 10 marks the order as an
+            // exception, and the list query then drops it because that list needs ReturnFlag >= 0
+            // and IndemnityFlag = 0.
+            TR_TransportFromMst entity = new TR_TransportFromMst
+            {
+                Remarks = param.StrIn2,
+                ReturnFlag = 10
+            };
+            // The same input must match both the delivery code and the shipper order number.
+            // BoolOut stays at its default when no row is updated.
+            if (this.Edit(entity, new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn && a.ShipperOrderNo == param.StrIn)) > 0)
+            {
+                result.BoolOut = true;
+            }
+            return result;
+        }
+        #endregion
+
+
+    }
+}

@@ -1,0 +1,18 @@
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity;
+using Beyond.Param;
+using QUADARIO.EntityDto;
+using Beyond.Connect;
+using System.Data.SqlClient;
+using Beyond.Business.Util;
+using Beyond.Business.Dapper;
+
+namespace Beyond.Business.TransportNew
+{
+    /// <summary>
+    /// Tst_CatalogSpecUnitBLL类
+    /// </summary>	
+	public class Tst_CatalogSpecUnitBLL : BaseBLL
+	{
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Hqew.DMSFrame.Utils;
+using Hqew.DMSFrame.Utils.Extensions;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.Attributes;
+
+namespace Beyond.Entity.ProParam
+{
+    /// <summary>
+    ///Pro_GetAIPCode相关参数
+    /// </summary>
+    [Serializable]
+    [StoredProcedureMapping(Name = "Pro_GetAIPCode")]
+    public class Pro_GetAIPCodeParam : SPPagingEntity
+    {
+    }
+}

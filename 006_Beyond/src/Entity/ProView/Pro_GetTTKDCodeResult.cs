@@ -1,0 +1,22 @@
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.Attributes;
+using System;
+using Hqew.DMSFrame.Utils;
+using Hqew.DMSFrame.Utils.Extensions;
+
+namespace Beyond.Entity.ProView
+{
+    /// <summary>
+    /// Holds the code returned by Pro_GetTTKDCode; the setter is plain, so no notice is raised.
+    /// </summary>
+    [Serializable]
+    public class Pro_GetTTKDCodeResult : BaseEntity
+    {
+        private String code;
+        public String Code
+        {
+            get { return code; }
+            set { code = value; }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using BeyondV3.Utility;
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using ZXing;
+using ZXing.Common;
+using ZXing.QrCode;
+
+namespace Beyond.Common
+{
+    public class BarcodeHelper
+    {
+        /// <summary>
+        /// Writes a Code 128 barcode to path. width and height are ignored, so the writer uses its
+        /// default size. Any failure, such as characters Code 128 can't encode or a bad path, is
+        /// swallowed, and no file is written.
+        /// </summary>
+        public static void makeBarcode128BmpFile(string path, string code, int width, int height)
+        {
+            try
+            {
+                BarcodeWriter writer = new BarcodeWriter();
+                writer.Format = BarcodeFormat.CODE_128;
+                BarcodeWriter writer2 = writer;
+
+                // PureBarcode leaves out the human-readable text under the bars.
+                writer2.Options.PureBarcode = true;
+
+                Bitmap image = writer2.Write(code);
+                // Saved in JPEG format whatever the file extension in path.
+                image.Save(path, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+
+        /// <summary>
+        /// Same as makeBarcode128BmpFile but returns the bitmap; null means encoding failed. width
+        /// and height are not used.
+        /// </summary>
+        public static Bitmap makeBarcode128(string code, int width, int height)
+        {
+            try
+            {
+                BarcodeWriter writer = new BarcodeWriter();
+                writer.Format = BarcodeFormat.CODE_128;
+                BarcodeWriter writer2 = writer;
+
+                writer2.Options.PureBarcode = true;
+                return writer2.Write(code);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+    }
+
+
+}
