@@ -59,8 +59,7 @@ namespace MariaDbSqlClient
         }
 
         /// <summary>SQL Server keys MySqlConnector does not know are dropped (integrated security,
-        /// MARS, encryption ..), "host,port" is split; user variables are allowed because the
-        /// rewritten T-SQL batches keep their @variables as session variables.</summary>
+        /// MARS, encryption ..), "host,port" is split.</summary>
         internal static string Map(string connectionString)
         {
             var source = new DbConnectionStringBuilder { ConnectionString = connectionString ?? "" };
@@ -103,7 +102,6 @@ namespace MariaDbSqlClient
                         break;
                 }
             }
-            target.AllowUserVariables = true;
             return target.ConnectionString;
         }
     }

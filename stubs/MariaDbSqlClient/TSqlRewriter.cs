@@ -20,7 +20,7 @@ namespace MariaDbSqlClient
 
         // An operand of a '+' chain: a string literal (masked), a parameter or a column name.
         private const string Operand = @"(?:\u0001\d+\u0001|@\w+|[A-Za-z_]\w*(?:\.[A-Za-z_]\w*)*)";
-        private static readonly Regex PlusChain = new Regex(@"(?<![\w.@\u0001*/%-]\s*)" + Operand + @"(?:\s*\+\s*" + Operand + @")+(?![\w.(*/%])", I);
+        private static readonly Regex PlusChain = new Regex(@"(?<![\w.@\u0001])(?<![*/%-]\s*)" + Operand + @"(?:\s*\+\s*" + Operand + @")+(?![\w.(*/%])", I);
         private static readonly Regex Top = new Regex(@"(\bSELECT\s+(?:DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s*", I);
         private static readonly Regex Exec = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.`]+)\s*(.*?)[\s;]*$", IS);
         private static readonly Regex BatchWord = new Regex(@"\G(DECLARE|IF|ELSE|BEGIN|END|CASE|SELECT|UPDATE|INSERT|DELETE)\b", I);
@@ -146,9 +146,12 @@ namespace MariaDbSqlClient
         }
 
         /// <summary>A T-SQL batch (DECLARE @v / SELECT @v = .. / IF .. [BEGIN .. END] ELSE ..) -> one MariaDB
-        /// compound statement: local variables become session variables, IF gets THEN .. END IF.</summary>
+        /// compound statement: DECLARE @v becomes a local variable, IF gets THEN .. END IF.</summary>
         private static string RewriteBatch(string s)
         {
+            // Declared @v become local variables v_v (a bare name could be taken for a column).
+            foreach (Match d in Regex.Matches(s, @"\bDECLARE\s+@(\w+)", I))
+                s = Regex.Replace(s, "@" + d.Groups[1].Value + @"\b", "v_" + d.Groups[1].Value, I);
             // Statement boundaries: the batch keywords outside parentheses and outside CASE .. END.
             var parts = new List<KeyValuePair<string, string>>();
             int depth = 0, cases = 0, last = -1;
@@ -176,6 +179,7 @@ namespace MariaDbSqlClient
 
         private static string Statement(List<KeyValuePair<string, string>> parts, ref int pos)
         {
+            if (pos >= parts.Count) return "";
             var word = parts[pos].Key;
             var text = Regex.Replace(parts[pos++].Value.Trim(), @"[\s;]+$", "");
             Match m;
@@ -191,11 +195,11 @@ namespace MariaDbSqlClient
                     pos++;
                     return block.ToString();
                 case "DECLARE":
-                    m = Regex.Match(text, @"^DECLARE\s+(@\w+)\s+[^=]+?(?:=\s*(.+))?$", IS);
-                    return "SET " + m.Groups[1].Value + " = " + (m.Groups[2].Success ? m.Groups[2].Value.Trim() : "NULL") + "; ";
+                    m = Regex.Match(text, @"^DECLARE\s+(\w+)\s+([^=]+?)\s*(?:=\s*(.+))?$", IS);
+                    return "DECLARE " + m.Groups[1].Value + " " + m.Groups[2].Value + (m.Groups[3].Success ? " DEFAULT " + m.Groups[3].Value.Trim() : "") + "; ";
                 case "SELECT":
                     // SELECT @v = expr FROM .. keeps @v when no row matches, as SELECT .. INTO does.
-                    m = Regex.Match(text, @"^SELECT\s+(@\w+)\s*=\s*(.+?)(\s+FROM\s.*)?$", IS);
+                    m = Regex.Match(text, @"^SELECT\s+(v_\w+)\s*=\s*(.+?)(\s+FROM\s.*)?$", IS);
                     if (m.Success) return "SELECT " + m.Groups[2].Value + " INTO " + m.Groups[1].Value + m.Groups[3].Value + "; ";
                     return text + "; ";
                 default:

@@ -11,7 +11,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param.Request;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Parameter;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Admin;
 using Beyond.Business.Admin;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.DAL;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;

@@ -8,7 +8,7 @@ using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using Beyond.Param.Common;
 using Beyond.Param.Transport;

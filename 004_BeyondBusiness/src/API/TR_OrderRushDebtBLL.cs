@@ -3,7 +3,7 @@ using Beyond.Common;
 using Beyond.Common.Logs;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.API
 {

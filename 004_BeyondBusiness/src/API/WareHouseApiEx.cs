@@ -10,7 +10,7 @@ using Beyond.Param.ApiParam;
 using Beyond.Entity.DBEntity;
 using System.Transactions;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Common.Config;
 using Beyond.Common.Helper;
 using Beyond.Param.API;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Diagnostics;
 using System.Linq;
 using System.Text;

@@ -7,7 +7,7 @@ using System.Web;
 using System.Collections;
 using System.Text;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Reflection;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;

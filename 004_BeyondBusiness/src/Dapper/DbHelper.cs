@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using QUADARIO.EntityDto;
 using Hqew.DMSFrame.AccessFacade.DBAccessFacade;

@@ -1,6 +1,6 @@
 using System.Data;
 using System.Data.Common;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.Data
 {
@@ -15,7 +15,7 @@ namespace Beyond.Business.Data
         /// Every helper in this class uses this fixed connection string rather than table
         /// configuration.
         /// </summary>
-        private static string _connectionString = "Integrated Security=False;server=203.0.113.10;database=Beyond.Tr;User ID=test;Password=YOUR_PASSWORD;Connect Timeout=30";
+        private static string _connectionString = "Integrated Security=False;server=" + System.Configuration.ConfigurationManager.AppSettings["CommonSqlServer"] + ";database=Beyond.Tr;User ID=test;Password=YOUR_PASSWORD;Connect Timeout=30";
         /// <summary>
         /// 执行SQL语句查询
         /// </summary>

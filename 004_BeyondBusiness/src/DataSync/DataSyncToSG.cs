@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Transactions;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Enterprise;

@@ -11,7 +11,7 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Text;

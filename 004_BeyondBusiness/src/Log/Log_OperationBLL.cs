@@ -4,7 +4,7 @@ using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Web;
 
 namespace Beyond.Business.Log

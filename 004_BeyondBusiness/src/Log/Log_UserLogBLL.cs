@@ -3,7 +3,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.Log
 {

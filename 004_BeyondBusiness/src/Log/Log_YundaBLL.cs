@@ -5,7 +5,7 @@ using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.Log
 {

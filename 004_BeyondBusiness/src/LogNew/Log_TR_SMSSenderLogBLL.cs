@@ -6,7 +6,7 @@ using System.Text;
 using Beyond.Business;
 using BeyondV3.Utility.DBUtility;
 using Beyond.Param;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Data;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;

@@ -18,7 +18,7 @@ namespace Beyond.Business.SinPost {
 
         /// <remarks/>
         public CISCallService() {
-            this.Url = "http://203.0.113.10/CIS/CISCallService.asmx";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["CISCallServiceUrl"];
         }
 
         /// <remarks/>

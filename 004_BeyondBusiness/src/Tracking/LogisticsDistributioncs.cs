@@ -18,7 +18,7 @@ using System.Web.Script.Serialization;
 using System.Web.Services; 
 using Beyond.Business.FormCreater;
 using Beyond.Business.FormCreater.V3;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Common;
 using Hqew.DMSFrame.DAL;
 using Beyond.Entity.API;

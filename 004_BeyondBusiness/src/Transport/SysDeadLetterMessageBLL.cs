@@ -6,7 +6,7 @@ using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.DAL.SQLGenerator;
 using Newtonsoft.Json;
 using BeyondV3.Utility;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Connect;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;

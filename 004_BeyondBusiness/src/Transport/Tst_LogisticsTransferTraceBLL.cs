@@ -6,7 +6,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization.Json;

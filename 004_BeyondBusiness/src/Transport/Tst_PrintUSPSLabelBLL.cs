@@ -9,7 +9,7 @@ using Hqew.DMSFrame.Param.Common;
 using Hqew.DMSFrame.Entity.Aggregator;
 using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 using System.ServiceModel;
 using System.Xml;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using QUADARIO.EntityDto;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;

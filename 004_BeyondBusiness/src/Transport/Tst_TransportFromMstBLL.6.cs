@@ -1,7 +1,7 @@
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq.Expressions;
 using System.Web;
 using Newtonsoft.Json;

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Param.Common;
 using Beyond.Param.Bcs;
 using IO = System.IO;

@@ -15,7 +15,7 @@ using Beyond.Param.BaseData;
 using Beyond.Param.Activity;
 using BeyondV3.Utility;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using System.Drawing.Drawing2D;

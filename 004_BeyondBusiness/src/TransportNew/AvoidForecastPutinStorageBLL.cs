@@ -16,7 +16,7 @@ using Beyond.Param;
 using Beyond.Business.Usuario;
 using Tms.Peralatan.Utilitas.Messaging.Message;
 using Beyond.Param.Charging;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Dapper;
 using QUADARIO.EntityDto;
 using Newtonsoft.Json;

@@ -25,7 +25,7 @@ using Beyond.Param.Charging;
 using Beyond.Param.ChargingV3;
 using Beyond.Param.CacheModel.LocalCache;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Param.ETMS;
 using Beyond.Param.ShippingOrder;
 using Newtonsoft.Json;

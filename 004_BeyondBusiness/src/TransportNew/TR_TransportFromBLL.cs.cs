@@ -32,7 +32,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using QUADARIO.EntityDto;
 

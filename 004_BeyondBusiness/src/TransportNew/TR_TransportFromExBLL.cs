@@ -16,7 +16,7 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 
 
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 
 using WsCaller;

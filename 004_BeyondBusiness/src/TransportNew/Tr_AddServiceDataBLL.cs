@@ -7,7 +7,7 @@ using Hqew.DMSFrame.DAL.SQLGenerator;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Newtonsoft.Json;
 using BeyondV3.Utility;
 using Quadario.LogCore;

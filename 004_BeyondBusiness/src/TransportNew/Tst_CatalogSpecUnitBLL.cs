@@ -3,7 +3,7 @@ using Hqew.DMSFrame.Entity;
 using Beyond.Param;
 using QUADARIO.EntityDto;
 using Beyond.Connect;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Util;
 using Beyond.Business.Dapper;
 

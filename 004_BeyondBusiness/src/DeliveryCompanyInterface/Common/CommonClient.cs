@@ -12,7 +12,7 @@ using Hqew.DMSFrame.BLL;
 using System.Diagnostics;
 using Beyond.Business.Common;
 using Beyond.Business.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Data;
 using Beyond.Param.Response.FzPost;
 using Beyond.Param.Request.SfNew;

@@ -155,7 +155,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.FzPost
             string sql = @"select ProductName,Brand,ProductNum,Spec from TR_TransportFromItem WITH ( NOLOCK ) where TransportFormMstID IN
 (SELECT TransportFormMstID FROM TR_TransportFromMst WHERE OSDeliveryCode=@Num)";
             System.Data.DataTable product = new System.Data.DataTable();
-            product = DbHelper.GetDataTable(sql, new System.Data.SqlClient.SqlParameter("@Num", OSDeliveryCode));
+            product = DbHelper.GetDataTable(sql, new SqlParameter("@Num", OSDeliveryCode));
             List<Skus> skus = new List<Skus>();
             if (product != null && product.Rows.Count > 0)
             {

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using Beyond.Param.Enum;
 using Beyond.Business.Common;
 using Beyond.Param.Response.Zto;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Data;
 
 namespace Beyond.Business.DeliveryCompanyInterface.Zto

@@ -1,5 +1,5 @@
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Data.OleDb;
 using System.Xml.Serialization;
 using Hqew.DMSFrame.Entity;

@@ -1,5 +1,5 @@
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Utils.Extensions;
 using Hqew.DMSFrame.Entity.Attributes;

@@ -3,7 +3,7 @@ namespace Lorlaria.Business.API
     using System;
     using System.Collections;
     using System.Collections.Generic;
-    using System.Data.SqlClient;
+    using MariaDbSqlClient;
     using System.Diagnostics;
     using System.Linq;
     using System.Text;

@@ -10,7 +10,7 @@ using Lorlaria.Entity;
 using Lorlaria.ViewEntity;
 using System.Linq.Expressions;
 using System.Web;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Lorlaria.Entity.Transport;
 
 namespace Lorlaria.Business.TransportNew

@@ -5,7 +5,7 @@ using System.Text;
 using Lorlaria.Param.Request.Common;
 using Lorlaria.Entity.DBEntity.TransportNew;
 using Lorlaria.Entity.DBEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Lorlaria.Business.Data;
 using Lorlaria.Param;
 using Lorlaria.Business.TransportNew;
