@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="EBAYPDAAPI.asmx.cs" Class="Beyond.API.API.EBAYPDAAPI" %>

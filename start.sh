@@ -1,0 +1,85 @@
+#!/usr/bin/env bash
+# Builds Beyond and starts it on this machine: MariaDB on 127.0.0.1:3307 (data in .data/, created when missing),
+# fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src).
+#   bash start.sh        build, start everything, return once the site answers
+#   bash start.sh db     start only the database (used by the tests)
+#   bash start.sh stop   stop what this script started
+set -euo pipefail
+ROOT=$(cd "$(dirname "$0")" && pwd)
+DATA=$ROOT/.data/mariadb RUN=$ROOT/.run SITE=$ROOT/002_Beyond/src
+DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080
+mkdir -p "$RUN"
+export MONO_IOMAP=all
+
+stop() {
+  for p in nginx fastcgi mariadb; do
+    [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true
+    rm -f "$RUN/$p.pid"
+  done
+}
+
+sql() { mariadb --socket="$DATA/sock" -uroot "$@"; }
+
+start_db() {
+  if [ -f "$RUN/mariadb.pid" ] && kill -0 "$(cat "$RUN/mariadb.pid")" 2>/dev/null; then return; fi
+  if [ ! -d "$DATA/mysql" ]; then
+    mkdir -p "$DATA"
+    mariadb-install-db --user=root --datadir="$DATA" --auth-root-authentication-method=socket >"$RUN/install-db.log" 2>&1
+  fi
+  mariadbd --user=root --datadir="$DATA" --socket="$DATA/sock" --port=$DB_PORT --bind-address=127.0.0.1 \
+    --pid-file="$RUN/mariadb.pid" --lower-case-table-names=1 --character-set-server=utf8mb4 \
+    --collation-server=utf8mb4_general_ci --log-error="$RUN/mariadb.err" >/dev/null 2>&1 &
+  for _ in $(seq 60); do sql -e 'select 1' >/dev/null 2>&1 && break; sleep 1; done
+  sql -e 'select 1' >/dev/null || { cat "$RUN/mariadb.err"; exit 1; }
+  if [ -z "$(sql -N -e "show databases like 'beyond'")" ]; then
+    sql -e "CREATE DATABASE beyond CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;
+            CREATE USER IF NOT EXISTS 'beyond'@'127.0.0.1' IDENTIFIED BY 'beyond';
+            CREATE USER IF NOT EXISTS 'beyond'@'localhost' IDENTIFIED BY 'beyond';
+            GRANT ALL ON beyond.* TO 'beyond'@'127.0.0.1'; GRANT ALL ON beyond.* TO 'beyond'@'localhost';"
+    for f in "$ROOT"/db/*.sql; do [ -f "$f" ] && sql beyond <"$f"; done
+  fi
+}
+
+start_site() {
+  fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=False \
+    >"$RUN/fastcgi.log" 2>&1 &
+  echo $! >"$RUN/fastcgi.pid"
+  cat >"$RUN/nginx.conf" <<CONF
+worker_processes 1;
+pid $RUN/nginx.pid;
+error_log $RUN/nginx.err;
+events { worker_connections 64; }
+http {
+  access_log off;
+  client_body_temp_path $RUN/tmp; proxy_temp_path $RUN/tmp; fastcgi_temp_path $RUN/tmp;
+  uwsgi_temp_path $RUN/tmp; scgi_temp_path $RUN/tmp;
+  server {
+    listen 127.0.0.1:$HTTP_PORT;
+    root $SITE;
+    location / {
+      fastcgi_pass 127.0.0.1:$FCGI_PORT;
+      include /etc/nginx/fastcgi_params;
+      fastcgi_param PATH_INFO "";
+      fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+    }
+  }
+}
+CONF
+  mkdir -p "$RUN/tmp"
+  nginx -c "$RUN/nginx.conf"
+  for _ in $(seq 90); do
+    case $(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$HTTP_PORT/" || true) in 000|502|504) sleep 1 ;; *) return ;; esac
+  done
+  echo "the site did not answer on 127.0.0.1:$HTTP_PORT" >&2; exit 1
+}
+
+case "${1:-all}" in
+  stop) stop ;;
+  db) start_db ;;
+  all)
+    dotnet build "$ROOT/Beyond.sln" -nologo -v q
+    start_db
+    start_site
+    echo "Beyond answers on http://127.0.0.1:$HTTP_PORT/ (bash start.sh stop to stop it)" ;;
+  *) echo "usage: bash start.sh [db|stop]" >&2; exit 2 ;;
+esac
