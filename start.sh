@@ -36,7 +36,7 @@ start_db() {
             CREATE USER IF NOT EXISTS 'beyond'@'127.0.0.1' IDENTIFIED BY 'beyond';
             CREATE USER IF NOT EXISTS 'beyond'@'localhost' IDENTIFIED BY 'beyond';
             GRANT ALL ON beyond.* TO 'beyond'@'127.0.0.1'; GRANT ALL ON beyond.* TO 'beyond'@'localhost';"
-    for f in "$ROOT"/db/*.sql; do [ -f "$f" ] && sql beyond <"$f"; done
+    for f in "$ROOT"/db/*.sql; do if [ -f "$f" ]; then sql beyond <"$f"; fi; done
   fi
 }
 
