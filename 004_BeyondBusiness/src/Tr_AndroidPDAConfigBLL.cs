@@ -3,7 +3,6 @@
 using System;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
-using Hqew.DMSFrame.DAL.SQLGenerator;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.WebFrame.Param.SystemMng;
 using BeyondV3.Utility;

@@ -1,7 +1,6 @@
 using Beyond.Business.Common;
 using Beyond.Entity.DBEntity.SystemBase;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.Entity.Find;
 using System.Linq;
 
 namespace Beyond.Business.API

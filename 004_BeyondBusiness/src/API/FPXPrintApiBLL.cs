@@ -1,6 +1,5 @@
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.Entity.Find;
 
 namespace Beyond.Business.API
 {

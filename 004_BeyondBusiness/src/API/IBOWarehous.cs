@@ -15,7 +15,6 @@ using ChineseConverter;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Log;
 using Newtonsoft.Json;
 using Qiniu.Common;
 using QiniuUtil;

@@ -8,7 +8,6 @@ using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
-using Hqew.DMSFrame.Dapper;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System;

@@ -6,8 +6,6 @@ using Beyond.Param;
 using BeyondTR.Entity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Log;
-using Hqew.DMSFrame.Utility;
 using Newtonsoft.Json;
 using Qiniu.Common;
 using Qiniu.IO.Model;

@@ -1,10 +1,10 @@
 using System;
 using System.Data.Common;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Access;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Access;
 using System.Collections.Generic;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
 using Beyond.WsCaller;
 using Beyond.Param;

@@ -11,10 +11,10 @@ using Beyond.Entity.TransportNew;
 using Beyond.Param.PushDataParam;
 using Beyond.WebFrame.Param.Common;
 using BeyondV3.Utility;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -31,7 +31,7 @@ namespace Beyond.Business.API
     /// <summary>
     ///  获取打印客户订单原
     /// </summary>
-    public partial class WarehousePrintAPIBLL : Bradavio.DMSFrame.BLL.BaseBLL
+    public partial class WarehousePrintAPIBLL : Hqew.DMSFrame.BLL.BaseBLL
     {
         private static object symObj = new object();
 

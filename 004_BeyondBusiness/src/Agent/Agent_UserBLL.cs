@@ -1,6 +1,5 @@
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.DAL.Factory;
 using System;
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.DAL.Factory;
 using Beyond.DAL;
 using System.Data.Common;
 using System.Data;

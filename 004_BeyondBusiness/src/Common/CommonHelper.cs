@@ -10,7 +10,6 @@ using Beyond.DataAPP;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Param;
 using Newtonsoft.Json;
 using System;
 using System.Linq;

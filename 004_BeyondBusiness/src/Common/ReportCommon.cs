@@ -2,12 +2,10 @@ using Beyond.Entity;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
-using Hqew.DMSFrame.Common.Filters;
 using Hqew.DMSFrame.Config.TableConfig;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Connect.CcService;
-using Hqew.DMSFrame.Common.Authority;
 using Beyond.Param.CommonParam;
 
 namespace Beyond.Business.Common

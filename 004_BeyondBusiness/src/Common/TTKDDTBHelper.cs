@@ -7,7 +7,6 @@ using Beyond.Param.PostOffice;
 using Hqew.DMSFrame.AccessFacade.DBAccessFacade;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
-using Hqew.DMSFrame.Common.Filters;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using RabbitMQMgr;

@@ -6,7 +6,6 @@ using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Entity.Caching;
 using Newtonsoft.Json;
 using Quadario.LogCore.Utils;
 using QUADARIO.EntityDto;

@@ -5,7 +5,6 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using BeyondV3.Utility;
 using ChineseConverter;
-using Hqew.DMSFrame.Util;
 using Newtonsoft.Json;
 using Qiniu.Http;
 using Qiniu.IO;

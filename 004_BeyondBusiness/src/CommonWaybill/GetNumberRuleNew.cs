@@ -4,7 +4,6 @@ using Beyond.Entity.WaybillNumber;
 using Beyond.WebFrame.Param.WaybillNumber;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
-using Hqew.DMSFrame.DALSql;
 using Hqew.DMSFrame.Entry;
 using Newtonsoft.Json;
 using System;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web;
-using Hqew.DMSFrame.Log;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Beyond.Common.Helper;

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 using Beyond.Business.LogisticInfoAbility;
 using Beyond.Business.TransportBusiness.Output.OutputBLL;
 using Beyond.Business.TransportBusiness.Output.OutputBLL.DirectSeedingForcast;
-using Hqew.DMSFrame.Log;
 using Beyond.Entity.DBEntity;
 using Beyond.Common.Helper;
 using BeyondV3.Utility;

@@ -9,13 +9,10 @@ using Beyond.Common.Utils;
 using Beyond.Common.Helper;
 using Beyond.Connect.QiNiu;
 using Beyond.Connect.ZYMReadFileModel;
-using Hqew.DMSFrame.DAL.Context;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Entity.Query.Condition;
 using Hqew.DMSFrame.Parameter;
 using Quadario.LogCore.MongoDB;
 using Beyond.SSOProvider.Model;
-using Hqew.DMSFrame.Framework.HelperFunction.DicHandler;
 using NJSON.Utility;
 
 namespace Beyond.Business.Log

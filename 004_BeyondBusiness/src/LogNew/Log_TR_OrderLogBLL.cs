@@ -3,8 +3,6 @@ using System;
 
 using Beyond.Entity.DBEntity;
 using Beyond.WebFrame.Param.Common;
-using Hqew.DMSFrame.Entity.Query.Condition;
-using Hqew.DMSFrame.Framework.HelperFunction.DicHandler;
 
 namespace Beyond.Business.LogNew
 {

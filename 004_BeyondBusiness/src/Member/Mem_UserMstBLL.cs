@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Utility;
 using Beyond.Param.Log;
 using Beyond.Param.Member;
 using Beyond.Param.Enum;

@@ -1,7 +1,6 @@
 using System.Linq;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Linq.Expressions;
-using Hqew.DMSFrame.Util;
 using QUADARIO.EntityDto;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;

@@ -5,8 +5,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame;
+using Hqew.DMSFrame.BLL;
 using Beyond.Param.LogisticModel;
 using QUADARIO.EntityDto;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
-using Hqew.DMSFrame.Data;
 using Beyond.Business.Cache;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;

@@ -1,9 +1,6 @@
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Entity.JoinClips;
-using Hqew.DMSFrame.QueryFilter.SearchProvider;
-using Hqew.DMSFrame.QueryFilter.SearchProvider.Common;
 using Beyond.Libraries;
 using Beyond.Param.Common;
 using Beyond.Param.Enum;

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using Beyond.Param.Tracking;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Entity.JoinClips;
 using SearchNET;
 using Beyond.Business.Transport;
 using Beyond.Param.Transport;

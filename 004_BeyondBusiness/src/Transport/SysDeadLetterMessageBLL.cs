@@ -3,7 +3,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
-using Hqew.DMSFrame.DAL.SQLGenerator;
 using Newtonsoft.Json;
 using BeyondV3.Utility;
 using System.Data.SqlClient;

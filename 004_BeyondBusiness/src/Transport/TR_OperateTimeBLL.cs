@@ -2,7 +2,6 @@ using System;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.DAL.SQLGenerator;
 using Beyond.WebFrame.Param;
 using QUADARIO.EntityDto;
 using Beyond.Connect;

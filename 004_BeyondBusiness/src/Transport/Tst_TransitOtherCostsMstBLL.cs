@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
 using Beyond.Param.Common;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.Entity;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.Entity;
 using ChineseConverter;
 using Beyond.Param;
 using BeyondV3.Utility;

@@ -3,7 +3,6 @@ using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Entity.Dto;
 using System.Linq.Expressions;
 using Beyond.Param.Common;
 using Beyond.Param.Enum;

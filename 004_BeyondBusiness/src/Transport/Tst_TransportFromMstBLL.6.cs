@@ -21,7 +21,6 @@ using Beyond.Business.Sys;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Connect;
 using System.Reflection.Emit;
-using Hqew.DMSFrame.Param;
 
 namespace Beyond.Business.Transport
 {

@@ -6,18 +6,15 @@ using Beyond.Param.Bcs;
 using IO = System.IO;
 using System.Linq.Expressions;
 
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.SearchClip;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using System.Transactions;
-using Bradavio.DMSFrame.Param;
 using Beyond.Param.Base;
 using Beyond.Param.Print;
 using Beyond.Param.Transport;
-using Bradavio.DMSFrame.Exception;
 using BeyondV3.Utility.NPOI4;
 using System.ServiceModel;
 using Newtonsoft.Json;

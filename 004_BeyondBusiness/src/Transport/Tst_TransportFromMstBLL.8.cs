@@ -2,7 +2,6 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using Beyond.Param.WebFrame;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.BLL.WebFrame;
 using System.Linq.Expressions;
 using Beyond.Param.Logistics.Transport;
 using Beyond.Cache.FrontTransport;

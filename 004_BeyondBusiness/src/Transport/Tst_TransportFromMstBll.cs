@@ -2,7 +2,6 @@ using System;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.SqlServerUtil;
 using System.Linq.Expressions;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.Entity;

@@ -3,7 +3,6 @@ using System.Web;
 using System.Linq.Expressions;
 
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.BLL.WebFrame;
 
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;

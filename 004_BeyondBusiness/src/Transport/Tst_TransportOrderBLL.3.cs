@@ -7,12 +7,10 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using Beyond.Param.Common;
 using Beyond.Util;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
-using Bradavio.DMSFrame.Tool;
-using Bradavio.DMSFrame.Tool.RelationOpertion;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using net.RabbitMQ.handler;
 using System;
 using System.Linq.Expressions;
@@ -53,8 +51,8 @@ namespace Beyond.Business.Transport
 
             // Both edits join one transaction, so the source records are unlinked and the order
             // stamped together or not at all.
-            Bradavio.DMSFrame.Entity.TransactionScopeEntity scopeEntity =
-                   new Bradavio.DMSFrame.Entity.TransactionScopeEntity();
+            Hqew.DMSFrame.Entity.TransactionScopeEntity scopeEntity =
+                   new Hqew.DMSFrame.Entity.TransactionScopeEntity();
             
             // Source records linked to this order get an empty order code and status 2, which
             // detaches them from the merged order.
@@ -76,8 +74,8 @@ namespace Beyond.Business.Transport
 
             scopeEntity.EditTS<Tst_TransportOrder>(entity, new WhereClip<Tst_TransportOrder>(a => a.TransportOrderCode == code));
 
-            Bradavio.DMSFrame.Access.TransactionScopeHandler scopeHandler =
-                new Bradavio.DMSFrame.Access.TransactionScopeHandler();
+            Hqew.DMSFrame.Access.TransactionScopeHandler scopeHandler =
+                new Hqew.DMSFrame.Access.TransactionScopeHandler();
             string error = "";
             result.BoolOut= scopeHandler.Update(scopeEntity, ref error);
             result.ErrMsg = error;

@@ -3,7 +3,6 @@ using System.Linq.Expressions;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Entity.SearchClip;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using Beyond.Common;

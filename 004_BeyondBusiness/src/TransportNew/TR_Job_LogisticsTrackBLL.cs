@@ -6,9 +6,7 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.Page;
 
 using BeyondV3.Utility;
 using Beyond.WebFrame.Param.Common;

@@ -1,7 +1,7 @@
 using Beyond.Entity.DBEntity;
 using Beyond.WebFrame.Param.Common;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using System;
 
 namespace Beyond.Business.TransportNew

@@ -14,10 +14,8 @@ namespace Beyond.Business.TransportNew
 
     using Hqew.CollectionUtility;
     using Hqew.DMSFrame.BLL;
-    using Hqew.DMSFrame.CacheWrapper;
     using Hqew.DMSFrame.Entity;
     using Hqew.DMSFrame.Entity.ExpressionClips;
-    using Hqew.DMSFrame.Param.Report;
     using System.Text;
 
     using BeyondV3.Utility.NonSqlCommon;

@@ -33,7 +33,6 @@ using Beyond.Entity;
 using Beyond.Entity.Group;
 using Beyond.Entity.Log;
 using Beyond.Entity.Price;
-using Hqew.DMSFrame.BLL.Other;
 using Beyond.Business.FindCompanyService.Model;
 using Beyond.Business.FindCompanyService;
 using Beyond.Param.PrintPrice;

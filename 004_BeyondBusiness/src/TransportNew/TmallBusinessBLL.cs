@@ -1,6 +1,5 @@
 using System;
 using Hqew.DMSFrame.DAL;
-using Hqew.DMSFrame.Util.DBHelper;
 using System.Collections.Generic;
 using Hqew.DMSFrame.Entity;
 using Beyond.WebFrame.Param.Common;

@@ -1,9 +1,7 @@
 using System.Linq;
 using Beyond.Entity.DBEntity;
-using Hqew.DMSFrame.DAL.DBContext;
 using System.Data;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.DAL.SQLGenerator;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using System;
 
-using Hqew.DMSFrame.BusinessLogicalLayer;
 
-using Hqew.DMSFrame.BasicClass;
 
 using Hqew.DMSFrame.Entity;
 

@@ -1,6 +1,4 @@
 using System;
-using Hqew.DMSFrame.BusinessLogicalLayer;
-using Hqew.DMSFrame.BasicClass;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 namespace Beyond.ViewEntity

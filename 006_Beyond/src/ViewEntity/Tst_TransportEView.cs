@@ -1,6 +1,6 @@
 using System;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.Attributes;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.Attributes;
 
 namespace Beyond.ViewEntity
 {

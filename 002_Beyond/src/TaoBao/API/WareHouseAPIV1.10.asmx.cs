@@ -36,7 +36,6 @@ using Beyond.Entity.ViewEntity.ClientReport;
 using Quadario.LogCore;
 
 using Beyond.Common;
-using Hqew.DMSFrame.Utility;
 using Hqew.DMSFrame.Entry;
 using g_obj = Beyond.Common.g;
 using Beyond.Entity.ViewEntity.Branch;
@@ -57,7 +56,6 @@ using Beyond.Entity.UploadAssemble.PackageCenter;
 using Tr.QueryableComponent;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.Transmit;
-using Hqew.DMSFrame.Entity.Common;
 using Newtonsoft.Json;
 using NLog;
 using Tr.Netcore.HttpSdk.Model.APIV1;

@@ -3,11 +3,10 @@ using System.Linq;
 using System.Text;
 
 using Quadario.LogCore;
-using Bradavio.DMSFrame;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.DAL;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.DAL;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
 
 using Newtonsoft.Json;
@@ -172,7 +171,7 @@ namespace Beyond.Business.API.RebatesMe
             trans_entity.AddTS(trans);
 
             string strErrMsg = "";
-            bool rResult = new Bradavio.DMSFrame.Access.TransactionScopeHandler().Update(trans_entity, ref strErrMsg);
+            bool rResult = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(trans_entity, ref strErrMsg);
             if (rResult)
             {
                 errorCode = 100;

@@ -15,7 +15,6 @@ using Beyond.Param.Response.Ttkd;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Utility;
 using Newtonsoft.Json;
 using Beyond.Param.Enum;
 using Beyond.Business.SystemBase;

@@ -2,8 +2,6 @@ using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Entity.JoinClips;
-using Hqew.DMSFrame.Exceptions;
 using Beyond.Libraries;
 using Beyond.Param.Api;
 using Beyond.Param.Enum;

@@ -11,15 +11,11 @@ using Hqew.DMSFrame.Entity;
 
 using Hqew.DMSFrame.Entity.Attributes;
 
-using Hqew.DMSFrame.Entity.Serializable;
 
-using Hqew.DMSFrame.Entity.Schema;
 
-using Hqew.DMSFrame.Utils;
 
 using Hqew.DMSFrame.Utils.Extensions;
 
-using Hqew.DMSFrame.Ado;
 
 
 

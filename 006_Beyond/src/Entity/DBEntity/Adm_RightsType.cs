@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Utils.Conversion;
 using Hqew.DMSFrame.Utils.Extensions;
 
 namespace Beyond.Entity.DBEntity

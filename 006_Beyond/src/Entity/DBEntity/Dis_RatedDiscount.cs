@@ -2,8 +2,6 @@ using System;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.Verify;
-using Hqew.DMSFrame.Entity.Enums;
 using System.ComponentModel;
 
 namespace Beyond.Entity.DBEntity

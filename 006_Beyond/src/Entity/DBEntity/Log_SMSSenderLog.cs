@@ -2,9 +2,7 @@ using System;
 using System.Data.Common;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.Mathematics;
 
 namespace Beyond.Entity.DBEntity
 {

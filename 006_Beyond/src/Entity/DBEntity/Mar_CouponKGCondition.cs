@@ -1,8 +1,6 @@
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 using System;
-using Hqew.DMSFrame.Utils;
-using Hqew.DMSFrame.Utils.Cache;
 using Hqew.DMSFrame.Utils.Extensions;
 
 

@@ -1,7 +1,6 @@
 using System;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
 
 namespace Beyond.Entity.DBEntity

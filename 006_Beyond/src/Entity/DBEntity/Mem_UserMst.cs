@@ -1,10 +1,7 @@
 using System;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Utils;
-using Hqew.DMSFrame.Utils.Helpers;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Entity.MapperEx;
 
 namespace Beyond.Entity.DBEntity
 {

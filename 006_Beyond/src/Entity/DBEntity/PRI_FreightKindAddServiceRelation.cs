@@ -1,10 +1,6 @@
 using System;
-using Hqew.DMSFrame.Utils.Serialize;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Entity.DataStore;
-using Hqew.DMSFrame.Entity.SqlStore.Translators;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
 
 using Beyond.Entity;

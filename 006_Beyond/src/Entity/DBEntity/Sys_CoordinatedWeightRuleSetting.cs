@@ -2,7 +2,6 @@ using System;
 
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.Utils.Reflection;
 
 using Hqew.DMSFrame.Utils.Extensions;
 

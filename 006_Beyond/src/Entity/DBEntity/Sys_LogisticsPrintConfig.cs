@@ -1,9 +1,7 @@
 using System;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.Validate.Attributes;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
-using Hqew.DMSFrame.DBUtility;
 
 namespace Beyond.Entity.DBEntity
 {

@@ -4,12 +4,6 @@ namespace Beyond.Entity.DBEntity
     using System.ComponentModel;
     using Hqew.DMSFrame.Entity;
     using Hqew.DMSFrame.Entity.Attributes;
-    using Hqew.DMSFrame.Entity.Exceptions;
-    using Hqew.DMSFrame.Entity.Events;
-    using Hqew.DMSFrame.Entity.Operations;
-    using Hqew.DMSFrame.Entity.Provider;
-    using Hqew.DMSFrame.Entity.Provider.Logging;
-    using Hqew.DMSFrame.Entity.Queries;
     using Hqew.DMSFrame.Utils.Extensions;
     using Beyond.Entity.DBEntity;
 	

@@ -1,8 +1,8 @@
 using System;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.Attributes;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.Attributes;
 
-using Bradavio.DMSFrame.Utils.Extensions;
+using Hqew.DMSFrame.Utils.Extensions;
 
 namespace Beyond.Entity.DBEntity
 {

@@ -5,7 +5,6 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.DataCheck;
 
 namespace Beyond.Entity.DBEntity
 {

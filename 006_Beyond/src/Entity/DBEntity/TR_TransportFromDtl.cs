@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using Hqew.DMSFrame;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Entity.Expansion;
 
 namespace Beyond.Entity.DBEntity
 {

@@ -4,7 +4,6 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.DataCheck;
 
 namespace Beyond.Entity.DBEntity
 {

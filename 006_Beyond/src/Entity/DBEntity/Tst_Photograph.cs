@@ -1,6 +1,5 @@
 using System;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Entity.Mapping;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Utils.Extensions;
 

@@ -2,7 +2,6 @@ namespace Beyond.Entity.DBEntity
 {
     using System;
     using Hqew.DMSFrame.Entity;
-    using Hqew.DMSFrame.Entity.Interface;
     using Hqew.DMSFrame.Entity.Attributes;
     using Hqew.DMSFrame.Utils.Extensions;
 

@@ -1,5 +1,4 @@
 using System;
-using Hqew.DMSFrame.Utils.Setting;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Utils.Extensions;

@@ -7,7 +7,6 @@ using Hqew.DMSFrame.BLL;
 using Lorlaria.Business.Transport;
 using Lorlaria.Param.Enum;
 using Lorlaria.Entity.DBEntity;
-using Hqew.DMSFrame.Entity.Enums;
 using Lorlaria.Business.Country;
 using Lorlaria.Param.Common;
 using Lorlaria.Common.Helper;

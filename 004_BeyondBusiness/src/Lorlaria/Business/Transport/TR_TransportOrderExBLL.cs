@@ -7,7 +7,6 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Entity.JoinExpand;
 using Lorlaria.Entity.MP.DBEntity;
 using Lorlaria.WebFrame.Param.Sys;
 using System.Text;

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Param.Util;
 using Hqew.DMSFrame.Access;
 using System.Linq.Expressions;
 using Lorlaria.Param.Common;
 using Lorlaria.Entity.DBEntity;
-using Hqew.DMSFrame.Tools.FileHelper;
 
 namespace Lorlaria.Business.Transport
 {

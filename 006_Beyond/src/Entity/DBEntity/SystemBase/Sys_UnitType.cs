@@ -2,9 +2,7 @@ using System;
 
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Entity;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Entity.Manage;
 
 namespace Beyond.Entity.DBEntity.SystemBase
 {

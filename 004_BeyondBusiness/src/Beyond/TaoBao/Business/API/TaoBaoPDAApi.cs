@@ -1,8 +1,8 @@
 using System.Drawing.Imaging;
 
 using Quadario.LogCore;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity;
 
 namespace Beyond.TaoBao.Business.API
 {
