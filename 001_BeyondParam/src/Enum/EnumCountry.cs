@@ -1,5 +1,5 @@
 using System;
-using BeyondV3.Utility.Enum;
+using Beyond.Param.Common;
 
 namespace Beyond.Param.Enum
 {

@@ -1,4 +1,4 @@
-using BeyondV3.Utility.Enum;
+using Beyond.Param.Common;
 using System;
 
 namespace Beyond.Param.Enum

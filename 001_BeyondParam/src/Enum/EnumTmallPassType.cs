@@ -1,4 +1,4 @@
-using BeyondV3.Utility.Enum;
+using Beyond.Param.Common;
 
 namespace Beyond.Param.Enum
 {

@@ -1,4 +1,4 @@
-using BeyondV3.Utility.Enum;
+using Beyond.Param.Common;
 using System.Runtime.Serialization;
 /// <summary>
 /// 响应操作代码

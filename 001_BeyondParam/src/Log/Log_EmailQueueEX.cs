@@ -1,6 +1,7 @@
 using BeyondV3.Utility;
 using System;
 using System.Collections.Generic;
+using Beyond.Common;
 
 namespace Beyond.Param.Log
 {

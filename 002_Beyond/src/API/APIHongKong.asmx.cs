@@ -8,6 +8,7 @@ using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;
 using System.Web;
 using System.Web.Services;
+using Beyond.Business.Common;
 
 namespace Beyond.API
 {

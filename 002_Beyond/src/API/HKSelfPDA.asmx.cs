@@ -15,6 +15,7 @@ using Beyond.Entity.Api;
 using Beyond.Business;
 using Beyond.Entity.Repository.Transport;
 using Beyond.Business.Log;
+using Beyond.Business.Common;
 
 namespace Beyond.API
 {

@@ -23,6 +23,7 @@ using Beyond.Business.WaterQuality;
 using Beyond.Entity.Api;
 using Beyond.Repository.DBFactory;
 using Beyond.API.WebApiSvrs;
+using Beyond.Business.Common;
 
 namespace Beyond.API
 {

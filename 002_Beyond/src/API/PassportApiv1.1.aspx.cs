@@ -12,6 +12,7 @@ using Beyond.Param.Cms;
 using Beyond.Param.Sale;
 using Beyond.Param.Wms;
 using Beyond.Param.Stock;
+using Beyond.Business.Common;
 
 namespace Beyond.API
 {

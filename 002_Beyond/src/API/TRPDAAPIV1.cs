@@ -1,7 +1,7 @@
 namespace Beyond.API
 {
-    using Beyond.WebFrame.Param.Common;
-    using MeltaZa.Utility;
+    using Beyond.Param.Common;
+    using BeyondV3.Utility;
     using Hqew.DMSFrame.Entry;
     using Hqew.DMSFrame.Parameter;
     using System.Collections.Generic;

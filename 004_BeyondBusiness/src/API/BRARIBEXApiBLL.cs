@@ -48,7 +48,7 @@ namespace Beyond.Business.API
             
             if (deliveryCodes.Length > 0) deliveryCodes = deliveryCodes.Remove(deliveryCodes.Length - 1, 1);
 
-            Beyond.WebFrame.Param.Common.Params paramIn = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params paramIn = new Beyond.Param.Common.Params();
             paramIn.StrIn = "";
             paramIn.StrIn2 = deliveryCodes;
 
@@ -352,7 +352,7 @@ namespace Beyond.Business.API
                 var orderList = this.GetList<TR_TransportFromMst>(predicate: (a => ((a.OSDeliveryCode == deliveryCodecode) || (a.OSDeliveryCode.Like("%" + deliveryCodecode + "-%"))) && (a.DeleteUser == 0) && (a.StatusFlag != -3)));
                 foreach (var haitaoMst in orderList)
                 {
-                    var param = new Beyond.WebFrame.Param.Common.Params();
+                    var param = new Beyond.Param.Common.Params();
                     param.StrIn = "";
                     param.StrIn2 = (haitaoMst.TransportFormMstID).ToString();
                     var result = new TransportNew.TR_TransportOrderBLL().NewTransNewOder(param);

@@ -3,6 +3,7 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.API
 {

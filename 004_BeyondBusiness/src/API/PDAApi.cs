@@ -27,6 +27,7 @@ using Beyond.Entity.DBEntity.PMS;
 using WsCaller.WsApiCaller;
 using Quadario.LogCore;
 using QUADARIO.EntityDto.Base;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.API
 {

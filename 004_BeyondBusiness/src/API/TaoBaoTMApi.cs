@@ -28,11 +28,11 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam LOGISTICS_DISPATCHED(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam LOGISTICS_DISPATCHED(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
             // The pushed order is first stored through TRADE_PAID. If that store fails, nothing
             // below runs, and its result is returned.
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             r = TRADE_PAID(eventsRequest);
             if (!r.BoolOut)
                 return r;
@@ -293,9 +293,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam WMS_CHECK_ORDER(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam WMS_CHECK_ORDER(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
@@ -352,9 +352,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam WMS_STOCKIN_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam WMS_STOCKIN_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             string logisticsCode = "";
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
@@ -478,9 +478,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam WMS_GOODS_WEIGHT(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam WMS_GOODS_WEIGHT(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             // If there is no logistics detail, nothing is sent, and r keeps BoolOut false.
             if (tMlLogisticJob.LogisticsDetail != null)
             {
@@ -545,9 +545,9 @@ namespace Beyond.Business.API
         #endregion
 
         #region 天猫分销WMS回传库内异常
-        public Beyond.WebFrame.Param.Common.RuesltParam WMS_INNER_EXCEPTION(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam WMS_INNER_EXCEPTION(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
@@ -608,9 +608,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam LOGISTICS_SEND_GOODS(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam LOGISTICS_SEND_GOODS(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             var tradeOrders = eventsRequest.logisticsEvent.eventBody.tradeDetail.tradeOrders;
             // Only the first trade order's ID is used. A null tradeOrders or logisticsOrders list
             // throws instead of giving the error message.
@@ -654,9 +654,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam LOGISTICS_CANCEL(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam LOGISTICS_CANCEL(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             var tradeOrders = eventsRequest.logisticsEvent.eventBody.tradeDetail.tradeOrders;
             if (tradeOrders.Count > 0)
             {
@@ -697,9 +697,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam LOGISTICS_WMS_DISSENT_INFO(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam LOGISTICS_WMS_DISSENT_INFO(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             var tradeOrders = eventsRequest.logisticsEvent.eventBody.tradeDetail.tradeOrders;
             if (tradeOrders.Count > 0)
             {
@@ -739,9 +739,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam LOGISTICS_BUYER_REFUND(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam LOGISTICS_BUYER_REFUND(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             var tradeOrders = eventsRequest.logisticsEvent.eventBody.tradeDetail.tradeOrders;
             if (tradeOrders.Count > 0)
             {
@@ -774,10 +774,10 @@ namespace Beyond.Business.API
         #endregion
 
         #region 天猫分销WMS回传出库信息
-        public Beyond.WebFrame.Param.Common.RuesltParam WMS_STOCKOUT_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam WMS_STOCKOUT_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
             string logisticsCode = "";
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
             Beyond.Entity.TaoBaoTMApi.eventHeader eventHeader = new Beyond.Entity.TaoBaoTMApi.eventHeader();
@@ -837,9 +837,9 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="eventsRequest"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam TRADE_PAID(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
+        public Beyond.Param.Common.RuesltParam TRADE_PAID(Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest eventsRequest)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
             string itemIDs = "";
 
             Beyond.Param.Transport.TransportFromSaveParam transportFromSaveParam = new Beyond.Param.Transport.TransportFromSaveParam();
@@ -1087,10 +1087,10 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam TMS_STOCKIN_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam TMS_STOCKIN_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
             // This returns a new result with nothing sent, so BoolOut is false.
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             return r;
         }
@@ -1102,10 +1102,10 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam TMS_CLEAR_CUSTOMS_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam TMS_CLEAR_CUSTOMS_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
             string logisticsCode = "";
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
@@ -1163,10 +1163,10 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam TMS_CUSTOMS_DUTYS_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam TMS_CUSTOMS_DUTYS_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
             string logisticsCode = "";
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
@@ -1226,10 +1226,10 @@ namespace Beyond.Business.API
         /// </summary>
         /// <param name="tMlLogisticJob"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam TMS_DISPATCH_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
+        public Beyond.Param.Common.RuesltParam TMS_DISPATCH_INFO(Beyond.Entity.TaoBaoTMApi.TMlLogisticJob tMlLogisticJob)
         {
             string logisticsCode = "";
-            Beyond.WebFrame.Param.Common.RuesltParam r = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam r = new Beyond.Param.Common.RuesltParam();
 
             Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest logisticsEventsRequest = new Beyond.Entity.TaoBaoTMApi.logisticsEventsRequest();
             Beyond.Entity.TaoBaoTMApi.logisticsEvent logisticsEvent = new Beyond.Entity.TaoBaoTMApi.logisticsEvent();
@@ -1439,7 +1439,7 @@ namespace Beyond.Business.API
         /// <param name="OPUserID"></param>
         /// <param name="relateType"></param>
         /// <returns></returns>
-        public Beyond.WebFrame.Param.Common.RuesltParam SaveOrderLog(string descriptions, string remarks, long relateID, int OPUserID, short relateType)
+        public Beyond.Param.Common.RuesltParam SaveOrderLog(string descriptions, string remarks, long relateID, int OPUserID, short relateType)
         {
             Beyond.Entity.DBEntity.Log_OrderLog orderLog = new Beyond.Entity.DBEntity.Log_OrderLog();
             orderLog.CreateUserID = OPUserID;
@@ -1465,7 +1465,7 @@ namespace Beyond.Business.API
             r = new Beyond.Business.Log.Log_OrderLogBLL().Insert(orderLog);
             // The business-layer result is copied into the web-layer result type. Only BoolOut and
             // ErrMsg are kept.
-            return new Beyond.WebFrame.Param.Common.RuesltParam() { BoolOut = r.BoolOut, ErrMsg = r.ErrMsg };
+            return new Beyond.Param.Common.RuesltParam() { BoolOut = r.BoolOut, ErrMsg = r.ErrMsg };
         }
         #endregion
 

@@ -73,7 +73,7 @@ namespace Beyond.Business.API
                     // A failure here returns at once. Orders already created for earlier parcels
                     // in the list stay as they are, because each parcel commits in its own
                     // transaction.
-                    var result = new TR_TransportOrderBLL().NewTransNewOder(new Beyond.WebFrame.Param.Common.Params { StrIn = "", StrIn2 = haitaoMst.TransportFormMstID.ToString() });
+                    var result = new TR_TransportOrderBLL().NewTransNewOder(new Beyond.Param.Common.Params { StrIn = "", StrIn2 = haitaoMst.TransportFormMstID.ToString() });
                     if (!result.BoolOut)
                         return "创建运单异常！";
                     // The new order is read back by the code that the creation call returned in

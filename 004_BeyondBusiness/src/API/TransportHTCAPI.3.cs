@@ -11,12 +11,13 @@ using Beyond.Param;
 using Beyond.Param.Entry;
 using BeyondV3.SySession;
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Entity.JsonEntity;
 using Beyond.Entity.Pay;
 using Beyond.Entity.JsonEntity.TransportNew;
 using Beyond.Entity;
 using Beyond.Business.TransportNew;
+using Beyond.Common;
 
 namespace Beyond.Business.API
 {

@@ -36,6 +36,7 @@ using System.Collections.Concurrent;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.SystemBase;
 using Beyond.ViewEntity;
+using Lorlaria.Business.API;
 using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
 
 namespace Beyond.Business.API
@@ -516,7 +517,7 @@ namespace Beyond.Business.API
         /// <summary>
         /// 获取批次时间
         /// </summary>
-        public TupleData<List<Tst_LogisticsTransferDtlView>, LogisticsTransferConfigAttr> GetLogisticsTransferDtlView(Beyond.WebFrame.Param.Common.Params param)
+        public TupleData<List<Tst_LogisticsTransferDtlView>, LogisticsTransferConfigAttr> GetLogisticsTransferDtlView(Beyond.Param.Common.Params param)
         {
             string strIn = param.StrIn;
 
@@ -586,7 +587,7 @@ ORDER BY [CreateTime];
 
 
         #region 批次--- 批量加批次
-        public RuesltParam InsertLogOrderLog(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam InsertLogOrderLog(Beyond.Param.Common.Params param)
         {
             RuesltParam resultParam = new RuesltParam();
             int id = param.IntIn;
@@ -621,7 +622,7 @@ ORDER BY [CreateTime];
 
         #region 封袋编号
 
-        public RuesltParam GetBagCodeRuleConfig(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam GetBagCodeRuleConfig(Beyond.Param.Common.Params param)
         {
             RuesltParam result = new RuesltParam();
             result.BoolOut = true;
@@ -706,7 +707,7 @@ ORDER BY [CreateTime];
         /// 获取批次和袋子的总重
         /// </summary>
         /// <returns></returns>
-        public RuesltParam GetBatchAndBagWeight(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam GetBatchAndBagWeight(Beyond.Param.Common.Params param)
         {
             RuesltParam result = new RuesltParam();
             result.BoolOut = true;
@@ -724,7 +725,7 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
 
         #region 批次包裹 装袋完成
 
-        public RuesltParam CompleteWbBag(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam CompleteWbBag(Beyond.Param.Common.Params param)
         {
             var wbCommon = new Beyond.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBag(param.StrIn);
@@ -734,7 +735,7 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         #endregion
 
         #region 批次包裹 装机完成
-        public RuesltParam CompleteWbBatch(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam CompleteWbBatch(Beyond.Param.Common.Params param)
         {
             var wbCommon = new Beyond.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBatch(param.StrIn);

@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Beyond.Entity.Log;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Entity.Api;
 using Beyond.Business.Log;
 using Beyond.Param.Enum;

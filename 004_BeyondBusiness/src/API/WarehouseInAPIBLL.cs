@@ -33,6 +33,7 @@ using Beyond.Business.Common;
 using Beyond.Business.SystemBase.SysLanguage;
 using Beyond.Business.Cache;
 using BeyondV3.Utility;
+using Beyond.Common;
 using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
 
 namespace Beyond.Business.API

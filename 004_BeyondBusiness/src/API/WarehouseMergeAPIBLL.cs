@@ -18,6 +18,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using QUADARIO.EntityDto;
+using Beyond.Common;
 
 namespace Beyond.Business.API
 {

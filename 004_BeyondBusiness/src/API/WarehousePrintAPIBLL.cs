@@ -9,7 +9,7 @@ using Beyond.Entity.API;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
 using Beyond.Param.PushDataParam;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;

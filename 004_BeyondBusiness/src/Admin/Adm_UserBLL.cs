@@ -10,6 +10,7 @@ using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 using BeyondV3.Utility;
 using Beyond.Business.Dapper;
+using Beyond.Business.Common;
 
 namespace Beyond.Business.Admin
 {

@@ -13,6 +13,7 @@ using Beyond.Common;
 using Beyond.Param.Common;
 
 using Beyond.Business.SystemBase;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Charging
 {

@@ -10,6 +10,7 @@ using Beyond.Param.Enum;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Business.Finance;
+using Lorlaria.Business.Finance;
 using QUADARIO.EntityDto;
 
 namespace Beyond.Business.Common

@@ -62,7 +62,7 @@ namespace Beyond.Business.Common
                 };
 
                 string paramStr = Newtonsoft.Json.JsonConvert.SerializeObject(serviceParam); ;
-                Quadario.LogCore.LogMonitor.InsertTrackLog(new Quadario.LogCore.TrackLogInfo
+                Beyond.Business.LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo
                 {
                     Remake = $"【发送钉钉群】",
                     Context = $"发送钉钉群请求参数 ：{paramStr}",
@@ -81,7 +81,7 @@ namespace Beyond.Business.Common
                     //发送失败
                     if (resultDTO.flag == "failure")
                     {
-                        Quadario.LogCore.LogMonitor.InsertTrackLog(new Quadario.LogCore.TrackLogInfo
+                        Beyond.Business.LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo
                         {
                             Remake = $"【发送钉钉群】",
                             Context = $"发送钉钉群【失败】，chatId{chatId},请求参数 ：{paramStr}，返回结果 ：{res}",
@@ -100,7 +100,7 @@ namespace Beyond.Business.Common
             catch (Exception ex)
             {
 
-                Quadario.LogCore.LogMonitor.InsertTrackLog(new Quadario.LogCore.TrackLogInfo
+                Beyond.Business.LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo
                 {
                     Remake = $"【发送钉钉群】",
                     Context = $"发送钉钉群【异常】，chatId ：{chatId}，Exception ：{ex}",

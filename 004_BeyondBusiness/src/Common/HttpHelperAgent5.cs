@@ -184,7 +184,7 @@ namespace Beyond.Business.Common
             }
             catch (Exception e)
             {
-                Quadario.LogCore.LogMonitor.InsertTrackLog(new TrackLogInfo
+                Beyond.Business.LogMonitor.InsertTrackLog(new TrackLogInfo
                 {
                     Context = uploadData,
                     Remake = $"URL：{url}，异常信息：{e}",

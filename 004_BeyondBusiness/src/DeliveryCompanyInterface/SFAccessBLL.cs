@@ -16,6 +16,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using Beyond.Business.Common;
 
 namespace Beyond.Business.DeliveryCompanyInterface
 {

@@ -13,7 +13,6 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Parameter;
 using Quadario.LogCore.MongoDB;
 using Beyond.SSOProvider.Model;
-using NJSON.Utility;
 
 namespace Beyond.Business.Log
 {

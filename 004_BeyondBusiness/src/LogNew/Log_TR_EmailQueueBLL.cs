@@ -6,10 +6,12 @@ using BeyondV3.Utility.Mail;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 using Beyond.Common.Utils;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Common.Const;
 using Beyond.Param.Log;
 using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Common;
+using Beyond.Common.Mail;
 
 namespace Beyond.Business.LogNew
 {

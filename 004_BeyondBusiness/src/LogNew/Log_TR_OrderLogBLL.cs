@@ -11,9 +11,9 @@ namespace Beyond.Business.LogNew
     /// </summary>
     public class Log_TR_OrderLogBLL : Hqew.DMSFrame.BLL.BaseBLL
     {
-        public Beyond.WebFrame.Param.Common.RuesltParam Insert(Log_OrderLog entity)
+        public Beyond.Param.Common.RuesltParam Insert(Log_OrderLog entity)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var result = new Beyond.Param.Common.RuesltParam();
             entity.CreateTime = DateTime.Now;
             // Every new order log is stored with StatusFlag 1.
             entity.StatusFlag = 1;

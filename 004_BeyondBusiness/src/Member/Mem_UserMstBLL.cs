@@ -31,6 +31,7 @@ using Beyond.Business.SystemBase;
 using QUADARIO.EntityDto.Member;
 using System.Linq.Dynamic;
 using WsCaller.Request;
+using Beyond.Business.Common;
 
 
 namespace Beyond.Business.Member

@@ -120,7 +120,7 @@ namespace System
             if (payFlag != -3
                 && payFlag != -2
                 && memAutoPayFlag == true
-                && new Beyond.Business.Finance.Fin_OrderPayNewBLL().GetPayStatus(orderCode) == false
+                && new Lorlaria.Business.Finance.Fin_OrderPayNewBLL().GetPayStatus(orderCode) == false
                 )
             {
 
@@ -210,10 +210,10 @@ namespace System
             return result.Status == ResultType.Success;
         }
 
-        public static Beyond.WebFrame.Param.Common.RuesltParam SignIssue(TR_TransportFromMst mstEntity, int userId)
+        public static Beyond.Param.Common.RuesltParam SignIssue(TR_TransportFromMst mstEntity, int userId)
         {
             var issueKind = new Tst_IssueKindBLL().GetIssueTypeByType("OtherIssue");
-            Beyond.WebFrame.Param.Common.RuesltParam resultEntity = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultEntity = new Beyond.Param.Common.RuesltParam();
             // IntOut stays -999 on every path, including a successful flag. Callers must read
             // ErrMsg to tell the outcomes apart.
             resultEntity.IntOut = -999;

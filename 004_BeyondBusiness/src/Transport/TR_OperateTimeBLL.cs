@@ -1,6 +1,7 @@
 using System;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
+using Lorlaria.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Beyond.WebFrame.Param;
 using QUADARIO.EntityDto;

@@ -6,7 +6,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.DAL;
 using Beyond.Entity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 
 

@@ -22,6 +22,7 @@ using System.Web;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.SpeedPost;
 using System.ServiceModel;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.Transport
 {

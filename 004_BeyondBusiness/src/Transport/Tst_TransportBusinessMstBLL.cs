@@ -108,7 +108,7 @@ namespace Beyond.Business.Transport
                     params1[0] = tst.WeightUnit.ToString();
                     params1[1] = tst.Weight.ToString();
                     params1[2] = tst.Province.ToString();
-                    peeY = new Beyond.Business.TransportNew.TR_TransportOthersBLL().GetSettlementPriceNew(params1);
+                    peeY = new Lorlaria.Business.TransportNew.TR_TransportOthersBLL().GetSettlementPriceNew(params1);
                     peeZ = 0;
                     var exchangeRate = new Beyond.Business.Finance.Fin_ExchangeRateBLL().GetRateCommon();
                     balance += peeY;

@@ -20,6 +20,7 @@ using Beyond.Business.SystemBase;
 using Beyond.Param.Log;
 using Beyond.Param.Transport.HistorySearch;
 using Beyond.Business.Rongcloud;
+using Beyond.Common;
 
 namespace Beyond.Business.Transport
 {

@@ -29,6 +29,7 @@ using Beyond.Entity.DB;
 using Beyond.Business.Member;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Log;
+using Beyond.Common;
 
 namespace Beyond.Business.Transport
 {

@@ -9,7 +9,7 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Utils.Extensions;
 
 using BeyondV3.Utility;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TaoBaoTMApi;

@@ -1,5 +1,5 @@
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System;

@@ -6,7 +6,7 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param;
 using System.Linq.Expressions;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Entity.TransportNew;
 using Beyond.Business.Log;
 using Beyond.Entity;
@@ -55,7 +55,7 @@ namespace Beyond.Business.TransportNew
         /// Sets the billable weight to param.Money1 by storing the difference from TotalWeight in
         /// TotalWeightX. The order row and its log row are written in one transaction.
         /// </summary>
-        public RuesltParam UpdateWeight(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam UpdateWeight(Beyond.Param.Common.Params param)
         {
             RuesltParam ruesltParam = new RuesltParam();
             // -999 marks the result as not set. Callers should read BoolOut and ErrMsg, not
@@ -126,7 +126,7 @@ namespace Beyond.Business.TransportNew
         /// </summary>
         /// <param name="param"></param>
         /// <returns></returns>
-        public RuesltParam UpdateAdjustedFee(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam UpdateAdjustedFee(Beyond.Param.Common.Params param)
         {
             RuesltParam ruesltParam = new RuesltParam();
             ruesltParam.IntOut = -999;
@@ -268,7 +268,7 @@ namespace Beyond.Business.TransportNew
         /// </summary>
         /// <param name="param"></param>
         /// <returns></returns>
-        public RuesltParam SetFeeTypeEx(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam SetFeeTypeEx(Beyond.Param.Common.Params param)
         {
             RuesltParam ruesltParam = new RuesltParam();
             // IntIn is the fee type and StrIn is the trade order ID as text. IntIn2 is used as the
@@ -311,7 +311,7 @@ namespace Beyond.Business.TransportNew
             return ruesltParam;
         }
 
-        public RuesltParam SetCoBox(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam SetCoBox(Beyond.Param.Common.Params param)
         {
             RuesltParam ruesltParam = new RuesltParam();
             string traderOrderID = param.StrIn;

@@ -23,6 +23,7 @@ using Beyond.Business.Dapper;
 using QUADARIO.EntityDto;
 using Beyond.Entity.SystemBase.Enums;
 using Newtonsoft.Json.Linq;
+using Beyond.Common;
 
 namespace Beyond.Business.TransportNew
 {

@@ -10,7 +10,7 @@ namespace Beyond.Business.TransportNew
     using Beyond.Business.Filter;
     using Beyond.Entity.DBEntity;
     using Beyond.Entity.Winform;
-    using Beyond.WebFrame.Param.Common;
+    using Beyond.Param.Common;
 
     using Hqew.CollectionUtility;
     using Hqew.DMSFrame.BLL;

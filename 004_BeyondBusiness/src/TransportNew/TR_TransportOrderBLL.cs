@@ -12,7 +12,7 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Param.Log;
 using Beyond.Business.Common;
 using Beyond.Param.Transport;

@@ -2,7 +2,7 @@ using System;
 using Hqew.DMSFrame.DAL;
 using System.Collections.Generic;
 using Hqew.DMSFrame.Entity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Beyond.Entity.TaoBaoTMApi;
 using Quadario.LogCore;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Configuration;
 using Beyond.Common.Helper;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Entity.API;
 using Beyond.Entity.DBEntity;
 using System.Windows.Forms;

@@ -510,7 +510,7 @@ namespace Beyond.TaoBao.API
             });
             if (obj.Complete == DMSComplete.NO_ERROR_LOG && obj.Result != null)
             {
-                var result = obj.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                var result = obj.Result as Beyond.Param.Common.RuesltParam;
                 strResult = TrJsonHelper.ToJson(result);
             }
 

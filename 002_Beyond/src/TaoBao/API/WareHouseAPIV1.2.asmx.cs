@@ -9,8 +9,9 @@ using Beyond.Business.SystemBase;
 using Hqew.DMSFrame.Parameter;
 using Hqew.DMSFrame.Entry;
 using BeyondV3.Utility;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Connect;
+using Beyond.Business.Platform;
 
 namespace Beyond.TaoBao.API
 {
@@ -341,7 +342,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GenerateUSPSNumber(string apiKey, string code, int userId)
         {
-            LabelRequestParameters result = new LabelRequestParameters();
+            Beyond.Param.Common.LabelRequestParameters result = new Beyond.Param.Common.LabelRequestParameters();
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 return "请升级最新版，密匙不正确";
@@ -360,7 +361,7 @@ namespace Beyond.TaoBao.API
             IResult dmsResult = ExecuteBLL.Execute(dmsParames);
             if (dmsResult.Complete == DMSComplete.Success && dmsResult.Result != null)
             {
-                result = dmsResult.Result as LabelRequestParameters;
+                result = dmsResult.Result as Beyond.Param.Common.LabelRequestParameters;
                 resultJson = TrJsonHelper.ToJson(result);
             }
             new Beyond.Business.API.WarehousePrintAPIBLL().DanPiaoXiaJia(code, userId);

@@ -7,7 +7,7 @@ using Beyond.Entity.API;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;

@@ -36,7 +36,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetEntityByLP(string apiKey, string TrackingNumber)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -109,7 +109,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string UpdateTransportOrder(string apiKey, string orderMst, string userId)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -128,9 +128,9 @@ namespace Beyond.TaoBao.API
 
                 IResult dmsResult = ExecuteBLL.Execute(tParam);
                 if (dmsResult.Complete == DMSComplete.Sucess &&
-                    (dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam).BoolOut)
+                    (dmsResult.Result as Beyond.Param.Common.RuesltParam).BoolOut)
                 {
-                    resultParam = dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                    resultParam = dmsResult.Result as Beyond.Param.Common.RuesltParam;
                     return TrJsonHelper.ToJson(resultParam);
                 }
             }
@@ -152,7 +152,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string ProductionOffreight(string apiKey, string order, int userId)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 if (apiKey != ApiConfig.WareHouseSoftVersion)
@@ -179,7 +179,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string FreightCalculate(string apiKey, int ProductChannelID, int warehouseID, int userID, decimal weight, int weightUnit)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -245,7 +245,7 @@ namespace Beyond.TaoBao.API
                 dmsResult.Result != null)
             {
                 //不能直接返回entity
-                var response = dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                var response = dmsResult.Result as Beyond.Param.Common.RuesltParam;
                 sResult = TrJsonHelper.ToJson(response);
             }
             string[] codes = deliveryCode.Split('^');
@@ -341,7 +341,7 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.Params param2 = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params param2 = new Beyond.Param.Common.Params();
             param2.StrIn = code;
             param2.IntIn = WarehouseID;
 
@@ -382,7 +382,7 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.Params param2 = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params param2 = new Beyond.Param.Common.Params();
             param2.StrIn = logMstCode;
             param2.IP = logDtlCode;
             param2.StrIn2 = toLogMstCode;

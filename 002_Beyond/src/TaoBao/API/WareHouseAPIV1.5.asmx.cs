@@ -17,7 +17,7 @@ using Beyond.Businesses.Common;
 using Beyond.ViewEntity;
 using Beyond.Entity.API;
 using Beyond.WebFrame.Param.Common;
-using Beyond.Business.WbService;
+using Lorlaria.Business.WbService;
 using System.Linq;
 using Beyond.Parameter.Transport;
 using Beyond.Business;
@@ -735,7 +735,7 @@ namespace Beyond.TaoBao.API
                 Context.Response.Write("请升级最新版，密匙不正确");
                 return;
             }
-            Beyond.WebFrame.Param.Common.Params param = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params param = new Beyond.Param.Common.Params();
             param.StrIn = code;
 
             TupleData<List<Tst_LogisticsTransferDtlView>, LogisticsTransferConfigAttr> result = new WareHouseApi().GetLogisticsTransferDtlView(param);

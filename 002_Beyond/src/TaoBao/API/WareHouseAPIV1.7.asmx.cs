@@ -49,14 +49,14 @@ namespace Beyond.TaoBao.API
             string errorMsg,
             int transportOrderFlag)
         {
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var retResult = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 retResult.BoolOut = false;
                 retResult.ErrMsg = "请升级最新版，密匙不正确";
                 return TrJsonHelper.ToJson(retResult);
             }
-            var retParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.RuesltParam();
             retParam.StrOut = transportOrderCode;
             retParam.StrOut2 = apiName;
             retParam.IntOut = apiFlag;
@@ -73,7 +73,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -115,8 +115,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.StrIn2 = imgfileName;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -129,7 +129,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -194,8 +194,8 @@ namespace Beyond.TaoBao.API
         {
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = transportOrderCode;
             retParam.StrIn2 = interDeliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -208,7 +208,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -267,7 +267,7 @@ namespace Beyond.TaoBao.API
             }
             var retResult = new TransportOrderEx();
 
-            var retParam = new Beyond.WebFrame.Param.Common.Params()
+            var retParam = new Beyond.Param.Common.Params()
             {
                 StrIn = orderCode,
                 IntIn = userId
@@ -285,7 +285,7 @@ namespace Beyond.TaoBao.API
                 //打印成功后记录记录
                 try
                 {
-                    var updatelog = new Beyond.WebFrame.Param.Common.Params()
+                    var updatelog = new Beyond.Param.Common.Params()
                     {
                         IntIn = userId,
                         LongIn = retResult.TradeOrderID.Value
@@ -708,8 +708,8 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.LongIn = mstid;
             retParam.IntIn = userId;
             retParam.StrIn = type.ToString();
@@ -792,8 +792,8 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.LongIn = mstid;
             retParam.IntIn = userId;
             retParam.StrIn2 = remarks;
@@ -828,8 +828,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
@@ -841,7 +841,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);
@@ -860,8 +860,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
@@ -873,7 +873,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);
@@ -893,8 +893,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = orderNo;
             retParam.StrIn2 = exceiptionInfo;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -907,7 +907,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);

@@ -44,8 +44,8 @@ namespace Beyond.TaoBao.API {
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 return "请升级最新版，密匙不正确";
             }
-            Beyond.WebFrame.Param.Common.RuesltParam rsparam = new Beyond.WebFrame.Param.Common.RuesltParam();
-            Beyond.WebFrame.Param.Common.Params param = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.RuesltParam rsparam = new Beyond.Param.Common.RuesltParam();
+            Beyond.Param.Common.Params param = new Beyond.Param.Common.Params();
             param.StrIn = deliveryCode;
             param.IntIn = DecryptUserID(opUserID);
             Hqew.DMSFrame.Parameter.DMSParam p = new Hqew.DMSFrame.Parameter.DMSParam();
@@ -55,7 +55,7 @@ namespace Beyond.TaoBao.API {
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
             if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null) {
-                rsparam = result.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                rsparam = result.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(rsparam);
@@ -238,8 +238,8 @@ namespace Beyond.TaoBao.API {
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.RuesltParam rsparam = new Beyond.WebFrame.Param.Common.RuesltParam();
-            Beyond.WebFrame.Param.Common.Params param = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.RuesltParam rsparam = new Beyond.Param.Common.RuesltParam();
+            Beyond.Param.Common.Params param = new Beyond.Param.Common.Params();
 
             param.StrIn = code;
             
@@ -250,7 +250,7 @@ namespace Beyond.TaoBao.API {
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
             if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null) {
-                rsparam = result.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                rsparam = result.Result as Beyond.Param.Common.RuesltParam;
             }
             return TrJsonHelper.ToJson(rsparam);
         }
@@ -269,8 +269,8 @@ namespace Beyond.TaoBao.API {
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.RuesltParam rsparam = new Beyond.WebFrame.Param.Common.RuesltParam();
-            Beyond.WebFrame.Param.Common.Params param = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.RuesltParam rsparam = new Beyond.Param.Common.RuesltParam();
+            Beyond.Param.Common.Params param = new Beyond.Param.Common.Params();
             param.StrIn = code;
             param.Money1 = weight;
             param.IntIn = DecryptUserID(opUserID);
@@ -281,7 +281,7 @@ namespace Beyond.TaoBao.API {
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
             if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null) {
-                rsparam = result.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                rsparam = result.Result as Beyond.Param.Common.RuesltParam;
             }
             return TrJsonHelper.ToJson(rsparam);
         }
@@ -300,8 +300,8 @@ namespace Beyond.TaoBao.API {
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.RuesltParam rsparam = new Beyond.WebFrame.Param.Common.RuesltParam();
-            Beyond.WebFrame.Param.Common.Params param = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.RuesltParam rsparam = new Beyond.Param.Common.RuesltParam();
+            Beyond.Param.Common.Params param = new Beyond.Param.Common.Params();
             param.StrIn = code;
             param.IntIn2 = WeightUnit;
             param.Money1 = weight;
@@ -313,7 +313,7 @@ namespace Beyond.TaoBao.API {
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
             if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null) {
-                rsparam = result.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                rsparam = result.Result as Beyond.Param.Common.RuesltParam;
             }
             return TrJsonHelper.ToJson(rsparam);
         }
@@ -397,7 +397,7 @@ namespace Beyond.TaoBao.API {
         /// <returns></returns>
         [WebMethod]
         public string RevocationOrder(string apiKey, string code, int userID) {
-            Beyond.WebFrame.Param.Common.RuesltParam rpm = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rpm = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 return "请升级最新版，密钥不正确";
             }
@@ -412,7 +412,7 @@ namespace Beyond.TaoBao.API {
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
             if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null) {
-                rpm = result.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                rpm = result.Result as Beyond.Param.Common.RuesltParam;
                 resultReturnJson = TrJsonHelper.ToJson(rpm);
             } else {
                 rpm.BoolOut = false;
@@ -432,7 +432,7 @@ namespace Beyond.TaoBao.API {
         /// <returns></returns>
         [WebMethod]
         public string GetWarehouseList(string apiKey) {
-            Beyond.WebFrame.Param.Common.RuesltParam rpm = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rpm = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 return "请升级最新版，密钥不正确";
             }
@@ -454,7 +454,7 @@ namespace Beyond.TaoBao.API {
         #region 获取待打印/取消自提：待打印/已取消
         [WebMethod]
         public string GetSelfList(string apiKey) {
-            Beyond.WebFrame.Param.Common.RuesltParam rpm = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rpm = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 return "请升级最新版，密钥不正确";
             }
@@ -474,7 +474,7 @@ namespace Beyond.TaoBao.API {
         #region 获取待打印/取消自提：待打印/已取消
         [WebMethod]
         public string GetSelfListByStatusFlag(string apiKey) {
-            Beyond.WebFrame.Param.Common.RuesltParam rpm = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rpm = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 return "请升级最新版，密钥不正确";
             }
@@ -566,7 +566,7 @@ namespace Beyond.TaoBao.API {
         [WebMethod]
         public string SetLogisticsTransferByDeliveryCodeAllChange(string apiKey, string strJson) {
 
-            Beyond.WebFrame.Param.Common.RuesltParam rparam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rparam = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 rparam.ErrMsg = "请升级最新版，密匙不正确";
             } else if (string.IsNullOrEmpty(strJson)) {
@@ -581,7 +581,7 @@ namespace Beyond.TaoBao.API {
                     p.Param = model;
                     Hqew.DMSFrame.Parameter.IResult objResult = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
                     if (objResult.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && objResult.Result != null) {
-                        rparam = objResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                        rparam = objResult.Result as Beyond.Param.Common.RuesltParam;
                     } else {
                         rparam.ErrMsg = objResult.DebugMsg;
                     }
@@ -599,7 +599,7 @@ namespace Beyond.TaoBao.API {
         /// <returns></returns>
         [WebMethod]
         public string CloseLogisticsTransferMstChange(string apiKey, string strJson) {
-            Beyond.WebFrame.Param.Common.RuesltParam rparam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam rparam = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 rparam.ErrMsg = "请升级最新版，密匙不正确";
             } else if (string.IsNullOrEmpty(strJson)) {
@@ -615,7 +615,7 @@ namespace Beyond.TaoBao.API {
                             AssemblyName = "Beyond.Business.dll", ClassName = "Beyond.Business.API.WareHouseApiEx", MethodName = "CloseLogisticsTransferMstChange", Param = model
                         });
                         if (objResult.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && objResult.Result != null) {
-                            rparam = objResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                            rparam = objResult.Result as Beyond.Param.Common.RuesltParam;
                             rparam.StrOut = new WareHouseApi().GetOutCount(model.OPUserID, model.WarehouseID);
                         } else {
                             rparam.ErrMsg = objResult.DebugMsg;
@@ -667,21 +667,21 @@ namespace Beyond.TaoBao.API {
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 result.ErrMsg = "请升级最新版，密匙不正确";
             } else {
-                LogMonitor.InsertTrackLog(new Business.TrackLogInfo { Method = "GetMultipartReportData", Context = "获取打单数据开始", OrderNo = inputNumber, Suffix = "TimeConsumePrint" });
+                LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo { Method = "GetMultipartReportData", Context = "获取打单数据开始", OrderNo = inputNumber, Suffix = "TimeConsumePrint" });
                 System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
                 sw.Start();
                 string clientIP = Context.Request.UserHostAddress;
                 List<MultipartPrintParam> multipartPrintList = TrJsonHelper.ToModel<List<MultipartPrintParam>>(multipartPrintParam);
                 WaybillClient client = new WaybillClient();
                 result = client.GetReportData(inputNumber, userId, multipartPrintList,getNewNumber, expressCompanyCode, isReprintPrompt, isGetReprintData, false, clientIP, printType, IsReprintOrder);
-                LogMonitor.InsertTrackLog(new Business.TrackLogInfo { Method = "GetMultipartReportData", Context = "获取数据", OrderNo = inputNumber, Suffix = "TimeConsumePrint" }, sw);
+                LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo { Method = "GetMultipartReportData", Context = "获取数据", OrderNo = inputNumber, Suffix = "TimeConsumePrint" }, sw);
             }
             return TrJsonHelper.ToJson(result);
         }
 
         [WebMethod]
         public string GetPelviRixPrintReportData(string apiKey, string inputNumber, int userId) {
-            Beyond.WebFrame.Param.Common.RuesltParam result = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam result = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion) {
                 result.ErrMsg = "请升级最新版，密匙不正确";
             } else {
@@ -710,11 +710,11 @@ namespace Beyond.TaoBao.API {
                 result.ErrMsg = "请升级最新版，密匙不正确";
             } else {
                 List<MultipartPrintParam> multipartPrintList = TrJsonHelper.ToModel<List<MultipartPrintParam>>(multipartPrintParam);
-                Beyond.Business.CommonWaybillContinuous.WaybillClient client = new Beyond.Business.CommonWaybillContinuous.WaybillClient();
+                Lorlaria.Business.CommonWaybillContinuous.WaybillClient client = new Lorlaria.Business.CommonWaybillContinuous.WaybillClient();
                 result = client.GetReportData(inputNumber, userId, multipartPrintList);
             }
             sw.Stop();
-            LogMonitor.InsertTrackLog(new Business.TrackLogInfo { Method = "通用打单-套打-临时用缩减版 ", Context = "获取数据耗时：" + sw.ElapsedMilliseconds, Remake = "GetContinuousReportData", Suffix = "TimeConsumePrint" });
+            LogMonitor.InsertTrackLog(new Beyond.Business.TrackLogInfo { Method = "通用打单-套打-临时用缩减版 ", Context = "获取数据耗时：" + sw.ElapsedMilliseconds, Remake = "GetContinuousReportData", Suffix = "TimeConsumePrint" });
 
             return TrJsonHelper.ToJson(result);
         }

@@ -22,8 +22,9 @@ using Beyond.Param.Response.Common;
 using Beyond.Param.Request.Common;
 using Beyond.Entity.Transport;
 using Beyond.Business.TransportNew;
-using Beyond.Business.WbService;
+using Lorlaria.Business.WbService;
 using Beyond.Business.Dapper;
+using Lorlaria.Business.API;
 
 namespace Beyond.TaoBao.API
 {
@@ -278,7 +279,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetPrintOutLabel(string apiKey, string sLogisticsTransferDtlCode)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
+            var result = new Beyond.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 result.ErrMsg = "请升级最新版，密匙不正确";
@@ -501,7 +502,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetBatchAndBagWeight(string apiKey, string MstCode, string code)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var result = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 return "请升级最新版，密匙不正确";
@@ -511,14 +512,14 @@ namespace Beyond.TaoBao.API
             param.AssemblyName = "Beyond.Business.dll";
             param.ClassName = "Beyond.Business.API.WareHouseApi";
             param.MethodName = "GetBatchAndBagWeight";
-            var paramtt = new Beyond.WebFrame.Param.Common.Params();
+            var paramtt = new Beyond.Param.Common.Params();
             paramtt.StrIn = MstCode;
             paramtt.StrIn2 = code;
             param.Param = paramtt;
             var rs = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(param);
             if (rs.Complete == Hqew.DMSFrame.Parameter.DMSComplete.成功 && rs.Result != null)
             {
-                result = rs.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                result = rs.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -600,7 +601,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetBatchNumber(string apiKey, string MstCode)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var result = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 return "请升级最新版，密匙不正确";
@@ -610,13 +611,13 @@ namespace Beyond.TaoBao.API
             param.AssemblyName = "Beyond.Business.dll";
             param.ClassName = "Beyond.Business.API.WareHouseApi";
             param.MethodName = "GetBatchNumber";
-            var paramtt = new Beyond.WebFrame.Param.Common.Params();
+            var paramtt = new Beyond.Param.Common.Params();
             paramtt.StrIn = MstCode;
             param.Param = paramtt;
             var rs = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(param);
             if (rs.Complete == Hqew.DMSFrame.Parameter.DMSComplete.成功 && rs.Result != null)
             {
-                result = rs.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                result = rs.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -636,7 +637,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetPrintOutLabelByUpu(string apiKey, string sLogisticsTransferDtlCode, int WarehouseID)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
+            var result = new Beyond.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 result.ErrMsg = "请升级最新版，密匙不正确";
@@ -708,7 +709,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string CreateBatchCode(string apiKey,int warehouseId,string warehouseCode,int userId)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
+            var result = new Beyond.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 result.ErrMsg = "请升级最新版，密匙不正确";
@@ -747,7 +748,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string AddVpostLogisticMst(string apiKey,string deliveryCode, string shippingNo, int logMst,string logDetCode)
         {
-            var result = new Beyond.WebFrame.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
+            var result = new Beyond.Param.Common.RuesltParam() { BoolOut = false, ErrMsg = "参数错误" };
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 result.ErrMsg = "请升级最新版，密匙不正确";

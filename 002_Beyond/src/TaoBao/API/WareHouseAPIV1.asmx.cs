@@ -14,7 +14,7 @@ using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Entity.Winform;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Business.Member;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Entity;
@@ -23,6 +23,7 @@ using Hqew.DMSFrame.Parameter;
 using Beyond.Business.SystemBase;
 using Beyond.Entity.DBEntity.SystemBase;
 using QUADARIO.EntityDto;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.TaoBao.API
 {

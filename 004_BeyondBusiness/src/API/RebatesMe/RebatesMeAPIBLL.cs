@@ -15,6 +15,7 @@ using Beyond.Common;
 using Beyond.Param;
 using Beyond.Entity.Paramters;
 using Beyond.Entity.DBEntity;
+using Beyond.Business.Common;
 
 namespace Beyond.Business.API.RebatesMe
 {

@@ -10,7 +10,6 @@ using Beyond.Param.Request.Common;
 using Beyond.Param.Response.Common;
 using Beyond.Param.Response.FzPost;
 using Beyond.Param.Response.Common.ShopLogistics;
-using Beyond.Utility;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
@@ -25,6 +24,7 @@ using Beyond.Business.DeliveryCompanyInterface.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Business.Agent;
 using Beyond.Param.Enum;
+using Lorlaria.Business.CommonWaybill.Common;
 #region  取号
 namespace Beyond.Business.CommonWaybill.Common
 {

@@ -455,7 +455,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
                     requestModel = TJYDModel;
                     break;
                 case "COMMONINTERFACE":
-                    string postString = new Business.CommonWaybill.Common.InterfaceDataConvert(request).GetData(comCode, "Get", "trsApi");
+                    string postString = new Lorlaria.Business.CommonWaybill.Common.InterfaceDataConvert(request).GetData(comCode, "Get", "trsApi");
                     if (postString.Contains("数据替换异常"))
                     {
                         // Returned as a string on purpose so callers can detect the substitution
@@ -479,7 +479,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             switch (chanelCode)
             {
                 case "HUZWQ":
-                    postString = new Business.CommonWaybill.Common.InterfaceDataConvert(request).GetReportData(chanelCode, this.trackingNumber, source, isNeedSkus);
+                    postString = new Lorlaria.Business.CommonWaybill.Common.InterfaceDataConvert(request).GetReportData(chanelCode, this.trackingNumber, source, isNeedSkus);
                     break;
 
 
@@ -493,7 +493,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             switch (chanelCode)
             {
                 case "HUZWQ":
-                    postString = new Business.CommonWaybill.Common.InterfaceDataConvert(request).GetReportData(chanelCode, this.trackingNumber, source, isNeedSkus);
+                    postString = new Lorlaria.Business.CommonWaybill.Common.InterfaceDataConvert(request).GetReportData(chanelCode, this.trackingNumber, source, isNeedSkus);
                     break;
             }
             return postString;

@@ -9,6 +9,7 @@ using Beyond.Business.Common;
 using Beyond.Param.Response.Zto;
 using System.Data.SqlClient;
 using Beyond.Business.Data;
+using Beyond.Param.Request.Common;
 
 namespace Beyond.Business.DeliveryCompanyInterface.Zto
 {

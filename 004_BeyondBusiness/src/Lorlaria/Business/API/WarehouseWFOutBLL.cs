@@ -9,38 +9,37 @@ namespace Lorlaria.Business.API
     using System.Text;
     using System.Web.Services.Protocols;
     using Lorlaria.Business.Barcode;
-    using Lorlaria.Business.Common;
-    using Lorlaria.Business.Data;
-    using Lorlaria.Business.Dapper;
+    using Beyond.Business.Common;
+    using Beyond.Business.Data;
+    using Beyond.Business.Dapper;
     using Lorlaria.Business.Inventory;
     using Lorlaria.Business.Finance;
     using Lorlaria.Business.Locus;
     using Lorlaria.Business.Log;
-    using Lorlaria.Business.SystemBase;
+    using Beyond.Business.SystemBase;
     using Lorlaria.Business.Tms;
-    using Lorlaria.Business.Transport;
+    using Beyond.Business.Transport;
     using Lorlaria.Business.Tr;
     using Lorlaria.Business.Tracking;
     using Lorlaria.Business.TransportationFee;
-    using Lorlaria.Business.TransportNew;
+    using Beyond.Business.TransportNew;
     using Lorlaria.Business.Warehouse;
     using Lorlaria.Business.WorkTask;
     using Lorlaria.Common;
-    using Lorlaria.Common.Helper;
+    using Beyond.Common.Helper;
     using Lorlaria.Entity.Api;
     using Lorlaria.Entity.DBEntity;
     using Lorlaria.Entity.DBEntity.Log_AsyncTaskItem;
-    using Lorlaria.Entity.DBEntity.Log;
+    using Beyond.Entity.DBEntity.Log;
     using Lorlaria.Entity.Inventory;
-    using Lorlaria.Entity.Locus;
-    using Lorlaria.Entity.TransportNew;
+    using Beyond.Entity.Locus;
+    using Beyond.Entity.TransportNew;
     using Lorlaria.Entity.Transportation;
     using Lorlaria.Entity.WorkTask;
-    using Lorlaria.Param.Common;
-    using Lorlaria.Param.Enum;
+    using Beyond.Param.Common;
+    using Beyond.Param.Enum;
     using Lorlaria.Param.Request;
-    using Lorlaria.Param.Request.Common;
-    using Lorlaria.WebFrame.Param.Common;
+    using Beyond.Param.Request.Common;
     using Hqew.DMSFrame.BLL;
     using Hqew.DMSFrame.Entity;
     using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -50,14 +49,17 @@ namespace Lorlaria.Business.API
     using Lorlaria.Business.Transportation;
     using Lorlaria.Connect.MQ;
     using Lorlaria.New.Api;
-    using Lorlaria.Business.Cache;
+    using Beyond.Business.Cache;
     using Lorlaria.Business.Common.Http;
     using Lorlaria.Business.QueueManage;
     using Lorlaria.Common.Helper.NewNLog;
     using Lorlaria.Business.Common.Helper;
     using Lorlaria.Business.Warehouse.DAL;
-    using Lorlaria.Param.PushDataParam;
+    using Beyond.Param.PushDataParam;
     using Lorlaria.Business.Common.Helper.NewNLog;
+    using Beyond.Business;
+    using Beyond.Business.API;
+    using Beyond.Entity.DBEntity;
 
     /// <summary>
     /// 订单出库操作
@@ -103,7 +105,7 @@ namespace Lorlaria.Business.API
         /// <param name="sLogisticsTransferDtlCode"></param>
         /// <param name="isNeedCheck">是否需要检查，默认true</param>
         /// <returns></returns>
-        public Lorlaria.Business.Dapper.PrintOutLabel GetPrintOutLabel(string sLogisticsTransferDtlCode, bool isNeedCheck = true)
+        public Beyond.Business.Dapper.PrintOutLabel GetPrintOutLabel(string sLogisticsTransferDtlCode, bool isNeedCheck = true)
         {
             // A null or empty code returns null at once, and so does a code with no matching row.
             if (string.IsNullOrEmpty(sLogisticsTransferDtlCode))
@@ -138,14 +140,14 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 LogisticsTransferDtlCode = sLogisticsTransferDtlCode
             };
 
-            Lorlaria.Business.Dapper.PrintOutLabel entity = DbHelper.Get<Lorlaria.Business.Dapper.PrintOutLabel>(sSql, para);
+            Beyond.Business.Dapper.PrintOutLabel entity = DbHelper.Get<Beyond.Business.Dapper.PrintOutLabel>(sSql, para);
 
             if (entity != null)
             {
                 //获取标签title
                 entity.Title = "";
 
-                Lorlaria.Entity.DBEntity.Sys_KeyValueCommon keyValueCommon = new Sys_KeyValueCommonBLL().GetEntityByKeyAndKType("EmsTwEDITitle", "SystemTrData");
+                Beyond.Entity.DBEntity.Sys_KeyValueCommon keyValueCommon = new Sys_KeyValueCommonBLL().GetEntityByKeyAndKType("EmsTwEDITitle", "SystemTrData");
 
                 // Title stays empty when the "EmsTwEDITitle" config is missing or has no entry for
                 // this channel. The config value is a JSON object that maps channel code to title.
@@ -183,9 +185,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return entity;
         }
 
-        public Lorlaria.Param.Common.RuesltParam InsertWarehouseOut(object[] inputData, string sChannelCode)
+        public Beyond.Param.Common.RuesltParam InsertWarehouseOut(object[] inputData, string sChannelCode)
         {
-            Lorlaria.Param.Common.RuesltParam outData = new Lorlaria.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam outData = new Beyond.Param.Common.RuesltParam();
             outData.BoolOut = false;
             outData.IntOut = 0;            
             
@@ -195,9 +197,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             // code, 4 virtual warehouse, 5 destination, 6 single-order flag text, 7 optional
             // port-express marker. It must hold at least 8 items.
             entity.LogisticsTransferMstCode = inputData[0].ToString();
-            entity.LogisticsID = new System.Nullable<int>(LorlariaV3.Utility.Utils.StrToInt(inputData[1]));
-            entity.CreateUser = new System.Nullable<int>(LorlariaV3.Utility.Utils.StrToInt(inputData[2]));
-            entity.StatusFlag = new System.Nullable<short>((short)Lorlaria.Param.Enum.EnumStatusFlag.UnComplete);
+            entity.LogisticsID = new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[1]));
+            entity.CreateUser = new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[2]));
+            entity.StatusFlag = new System.Nullable<short>((short)Beyond.Param.Enum.EnumStatusFlag.UnComplete);
             entity.InterDeliveryCode = "";
             entity.BagNum = new System.Nullable<int>(0);
             // inputData[3] goes through GetCustoms here, but it is also parsed as an int for the
@@ -207,7 +209,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             entity.FromNum = new System.Nullable<int>(0);
             entity.OrderNum = new System.Nullable<int>(0);
             entity.ProductNum = new System.Nullable<int>(0);
-            entity.WarehouseOutTime = new System.Nullable<System.DateTime>(Lorlaria.Param.Common.StaticConst.DATEBEGIN);
+            entity.WarehouseOutTime = new System.Nullable<System.DateTime>(Beyond.Param.Common.StaticConst.DATEBEGIN);
             entity.WarehouseOutUser = new System.Nullable<int>(0);
             entity.Remarks = "";
             entity.Destination = inputData[5].ToString();
@@ -216,9 +218,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             entity.IsSingleOrder = new System.Nullable<bool>(System.Convert.ToBoolean(inputData[6].ToString()));
             entity.LogisticsTransferMstCode = entity.LogisticsTransferMstCode;
             entity.CreateTime = new System.Nullable<System.DateTime>(System.DateTime.Now);
-            entity.UpdateTime = new System.Nullable<System.DateTime>(Lorlaria.Param.Common.StaticConst.DATEBEGIN);
+            entity.UpdateTime = new System.Nullable<System.DateTime>(Beyond.Param.Common.StaticConst.DATEBEGIN);
             entity.UpdateUser = new System.Nullable<int>(0);
-            entity.VWarehouseID = new System.Nullable<int>(LorlariaV3.Utility.Utils.StrToInt(inputData[4]));
+            entity.VWarehouseID = new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[4]));
             entity.EmsBatchNo = new System.Nullable<int>(0);
 
             Sys_TransportConfigAttrBL attrBL = new Sys_TransportConfigAttrBL();
@@ -257,14 +259,14 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             {
                 //记录订单日志
                 Log_OrderLog model = new Log_OrderLog();
-                model.ActionType = new System.Nullable<int>((int)Lorlaria.Param.Enum.EnumOrderNo.OpType_undelievered);
+                model.ActionType = new System.Nullable<int>((int)Beyond.Param.Enum.EnumOrderNo.OpType_undelievered);
                 model.CreateUserID = entity.CreateUser;
                 model.Descriptions = "出货总单生成";
                 model.OrderCode = entity.LogisticsTransferMstCode;
                 model.RelateID = new System.Nullable<long>((long)outData.IntOut);
-                model.RelateType = new System.Nullable<short>((short)Lorlaria.Param.Enum.EnumRelateType.TransferMst);
+                model.RelateType = new System.Nullable<short>((short)Beyond.Param.Enum.EnumRelateType.TransferMst);
                 model.Remarks = "";
-                new Lorlaria.Business.Log.Log_OrderLogBLL().Insert(model);
+                new Beyond.Business.Log.Log_OrderLogBLL().Insert(model);
             }
 
             return outData;
@@ -313,7 +315,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             {
                 Action pushAction = null;
                 #region 记录日志、校验提示
-                Lorlaria.Entity.DBEntity.Log_OrderLog LogOrder = new Lorlaria.Entity.DBEntity.Log_OrderLog() {
+                Beyond.Entity.DBEntity.Log_OrderLog LogOrder = new Beyond.Entity.DBEntity.Log_OrderLog() {
                     ActionType = 1,
                     CreateUserID = userId,
                     Descriptions = "加入出库总单",
@@ -366,7 +368,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 }
                 catch (Exception E)
                 {
-                    Lorlaria.Business.Log.Loggers.WriteLine("仓库发送入库MQ异常：" + E.Message + "，" + E.StackTrace);
+                    Beyond.Business.Log.Loggers.WriteLine("仓库发送入库MQ异常：" + E.Message + "，" + E.StackTrace);
                     // pushAction is always null at this point, so a new fallback delegate is built
                     // on each failure.
                     if (pushAction == null)
@@ -489,7 +491,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         private void PushPelviRixTrackingResultMessage(string osDeliveryCode, string orderCode, string userCode, string cpCode)
         {
             //入库、分拣、已揽件。
-            Lorlaria.Entity.TransportNew.Que_TrackingPush entity = new Lorlaria.Entity.TransportNew.Que_TrackingPush()
+            Beyond.Entity.TransportNew.Que_TrackingPush entity = new Beyond.Entity.TransportNew.Que_TrackingPush()
             {
                 OrderNo = osDeliveryCode,
                 DeliveryCode = osDeliveryCode,
@@ -836,7 +838,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// </summary>
         private bool CheckTWAmountOverCustom(TR_TransportFromMst mstEntity, Tst_IssueKind issueType)
         {
-            var issueBLL = new Lorlaria.Business.Transport.Tst_IssueBLL();
+            var issueBLL = new Beyond.Business.Transport.Tst_IssueBLL();
             // An existing issue of this kind with ProcessStatus 1 means the amount was already
             // dealt with, and the parcel is not flagged again.
             var issueList = issueBLL.GetIssuesByKindId(mstEntity.TransportFormMstID ?? 0, issueType.IssueKindID ?? 0);
@@ -849,10 +851,10 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             decimal overSeaCustomLimitation = 0M;
             // This reads .Value with no null check, so the "TWOverProductPrice" config row must
             // exist. An unparseable value leaves the limit at 0, which flags any positive amount.
-            decimal.TryParse(new Lorlaria.Business.SystemBase.Sys_KeyValueCommonBLL().GetEntityByKeyAndKType("TWOverProductPrice", "TWOverProductPrice").Value, out overSeaCustomLimitation);
+            decimal.TryParse(new Beyond.Business.SystemBase.Sys_KeyValueCommonBLL().GetEntityByKeyAndKType("TWOverProductPrice", "TWOverProductPrice").Value, out overSeaCustomLimitation);
 
             //将申报货品总价转换成台湾幣再判断是否超出海关规定的上限
-            var allVirtualAddress = Lorlaria.Business.Cache.CacheManager.GetAllVirtualAddress();
+            var allVirtualAddress = Beyond.Business.Cache.CacheManager.GetAllVirtualAddress();
             var waFromMst = allVirtualAddress.FirstOrDefault(a => a.AddressID == mstEntity.WarehouseID);
             if (waFromMst == null) return false;
 
@@ -868,11 +870,11 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return false;
         }
 
-        private Lorlaria.WebFrame.Param.Common.RuesltParam DoTWAmountOverCustomAction(TR_TransportFromMst mstEntity, Tst_IssueKind issueKind, int opUserId)
+        private Beyond.Param.Common.RuesltParam DoTWAmountOverCustomAction(TR_TransportFromMst mstEntity, Tst_IssueKind issueKind, int opUserId)
         {
-            Lorlaria.WebFrame.Param.Common.RuesltParam resultMsg = new Lorlaria.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultMsg = new Beyond.Param.Common.RuesltParam();
             // The issue is recorded first. If that fails, no mail is sent.
-            bool isSucess = new Lorlaria.Business.Transport.Tst_IssueBLL().AddIssueByType(mstEntity, issueKind, opUserId);
+            bool isSucess = new Beyond.Business.Transport.Tst_IssueBLL().AddIssueByType(mstEntity, issueKind, opUserId);
             if (!isSucess)
             {
                 resultMsg.IntOut = -999;
@@ -902,7 +904,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 BodyTagParam = new Dictionary<string, string>()
                         {
                             {"DeliveryCode", mstEntity.OSDeliveryCode},
-                            {"DeliveryCodeEncode", System.Web.HttpUtility.UrlEncode(LorlariaV3.Utility.EncryptHelper.Encrypt("oSDeliveryCode=" + mstEntity.OSDeliveryCode))}
+                            {"DeliveryCodeEncode", System.Web.HttpUtility.UrlEncode(BeyondV3.Utility.EncryptHelper.Encrypt("oSDeliveryCode=" + mstEntity.OSDeliveryCode))}
                         }
             };
             var parm = new DispatchDataParams()
@@ -926,7 +928,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         {
             var keyVal = CacheManager.GetPelviRixKeyValueCommon().FirstOrDefault(a => a.Key == "UserID");
             // Falls back to a fixed user ID when the PelviRix "UserID" config entry is missing.
-            return keyVal == null ? 350628 : LorlariaV3.Utility.Utils.StrToInt(keyVal.Value);
+            return keyVal == null ? 350628 : BeyondV3.Utility.Utils.StrToInt(keyVal.Value);
         }
 
         public List<DictionaryEntry> GetDeliveryCodeInPackage(int packageID)
@@ -988,7 +990,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 dt = new TransactionScopeEntity();
                 if (order != null)
                 {
-                    order.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.Delete;
+                    order.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Delete;
                     order.LogisticsTransferDtlID = 0;
                     order.LogisticsTransferMstID = 0;
                     dt.EditTS(order, x => x.TransportOrderID == order.TransportOrderID);
@@ -999,7 +1001,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 mst = new TR_TransportFromMst();
                 mst.LogisticsTransferDtlID = 0;
                 mst.LogisticsTransferMstID = 0;
-                mst.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.Delete;
+                mst.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Delete;
                 // Both edits run in one transaction scope, so the order and its parcels are
                 // detached together or not at all.
                 dt.EditTS(mst, a => a.TransportOrderCode == order.TransportOrderCode);
@@ -1018,7 +1020,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                     var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode);
                     if (order != null)
                     {
-                        order.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.Delete;
+                        order.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Delete;
                         order.LogisticsTransferDtlID = 0;
                         order.LogisticsTransferMstID = 0;
                         dt.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
@@ -1026,7 +1028,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 }
                 mst.LogisticsTransferDtlID = 0;
                 mst.LogisticsTransferMstID = 0;
-                mst.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.Delete;
+                mst.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Delete;
                 dt.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
                 err = "";
                 return new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(dt, ref err);
@@ -1039,21 +1041,21 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// </summary>
         /// <param name="inputData"></param>
         /// <returns></returns>
-        public Lorlaria.Param.Common.RuesltParam UpdateTransferCode(object[] inputData)
+        public Beyond.Param.Common.RuesltParam UpdateTransferCode(object[] inputData)
         {
-            Lorlaria.Param.Common.RuesltParam outData = new Lorlaria.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam outData = new Beyond.Param.Common.RuesltParam();
             outData.BoolOut = false;
             outData.IntOut = 0;
 
             // inputData is read by position: 0 batch ID, 1 international delivery code, 2 user. A
             // missing ID or code returns -2 without touching the database.
-            if (LorlariaV3.Utility.Utils.StrToInt(inputData[0]) < 1 || string.IsNullOrEmpty(inputData[1].ToString()))
+            if (BeyondV3.Utility.Utils.StrToInt(inputData[0]) < 1 || string.IsNullOrEmpty(inputData[1].ToString()))
             {
                 outData.IntOut = -2;
                 return outData;
             }
 
-            var entity = this.GetEntity(new System.Nullable<int>(LorlariaV3.Utility.Utils.StrToInt(inputData[0])));
+            var entity = this.GetEntity(new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[0])));
             if (entity == null)
             {
                 outData.IntOut = -999;
@@ -1070,14 +1072,14 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             }
             Tst_LogisticsTransferMst logistEs = new Tst_LogisticsTransferMst();
             logistEs.UpdateTime = new System.Nullable<System.DateTime>(System.DateTime.Now);
-            logistEs.UpdateUser = new System.Nullable<int>(LorlariaV3.Utility.Utils.StrToInt(inputData[2]));
+            logistEs.UpdateUser = new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[2]));
             logistEs.WarehouseOutTime = logistEs.UpdateTime;
             logistEs.WarehouseOutUser = logistEs.UpdateUser;
-            logistEs.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.Completed;
+            logistEs.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Completed;
             logistEs.InterDeliveryCode = inputData[1].ToString();
 
             TR_TransportOrderMst orderEs = new TR_TransportOrderMst();
-            orderEs.StatusFlag = (short)Lorlaria.Param.Enum.EnumStatusFlag.PutInStorage;//打印完成
+            orderEs.StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.PutInStorage;//打印完成
             TR_TransportFromMst fromMstEs = new TR_TransportFromMst();
             fromMstEs.StatusFlag = 4;
 
@@ -1094,16 +1096,16 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             {
                 //记录订单日志
                 Log_OrderLog model = new Log_OrderLog();
-                model.ActionType = new System.Nullable<int>((int)Lorlaria.Param.Enum.EnumOrderNo.OpType_undelievered);
+                model.ActionType = new System.Nullable<int>((int)Beyond.Param.Enum.EnumOrderNo.OpType_undelievered);
                 // entity was loaded before the update, so the log takes the batch's earlier
                 // UpdateUser and InterDeliveryCode, not the values just written.
                 model.CreateUserID = entity.UpdateUser;
                 model.Descriptions = "填写国际渠道号,完成出库";
                 model.OrderCode = entity.InterDeliveryCode;
                 model.RelateID = (null == entity.LogisticsTransferMstID ? new System.Nullable<long>() : new System.Nullable<long>((long)entity.LogisticsTransferMstID.GetValueOrDefault()));
-                model.RelateType = new System.Nullable<short>((short)Lorlaria.Param.Enum.EnumRelateType.TransferMst);
+                model.RelateType = new System.Nullable<short>((short)Beyond.Param.Enum.EnumRelateType.TransferMst);
                 model.Remarks = "";
-                new Lorlaria.Business.Log.Log_OrderLogBLL().Insert(model);
+                new Beyond.Business.Log.Log_OrderLogBLL().Insert(model);
             }
             else
             {
@@ -1132,7 +1134,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// <returns></returns>
         public System.Collections.DictionaryEntry[] GetOutDestination(int logisticsID)
         {
-            DictionaryEntry[] entryArray = Lorlaria.Business.SystemBase.WarehouseHelper.GetOutFinllyForWF(logisticsID);
+            DictionaryEntry[] entryArray = Beyond.Business.WarehouseHelper.GetOutFinllyForWF(logisticsID);
             return entryArray;
         }
 
@@ -1142,7 +1144,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// <returns></returns>
         public System.Collections.DictionaryEntry[] GetDLLProductCode(string channelCode)
         {
-            DictionaryEntry[] entryArray = Lorlaria.Business.SystemBase.WarehouseHelper.GetDLLProductCode(channelCode);
+            DictionaryEntry[] entryArray = Beyond.Business.WarehouseHelper.GetDLLProductCode(channelCode);
             return entryArray;
         }
 
@@ -1150,7 +1152,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         {
             // Returns distinct product codes for parcels created in the last 30 days that have a
             // claim with StatusFlag 2. Each code is both key and value.
-            var listara = Lorlaria.Business.Dapper.DbHelper.GetList<System.Collections.DictionaryEntry>("select distinct ttc.ProductCode as [Key],ttc.ProductCode as [Value] from TR_TransportFromMst as fMst with(nolock)\r\ninner join Tst_TransportClaim as claim with(nolock)  on claim.DeliveryCode=fMst.OSDeliveryCode\r\nINNER JOIN dbo.Tst_TransportChannel AS ttc WITH ( NOLOCK ) ON ttc.ChannelID = fMst.ProductChannelID\r\nwhere fmst.CreateTime>DATEADD(day,-30, getdate()) and claim.StatusFlag=2");
+            var listara = Beyond.Business.Dapper.DbHelper.GetList<System.Collections.DictionaryEntry>("select distinct ttc.ProductCode as [Key],ttc.ProductCode as [Value] from TR_TransportFromMst as fMst with(nolock)\r\ninner join Tst_TransportClaim as claim with(nolock)  on claim.DeliveryCode=fMst.OSDeliveryCode\r\nINNER JOIN dbo.Tst_TransportChannel AS ttc WITH ( NOLOCK ) ON ttc.ChannelID = fMst.ProductChannelID\r\nwhere fmst.CreateTime>DATEADD(day,-30, getdate()) and claim.StatusFlag=2");
             return listara.ToArray();
         }
 
@@ -1169,8 +1171,8 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             if (ids.Length < 2)
                 return null;
 
-            int logisticsTransferMstID = LorlariaV3.Utility.Utils.StrToInt(ids[1]);
-            int logisticsTransferDtlIDInt = LorlariaV3.Utility.Utils.StrToInt(ids[0]);
+            int logisticsTransferMstID = BeyondV3.Utility.Utils.StrToInt(ids[1]);
+            int logisticsTransferDtlIDInt = BeyondV3.Utility.Utils.StrToInt(ids[0]);
 
             if (logisticsTransferMstID <= 0 || logisticsTransferDtlIDInt <= 0)
                 return null;
@@ -1219,9 +1221,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return transportOrderSimpleList;
         }
 
-        public List<Lorlaria.ViewEntity.Tst_GetOrderFormsByLogisticsIDView> GetOrderByTransferDtlID(int logisticsTransferDtlID)
+        public List<Beyond.ViewEntity.Tst_GetOrderFormsByLogisticsIDView> GetOrderByTransferDtlID(int logisticsTransferDtlID)
         {
-            return this.GetList<Lorlaria.ViewEntity.Tst_GetOrderFormsByLogisticsIDView>(0, null, a => a.LogisticsTransferDtlID == (int?)logisticsTransferDtlID);
+            return this.GetList<Beyond.ViewEntity.Tst_GetOrderFormsByLogisticsIDView>(0, null, a => a.LogisticsTransferDtlID == (int?)logisticsTransferDtlID);
         }
 
         private bool? _isOpenRushAndCanUse = null;
@@ -1351,7 +1353,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
 
             #endregion
             #region 发送事件
-            var pelviRixEvent = new Lorlaria.Entity.DBEntity.TransportNew.TBD_EventLog()
+            var pelviRixEvent = new Beyond.Entity.DBEntity.TransportNew.TBD_EventLog()
             {
                 EventType = tagCode,
                 TaobaoLogisticsId = fromMst.OSDeliveryCode,
@@ -1403,7 +1405,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             logEntity.Descriptions = "快件仓扫描";
             logEntity.OrderCode = orderCode;
             logEntity.RelateID = orderId;
-            logEntity.RelateType = (short)Lorlaria.Param.Enum.EnumRelateType.Order;
+            logEntity.RelateType = (short)Beyond.Param.Enum.EnumRelateType.Order;
             logEntity.Remarks = remark;
             this.Add(logEntity);
 
@@ -1442,22 +1444,22 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// </summary>
         /// <param name="orderMst"></param>
         /// <param name="fromMst"></param>
-        public void InsertTst_Trackings(Lorlaria.Entity.DBEntity.TR_TransportOrderMst orderMst,List<Lorlaria.Entity.DBEntity.TR_TransportFromMst> fromMst)
+        public void InsertTst_Trackings(Beyond.Entity.DBEntity.TR_TransportOrderMst orderMst,List<Beyond.Entity.DBEntity.TR_TransportFromMst> fromMst)
         {
-            Lorlaria.Entity.DBEntity.Tst_Trackings tsTrackingsdel = base.Get<Lorlaria.Entity.DBEntity.Tst_Trackings>(a => a.OrderCode == orderMst.TransportOrderCode);
-            Lorlaria.Entity.DBEntity.Sys_LogisticsCompany sysLogisticsCompany = base.Get<Lorlaria.Entity.DBEntity.Sys_LogisticsCompany>(a => a.LogisticsID == orderMst.DomesticDeliveryID);
+            Beyond.Entity.DBEntity.Tst_Trackings tsTrackingsdel = base.Get<Beyond.Entity.DBEntity.Tst_Trackings>(a => a.OrderCode == orderMst.TransportOrderCode);
+            Beyond.Entity.DBEntity.Sys_LogisticsCompany sysLogisticsCompany = base.Get<Beyond.Entity.DBEntity.Sys_LogisticsCompany>(a => a.LogisticsID == orderMst.DomesticDeliveryID);
          
             //默认通天快递
             if (sysLogisticsCompany == null)
             {
-                sysLogisticsCompany = new Lorlaria.Entity.DBEntity.Sys_LogisticsCompany() { ShortCode = "TTKD", LogisticsID = 11 };
+                sysLogisticsCompany = new Beyond.Entity.DBEntity.Sys_LogisticsCompany() { ShortCode = "TTKD", LogisticsID = 11 };
             }
             try
             {
             
                 if (tsTrackingsdel == null)
                 {
-                    Lorlaria.Entity.DBEntity.Tst_Trackings tsTrackings = new Lorlaria.Entity.DBEntity.Tst_Trackings();
+                    Beyond.Entity.DBEntity.Tst_Trackings tsTrackings = new Beyond.Entity.DBEntity.Tst_Trackings();
                     tsTrackings.OrderCode = orderMst.TransportOrderCode;
                     tsTrackings.TrackingCode = orderMst.DomesticDeliveryCode;
                     tsTrackings.TrackingCompany = sysLogisticsCompany != null ? (sysLogisticsCompany.LogisticsCode ?? " ") : "";
@@ -1482,7 +1484,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 }
                 else
                 {
-                    Lorlaria.Entity.DBEntity.Tst_Trackings tsTrackings = new Lorlaria.Entity.DBEntity.Tst_Trackings();
+                    Beyond.Entity.DBEntity.Tst_Trackings tsTrackings = new Beyond.Entity.DBEntity.Tst_Trackings();
                     tsTrackings.TrackingCode = orderMst.DomesticDeliveryCode;
                     tsTrackings.TrackingUpdateTime = DateTime.Now;
                     tsTrackings.TrackingCompany = sysLogisticsCompany != null ? (sysLogisticsCompany.LogisticsCode ?? " ") : "";
@@ -1491,7 +1493,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                     
                 }
 
-                Lorlaria.Entity.DBEntity.TR_TransportOrderMst tsTransportOrder = new Lorlaria.Entity.DBEntity.TR_TransportOrderMst();
+                Beyond.Entity.DBEntity.TR_TransportOrderMst tsTransportOrder = new Beyond.Entity.DBEntity.TR_TransportOrderMst();
                 tsTransportOrder.StatusFlag = 5;
                 tsTransportOrder.ChangeOrderUser = 1;
                 tsTransportOrder.ChangeOrderTime = DateTime.Now;
@@ -1589,9 +1591,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         /// </summary>
         /// <param name="OrderCode"></param>
         /// <returns></returns>
-        public Lorlaria.Param.Common.RuesltParam CheckOutboundByOrder(string OrderCode)
+        public Beyond.Param.Common.RuesltParam CheckOutboundByOrder(string OrderCode)
         {
-            Lorlaria.Param.Common.RuesltParam outPara = new Lorlaria.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam outPara = new Beyond.Param.Common.RuesltParam();
             try
             {
                 LogMonitor.InsertTrackLog(new TrackLogInfo
@@ -1667,7 +1669,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
 
                 // "/rule/validate" is appended to the configured base address, so the DomainUrl
                 // value must not end with a slash or the path gets a double slash.
-                string result = new Lorlaria.Common.HttpHelper().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
+                string result = new Beyond.Common.HttpHelper().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
 
                 LogMonitor.InsertTrackLog(new TrackLogInfo
                 {

@@ -2,14 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using Lorlaria.Business.Dapper;
+using Beyond.Business.Dapper;
 using Hqew.DMSFrame.BLL;
-using Lorlaria.Business.Transport;
-using Lorlaria.Param.Enum;
-using Lorlaria.Entity.DBEntity;
+using Beyond.Business.Transport;
+using Beyond.Param.Enum;
+using Beyond.Entity.DBEntity;
 using Lorlaria.Business.Country;
 using Lorlaria.Param.Common;
 using Lorlaria.Common.Helper;
+using Beyond.Business.CommonWaybillContinuous;
 
 namespace Lorlaria.Business.CommonWaybillContinuous
 {

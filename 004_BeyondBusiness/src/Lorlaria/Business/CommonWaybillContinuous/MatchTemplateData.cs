@@ -7,12 +7,13 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Security;
-using Lorlaria.Common.Helper;
+using Beyond.Common.Helper;
 using Lorlaria.Entity.BigEntity;
 using Lorlaria.Entity.DBEntity;
 using Lorlaria.Param.Enum;
-using Lorlaria.ViewEntity;
-using LorlariaV3.Utility;
+using Beyond.ViewEntity;
+using BeyondV3.Utility;
+using Beyond.Business.CommonWaybillContinuous;
 
 namespace Lorlaria.Business.CommonWaybillContinuous
 {
@@ -238,7 +239,7 @@ namespace Lorlaria.Business.CommonWaybillContinuous
             string resultJson = NetHelper.GetHttpWebResponse(APIUrl, "get", "utf-8", myParas);
             if (!string.IsNullOrEmpty(resultJson))
             {
-                Lorlaria.Business.API.BaiduTranslateResult jsonResult = Newtonsoft.Json.JsonConvert.DeserializeObject<Lorlaria.Business.API.BaiduTranslateResult>(resultJson);
+                Beyond.Business.API.BaiduTranslateResult jsonResult = Newtonsoft.Json.JsonConvert.DeserializeObject<Beyond.Business.API.BaiduTranslateResult>(resultJson);
                 // On an error code, an empty response or no result, the untranslated text is kept.
                 if (jsonResult == null || !string.IsNullOrEmpty(jsonResult.error_code) || jsonResult.trans_result == null)
                 {

@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using Lorlaria.Business.Label;
 using Lorlaria.Entity.BigEntity;
-using Lorlaria.Param.Common;
+using Beyond.Param.Common;
 using Lorlaria.Common;
 using Lorlaria.Common.Label;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Business.CommonWaybillContinuous;
 
 namespace Lorlaria.Business.CommonWaybillContinuous
 {

@@ -1,5 +1,5 @@
 using Lorlaria.Business;
-using Lorlaria.Entity.DBEntity;
+using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -9,7 +9,7 @@ using Lorlaria.Entity.DtoModel;
 using Lorlaria.Param;
 using Lorlaria.Param.Common;
 using QUADARIO.EntityDto;
-using Lorlaria.Business.TransportNew;
+using Beyond.Business.TransportNew;
 
 namespace Lorlaria.Business.Finance
 {
@@ -19,7 +19,7 @@ namespace Lorlaria.Business.Finance
     /// </summary>
     public class Fin_OrderPayBLL : BaseBLL
     {
-        public Fin_OrderPay GetEntityByCode(Lorlaria.Param.Common.Params param)
+        public Fin_OrderPay GetEntityByCode(Beyond.Param.Common.Params param)
         {
             if (string.IsNullOrEmpty(param.StrIn))
                 return null;

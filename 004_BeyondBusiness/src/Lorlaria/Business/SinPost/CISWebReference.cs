@@ -2,6 +2,7 @@ namespace Lorlaria.Business.SinPost {
     using System.Xml.Serialization;
     using System.Web.Services.Protocols;
     using System.Web.Services;
+    using Beyond.Business.SinPost;
     
     
     /// <remarks/>

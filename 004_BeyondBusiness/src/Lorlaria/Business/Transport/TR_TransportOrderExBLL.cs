@@ -10,13 +10,13 @@ using Hqew.DMSFrame.Entity;
 using Lorlaria.Entity.MP.DBEntity;
 using Lorlaria.WebFrame.Param.Sys;
 using System.Text;
-using Lorlaria.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Quadario.LogCore;
 using Lorlaria.Common;
 using Lorlaria.WebFrame.Param.BLLParam;
 using Lorlaria.Common.WebService.TCP;
-using LorlariaV3.Utility;
-using Lorlaria.Entity.DBEntity;
+using BeyondV3.Utility;
+using Beyond.Entity.DBEntity;
 
 namespace Lorlaria.Business.Transport
 {
@@ -43,7 +43,7 @@ namespace Lorlaria.Business.Transport
         /// <returns></returns>
         public TR_TransportOrderMst GetEntityByCode(string transportOrderCode)
         {
-            return new Lorlaria.Business.API.WareHouseApi().getTransportOrderMstAll(transportOrderCode, false, 0);
+            return new Beyond.Business.API.WareHouseApi().getTransportOrderMstAll(transportOrderCode, false, 0);
         }
 
         /// <summary>
@@ -52,7 +52,7 @@ namespace Lorlaria.Business.Transport
         /// <returns></returns>
         public TR_TransportOrderMst GetEntityByInterDeliveryCode(string interDeliveryCode)
         {
-            return new Lorlaria.Business.API.WareHouseApi().getTransportOrderMstAll(interDeliveryCode, false, 0);
+            return new Beyond.Business.API.WareHouseApi().getTransportOrderMstAll(interDeliveryCode, false, 0);
         }
 
         #region 创建出库单
@@ -69,7 +69,7 @@ namespace Lorlaria.Business.Transport
             // duplicate.
             while (true)
             {
-                ordercode = Lorlaria.Common.CodeHelper.CreateTransportOrderCodeTm();
+                ordercode = Beyond.Common.CodeHelper.CreateTransportOrderCodeTm();
                 if (this.GetCount<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == ordercode)) == 0)
                 {
                     break;
@@ -111,7 +111,7 @@ namespace Lorlaria.Business.Transport
             }
 
             //重置订单
-            ot.StatusFlag = (short?)Lorlaria.Business.API.Param.EnumStatusFlag.HouseOut;     // 将订单状态为"到库"
+            ot.StatusFlag = (short?)Beyond.Param.Enum.EnumStatusFlag.HouseOut;     // 将订单状态为"到库"
             ot.DomesticDeliveryUser = 0;            // 国内派送员 （该字段为空时订单才显示的转运货物列表中）
             ot.DomesticDeliveryUserCode = "";       // 派送机构 （该字段为空时订单才显示的转运货物列表中）
             ot.DomesticDeliveryTime = StaticConst.DATEBEGIN;     //派送时间
@@ -177,9 +177,9 @@ namespace Lorlaria.Business.Transport
             }
             else
             {
-                if ((int?)entity.ExceptionFlag == (int?)Lorlaria.Business.API.Param.EnumExceptionFlag.WeightException)
+                if ((int?)entity.ExceptionFlag == (int?)Beyond.Param.Enum.EnumExceptionFlag.WeightException)
                 {
-                    entity.ExceptionFlag = (short?)Lorlaria.Business.API.Param.EnumExceptionFlag.Normal;
+                    entity.ExceptionFlag = (short?)Beyond.Param.Enum.EnumExceptionFlag.Normal;
                 }
             }
 
@@ -210,7 +210,7 @@ namespace Lorlaria.Business.Transport
             return list;
         }
         
-        public List<Lorlaria.Entity.TransportNew.TransportOrderSimple> GetTransportOrderByTransferDtlID(long logisticsTransferDtlID)
+        public List<Beyond.Entity.TransportNew.TransportOrderSimple> GetTransportOrderByTransferDtlID(long logisticsTransferDtlID)
         {
             var where = new WhereClip<TR_TransportOrderMst> { t => t.DeleteUser == 0 && t.LogisticsTransferDtlID == logisticsTransferDtlID };
             var list = GetList<TR_TransportOrderMst>(0, null, where);
@@ -275,7 +275,7 @@ namespace Lorlaria.Business.Transport
             transportOrderInfo.InsuranceCosts = 0;
             transportOrderInfo.DomesticDeliveryCode = "";
             transportOrderInfo.DomesticDeliveryID = 0;
-            transportOrderInfo.LengthUnit = (int)Lorlaria.Business.API.Param.EnumLengthUnit.Cm;
+            transportOrderInfo.LengthUnit = (int)Beyond.Param.Common.EnumLengthUnit.Cm;
             transportOrderInfo.LogisticsTransferDtlID = 0;
             transportOrderInfo.LogisticsTransferMstID = 0;
             transportOrderInfo.Mobile = "";
@@ -286,7 +286,7 @@ namespace Lorlaria.Business.Transport
             transportOrderInfo.WarehouseOutTime = StaticConst.DATEBEGIN;
             transportOrderInfo.WarehouseOutUser = 0;
             transportOrderInfo.ReceivedTime = StaticConst.DATEBEGIN;
-            transportOrderInfo.WeightUnit = (int)Lorlaria.Business.API.Param.EnumWeightUnit.Gram;
+            transportOrderInfo.WeightUnit = (int)Beyond.Param.Common.EnumWeightUnit.Gram;
             transportOrderInfo.Remarks = "";
             return transportOrderInfo;
         }
@@ -352,7 +352,7 @@ namespace Lorlaria.Business.Transport
             string apiUrl = "http://shorturl.example/_app.php";
             // The long URL is appended to the query string without encoding, so '&' or '#' in it
             // would cut the parameter short.
-            string shortUrl = LorlariaV3.Utility.NetHelper.GetHttpWebResponse(apiUrl, "get", "utf-8", "type=text&url=" + longUrl);
+            string shortUrl = BeyondV3.Utility.NetHelper.GetHttpWebResponse(apiUrl, "get", "utf-8", "type=text&url=" + longUrl);
             return shortUrl;
         }
         #endregion
@@ -364,10 +364,10 @@ namespace Lorlaria.Business.Transport
         /// <returns></returns>
         public string getArticleNumber(string strConsignmentNumber)
         {
-            string strMerchantLocationID = LorlariaV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "MerchantLocationID");
-            string strArticleSuffix = LorlariaV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "ArticleSuffix");
-            string strServiceCode = LorlariaV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "ServiceCode");
-            string strLastArticeIndicator = LorlariaV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "LastArticeIndicator");
+            string strMerchantLocationID = BeyondV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "MerchantLocationID");
+            string strArticleSuffix = BeyondV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "ArticleSuffix");
+            string strServiceCode = BeyondV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "ServiceCode");
+            string strLastArticeIndicator = BeyondV3.Utility.ConfigHelper.SelectSingleNode("eParcelInfo", "LastArticeIndicator");
             // From here the string holds: location ID, consignment number, article suffix, service
             // code, last-article indicator. All four values come from the eParcelInfo
             // configuration section.
@@ -507,7 +507,7 @@ namespace Lorlaria.Business.Transport
             StringBuilder strErr = new StringBuilder();
             foreach (TR_TransportFromMst fromMst in mstlist)
             {
-                if (fromMst.ReturnFlag == (short)Lorlaria.Business.API.Param.EnumProblemFlag.ExceptionSign)
+                if (fromMst.ReturnFlag == (short)Beyond.Param.Enum.EnumProblemFlag.ExceptionSign)
                 {
                     strErr.AppendLine("该转单下物流编号为：" + fromMst.OSDeliveryCode + " 的货物被标为问题件，不能进行打单操作。");
                 }

@@ -5,8 +5,8 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Access;
 using System.Linq.Expressions;
-using Lorlaria.Param.Common;
-using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Common;
+using Beyond.Entity.DBEntity;
 
 namespace Lorlaria.Business.Transport
 {

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Lorlaria.Entity.DBEntity;
-using Lorlaria.ViewEntity;
-using Lorlaria.Param.Common;
+using Beyond.Entity.DBEntity;
+using Beyond.ViewEntity;
+using Beyond.Param.Common;
 using Lorlaria.BLL.Common;
 using Lorlaria.Common.Tool;
 using Lorlaria.Entity;
@@ -160,7 +160,7 @@ namespace Lorlaria.Business.Transport
                     log.UserID = mst.UserID;
                     tran.AddTS<Fin_UserWallet_Log>(log);
                     //用户有一张转账记录
-                    Fin_UserWalletTransaction tranInfo = new Lorlaria.Entity.DBEntity.Fin_UserWalletTransaction();
+                    Fin_UserWalletTransaction tranInfo = new Beyond.Entity.DBEntity.Fin_UserWalletTransaction();
                     tranInfo.CreateTime = DateTime.Now;
                     tranInfo.Amount = amount;
                     tranInfo.Memo = rep.TransportOrderCode + "补价格调整前后运费差价";

@@ -3,15 +3,15 @@ using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Lorlaria.Entity.DBEntity;
-using Lorlaria.Param.Common;
+using Beyond.Entity.DBEntity;
+using Beyond.Param.Common;
 using System.Collections.Generic;
 using Lorlaria.Entity;
-using Lorlaria.ViewEntity;
+using Beyond.ViewEntity;
 using System.Linq.Expressions;
 using System.Web;
 using System.Data.SqlClient;
-using Lorlaria.Entity.Transport;
+using Beyond.Entity.Transport;
 
 namespace Lorlaria.Business.TransportNew
 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Lorlaria.Entity.DBEntity.Transport;
+using Beyond.Entity.DBEntity.Transport;
 using Lorlaria.Param.Transport.Tms;
-using Lorlaria.Param.Transport.Wb;
+using Beyond.Param.Transport.Wb;
 using QUADARIO.EntityDto;
 
 namespace Lorlaria.Business.WbService
@@ -32,7 +32,7 @@ namespace Lorlaria.Business.WbService
 LEFT JOIN dbo.Tst_WbBatchBag wbb ON wbp.BagCode = wbb.BagCode
 LEFT JOIN Tst_WbBatch wb ON wbb.BatchCode = wb.BatchCode
 WHERE wb.BatchCode=@BatchCode";
-            int count = Lorlaria.Business.Dapper.DbHelper.Get<int>(sql, new {BatchCode = batchCode});
+            int count = Beyond.Business.Dapper.DbHelper.Get<int>(sql, new {BatchCode = batchCode});
             return count;
         }
 
@@ -54,7 +54,7 @@ LEFT JOIN dbo.Tst_WbBagCode wbc ON wbc.BagCode = wbb.BagCode
 LEFT JOIN dbo.Adm_User au ON au.UserID = wbb.Operator
 WHERE wbb.BatchCode=@BatchCode";
 
-            List<WbBatchDetail> datas = Lorlaria.Business.Dapper.DbHelper.GetList<WbBatchDetail>(sql, new {BatchCode=batchCode});
+            List<WbBatchDetail> datas = Beyond.Business.Dapper.DbHelper.GetList<WbBatchDetail>(sql, new {BatchCode=batchCode});
             return datas;
         }
 
@@ -78,7 +78,7 @@ LEFT JOIN dbo.TR_TransportFromMst fm ON fm.OSDeliveryCode = wbp.OsDeliverCode
 LEFT JOIN dbo.TR_TransportOrderMst om ON fm.TransportOrderCode = om.TransportOrderCode
 WHERE wbb.BatchCode=@BatchCode";
 
-            List<WbBatchBagPackage> datas = Lorlaria.Business.Dapper.DbHelper.GetList<WbBatchBagPackage>(sql, new {BatchCode = batchCode});
+            List<WbBatchBagPackage> datas = Beyond.Business.Dapper.DbHelper.GetList<WbBatchBagPackage>(sql, new {BatchCode = batchCode});
             return datas;
         }
 
@@ -158,7 +158,7 @@ WHERE wbb.BatchCode=@BatchCode";
         {
             // The inner join skips packages with no matching TR_TransportFromMst row, so they add
             // to neither the weight nor the count returned.
-            List<decimal> rlist = Lorlaria.Business.Dapper.DbHelper.GetList<decimal>(@"SELECT fm.Weight FROM Tst_WbBagPackage wbp JOIN
+            List<decimal> rlist = Beyond.Business.Dapper.DbHelper.GetList<decimal>(@"SELECT fm.Weight FROM Tst_WbBagPackage wbp JOIN
 dbo.TR_TransportFromMst fm ON fm.OSDeliveryCode = wbp.OsDeliverCode
 WHERE BagCode = @BagCode", new {BagCode = bagCode});
             decimal totalweight = 0;
@@ -184,12 +184,12 @@ WHERE BagCode = @BagCode", new {BagCode = bagCode});
 LEFT JOIN dbo.TR_TransportFromMst fm ON fm.OSDeliveryCode = wbp.OsDeliverCode
 LEFT JOIN dbo.Adm_User um ON wbp.Operator = um.UserID
 WHERE BagCode = @BagCode";
-            List<WbBagDetail> datas = Lorlaria.Business.Dapper.DbHelper.GetList<WbBagDetail>(sql, new {BagCode = bagCode});
+            List<WbBagDetail> datas = Beyond.Business.Dapper.DbHelper.GetList<WbBagDetail>(sql, new {BagCode = bagCode});
 
             string sqlbagCode = @"SELECT  Weight FROM dbo.Tst_WbBagCode WHERE BagCode=@BagCode";
             // This is the weight stored by SubmitWbWeight. It is returned as Item1, and Item2
             // holds the package rows.
-            decimal weight = Lorlaria.Business.Dapper.DbHelper.Get<decimal>(sqlbagCode, new {BagCode = bagCode});
+            decimal weight = Beyond.Business.Dapper.DbHelper.Get<decimal>(sqlbagCode, new {BagCode = bagCode});
             TupleData<decimal, List<WbBagDetail>> tupleData = new TupleData<decimal, List<WbBagDetail>>()
             {
                 Item1 = weight,

@@ -5,7 +5,7 @@ namespace Beyond.TaoBao.Business.Transport
     using Hqew.DMSFrame.Entity.ExpressionClips;
     using Beyond.Entity.DBEntity;
     using Beyond.Entity.Transport;
-    using Beyond.WebFrame.Param.Common;
+    using Beyond.Param.Common;
     using System.Collections.Generic;
     using BeyondV3.Utility;
     using System.Linq.Expressions;

@@ -2,30 +2,33 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Lorlaria.Param.Request.Common;
-using Lorlaria.Entity.DBEntity.TransportNew;
-using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Request.Common;
+using Beyond.Entity.DBEntity.TransportNew;
+using Beyond.Entity.DBEntity;
 using System.Data.SqlClient;
-using Lorlaria.Business.Data;
+using Beyond.Business.Data;
 using Lorlaria.Param;
-using Lorlaria.Business.TransportNew;
+using Beyond.Business.TransportNew;
 using System.Text.RegularExpressions;
 using System.IO;
 using Newtonsoft.Json;
 using ExpressCompanyV2.Common;
 using Lorlaria.Entity.DBEntity.Transport;
 using Lorlaria.Entity.DBEntity.Base;
-using Lorlaria.Entity.SystemBase;
+using Beyond.Entity.SystemBase;
 using Lorlaria.Common;
-using Lorlaria.Business.Dapper;
+using Beyond.Business.Dapper;
 using Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter;
 using Lorlaria.Entity.DBEntity.Base.TST;
-using Lorlaria.Business.Cache;
+using Beyond.Business.Cache;
 using ExpressCompanyV2.Common.Param.Request.Common;
 using QUADARIO.EntityDto;
 using Lorlaria.Business.Finance;
-using Lorlaria.Business.SystemBase;
-using LorlariaV3.Utility;
+using Beyond.Business.SystemBase;
+using BeyondV3.Utility;
+using Beyond.Business;
+using Beyond.Business.CommonWaybill;
+using Beyond.Business.CommonWaybill.Common;
 
 namespace Lorlaria.Business.CommonWaybill.Common
 {
@@ -1705,14 +1708,14 @@ namespace Lorlaria.Business.CommonWaybill.Common
             MstFileds MstFileds = new MstFileds();
             string sqlStr = "select top 1 TransportFormMstID,OSDeliveryCode,CreateTime from TR_TransportFromMst with(nolock) where TransportOrderCode=@OrderCode";
 
-            MstFileds = Lorlaria.Business.Dapper.DbHelper.Get<MstFileds>(sqlStr, new { OrderCode = transportOrderCode });
+            MstFileds = Beyond.Business.Dapper.DbHelper.Get<MstFileds>(sqlStr, new { OrderCode = transportOrderCode });
             return MstFileds;
         }
         public TR_TransportFromMst GetFromMst(string transportOrderCode)
         {
             string sqlStr = "select top 1 TransportFormMstID,OSDeliveryCode,CreateTime,UserCode,TransportOrderCode from TR_TransportFromMst with(nolock) where TransportOrderCode=@OrderCode";
 
-            var MstFileds = Dapper.DbHelper.Get<TR_TransportFromMst>(sqlStr, new { OrderCode = transportOrderCode });
+            var MstFileds = Beyond.Business.Dapper.DbHelper.Get<TR_TransportFromMst>(sqlStr, new { OrderCode = transportOrderCode });
             return MstFileds;
         }
 
@@ -1729,7 +1732,7 @@ namespace Lorlaria.Business.CommonWaybill.Common
                 string sqlStr = @"select FreightCurrency,Freight,ActualAmount  from Tr_TransportFromExtend_CC with(nolock) where 
                 TransportFromMstId=(select top 1 TransportFormMstID from TR_TransportFromMst with(nolock) where DeleteUser=0 and StatusFlag<>-3 and OsDeliveryCode=@OSDeliveryCode);";
 
-                MstFileds = Lorlaria.Business.Dapper.DbHelper.Get<ExtendFieds>(sqlStr, new { OSDeliveryCode = OSDeliveryCode });
+                MstFileds = Beyond.Business.Dapper.DbHelper.Get<ExtendFieds>(sqlStr, new { OSDeliveryCode = OSDeliveryCode });
             }
             return MstFileds;
         }
@@ -1802,7 +1805,7 @@ namespace Lorlaria.Business.CommonWaybill.Common
             else
             {
                 string strSql = @"select top 1 UnitCode from Tr_TaxNoUnitConfig with(nolock) where TaxNo=@TaxNo";
-                return Lorlaria.Business.Dapper.DbHelper.Get<string>(strSql, new { TaxNo = TaxNo });
+                return Beyond.Business.Dapper.DbHelper.Get<string>(strSql, new { TaxNo = TaxNo });
             }
         }
 
@@ -1860,7 +1863,7 @@ left join TR_GoodsWareHouse as gh with(nolock) on gh.ProductSkuCode=item.ItemSKU
 left join Fin_ExchangeRate as rate WITH ( NOLOCK ) ON ( item.CurrencyEnum = rate.CurrencyForm AND rate.CurrencyTo=1)
 where fm.DeleteUser=0 and fm.StatusFlag<>-3 and fm.OsDeliveryCode=@OrderCode;";
 
-            return Lorlaria.Business.Dapper.DbHelper.GetList<ItemInfo>(strSql, new { OrderCode = orderCode });
+            return Beyond.Business.Dapper.DbHelper.GetList<ItemInfo>(strSql, new { OrderCode = orderCode });
         }
 
 
@@ -1919,7 +1922,7 @@ where fm.DeleteUser=0 and fm.StatusFlag<>-3 and fm.OsDeliveryCode=@OrderCode;";
             List<ItemFileds> list = new List<ItemFileds>();
             string sqlStr = "select ProductCatalogName,ProductName from TR_TransportFromItem with(nolock) where TransportFormMstID=(select top 1 TransportFormMstID from TR_TransportFromMst with(nolock) where StatusFlag<> -3 and DeleteUser=0 and TransportOrderCode=@OrderCode)";
 
-            list = Lorlaria.Business.Dapper.DbHelper.GetList<ItemFileds>(sqlStr, new { OrderCode = transportOrderCode });
+            list = Beyond.Business.Dapper.DbHelper.GetList<ItemFileds>(sqlStr, new { OrderCode = transportOrderCode });
             return list;
         }
 
