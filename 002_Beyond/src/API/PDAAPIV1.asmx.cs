@@ -608,7 +608,7 @@ namespace Beyond.API
             var result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(new Hqew.DMSFrame.Parameter.DMSParam
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL",
+                ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL",
                 MethodName = "SaveBEXOrder",
                 Param = code
             }
@@ -625,7 +625,7 @@ namespace Beyond.API
             var result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(new Hqew.DMSFrame.Parameter.DMSParam
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL",
+                ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL",
                 MethodName = "GetPrintData",
                 Param = code
             }

@@ -727,7 +727,7 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
 
         public RuesltParam CompleteWbBag(Beyond.Param.Common.Params param)
         {
-            var wbCommon = new Beyond.Business.WbService.WbCommon();
+            var wbCommon = new Lorlaria.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBag(param.StrIn);
             return new RuesltParam() { BoolOut=success,ErrMsg=success?"成功":"失败" };
         }
@@ -737,7 +737,7 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         #region 批次包裹 装机完成
         public RuesltParam CompleteWbBatch(Beyond.Param.Common.Params param)
         {
-            var wbCommon = new Beyond.Business.WbService.WbCommon();
+            var wbCommon = new Lorlaria.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBatch(param.StrIn);
             return new RuesltParam() { BoolOut = success, ErrMsg = success ? "成功" : "失败" };
         }

@@ -741,7 +741,7 @@ namespace Beyond.TaoBao.API
             DMSParam param = new DMSParam();
 
             param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.WarehouseWFOutBLL";
+            param.ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL";
             param.MethodName = "GetOutDestination";
             param.Param = logisticsID;
 
@@ -806,7 +806,7 @@ namespace Beyond.TaoBao.API
             IResult dmsResult = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetDLLProductCode",
                 Param = channelCode
             });
@@ -836,7 +836,7 @@ namespace Beyond.TaoBao.API
             IResult dmsResult = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetProductCodeClaim",
                 Param = "傻逼框架一定要传参数"
             });

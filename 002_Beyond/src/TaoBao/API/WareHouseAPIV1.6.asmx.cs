@@ -602,7 +602,7 @@ namespace Beyond.TaoBao.API
             string strResult = null;
             DMSParam param = new DMSParam();
             param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.WarehouseWFOutBLL";
+            param.ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL";
             param.MethodName = "GetTransportOrderByTransferDtlID";
             param.Param = logisticsTransferDtlID;
             IResult result = ExecuteBLL.Execute(param);
@@ -707,7 +707,7 @@ namespace Beyond.TaoBao.API
             IResult result = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetOrderByTransferDtlID",
                 Param = logisticsTransferDtlID
             });
@@ -733,7 +733,7 @@ namespace Beyond.TaoBao.API
             IResult result = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.WbService.WbCommon",
+                ClassName = "Lorlaria.Business.WbService.WbCommon",
                 MethodName = "GetBagDetailByBagCode",
                 Param = bagCode
             });

@@ -240,7 +240,7 @@ namespace Beyond.TaoBao.API
             string returnStr = null;
             var dp = new DMSParam();
             dp.AssemblyName = "Beyond.Business.dll";
-            dp.ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL";
+            dp.ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL";
             dp.MethodName = "SaveBEXOrder";
             dp.Param = orderCode;
             var ir = ExecuteBLL.Execute(dp);
@@ -274,7 +274,7 @@ namespace Beyond.TaoBao.API
             };
             var dp = new DMSParam();
             dp.AssemblyName = "Beyond.Business.dll";
-            dp.ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL";
+            dp.ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL";
             dp.MethodName = "GetPrintData";
 
             dp.Param = retParam;
@@ -294,7 +294,7 @@ namespace Beyond.TaoBao.API
                         ExecuteBLL.Execute(new DMSParam()
                         {
                             AssemblyName = "Beyond.Business.dll",
-                            ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL",
+                            ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL",
                             MethodName = "AddBexPrintLog",
                             Param = updatelog
                         });

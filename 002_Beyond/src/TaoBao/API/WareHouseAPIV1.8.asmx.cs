@@ -407,7 +407,7 @@ namespace Beyond.TaoBao.API {
             string resultReturnJson = null;
             Hqew.DMSFrame.Parameter.DMSParam p = new Hqew.DMSFrame.Parameter.DMSParam();
             p.AssemblyName = "Beyond.Business.dll";
-            p.ClassName = "Beyond.Business.API.WarehouseWFOutBLL";
+            p.ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL";
             p.MethodName = "RevocationOrder";
             p.Param = param;
             Hqew.DMSFrame.Parameter.IResult result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(p);
@@ -740,7 +740,7 @@ namespace Beyond.TaoBao.API {
         #region 获取物流公司
         [WebMethod]
         public string GetLogisticsCompany(string apiKey) {
-            var result = new Business.SystemBase.Sys_LogisticsCompanyBLL().GetLogisticsCompanyList(1);
+            var result = new Beyond.Business.SystemBase.Sys_LogisticsCompanyBLL().GetLogisticsCompanyList(1);
             return TrJsonHelper.ToJson(result);
         }
         #endregion 获取物流公司

@@ -214,10 +214,10 @@ namespace Lorlaria.Business.Transport
         {
             var where = new WhereClip<TR_TransportOrderMst> { t => t.DeleteUser == 0 && t.LogisticsTransferDtlID == logisticsTransferDtlID };
             var list = GetList<TR_TransportOrderMst>(0, null, where);
-            List<Entity.TransportNew.TransportOrderSimple> result = new List<Entity.TransportNew.TransportOrderSimple>();
+            List<Beyond.Entity.TransportNew.TransportOrderSimple> result = new List<Beyond.Entity.TransportNew.TransportOrderSimple>();
             foreach (TR_TransportOrderMst item in list)
             {
-                Entity.TransportNew.TransportOrderSimple sitem = new Entity.TransportNew.TransportOrderSimple();
+                Beyond.Entity.TransportNew.TransportOrderSimple sitem = new Beyond.Entity.TransportNew.TransportOrderSimple();
                 // The reported weight is TotalWeight plus TotalWeightX, the same sum UpdateWeight
                 // keeps equal to the entered weight.
                 sitem.TotalWeight = item.TotalWeight.Value + item.TotalWeightX.Value;
