@@ -4,8 +4,6 @@ using System;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.WebFrame.Param.SystemMng;
-using BeyondV3.Utility;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using BeyondV3.Utility.Enum;
 
 namespace Beyond.Param.Enum
 {

@@ -1,5 +1,4 @@
 using System;
-using BeyondV3.Utility;
 using Beyond.Param.Common;
 
 namespace Beyond.Param.Enum

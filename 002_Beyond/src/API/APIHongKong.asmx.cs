@@ -1,9 +1,7 @@
-using Beyond.API.Commons;
 using Beyond.Business.API;
 using Beyond.Entity.Api;
 using Beyond.Param.Admin;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;
 using System.Web;

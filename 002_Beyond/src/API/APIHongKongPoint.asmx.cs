@@ -1,4 +1,3 @@
-using Beyond.API.Commons;
 using Beyond.Entity.Api;
 using Beyond.Param.Common;
 using BeyondV3.Utility;

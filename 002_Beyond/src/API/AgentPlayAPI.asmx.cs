@@ -5,10 +5,8 @@ using System.Web.Script.Serialization;
 
 using Beyond.Entity.Transport;
 using Beyond.Business.Transport;
-using Beyond.Business.Plugin;
 using Beyond.Business.API;
 using Beyond.Param.Common;
-using Beyond.Business.BaseData;
 using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;
 

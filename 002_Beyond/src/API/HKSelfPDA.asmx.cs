@@ -7,13 +7,11 @@ using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;
 using Beyond.Param.Admin;
 using Beyond.Entity.DBEntity;
-using Beyond.Business.iCenter;
 using BeyondV3.Utility;
 using Beyond.Param.Common;
 using Beyond.Business.API;
 using Beyond.Entity.Api;
 using Beyond.Business;
-using Beyond.Entity.Repository.Transport;
 using Beyond.Business.Log;
 using Beyond.Business.Common;
 

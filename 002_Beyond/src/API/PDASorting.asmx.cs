@@ -15,13 +15,8 @@ using System.Data.SqlClient;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Admin;
 using Beyond.Business.Admin;
-using Beyond.Business.Print;
-using Beyond.Param.Notify;
-using Beyond.Param.Firm;
 using Beyond.Business.TransportNew;
 using Newtonsoft.Json;
-using Beyond.Param.Print.TransportNew;
-using Beyond.Param.Print.TransportNew.NumberRegular;
 using Beyond.Entity.Api;
 
 namespace Beyond.API

@@ -9,20 +9,12 @@ using Hqew.DMSFrame.Parameter;
 using Beyond.Param.Admin;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
-using Beyond.Business.iCenter;
 using Beyond.Param.Common;
 using Beyond.Business;
 using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
-using Beyond.Param.Print;
 using Beyond.Entity.Transport;
-using Beyond.Business.WareHouse;
-using Beyond.Entity.Port.Request;
-using Beyond.Entity.Port.Response;
-using Beyond.Business.WaterQuality;
 using Beyond.Entity.Api;
-using Beyond.Repository.DBFactory;
-using Beyond.API.WebApiSvrs;
 using Beyond.Business.Common;
 
 namespace Beyond.API

@@ -8,10 +8,6 @@ using Beyond.Entity.DBEntity;
 using Beyond.Common;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
-using Beyond.Param.Cms;
-using Beyond.Param.Sale;
-using Beyond.Param.Wms;
-using Beyond.Param.Stock;
 using Beyond.Business.Common;
 
 namespace Beyond.API

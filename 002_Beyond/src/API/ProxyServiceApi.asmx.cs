@@ -12,8 +12,6 @@ using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param.Enum;
-using Beyond.Param.Print.TransportNew.NumberRegular;
-using Beyond.Param.Response.TransportNew;
 using Beyond.Param.Request.Common;
 using Beyond.Business.Agent;
 using Beyond.Param.Response.Common;

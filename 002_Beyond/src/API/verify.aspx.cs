@@ -8,7 +8,6 @@ using System.Web.UI.WebControls.WebParts;
 using Beyond.Business;
 using Beyond.Business.Log;
 using Newtonsoft.Json;
-using Beyond.Entity.Log;
 using System.Text;
 
 namespace Beyond.API

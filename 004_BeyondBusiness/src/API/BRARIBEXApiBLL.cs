@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using QUADARIO.EntityDto.Tms;
 using Hqew.DMSFrame.Access;
-using Beyond.Business.Mail;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Common;
-using Beyond.WsCaller;
-using Beyond.Entity.Finance.DtoFinance;
 using Beyond.Entity.Pay;
 using Beyond.Entity.Transport;
-using Beyond.WebFrame.Param.Common;
 
-using Beyond.Entity.ViewEntity.Delivery_Center_Settlement;
 using Newtonsoft.Json;
 using System.Web;
 

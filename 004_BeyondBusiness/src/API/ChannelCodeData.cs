@@ -1,4 +1,3 @@
-using Beyond.Business.DMSConfigure;
 using Beyond.Entity.DBEntity;
 using System.Web;
 

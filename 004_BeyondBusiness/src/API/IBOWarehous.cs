@@ -1,6 +1,4 @@
-using Beyond.Business.Api;
 using Beyond.Business.Common;
-using Beyond.Business.CustomsDeclare;
 using Beyond.Business.Dapper;
 using Beyond.Business.Log;
 using Beyond.Business.SystemBase;
@@ -10,20 +8,15 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using Beyond.Param.Charging;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
-using ChineseConverter;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
-using Qiniu.Common;
-using QiniuUtil;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using QUADARIO.EntityDto;
-using WsCaller.WmsSrvInvokeRecord;
 
 namespace Beyond.Business.API
 {

@@ -9,9 +9,7 @@ using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
-using Beyond.Entity.DTOEntity;
 using Beyond.ViewEntity;
-using Beyond.Param.WareHouse;
 using Beyond.Entity;
 
 namespace Beyond.Business.API

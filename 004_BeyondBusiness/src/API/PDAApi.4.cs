@@ -2,8 +2,6 @@ using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Common.Enum;
-using Beyond.Common.Utility;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using System;
@@ -21,7 +19,6 @@ using Beyond.Param.API;
 using System.Data;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.DBEntity.TransportNew;
-using Beyond.Business.BLL2;
 
 namespace Beyond.Business.API
 {

@@ -2,26 +2,15 @@ using Beyond.Business.API;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using System.Collections.Generic;
-using Beyond.Param.Model;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity.Transport;
 using Beyond.Param;
-using Beyond.Param.Enum.Transport.WaybillTransfers;
 using Hqew.DMSFrame.Access;
 using Beyond.Business.Transport;
 using Newtonsoft.Json;
-using Beyond.Common.Helper.Http;
 using Beyond.Common.Helper;
-using Beyond.Param.Enum.Merchant.Config;
-using QUADARIO.EntityDto.FMC;
-using Beyond.Business.DataCenter;
 using Beyond.Param.Enum;
-using Beyond.Param.Enum.ClearFormat;
-using Beyond.Param.Enum.Common;
-using BeyondV3.Utility;
-using Beyond.Param.Enum.WaybillCodeCatalog;
-using QUADARIO.EntityDto.XC;
 
 namespace Beyond.Business.API
 {

@@ -3,7 +3,6 @@ using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.ViewModel;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;

@@ -1,15 +1,10 @@
-using Beyond.Business.Api;
 using Beyond.Business.Dapper;
 using Beyond.Business.Log;
 using Beyond.Entity.DBEntity;
 using Beyond.Param;
-using BeyondTR.Entity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
-using Qiniu.Common;
-using Qiniu.IO.Model;
-using QiniuUtil;
 using System;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Pda.BaseBlls;
@@ -17,7 +12,6 @@ using Beyond.Business.BaseModule.ReceiptsMnt.ReceiptsStorage;
 using System.Linq.Expressions;
 using QUADARIO.EntityDto;
 using Beyond.Business.Common;
-using Beyond.Business.ScanPack;
 
 namespace Beyond.Business.API
 {

@@ -1,6 +1,5 @@
 using Beyond.Business.Dapper;
 using Beyond.Common;
-using Beyond.Common.Logs;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Data.SqlClient;

@@ -2,7 +2,6 @@
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using System;
-using BeyondV3.Utility;
 using System.Linq;
 using Beyond.Param.Common;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Param;
 using Beyond.Entity.Transport;
-using Beyond.WebFrame.Param;
 using Beyond.Business.Transport;
 #endregion
 

@@ -1,13 +1,10 @@
 using Beyond.Common.Helper;
-using Beyond.Connect.Server;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param;
 using Beyond.Param.Common;
 using Beyond.Param.Request;
-using Beyond.Params;
-using Beyond.Runtime;
 using Beyond.TaoBao.Param;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -19,14 +16,10 @@ using System.Linq.Expressions;
 using System.Web;
 using System.Reflection;
 using Quadario.LogCore;
-using BeyondV3.DBUtitly.SqlOperation;
 using System.Diagnostics;
 using Beyond.Entity.Locus;
 using Newtonsoft.Json;
-using Beyond.Param.Request.YHD;
-using Beyond.TaoBao.ApiService;
 using Beyond.Param.Request.Dhl;
-using Beyond.Dapper;
 using Beyond.Param.Transport;
 using QUADARIO.EntityDto;
 using Beyond.Business.Dapper;
@@ -37,7 +30,6 @@ using Beyond.Entity.TransportNew;
 using Beyond.Entity.SystemBase;
 using Beyond.ViewEntity;
 using Lorlaria.Business.API;
-using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
 
 namespace Beyond.Business.API
 {

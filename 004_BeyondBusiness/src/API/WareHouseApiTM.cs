@@ -2,7 +2,6 @@ using Beyond.Entity.DBEntity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Beyond.Entity.Log;
 using Beyond.Param.Common;
 using Beyond.Entity.Api;
 using Beyond.Business.Log;
@@ -10,15 +9,9 @@ using Beyond.Param.Enum;
 using Beyond.Entity.TaoBaoTMApi;
 using BeyondV3.Utility;
 using Beyond.Business.TransportNew;
-using Beyond.Business.Taobao;
-using Beyond.Entity.Forward.DoubleTrees.TransportType;
 using QUADARIO.EntityDto.Common;
-using Beyond.WebFrame.Param.Enum;
-using Beyond.Entity.Job;
 using Beyond.Business;
-using Beyond.Entity.Job.ExpressGoHome;
 using Beyond.Param;
-using Beyond.Entity.OpenApi.Param;
 
 namespace Beyond.Business.API
 {

@@ -7,34 +7,25 @@ using Hqew.DMSFrame.BLL;
 using Beyond.Business.Transport;
 using Beyond.Param.Common;
 using Beyond.Business.Member;
-using Beyond.Param.Member;
 using Beyond.Param.Log;
-using Beyond.Param.Stock;
 using Beyond.Business.Log;
 using Beyond.Business.Charging;
-using Beyond.Business.CurrencyExchangeRate;
 using Hqew.DMSFrame.Access;
 using Beyond.Param.Charging;
 using Beyond.Common.Helper;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Dapper;
-using Beyond.Business.ID;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
-using Beyond.Entity.Sql;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using QUADARIO.EntityDto;
-using Beyond.WebFrame.Param.Common;
-using Beyond.WebFrame.Param.Transport;
 using Beyond.Entity.Api;
 using Beyond.Business.Common;
-using Beyond.Business.SystemBase.SysLanguage;
 using Beyond.Business.Cache;
 using BeyondV3.Utility;
 using Beyond.Common;
-using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
 
 namespace Beyond.Business.API
 {

@@ -8,8 +8,7 @@ namespace Beyond.Business.API
     using Beyond.Param.Transport;
     using Beyond.Param.Warehouse;
     using Beyond.ViewEntity;
-    using Beyond.WebFrame.Param;
-    using Beyond.WebFrame.Param.NotifiedOrder;
+    using Beyond.Param;
     using Hqew.DMSFrame.Access;
     using Hqew.DMSFrame.BLL;
     using Hqew.DMSFrame.Entity;

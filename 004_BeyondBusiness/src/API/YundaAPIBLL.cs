@@ -15,10 +15,8 @@ using Beyond.Business.Log;
 using Beyond.Param.Common;
 using System.Web.Script.Serialization;
 using BeyondV3.Utility;
-using Beyond.Common.Logs;
 using System.Web.Security;
 using Beyond.Common.Helper;
-using HqewWSDL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.API

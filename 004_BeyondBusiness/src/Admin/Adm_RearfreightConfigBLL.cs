@@ -6,7 +6,6 @@ namespace Beyond.Business.Admin
     using System.Collections.Generic;
     using System.Linq;
     using QUADARIO.EntityDto;
-    using Quadario.LogCore.Defines;
     using Beyond.Common;
 
     public class Adm_RearfreightConfigBLL : BaseBLL

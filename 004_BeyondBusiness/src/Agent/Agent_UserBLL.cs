@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.DB;
 using Beyond.Param.Admin;
 using Beyond.Common;
 using Hqew.DMSFrame.Access;

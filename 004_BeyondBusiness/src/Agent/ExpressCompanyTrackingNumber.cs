@@ -2,9 +2,6 @@ using Beyond.Business;
 using Beyond.Business.Common;
 using Beyond.Business.DeliveryCompanyInterface.Common;
 using Beyond.Business.DeliveryCompanyInterface.Ems.ChinaEms;
-using Beyond.Business.DeliveryCompanyInterface.Ems.EmsCommon;
-using Beyond.Business.DeliveryCompanyInterface.Ems.EmsJp;
-using Beyond.Business.DeliveryCompanyInterface.Ems.EmsKr;
 using Beyond.Business.DeliveryCompanyInterface.FzPost;
 using Beyond.Business.DeliveryCompanyInterface.Sakawa;
 using Beyond.Business.DeliveryCompanyInterface.SfNew;
@@ -26,7 +23,6 @@ using System.Linq;
 
 using System.Web;
 using System.Xml.Serialization;
-using TR.Common;
 using QUADARIO.EntityDto;
 
 namespace Beyond.Business.Agent

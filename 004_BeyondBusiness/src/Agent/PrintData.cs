@@ -2,20 +2,13 @@ using System;
 
 using Hqew.DMSFrame.BLL;
 
-using Beyond.Param.DB;
-using Beyond.Param.Application;
-using Beyond.Param.KeyValueCommon;
 using Beyond.Param;
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Enum;
 using Quadario.LogCore;
 using Beyond.Param.Common;
-using Beyond.Param.Request.TaoBao;
-using Beyond.Common.TaoBaoCommon;
-using Beyond.Param.Response.TaoBao;
 using Beyond.Param.Response.Common;
-using Beyond.Param.OpenApi;
 using Beyond.Business.CommonWaybill;
 
 namespace Beyond.Business.Agent

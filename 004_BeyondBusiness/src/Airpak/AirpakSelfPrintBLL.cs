@@ -3,22 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.DAL;
 using System.Data.Common;
 using System.Data;
 using Beyond.Param;
-using Beyond.Param.Airpak;
-using Beyond.Param.DB;
 using Beyond.Common;
-using Beyond.Param.RefundQuery;
 using Quadario.LogCore;
-using Beyond.Param.Application;
 using Beyond.Entity.DBEntity;
-using TR.DALBaseDAL;
 using QUADARIO.EntityDto;
-using TR.Common;
 using Beyond.Param.Admin;
-using Beyond.Param.Product;
 using Hqew.DMSFrame.Entity;
 
 namespace Beyond.Business.Airpak

@@ -6,9 +6,7 @@ using Beyond.Param.Charging;
 using Beyond.Param.Transport;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
-using Beyond.Param.Input;
 using Beyond.Business.Finance;
-using Beyond.Business.Activity;
 using Beyond.Common;
 using Beyond.Param.Common;
 

@@ -6,17 +6,14 @@ using System.Text;
 using System.Data;
 using Beyond.Common;
 using Beyond.Param;
-using TR.LogCore;
 using System.Text.RegularExpressions;
 using System.Net;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Beyond.WebFrame.Param;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.DAL;
 using Beyond.Entity.DBEntity;
-using BeyondV3.Utility;
 using QUADARIO.EntityDto;
 
 namespace Beyond.Business.Common

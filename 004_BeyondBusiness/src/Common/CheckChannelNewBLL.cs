@@ -1,9 +1,7 @@
 using Beyond.Business.Cache;
 using Beyond.Business.Common;
-using Beyond.Connect.Helper;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Enum;
-using Beyond.Param.PackageEntity;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;

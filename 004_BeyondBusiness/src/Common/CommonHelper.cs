@@ -1,12 +1,9 @@
 using Beyond.Business.Cache;
 using Beyond.Business.Common;
-using Beyond.Business.DataCenter;
 using Beyond.Business.DataSync;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Transport;
 using Beyond.Common;
-using Beyond.DataACL;
-using Beyond.DataAPP;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
@@ -17,7 +14,6 @@ using System.Text;
 using System.Web;
 using Quadario.LogCore;
 using QUADARIO.EntityDto;
-using static Beyond.Param.Common.PushMessageParam;
 
 namespace Beyond.Business.Common
 {

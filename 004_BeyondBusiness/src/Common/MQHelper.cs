@@ -1,4 +1,3 @@
-using Beyond.Common.Logs;
 using Hqew.DMSFrame.BLL;
 using RabbitMQ.Client;
 using System;

@@ -5,8 +5,6 @@ using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Config.TableConfig;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Connect.CcService;
-using Beyond.Param.CommonParam;
 
 namespace Beyond.Business.Common
 {

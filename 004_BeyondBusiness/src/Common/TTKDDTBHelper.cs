@@ -1,15 +1,11 @@
-using Beyond.Business.Provider;
 using Beyond.Entity;
-using Beyond.Entity.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Enum;
-using Beyond.Param.PostOffice;
 using Hqew.DMSFrame.AccessFacade.DBAccessFacade;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using RabbitMQMgr;
 
 namespace Beyond.Business.Common
 {

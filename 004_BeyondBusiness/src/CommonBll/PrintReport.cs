@@ -1,12 +1,10 @@
 using System.Transactions;
-using Beyond.CommonModule.PrintLabel;
 using QUADARIO.EntityDto;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Common;
 using Beyond.Business.SystemBase;
-using Beyond.Param.Common.PelviRix;
 using Beyond.Business.Cache;
 
 namespace Beyond.Business.CommonBll

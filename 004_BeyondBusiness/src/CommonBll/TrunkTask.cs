@@ -7,7 +7,6 @@ using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Newtonsoft.Json;
-using Quadario.LogCore.Utils;
 using QUADARIO.EntityDto;
 
 namespace Beyond.Business.CommonBll

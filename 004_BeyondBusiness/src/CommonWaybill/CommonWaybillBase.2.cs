@@ -1,15 +1,8 @@
-using Beyond.Business.Interface;
-using Beyond.Connect.ClientLabelConnect;
 using Beyond.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using BeyondV3.Utility;
-using ChineseConverter;
 using Newtonsoft.Json;
-using Qiniu.Http;
-using Qiniu.IO;
-using Qiniu.IO.Model;
-using Qiniu.RS;
 using System;
 using System.Collections.Generic;
 using System.Data;

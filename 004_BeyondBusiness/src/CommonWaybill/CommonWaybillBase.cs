@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;
 using QUADARIO.EntityDto;
-using QUADARIO.EntityDto.Transport;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param.Common;
 using Beyond.Param.Enum;

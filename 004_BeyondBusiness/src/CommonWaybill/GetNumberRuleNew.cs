@@ -1,7 +1,5 @@
 using Beyond.Business.CommonWaybill;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.WaybillNumber;
-using Beyond.WebFrame.Param.WaybillNumber;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entry;
@@ -22,25 +20,15 @@ using Beyond.Business.TransportNew;
 using Quadario.LogCore;
 using Beyond.Business.Member;
 using Beyond.Entity;
-using Beyond.Entity.BUOperations;
-using Beyond.Entity.BUOperations.EMSWeb;
 using Beyond.Param;
 using Beyond.Param.Common;
-using static Beyond.Common.ExpressCompanyConst;
-using Beyond.Entity.DBEntity.LaCens;
 using Beyond.Common;
 using Beyond.Business.SystemBase;
 using Beyond.Entity.TransportNew;
-using Beyond.Entity.TransportNew.Mongo;
-using Beyond.MongoDb;
 using Beyond.Param.Request.Etk;
 using Beyond.Param.Response.Etk;
 using Beyond.Business.DeliveryCompanyInterface.Common;
 using Beyond.Business.Cache;
-using Beyond.Business.HBase;
-using Beyond.Common.Hbase;
-using Beyond.Component.Http;
-using Beyond.Entity.Param.WayBillNoCenter;
 
 
 namespace Beyond.Business.CommonWaybill

@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Linq;
 using System.Text;
 using Beyond.Param.Common;
-using Beyond.Param.Helper;
 using Beyond.Param.Enum;
-using Beyond.Param.Tools;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
@@ -16,8 +14,6 @@ using Hqew.DMSFrame.DAL;
 using Beyond.Business.Log;
 using Beyond.Business.Transport;
 using Beyond.Business.Dapper;
-using Beyond.Business.Security;
-using Beyond.WebFrame.Param;
 
 namespace Beyond.Business.CommonWaybill
 {

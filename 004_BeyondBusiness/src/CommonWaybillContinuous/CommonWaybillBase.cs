@@ -1,5 +1,3 @@
-using Beyond.Connect.CommonWaybill;
-using Beyond.Connect.CommonWaybill.ExpressManage;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using Beyond.Param.Enum;

@@ -8,21 +8,14 @@ using System.Text;
 using Beyond.ViewEntity;
 using System.Web.Services.Protocols;
 using Newtonsoft.Json;
-using Beyond.Entity.DBEntity.DTO;
-using Beyond.Connect.SOAP;
 using Newtonsoft.Json.Linq;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Common;
 using Beyond.Business.TransportNew;
 using Beyond.Business.CommonWaybillContinuous;
-using Beyond.WebFrame.DbContent;
 using Beyond.Param.Response.Etk;
 using Beyond.Param.Request.Etk;
-using Beyond.Business.Waybill;
 using Beyond.Entity.DBEntity.TransportNew;
-using Beyond.Entity.DBEntity.Waybill;
-using Beyond.Param.Response.YDRes;
-using Beyond.Connect.SF;
 
 namespace Beyond.Business.CommonWaybillContinuous
 {

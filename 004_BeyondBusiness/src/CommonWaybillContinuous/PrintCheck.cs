@@ -6,8 +6,6 @@ using Beyond.Business.Member;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
-using Beyond.Business.Waybill;
-using Beyond.Business.WarehouseOperation;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using Beyond.Param.Enum;

@@ -4,17 +4,13 @@ using System.Text;
 using System.Data.SqlClient;
 using System.Transactions;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.Enterprise;
 using Beyond.Param.Enum;
 using Beyond.Entity.DataSync;
 using System.Diagnostics;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using ChineseConverter;
 using Beyond.Business.Common;
-using Beyond.Business.Tts;
 using Beyond.Entity;
-using Beyond.Param.PostOffice;
 
 namespace Beyond.Business.DataSync
 {

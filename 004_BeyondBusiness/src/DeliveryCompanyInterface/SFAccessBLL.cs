@@ -1,10 +1,8 @@
 using Beyond.Common.Helper;
 using Beyond.Entity.DBEntity;
-using Beyond.Param.Basis;
 using Beyond.Param.Enum;
 using Beyond.Param.Response.ShunFeng;
 using Beyond.Param.Transport;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;

@@ -1,6 +1,5 @@
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.FMG;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;

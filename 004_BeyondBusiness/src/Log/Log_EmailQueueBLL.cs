@@ -1,5 +1,4 @@
 using System.Threading;
-using Beyond.Business.Helpers;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Param.Log;
 

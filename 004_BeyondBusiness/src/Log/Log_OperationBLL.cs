@@ -1,6 +1,5 @@
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;

@@ -3,16 +3,9 @@ using System.Text;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.WebFrame.Param.Common;
-using Beyond.WebFrame.Param.NJSON;
-using Beyond.Common.Utils;
 using Beyond.Common.Helper;
-using Beyond.Connect.QiNiu;
-using Beyond.Connect.ZYMReadFileModel;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Parameter;
-using Quadario.LogCore.MongoDB;
-using Beyond.SSOProvider.Model;
 
 namespace Beyond.Business.Log
 {

@@ -1,20 +1,11 @@
 using System;
 using System.Net.Mail;
 using BeyondV3.Utility;
-using rabbitMQ;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.ViewEntity;
-using Beyond.WebFrame.Param.NJSON;
-using Beyond.WebFrame.Param.Common;
 using Beyond.Param.Common;
-using Beyond.Param.SMSSend;
-using Beyond.WebFrame.Param.Common.EnumCommon;
-using BeyondV3.Utility.Mail;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Entity.Context;
-using Helper.RabbitMQHelper;
-using Quadario.LogCore.MongoDB;
 
 namespace Beyond.Business.Log
 {

@@ -1,7 +1,5 @@
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
-using Beyond.Common.BeyondEnum;
-using BeyondV3.Utility;
 using Beyond.Common;
 using Beyond.Business;
 using Beyond.Param;

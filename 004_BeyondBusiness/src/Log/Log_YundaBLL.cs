@@ -1,7 +1,6 @@
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;

@@ -2,7 +2,6 @@ using System;
 
 
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Param.Common;
 
 namespace Beyond.Business.LogNew
 {

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Beyond.Business;
-using BeyondV3.Utility.DBUtility;
 using Beyond.Param;
 using System.Data.SqlClient;
 using System.Data;
@@ -19,7 +18,6 @@ using Beyond.Connect;
 using Beyond.Common.Helper;
 using Beyond.Common;
 using System.Net.Mail;
-using Beyond.Common.CommonEnum;
 
 namespace Beyond.Business.LogNew
 {

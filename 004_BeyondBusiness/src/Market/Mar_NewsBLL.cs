@@ -2,8 +2,6 @@ using System;
 
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
-using Beyond.Common.BeyondEnum;
-using BeyondV3.Utility;
 using Beyond.Common;
 using Beyond.Business;
 using Beyond.Param;

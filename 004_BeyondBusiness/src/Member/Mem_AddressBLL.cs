@@ -2,21 +2,11 @@ using System;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.BLL;
-using Beyond.DAL;
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Param;
 using Beyond.Param.Common;
 using Beyond.Common;
 using BeyondV3.Utility;
-using Beyond.Param.Member;
 using Hqew.DMSFrame.Access;
-using Beyond.Entity.RelateEntity;
-using Beyond.Connect.AppSet.CommonSet;
-using Beyond.Param.CommonOPA;
-using Beyond.Connect.WeChatWeb;
-using Beyond.Entity.RelateEntity.Other2015;
-using Beyond.Common.BosCommon;
-using Beyond.WebFrame.Common;
 
 namespace Beyond.Business.Member
 {

@@ -9,28 +9,15 @@ using BeyondV3.Utility;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Param.Log;
-using Beyond.Param.Member;
 using Beyond.Param.Enum;
 using Beyond.Common;
 using System.Data;
-using Beyond.Param.DataBase;
 using Beyond.Param.Common;
-using Beyond.Connect.LMS;
-using Beyond.Param.Game;
-using Beyond.Param.Financial;
-using Beyond.Param.System;
 using Beyond.ViewEntity;
-using Beyond.Param.LMS;
 using Hqew.DMSFrame.Access;
-using Beyond.Common.Image;
-using Beyond.Common.Map;
-using Beyond.Connect.RechargeCall;
 using Beyond.Entity;
 using Beyond.Business.Log;
 using Beyond.Business.SystemBase;
-using QUADARIO.EntityDto.Member;
-using System.Linq.Dynamic;
-using WsCaller.Request;
 using Beyond.Business.Common;
 
 

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using QUADARIO.EntityDto;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.PayPal;
 
 
 namespace Beyond.Business.Member

@@ -7,7 +7,6 @@ using System.Linq.Expressions;
 using Beyond.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Beyond.Entity.TransportNew;
 
 namespace Beyond.Business.OMS

@@ -1,7 +1,6 @@
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.WebFrame.Param.Mem;
-using Beyond.WebFrame.Param.Pay;
+using Beyond.Param.Pay;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System;
 

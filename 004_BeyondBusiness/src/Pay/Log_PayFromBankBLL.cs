@@ -1,5 +1,4 @@
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Flags.Pay;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.Pay

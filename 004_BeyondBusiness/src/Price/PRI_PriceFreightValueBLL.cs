@@ -1,11 +1,6 @@
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.SystemBase;
-using Beyond.Param.ResultData;
-using Beyond.Param.Express;
-using Beyond.Param.Price;
-using Beyond.Param.Ware;
 
 namespace Beyond.Business.Price
 {

@@ -4,11 +4,6 @@ using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.SystemBase;
-using Beyond.Param.ResultData;
-using Beyond.Param.Express;
-using Beyond.Param.Ware;
-using Beyond.Param.Price;
 using Beyond.Param.Transport;
 using Beyond.Param.Enum;
 

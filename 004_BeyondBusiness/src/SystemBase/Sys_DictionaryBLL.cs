@@ -10,13 +10,6 @@ using Hqew.DMSFrame.Entry;
 using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using Beyond.Param.Common;
-using Beyond.Param.Basic.Goods;
-using Beyond.Param.TPL;
-using Beyond.Param.UserOP;
-using Beyond.Param.Search;
-using Beyond.Param.Send;
-using Beyond.Param.FreePick;
-using Beyond.Param.OrderOP;
 
 namespace Beyond.Business.SystemBase
 {

@@ -2,17 +2,10 @@ using Beyond.Business.Dapper;
 using Beyond.Entity.DBEntity;
 using QUADARIO.EntityDto;
 using Beyond.Common;
-using Beyond.Connect.WaybillOperate;
-using Beyond.Param.Order;
 using Beyond.Param;
 using Newtonsoft.Json.Linq;
-using Beyond.Param.Note;
-using Beyond.Entity.Note;
-using Beyond.Param.Tms;
-using Beyond.Param.Task;
 using Beyond.Param.Enum;
 using System.Data.Common;
-using Beyond.Param.WebView;
 
 namespace Beyond.Business.SystemBase
 {

@@ -1,9 +1,7 @@
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Libraries;
 using Beyond.Param.Enum;
-using SearchNET;
 using System;
 using System.Web;
 using System.Web.Script.Serialization;

@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Newtonsoft.Json;
-using BeyondV3.Utility;
 using System.Data.SqlClient;
 using Beyond.Connect;
 using Hqew.DMSFrame.Entity.ExpressionClips;

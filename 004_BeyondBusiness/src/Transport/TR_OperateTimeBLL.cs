@@ -3,16 +3,13 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
 using Lorlaria.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
-using Beyond.WebFrame.Param;
 using QUADARIO.EntityDto;
 using Beyond.Connect;
 using BeyondV3.Utility;
 using System.ServiceModel;
 using Hqew.DMSFrame.Entity;
-using NameValue = BeyondV3.Utility.NameValue;
 using Quadario.LogCore;
 using Beyond.Common;
-using ChineseConverter;
 using Beyond.Param;
 
 namespace Beyond.Business.Transport

@@ -5,7 +5,6 @@ using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Param.StorageAPI;
 namespace Beyond.Business.Transport
 {
     /// <summary>

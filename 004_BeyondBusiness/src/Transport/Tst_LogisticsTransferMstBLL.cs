@@ -4,8 +4,6 @@ using System.Linq;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.ViewEntity;
-using Beyond.Business.Customer;
-using Beyond.Business.Catalog;
 using Beyond.Param.Common;
 using Beyond.Business.Log;
 using Hqew.DMSFrame.Entity;

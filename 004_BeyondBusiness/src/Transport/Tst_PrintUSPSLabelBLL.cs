@@ -13,7 +13,6 @@ using Beyond.Param.Common;
 using Beyond.Common;
 using System.Drawing;
 
-using Beyond.Entity.Synthesis;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;

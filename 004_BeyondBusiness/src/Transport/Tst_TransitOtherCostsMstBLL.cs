@@ -8,14 +8,11 @@ using Beyond.Param.Transport;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
-using ChineseConverter;
 using Beyond.Param;
 using BeyondV3.Utility;
 using Beyond.Common;
 using Beyond.Business.SystemBase;
-using Beyond.Business.Transport.Print;
 using Beyond.Param.Log;
-using Beyond.Param.Mem;
 using Beyond.Business.Log;
 
 namespace Beyond.Business.Transport

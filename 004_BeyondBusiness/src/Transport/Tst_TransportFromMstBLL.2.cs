@@ -5,21 +5,12 @@ using Hqew.DMSFrame.Access;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Param.Transport;
-using Beyond.Param.Order;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Common;
 using Newtonsoft.Json;
 using System.Security.Cryptography;
-using Beyond.Business.Noitce;
-using Beyond.Business.WebService.APPService;
-using BeyondV3.Utility;
-using Beyond.Param.UserManager;
-using Beyond.Business.Setting;
-using Beyond.Business.AppDeviceInfo;
 using Beyond.Business.SystemBase;
 using Beyond.Param.Log;
-using Beyond.Param.Transport.HistorySearch;
-using Beyond.Business.Rongcloud;
 using Beyond.Common;
 
 namespace Beyond.Business.Transport

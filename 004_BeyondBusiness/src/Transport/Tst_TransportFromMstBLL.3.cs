@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
-using Beyond.Param.QueryOrder;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Access;
@@ -11,21 +10,9 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.BLL;
 using Beyond.Param.Common;
 using Newtonsoft.Json;
-using Beyond.Param.Permission;
-using Beyond.Entity.Common;
-using Beyond.Entity.DBEntity.SearchKey;
 using Beyond.Param;
-using Beyond.Param.Trans;
-using Hqew.Utility;
-using Beyond.Business.Mem;
-using Beyond.Param.PBS;
-using Beyond.Business.PBS;
-using Beyond.Param.Parcel;
-using Beyond.Entity.WebHook;
 using Beyond.Business.Log;
 using Beyond.Param.Log;
-using Beyond.Connect.BigInterface.Common;
-using Beyond.Param.WebsiteCms;
 
 namespace Beyond.Business.Transport
 {

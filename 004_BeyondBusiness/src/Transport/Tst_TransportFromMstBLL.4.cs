@@ -5,9 +5,7 @@ using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using System.Linq.Expressions;
 using Beyond.Entity.Transport;
-using Beyond.Entity.Transport.Response;
 using Beyond.Param.Common;
-using Beyond.Entity.QueueHelper;
 using System.Web;
 using QUADARIO.EntityDto;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Beyond.Param.Common;
-using Beyond.Param.Bcs;
 using IO = System.IO;
 using System.Linq.Expressions;
 
@@ -12,25 +11,14 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using System.Transactions;
-using Beyond.Param.Base;
-using Beyond.Param.Print;
 using Beyond.Param.Transport;
-using BeyondV3.Utility.NPOI4;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using BeyondV3.Utility;
-using Beyond.Utility.ParseModel;
-using BeyondV3.Utility.Http;
 using System.Web;
-using Beyond.Utility;
-using Beyond.Param.Order.ExpressPrice.model;
 
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Transport;
 using Beyond.ViewEntity;
-using Beyond.Business.Channel;
-using Qiniu.RS;
-using Qiniu.Util;
 
 using Beyond.Entity;
 using QUADARIO.EntityDto;

@@ -6,11 +6,9 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
-using Beyond.Param.WebFrame;
 using Beyond.ViewEntity;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Common;
-using Beyond.Caches;
 using System.Collections.Generic;
 
 namespace Beyond.Business.Transport

@@ -1,17 +1,13 @@
 using Beyond.Business.Log;
-using Beyond.Cache;
 using Beyond.Connect;
-using Beyond.DAL.TST;
 using Beyond.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param;
 using Beyond.Param.Common;
-using Beyond.Util;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using net.RabbitMQ.handler;
 using System;
 using System.Linq.Expressions;
 namespace Beyond.Business.Transport

@@ -1,15 +1,9 @@
 using Beyond.Entity.DBEntity;
 using System;
 using Hqew.DMSFrame.BLL;
-using Beyond.Entity.DTO;
-using BeyondV3.Utility;
 using System.Web;
 using Beyond.Param;
-using Beyond.Business.Users;
-using Beyond.Business.Users.Log;
 using Beyond.Connect;
-using Beyond.Business.Utilities;
-using Beyond.Entity.Entry;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Linq.Expressions;
 using Beyond.Common;

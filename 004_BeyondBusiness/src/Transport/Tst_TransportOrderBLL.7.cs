@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Beyond.Entity.DBEntity;
-using Beyond.Param.PEXOM;
-using Beyond.Param.TST;
 using Beyond.Param;
 using Beyond.Param.Transport;
 
@@ -11,14 +9,10 @@ using Beyond.Param.Transport;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
-using Beyond.Entity.StoredProcedureEntity;
-using Beyond.Entity.StoredProcedureInParams;
 using Hqew.DMSFrame.Access;
-using ChineseConverter;
 using Beyond.Param.Common;
 using Beyond.ViewEntity;
 using Beyond.Common;
-using Beyond.Param.PEXOM.PickOrderParams;
 
 
 namespace Beyond.Business.Transport

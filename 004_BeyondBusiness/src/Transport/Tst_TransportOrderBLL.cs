@@ -9,24 +9,7 @@ using Beyond.Common;
 using Beyond.Entity;
 using QUADARIO.EntityDto.Common;
 using Beyond.Param.Transport;
-using QUADARIO.EntityDto.Transport;
 using Beyond.Business.Common;
-using QUADARIO.EntityDto.Account;
-using QUADARIO.EntityDto.StoreKeeper;
-using Beyond.Connect.Common.Warehouse;
-using Beyond.Connect.Manager.Warehouse;
-using QUADARIO.EntityDto.Thirdparty;
-using Beyond.Common.Log;
-using Beyond.Common.Push.Factory;
-using Beyond.Common.Push.Model;
-using Beyond.Business.StoreKeeper;
-using Beyond.Business.Common.BaseCommon;
-using Beyond.Business.Common.GoodsLabel;
-using Beyond.Connect.Common.ToThirdparty;
-using Beyond.Connect.Common.ToThirdparty.Common;
-using Beyond.WebFrame.Param;
-using Beyond.WebFrame.Biz;
-using static Beyond.Common.BaseEntity.BasePass;
 using Beyond.ViewEntity;
 
 namespace Beyond.Business.Transport

@@ -1,21 +1,11 @@
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.Dtos.Transport;
 using Beyond.Param.Transport;
 using Beyond.Param;
 using Beyond.Param.Common;
-using Beyond.Entity.Dtos.Product;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Param.Supperrelation;
-using Beyond.Param.SystemBase;
 using Beyond.Business.SystemBase;
-using Beyond.Entity.Dtos;
-using Beyond.Param.Integral;
-using Beyond.Business.IntegralBLL;
-using Beyond.Entity.Dtos.ConsoleDto;
-using static Beyond.Param.Purchase.PurchaseOrderType;
-using Beyond.Business.OrderBLL;
 
 namespace Beyond.Business.TransportNew
 {

@@ -5,7 +5,6 @@ using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Tms.Peralatan.Utilitas.Messaging.Message;
 
 namespace Beyond.Business.TransportNew
 {

@@ -4,29 +4,20 @@ using System.Linq;
 using System.Text;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Access;
-using Beyond.Client.CallCenter;
 using System.Web;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.Transport;
-using Beyond.Param.TransportFrom;
-using Beyond.Param.Check;
-using Beyond.Param.WareHouse;
 using Beyond.Business.Common;
 using Beyond.Common.Logs;
 using BeyondV3.Utility;
 using Beyond.ViewEntity;
 using Beyond.Param.Common;
-using Beyond.Param.WareHouse.WareHouse;
-using Beyond.Param.Right.SystemUser;
 using Beyond.Business.TransportNew;
 using System.Data;
 using Beyond.Entity.ViewEntity;
-using Beyond.Entity.ViewEntity.Account;
 using Beyond.Entity;
 using Newtonsoft.Json;
-using Beyond.WebFrame.Param.Common;
-using Beyond.Param.WareHouse.AirShipCenter;
 
 namespace Beyond.Business.TransportNew
 {

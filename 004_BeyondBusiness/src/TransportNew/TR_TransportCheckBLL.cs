@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 
 using Hqew.DMSFrame.BLL;
@@ -11,17 +10,13 @@ using Beyond.Entity.TransportNew;
 using Beyond.Param.Common;
 using Beyond.Business.API;
 using Hqew.DMSFrame.Entity;
-using Beyond.Param.TransportNew;
 using Beyond.Entity.SystemBase;
-using Beyond.Param.Basedata;
 using Beyond.Entity;
 using Beyond.Param.Log;
 using Beyond.Param;
 using Newtonsoft.Json;
-using Beyond.Param.Job;
 using Beyond.Business.Dapper;
 using QUADARIO.EntityDto;
-using Beyond.Entity.SystemBase.Enums;
 using Newtonsoft.Json.Linq;
 using Beyond.Common;
 

@@ -19,9 +19,7 @@ using Hqew.DMSFrame.DAL;
 using System.Data.SqlClient;
 
 
-using WsCaller;
 
-using WsCaller.ParamReliance.Account;
 
 
 using Newtonsoft.Json;
@@ -30,20 +28,12 @@ using Newtonsoft.Json;
 
 
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.EntityDBManager;
-using Beyond.Entity.TraceInterface;
-using Beyond.Entity.WcsInterface;
-using Beyond.Entity.MQInterface;
 using Beyond.Param.Transport;
-using Beyond.Param.Order;
 using Beyond.Param.Common;
 using RabbitMQ.Client;
 using RabbitMQ.Client.Framing;
 using Beyond.Common;
-using Beyond.Entity.WcsInterface.DataJson;
-using Beyond.Common.XMLHelper;
 using QUADARIO.EntityDto;
-using Beyond.WebFrame.Param.Common;
 
 
 

@@ -7,18 +7,15 @@ namespace Beyond.Business.TransportNew
     using System.Linq;
 
     using Beyond.Business.Common;
-    using Beyond.Business.Filter;
     using Beyond.Entity.DBEntity;
     using Beyond.Entity.Winform;
     using Beyond.Param.Common;
 
-    using Hqew.CollectionUtility;
     using Hqew.DMSFrame.BLL;
     using Hqew.DMSFrame.Entity;
     using Hqew.DMSFrame.Entity.ExpressionClips;
     using System.Text;
 
-    using BeyondV3.Utility.NonSqlCommon;
     using Beyond.Business.Dapper;
     #endregion
 

@@ -7,24 +7,14 @@ using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
 using Beyond.Param.Enum;
 using Beyond.Param;
-using Beyond.Param.CFO;
-using TR.Utility;
 using System.Linq;
 using System.Text;
 using Beyond.Param.Common;
-using TR.Data;
 
 
 using QUADARIO.EntityDto;
-using NoteType = TR.NCStaticClass.NoteType;
-using Tr.Utility.SnowflakeId;
-using TR.Entity.BllParams;
 using Quadario.LogCore;
-using MelviTec.Business.Const;
-using MelviTec.Business.Load.Source;
 using Newtonsoft.Json;
-using Beyond.Business.Util;
-using Beyond.Business.Util.Extensions;
 
 namespace Beyond.Business.TransportNew
 {

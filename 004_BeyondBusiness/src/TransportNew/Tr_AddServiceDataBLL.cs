@@ -7,7 +7,6 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using BeyondV3.Utility;
 using Quadario.LogCore;
 using Beyond.Connect;
 using Beyond.Param;

@@ -7,7 +7,6 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Api;
 using System.Linq.Expressions;
-using BeyondV3.Utility;
 
 namespace Beyond.Business.TransportNew
 {

@@ -1,19 +1,15 @@
 using System;
 using System.Linq.Expressions;
-using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.Api;
 using Beyond.Business.API;
-using Beyond.Business.ReceiveGoods;
-using Beyond.Entity.Api.Reception;
 
 using System.Linq;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.SystemBase;
-using Beyond.Param.Basedata;
 using Beyond.Entity;
 using Newtonsoft.Json;
 using Beyond.Business.TransportNew;

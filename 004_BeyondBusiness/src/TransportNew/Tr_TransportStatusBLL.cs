@@ -7,8 +7,6 @@ using System;
 using System.Collections.Generic;
 using EntityDB = Beyond.Entity.DBEntity;
 using QUADARIO.EntityDto;
-using Tr.Utility.SnowflakeId;
-using MelviTec.Business.Load;
 
 namespace Beyond.Business.TransportNew
 {

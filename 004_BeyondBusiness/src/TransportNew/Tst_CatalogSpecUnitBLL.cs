@@ -4,7 +4,6 @@ using Beyond.Param;
 using QUADARIO.EntityDto;
 using Beyond.Connect;
 using System.Data.SqlClient;
-using Beyond.Business.Util;
 using Beyond.Business.Dapper;
 
 namespace Beyond.Business.TransportNew

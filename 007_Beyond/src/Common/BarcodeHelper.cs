@@ -1,4 +1,3 @@
-using BeyondV3.Utility;
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -1,5 +1,4 @@
 using System;
-using BeyondV3.Utility;
 
 namespace Beyond.Common
 {

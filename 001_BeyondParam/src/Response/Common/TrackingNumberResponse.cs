@@ -1,4 +1,3 @@
-using BeyondV3.Utility;
 
 namespace Beyond.Param.Response.Common
 {

@@ -9,8 +9,6 @@ using System.Web.UI.WebControls.WebParts;
 using Beyond.Business.Transport;
 using Beyond.Business;
 using Beyond.Entity.DBEntity;
-using Beyond.Business.iCenter;
-using BeyondV3.Utility;
 using Beyond.Business.API;
 using Beyond.Entity.Api;
 using System.Web.Script.Services;

@@ -8,67 +8,37 @@ using System.Web.Services;
 using Beyond.API;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.Transport.NewTrans;
-using Beyond.Comment.Param.Transport.NewTrans;
 using Beyond.Connect;
 using Beyond.Entity.API;
-using Beyond.Entity.Languages;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.ViewEntity.TransportNew;
 using Beyond.TaoBao.Param;
 using BeyondV3.Utility;
 using DbEntity  =Beyond.Entity.DBEntity;
-using Tr.EntityDto;
 
 using Beyond.Business;
 using Beyond.Business.API;
 using Beyond.Business.Languages;
 using Beyond.Business.Transport;
-using Beyond.WebFrame.Param.Common;
-using Beyond.Entity.ClientReport;
 using Beyond.Entity.Transport;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Parameter;
-using Beyond.Entity.ViewEntity.Transport;
-using Beyond.Param.Transport.Transport;
-using Beyond.Entity.ViewEntity.ClientReport;
 using Quadario.LogCore;
 
 using Beyond.Common;
 using Hqew.DMSFrame.Entry;
-using g_obj = Beyond.Common.g;
-using Beyond.Entity.ViewEntity.Branch;
-using Beyond.Entity.Report;
-using Beyond.Entity.ViewEntity.PackageCenter;
 
 using Beyond.Business.TransportNew;
-using Beyond.TaoBao.API.N9Print;
 using Beyond.Business.N9Print;
 using Beyond.Param.Transport;
-using Beyond.Entity.TransportNew.OtherBizDBEntity;
-using Beyond.Entity.UploadAssemble;
-using Beyond.Entity.TransportNew.enums;
-using Beyond.Entity.Transport.Enum;
 using Beyond.Entity.ViewEntity;
-using Beyond.WebFrame.Param;
-using Beyond.Entity.UploadAssemble.PackageCenter;
-using Tr.QueryableComponent;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Entity.Transmit;
 using Newtonsoft.Json;
-using NLog;
-using Tr.Netcore.HttpSdk.Model.APIV1;
-using Beyond.Entity.DBEntity.EasyMobile;
-using Tr.QueryableComponent.Model;
 using Beyond.Entity.DBEntity.TransportNew;
 
-using TR.Logistics.Api.DTO;
-using Beyond.Entity.ViewEntity.StaffAttr;
-using Beyond.API.ExportAttribute;
 using Beyond.Business.StaffAttr;
 using System.Data;
-using Beyond.Entity.TransportNew.BizDto;
 using Beyond.Business.Cache;
 
 #endregion

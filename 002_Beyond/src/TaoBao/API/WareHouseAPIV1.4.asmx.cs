@@ -4,14 +4,10 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Services;
 using Beyond.API;
-using Beyond.API.BSSAPI;
 using Beyond.Business.API;
-using Beyond.Business.System;
 using Beyond.Business.TransportNew;
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.EnumType;
-using Beyond.Entity.SearchCondition;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Parameter;
@@ -20,7 +16,6 @@ using Hqew.DMSFrame.Entry;
 
 using System.Data.OleDb;
 using Beyond.Business;
-using QUADARIO.EntityDto.TransportMerger.Request;
 using System.Diagnostics;
 
 

@@ -7,8 +7,6 @@ using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Parameter;
 using Beyond.Param.Common;
-using Beyond.Param.PDA;
-using Beyond.Param.Product;
 using Beyond.Business.API;
 using Quadario.LogCore;
 using Beyond.Common;
@@ -20,8 +18,6 @@ using Beyond.Param.Transport.Wb;
 using QUADARIO.EntityDto;
 using Beyond.Entity;
 using Lorlaria.Business.WbService;
-using Beyond.Param.Station;
-using Beyond.Utility.Helper;
 using Beyond.ViewEntity;
 namespace Beyond.TaoBao.API
 {

@@ -15,7 +15,6 @@ using Beyond.Param.Common;
 using Beyond.Entity.DBEntity.SystemBase;
 using Beyond.Business.Transport;
 using Beyond.Param;
-using Beyond.Basedata;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param.Response.Common;

@@ -7,13 +7,11 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using BeyondV3.Utility;
 
 using Newtonsoft.Json;
 
 using Beyond.Common;
 using Beyond.Param;
-using Beyond.Entity.Paramters;
 using Beyond.Entity.DBEntity;
 using Beyond.Business.Common;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.AppEntity;
 using Beyond.Business.SystemBase;
 
 namespace Beyond.Business.CommonWaybill.Common

@@ -4,7 +4,6 @@ using Beyond.Param.Request.Dhl;
 using Newtonsoft.Json;
 using Beyond.Param.Response.Dhl;
 using Beyond.Param.Response.Common;
-using Beyond.Param.Response.HUNAO;
 
 namespace Beyond.Business.DeliveryCompanyInterface.Dhl
 {

@@ -5,7 +5,6 @@ using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
 using Beyond.Param.Request.TwSevenEleven;
 using Beyond.Param.Response.TwSevenEleven;
-using BeyondV3.Utility;
 using Newtonsoft.Json;
 
 namespace Beyond.Business.DeliveryCompanyInterface.TwSevenEleven

@@ -2,17 +2,13 @@ using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Libraries;
-using Beyond.Param.Api;
 using Beyond.Param.Enum;
 using Beyond.Param.Transport;
 using Beyond.Param.Transport.A2ResoleConfig;
 using BeyondV3.Utility;
-using log4net;
 using System;
 using System.Linq;
 using System.Web.Script.Serialization;
-using static Beyond.Param.Enum.EnumStatus;
 
 namespace Beyond.Business.TransportNew.A2User
 {

@@ -8,7 +8,6 @@ using Beyond.Param.Response.Ems.China;
 using Beyond.Param.Request.Common;
 using Beyond.Param.Response.Common;
 using Beyond.Business.Common;
-using Beyond.Connect.Rabbit;
 using Beyond.Business.SystemBase;
 
 namespace Beyond.Business.DeliveryCompanyInterface.Ems.ChinaEms

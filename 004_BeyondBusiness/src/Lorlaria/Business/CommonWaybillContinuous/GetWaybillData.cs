@@ -7,9 +7,6 @@ using Hqew.DMSFrame.BLL;
 using Beyond.Business.Transport;
 using Beyond.Param.Enum;
 using Beyond.Entity.DBEntity;
-using Lorlaria.Business.Country;
-using Lorlaria.Param.Common;
-using Lorlaria.Common.Helper;
 using Beyond.Business.CommonWaybillContinuous;
 
 namespace Lorlaria.Business.CommonWaybillContinuous

@@ -1,11 +1,7 @@
 using Hqew.DMSFrame.BLL;
 using System.Collections.Generic;
 using System.Linq;
-using Lorlaria.Business.Label;
-using Lorlaria.Entity.BigEntity;
 using Beyond.Param.Common;
-using Lorlaria.Common;
-using Lorlaria.Common.Label;
 using Lorlaria.Entity.DBEntity;
 using Beyond.Business.CommonWaybillContinuous;
 

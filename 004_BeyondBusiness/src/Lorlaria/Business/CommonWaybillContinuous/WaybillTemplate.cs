@@ -1,17 +1,7 @@
-using Lorlaria.Business.Mailno;
 using Lorlaria.Entity.DBEntity;
-using Lorlaria.WebFrame.Param;
 using Hqew.DMSFrame.BLL;
-using Lorlaria.Param;
-using Lorlaria.Param.Common;
-using Lorlaria.Param.Enum;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Lorlaria.Common.Crypt;
-using Lorlaria.Common.Helper;
-using Lorlaria.Entity.BigEntity;
 using Lorlaria.Business.Transport;
-using Lorlaria.Entity.ChannelDb;
-using Lorlaria.ViewEntity;
 
 namespace Lorlaria.Business.CommonWaybillContinuous
 {

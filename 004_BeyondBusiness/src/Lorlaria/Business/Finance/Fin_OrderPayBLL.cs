@@ -5,9 +5,6 @@ using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.BLL;
 using System.Data.Common;
-using Lorlaria.Entity.DtoModel;
-using Lorlaria.Param;
-using Lorlaria.Param.Common;
 using QUADARIO.EntityDto;
 using Beyond.Business.TransportNew;
 

@@ -7,14 +7,9 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Hqew.DMSFrame.Entity;
-using Lorlaria.Entity.MP.DBEntity;
-using Lorlaria.WebFrame.Param.Sys;
 using System.Text;
 using Beyond.Param.Common;
 using Quadario.LogCore;
-using Lorlaria.Common;
-using Lorlaria.WebFrame.Param.BLLParam;
-using Lorlaria.Common.WebService.TCP;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 

@@ -5,14 +5,10 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
 using Beyond.Param.Common;
-using Lorlaria.BLL.Common;
-using Lorlaria.Common.Tool;
 using Lorlaria.Entity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Access;
-using Tr.EntityDto;
 using Lorlaria.Business.Finance;
-using Lorlaria.Business.Mem;
 namespace Lorlaria.Business.Transport
 {
     /// <summary>

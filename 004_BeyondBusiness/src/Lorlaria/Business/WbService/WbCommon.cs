@@ -4,7 +4,6 @@ using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity.Transport;
-using Lorlaria.Param.Transport.Tms;
 using Beyond.Param.Transport.Wb;
 using QUADARIO.EntityDto;
 

@@ -7,7 +7,6 @@ namespace Beyond.TaoBao.Business.Transport
     using Beyond.Entity.Transport;
     using Beyond.Param.Common;
     using System.Collections.Generic;
-    using BeyondV3.Utility;
     using System.Linq.Expressions;
 
     public partial class TR_TBD_TradeOrderLogisticBLL : BaseBLL
