@@ -656,7 +656,7 @@ WITH    FromMst
         /// <returns></returns>
         public RuesltParam ProductionOffreight(TR_TransportOrderMst order, int userId, string ip)
         {
-            var chargingMstParam = new OrderMstChargingParams
+            var chargingMstParam = new Beyond.Param.Charging.OrderMstChargingParams
             {
                 TransportOrderCode = order.TransportOrderCode,
                 OperatorUserId = userId,

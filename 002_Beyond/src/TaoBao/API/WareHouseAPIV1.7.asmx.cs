@@ -20,11 +20,7 @@ namespace Beyond.TaoBao.API
     using Hqew.DMSFrame.Entry;
     using Hqew.DMSFrame.Parameter;
 
-    [WebService(Namespace = "http://tempuri.org/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    [System.Web.Script.Services.ScriptService]
-    [ToolboxItem(false)]
-    public class WareHouseAPIV1 : System.Web.Services.WebService
+    public partial class WareHouseAPIV1 : System.Web.Services.WebService
     {
         #region "退仓快递单跟新"
 
@@ -142,8 +138,6 @@ namespace Beyond.TaoBao.API
         }
 
         #endregion
-
-        private Beyond.Business.Log.Log_TransportFromForAPIBLL m_objLog_TransportFromForAPIBLL;
 
         #region 入库API
 
