@@ -3,13 +3,11 @@ using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.ViewModel;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
-using Hqew.DMSFrame.Dapper;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
@@ -19,6 +17,7 @@ using System.Linq;
 using System.Transactions;
 using Quadario.LogCore;
 using QUADARIO.EntityDto;
+using Lorlaria.Entity.DBEntity;
 using TransactionScope = System.Transactions.TransactionScope;
 
 namespace Beyond.Business.API

@@ -1,23 +1,17 @@
-using Beyond.Business.IManager;
 using Beyond.Business.Log;
 using Beyond.Business.SystemBase;
 using Beyond.Common.Helper;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Locus;
 using Beyond.Param.Charging;
-using Beyond.Param.Customer;
 using Beyond.Param.Log;
-using Beyond.Param.WarehouseMerge;
-using Beyond.Param.Weigh;
-using BeyondV3.Utility;
-using Hqew.Common.Helper;
 using Hqew.DMSFrame.BLL;
-using JNTV3.v2.jingtong.biz.util.parameter;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using QUADARIO.EntityDto;
+using Beyond.Common;
 
 namespace Beyond.Business.API
 {

@@ -6,13 +6,12 @@ using Beyond.Param.Charging;
 using Beyond.Param.Transport;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
-using Beyond.Param.Input;
 using Beyond.Business.Finance;
-using Beyond.Business.Activity;
 using Beyond.Common;
 using Beyond.Param.Common;
 
 using Beyond.Business.SystemBase;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Charging
 {

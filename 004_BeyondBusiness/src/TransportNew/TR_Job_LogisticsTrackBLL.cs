@@ -6,12 +6,10 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.Attributes;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.Utils;
 using Hqew.DMSFrame.Utils.Extensions;
-using Hqew.DMSFrame.Utils.Page;
 
 using BeyondV3.Utility;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TaoBaoTMApi;

@@ -1,15 +1,12 @@
 using System.Linq;
 using Beyond.Entity.DBEntity;
-using Hqew.DMSFrame.DAL.DBContext;
 using System.Data;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.DAL.SQLGenerator;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using BeyondV3.Utility;
 using Quadario.LogCore;
 using Beyond.Connect;
 using Beyond.Param;

@@ -9,8 +9,6 @@ using Newtonsoft.Json;
 using Beyond.Param.Request.Common;
 using Beyond.Param.Response.Common;
 using Beyond.Param.Response.FzPost;
-using Beyond.Param.Response.Common.ShopLogistics;
-using Beyond.Utility;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
@@ -18,13 +16,13 @@ using Quadario.LogCore;
 using System.Diagnostics;
 using Beyond.Param.Request.YunDa;
 using Beyond.Param.Request.SfNew;
-using Beyond.Param.Request.Common.ShopLogistics;
 using Beyond.Business.SystemBase;
 using Hqew.DMSFrame.BLL;
 using Beyond.Business.DeliveryCompanyInterface.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Business.Agent;
 using Beyond.Param.Enum;
+using Lorlaria.Business.CommonWaybill.Common;
 #region  取号
 namespace Beyond.Business.CommonWaybill.Common
 {
