@@ -34,8 +34,7 @@ namespace Hqew.DMSFrame.Entity
             {
                 var table = t.GetCustomAttribute<TableMappingAttribute>(true);
                 var props = t.GetProperties(BindingFlags.Public | BindingFlags.Instance)
-                    .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType != typeof(BaseEntity)
-                        && p.DeclaringType != typeof(PagingEntity)).ToList();
+                    .Where(p => p.GetIndexParameters().Length == 0 && p.DeclaringType != typeof(BaseEntity)).ToList();
                 var mapped = props.Where(p => p.IsDefined(typeof(ColumnMappingAttribute), true)).ToList();
                 // View classes carry no ColumnMapping: their properties bind by name.
                 var columns = (mapped.Count > 0 ? mapped : props.Where(p => p.CanWrite).ToList()).Select(p =>
