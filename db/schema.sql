@@ -780,6 +780,8 @@ CREATE TABLE IF NOT EXISTS `DS_DictionaryLib` (
   PRIMARY KEY (`Id`)
 );
 CREATE TABLE IF NOT EXISTS `DS_TemplateDataMapping` (
+  `Source` INT,
+  `TargetValue` VARCHAR(500),
   `Id` INT NOT NULL AUTO_INCREMENT,
   `TemplateId` INT,
   `DictionaryLibId` INT,
@@ -5829,6 +5831,10 @@ CREATE TABLE IF NOT EXISTS `Tst_Prescription_Form` (`Id` INT NOT NULL AUTO_INCRE
 CREATE TABLE IF NOT EXISTS `Whr_Area` (`AreaID` INT NOT NULL AUTO_INCREMENT, `AreaCode` VARCHAR(50), `WarehouseID` INT, PRIMARY KEY (`AreaID`));
 CREATE TABLE IF NOT EXISTS `Whr_Shelf` (`ShelfID` INT NOT NULL AUTO_INCREMENT, `ShelfCode` VARCHAR(50), `AreaID` INT, PRIMARY KEY (`ShelfID`));
 CREATE TABLE IF NOT EXISTS `Whr_PalletMstDetailTrack` (`PalletDetailID` INT NOT NULL AUTO_INCREMENT, `BatchCode` VARCHAR(50), `OrderCode` VARCHAR(50), `ShelfID` INT, `TrayCode` VARCHAR(50), `Type` INT, `CreateUser` INT, `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (`PalletDetailID`));
+CREATE TABLE IF NOT EXISTS `Sys_DispatchData` (`Id` BIGINT NOT NULL AUTO_INCREMENT, `PushGuid` CHAR(36), `PushType` VARCHAR(100), `KeyData` VARCHAR(500), `ParamsData` LONGTEXT, `PlanSendTime` DATETIME, `SendFlag` INT DEFAULT 0, `SendTime` DATETIME, `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (`Id`));
+CREATE TABLE IF NOT EXISTS `Sys_EmsBatchNo` (`ChannelCode` VARCHAR(50) NOT NULL, `BatchType` INT NOT NULL, `BatchNo` INT NOT NULL DEFAULT 0, `UpdateTime` DATETIME, PRIMARY KEY (`ChannelCode`, `BatchType`));
+CREATE TABLE IF NOT EXISTS `Tr_OrderEvent` (`Id` BIGINT NOT NULL AUTO_INCREMENT, `OrderType` INT, `LogisticsId` VARCHAR(100), `LogisticsTransferMstID` INT, `EventType` VARCHAR(100), `EventTime` DATETIME, `Remark` VARCHAR(500), `AttrJson` TEXT, `CreateTime` DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (`Id`));
+
 CREATE OR REPLACE VIEW `TrView_UrgeDeliverView` AS SELECT f.`TransportFormMstID`, f.`TransportOrderCode`, f.`OSDeliveryCode`, fd.Address AS `AddressName`, f.`WarehouseID`, f.`StatusFlag`, f.`CreateTime`, f.ProductChannelID AS `ChannalID`, f.`ChannelCode`, fd.`CountryOfDestination`, sc.Id AS `CountryID`, u.`UrgeStatus`, u.`UrgeType`, u.ID AS `UrgeID`, f.`ForeignStoreCode`
   FROM TR_TransportFromMst f LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID=f.TransportFormMstID JOIN Tst_UrgeDeliver u ON u.TransportFormMstID=f.TransportFormMstID LEFT JOIN Sys_Country sc ON sc.CountryCode=fd.CountryOfDestination;
 CREATE OR REPLACE VIEW `TrView_TranExressOrderFrom` AS SELECT f.`TransportOrderCode`, f.`ExpressCompanyCode`
@@ -5871,7 +5877,7 @@ CREATE OR REPLACE VIEW `TRView_EbayDataSourceOrder` AS SELECT e.`EID`, e.`Contai
   FROM TR_EbayDataSource e;
 CREATE OR REPLACE VIEW `Tst_LogisticsTransferBEXView` AS SELECT m.`TransportOrderCode`, m.`ExternalCode`, m.`Weight`, a.TrueName AS `ReceiptTrueName`, a.Mobile AS `ReceiptMobile`, a.AddressInfo AS `Address`, m.`CatalogNameEXR`, m.`ProductNumEXR`, m.`ProductPirceEXR`, m.`TrueName`, m.`Mobile`, (SELECT l.LogisticsTransferDtlCode FROM Tst_LogisticsTransferDtl l WHERE l.LogisticsTransferDtlID=m.LogisticsTransferDtlID) AS `LogisticsTransferDtlCode`, a.`Verification`, m.`LogisticsTransferMstID`, a.`IDCard`, m.`StatusFlag`
   FROM Tst_TransportFromMst m LEFT JOIN Mem_Address a ON a.AddressID=m.AddressID;
-CREATE OR REPLACE VIEW `View_WaybillTemplateConfig` AS SELECT t.`TemplateId`, t.`TemplateKey`, l.`Keyword`, l.`Description`, l.`TableName`, l.`ColumnName`, t.`CreateUser`, CAST(NULL AS SIGNED) AS `Source`, CAST(NULL AS CHAR(50)) AS `TargetValue`
+CREATE OR REPLACE VIEW `View_WaybillTemplateConfig` AS SELECT t.`TemplateId`, t.`TemplateKey`, l.`Keyword`, l.`Description`, l.`TableName`, l.`ColumnName`, t.`CreateUser`, t.Source AS `Source`, t.TargetValue AS `TargetValue`
   FROM DS_TemplateDataMapping t JOIN DS_DictionaryLib l ON l.Id=t.DictionaryLibId;
 CREATE OR REPLACE VIEW `TrCS_TransportFromAll` AS SELECT f.`TransportFormMstID`, f.`OSDeliveryCode`, f.`OSDeliveryID`, f.`AddedServices`, f.`ProductNumEXR`, f.`PayFlag`, f.`WarehouseID`, f.`UserRemark`, f.`UserCode`, f.`ExternalCode`, f.`StatusFlag`, f.`ProductNameEXR`, f.`ChannelCode`, f.`ForeignWarehouseInUser`, f.`IndemnityFlag`, f.`Remarks`, f.`ForeignStoreCode`, f.`DeleteUser`, f.`CatalogNameEXR`, f.`LogisticsTransferMstID`, f.`TransportOrderCode`, f.`OtherChannel`, f.`HKWarehouseInTime`, f.`HKWarehouseInUser`, f.`ForeignWarehouseInTime`, f.`Weight`, f.`ReturnFlag`, f.`IsMerger`, f.`TransportOrderID`, f.`ProductPriceEXR`, f.`CreateUser`, f.`LogisticsTransferDtlID`, f.`TransportFormName`, f.`WangWangID`, f.`OSDeliveryCodeEx`, fd.`DomesticOffShelfUser`, f.`ForeignShelvesUser`, fd.`SZWarehouseInUser`, fd.`SZWarehouseInTime`, f.`ForeignCheckUser`, f.`CreateTime`, f.`ProductIDS`, f.`FeeType`, f.`OrderForm`, fd.`WeightUnit`, fd.`LengthUnit`, fd.`TotalWeight`, fd.`Volume`, fd.`UpdateUser`, fd.`TrueName`, fd.`Mobile`, fd.TransportFormMstID AS `Expr1`, fd.`DerelictionFlag`, f.`TaobaoLogisticsID`, f.`TradeOrderID`
   FROM TR_TransportFromMst f LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID=f.TransportFormMstID;
@@ -5971,3 +5977,242 @@ CREATE OR REPLACE VIEW `Tst_TransportOrderExportJP` AS SELECT fd.`TrueName`, fd.
   FROM TR_TransportFromItem i JOIN TR_TransportFromMst f ON f.TransportFormMstID=i.TransportFormMstID LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID=f.TransportFormMstID LEFT JOIN Tst_Catalog k ON k.CatalogID=i.ProductCatalogID;
 CREATE OR REPLACE VIEW `Tst_TransportOutIDCard` AS SELECT t.`TransportOrderID`, t.`ExternalCode`, t.`TransportOrderCode`, t.TrueName AS `ProductTrueName`, t.Mobile AS `ProductMobile`, t.`TrueName`, t.`Mobile`, m.`UserCode`, t.`StatusFlag`, t.`IDCard`, u.`UserID`, t.`LogisticsTransferMstID`
   FROM Tst_TransportOrder t LEFT JOIN Tst_TransportFromMst m ON m.TransportOrderCode=t.TransportOrderCode LEFT JOIN Mem_UserMst u ON u.UserCode=m.UserCode;
+
+
+DELIMITER //
+CREATE OR REPLACE FUNCTION `F_Split`(s LONGTEXT, sep VARCHAR(10)) RETURNS LONGTEXT DETERMINISTIC
+  RETURN CONCAT('[', IFNULL(CONCAT('"', REPLACE(REPLACE(REPLACE(s, '\\', '\\\\'), '"', '\\"'), sep, '","'), '"'), ''), ']')//
+
+CREATE OR REPLACE PROCEDURE `sp_AddToDispatchData`(IN PushGuid CHAR(36), IN PushType VARCHAR(100), IN KeyData VARCHAR(500), IN ParamsData LONGTEXT, IN PlanSendTime DATETIME)
+  INSERT INTO Sys_DispatchData (PushGuid, PushType, KeyData, ParamsData, PlanSendTime) VALUES (PushGuid, PushType, KeyData, ParamsData, IFNULL(PlanSendTime, NOW()))//
+
+CREATE OR REPLACE PROCEDURE `sp_GetEMSBatchNo`(IN ChannelCode VARCHAR(50), IN BatchType INT)
+BEGIN
+  INSERT INTO Sys_EmsBatchNo (ChannelCode, BatchType, BatchNo, UpdateTime) VALUES (ChannelCode, BatchType, 1, NOW())
+    ON DUPLICATE KEY UPDATE BatchNo = BatchNo + 1, UpdateTime = NOW();
+  SELECT b.BatchNo FROM Sys_EmsBatchNo b WHERE b.ChannelCode = ChannelCode AND b.BatchType = BatchType;
+END//
+
+CREATE OR REPLACE PROCEDURE `GetProductInfo`(IN TransportOrderCode VARCHAR(50), IN WTemplateId INT)
+BEGIN
+  SELECT f.TransportFormMstID, f.OSDeliveryCode, f.TransportOrderCode, WTemplateId AS TemplateId
+    FROM TR_TransportFromMst f WHERE f.TransportOrderCode = TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3;
+  SELECT f.OSDeliveryCode, i.ProductName, i.ProductEName, i.ProductJPName, i.ProductCatalogName, i.ItemSKU, i.HSCode, i.Brand, i.Spec, i.UPCCode,
+         i.ProductUnitPrice AS productPrice, i.ProductNum AS Quantity, i.ProductWeight AS Weight, i.ProductTotalAmount, i.CurrencyEnum
+    FROM TR_TransportFromMst f JOIN TR_TransportFromItem i ON i.TransportFormMstID = f.TransportFormMstID AND i.DeleteUser = 0
+   WHERE f.TransportOrderCode = TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
+   ORDER BY f.TransportFormMstID, i.TransportFormItemID;
+END//
+
+CREATE OR REPLACE PROCEDURE `Pro_GetClearanceNumber`(IN CodeType VARCHAR(50))
+BEGIN
+  DECLARE v_id INT; DECLARE v_code VARCHAR(100);
+  SELECT c.CodeID, c.Code INTO v_id, v_code FROM DS_CodeLib c WHERE c.CodeType = CodeType AND IFNULL(c.IsUse, 0) = 0 ORDER BY c.CodeID LIMIT 1 FOR UPDATE;
+  IF v_id IS NOT NULL THEN UPDATE DS_CodeLib SET IsUse = 1, UseTime = NOW() WHERE CodeID = v_id; END IF;
+  SELECT v_code AS Code;
+END//
+
+CREATE OR REPLACE PROCEDURE `Pro_GetBagCode`(IN CodeType VARCHAR(50))
+BEGIN
+  DECLARE v_id INT; DECLARE v_code VARCHAR(100);
+  SELECT b.Id, b.BagCode INTO v_id, v_code FROM BagCodeLib b WHERE b.BagCodeType = CodeType AND IFNULL(b.IsUse, 0) = 0 ORDER BY b.Id LIMIT 1 FOR UPDATE;
+  IF v_id IS NOT NULL THEN UPDATE BagCodeLib SET IsUse = 1, UseTime = NOW() WHERE Id = v_id; END IF;
+  SELECT v_code AS BagCode;
+END//
+
+CREATE OR REPLACE PROCEDURE `Pro_GetExpressBillCode`(IN CodeType VARCHAR(50))
+BEGIN
+  DECLARE v_id INT; DECLARE v_code VARCHAR(100);
+  SELECT t.TTID, t.TTKDCode INTO v_id, v_code FROM Tst_TTKDCode t WHERE t.CodeType = CodeType AND IFNULL(t.IsUse, 0) = 0 ORDER BY t.TTID LIMIT 1 FOR UPDATE;
+  IF v_id IS NOT NULL THEN UPDATE Tst_TTKDCode SET IsUse = 1, UseTime = NOW() WHERE TTID = v_id; END IF;
+  SELECT v_code AS Code;
+END//
+
+CREATE OR REPLACE PROCEDURE `Proc_DomesticDeliveryCodeOutPut`(IN OSDeliveryCode VARCHAR(50), IN OutMessage VARCHAR(200))
+proc: BEGIN
+  DECLARE v_found INT DEFAULT 0; DECLARE v_order VARCHAR(50); DECLARE v_orderId BIGINT; DECLARE v_code VARCHAR(100); DECLARE v_id INT;
+  SELECT 1, f.TransportOrderCode INTO v_found, v_order FROM TR_TransportFromMst f WHERE f.OSDeliveryCode = OSDeliveryCode AND f.DeleteUser = 0 ORDER BY f.TransportFormMstID DESC LIMIT 1;
+  IF v_found = 0 THEN SELECT '10404'; LEAVE proc; END IF;
+  SELECT o.TransportOrderID, o.DomesticDeliveryCode INTO v_orderId, v_code FROM TR_TransportOrderMst o WHERE o.TransportOrderCode = v_order AND o.DeleteUser = 0 LIMIT 1;
+  IF v_orderId IS NULL THEN SELECT '10406'; LEAVE proc; END IF;
+  IF IFNULL(v_code, '') = '' THEN
+    SELECT a.TTID, a.TTKDCode INTO v_id, v_code FROM Tst_TTKDCodeAgent a WHERE IFNULL(a.IsUse, 0) = 0 ORDER BY a.TTID LIMIT 1 FOR UPDATE;
+    IF v_id IS NULL THEN SELECT '10405'; LEAVE proc; END IF;
+    UPDATE Tst_TTKDCodeAgent SET IsUse = 1, UseTime = NOW() WHERE TTID = v_id;
+    UPDATE TR_TransportOrderMst SET DomesticDeliveryCode = v_code WHERE TransportOrderID = v_orderId;
+  END IF;
+  SELECT v_code;
+END//
+
+CREATE OR REPLACE PROCEDURE `Proc_PDACheckOrderInfo`(IN DeliveryCode VARCHAR(50), IN UserID INT)
+BEGIN
+  SELECT IFNULL((SELECT CONCAT_WS(',', f.TransportFormMstID, IFNULL(f.StatusFlag, 0), IFNULL(o.PayFlag, IFNULL(f.PayFlag, 0)), IFNULL(o.StatusFlag, 0), IFNULL(c.ProductCode, ''),
+         IFNULL(u.TrueName, ''), IFNULL(f.ReturnFlag, 0), IFNULL((SELECT MAX(k.TransportClaimID) FROM Tst_TransportClaim k WHERE k.DeliveryCode = f.OSDeliveryCode AND k.DeleteUser = 0), 0),
+         IFNULL(f.UserCode, ''), IFNULL(o.TransportOrderID, 0), IFNULL(f.IsMerger, 0), IFNULL(f.SourceTransportFromMstID, 0), IFNULL(f.WarehouseOperateMode, ''), IFNULL(f.ChannelCode, ''))
+    FROM TR_TransportFromMst f
+    LEFT JOIN TR_TransportOrderMst o ON o.TransportOrderCode = f.TransportOrderCode AND o.DeleteUser = 0
+    LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
+    LEFT JOIN Mem_UserMst u ON u.UserCode = f.UserCode
+   WHERE (f.OSDeliveryCode = DeliveryCode OR f.ShipperOrderNo = DeliveryCode) AND f.DeleteUser = 0 AND f.StatusFlag <> -3
+   ORDER BY f.TransportFormMstID DESC LIMIT 1), '') AS Result;
+END//
+
+CREATE OR REPLACE PROCEDURE `Proc_GetSelfDetailList`(IN CarryPort INT)
+  SELECT o.TransportOrderCode, od.CarryPortUserId AS CarryPort, o.StatusFlag, od.SelfPickupDate, od.TransitStoreCode, od.IsTimeOut, od.IsShipping, od.AddressID, od.WarehouseOutDate, o.TotalWeight
+    FROM TR_TransportOrderDtl od JOIN TR_TransportOrderMst o ON o.TransportOrderID = od.TransportOrderID
+   WHERE od.CarryPortUserId = CarryPort AND o.DeleteUser = 0 AND IFNULL(od.IsShipping, 0) = 0 AND IFNULL(od.TransitStoreCode, '') <> ''
+   ORDER BY od.TransitStoreCode//
+
+CREATE OR REPLACE PROCEDURE `Proc_ExportOutboundScanList`(IN ImportOrderNoTable LONGTEXT)
+  SELECT fd.TrueName, fd.Province, fd.City, fd.District, fd.Address, fd.PostCode, fd.Mobile, f.TransportOrderCode, f.OSDeliveryCode, f.Weight, f.IsMerger,
+         i.ProductNum, i.ProductUnitPrice, i.ProductWeight, i.CurrencyEnum, k.EnglishName, CAST(NULL AS DECIMAL(18,4)) AS Rate, f.ForeignStoreCode,
+         i.ProductName, fd.CountryOfDestination, i.UPCCode, f.TransportFormName
+    FROM JSON_TABLE(ImportOrderNoTable, '$[*]' COLUMNS (OrderCode VARCHAR(100) PATH '$.OrderCode')) t
+    JOIN TR_TransportFromMst f ON f.TransportOrderCode = t.OrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
+    LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID = f.TransportFormMstID
+    JOIN TR_TransportFromItem i ON i.TransportFormMstID = f.TransportFormMstID AND i.DeleteUser = 0
+    LEFT JOIN Tst_Catalog k ON k.CatalogID = i.ProductCatalogID
+   ORDER BY f.TransportOrderCode, i.TransportFormItemID//
+
+CREATE OR REPLACE PROCEDURE `Tst_TransportDetailView`(IN beginDate DATETIME, IN EndDate DATETIME, IN MSG VARCHAR(500))
+BEGIN
+  DELETE FROM Tst_TransportDetailTemp;
+  INSERT INTO Tst_TransportDetailTemp (`Year`, `Month`, `Date`, VWarehouseID, StorageCount, StorageWeight, MergerCount, OutWarehouseCount, OutWarehouseWeight, TransportCount)
+  SELECT YEAR(d), MONTH(d), DAY(d), w, SUM(sc), SUM(sw), SUM(mc), SUM(oc), SUM(ow), SUM(tc) FROM (
+    SELECT DATE(m.OSWarehouseInTime) d, m.VWarehouseID w, 1 sc, IFNULL(m.Weight, 0) sw, IF(m.IsMerger = 1, 1, 0) mc, 0 oc, 0 ow, 0 tc
+      FROM Tst_TransportFromMst m WHERE m.DeleteUser = 0 AND m.OSWarehouseInTime >= beginDate AND m.OSWarehouseInTime < EndDate
+    UNION ALL
+    SELECT DATE(t.WarehouseOutTime), t.VWarehouseID, 0, 0, 0, 1, IFNULL(t.Weight, 0), 0
+      FROM Tst_TransportOrder t WHERE t.DeleteUser = 0 AND t.WarehouseOutTime >= beginDate AND t.WarehouseOutTime < EndDate
+    UNION ALL
+    SELECT DATE(t.CreateTime), t.VWarehouseID, 0, 0, 0, 0, 0, 1
+      FROM Tst_TransportOrder t WHERE t.DeleteUser = 0 AND t.CreateTime >= beginDate AND t.CreateTime < EndDate) x
+  WHERE w IS NOT NULL GROUP BY d, w;
+END//
+
+CREATE OR REPLACE PROCEDURE `Proc_ChangeTransportStatus`(IN OddNumbers TEXT, IN CheckStatus INT, IN CreateUser INT, IN CheckRemark VARCHAR(500), IN OperationType INT)
+BEGIN
+  DECLARE v_old INT DEFAULT 0; DECLARE v_rows INT DEFAULT 0;
+  SELECT IFNULL(MAX(s.CheckStatus), 0) INTO v_old FROM Tr_TransportStatus s JOIN TR_TransportFromMst f ON f.TransportFormMstID = s.TransportFormMstID
+   WHERE FIND_IN_SET(f.OSDeliveryCode, OddNumbers) AND s.DeleteUser = 0;
+  UPDATE Tr_TransportStatus s JOIN TR_TransportFromMst f ON f.TransportFormMstID = s.TransportFormMstID
+     SET s.CheckStatus = CheckStatus, s.CheckRemark = CheckRemark, s.LastCheckTime = NOW()
+   WHERE FIND_IN_SET(f.OSDeliveryCode, OddNumbers) AND s.DeleteUser = 0 AND IFNULL(s.CheckStatus, 0) <> CheckStatus;
+  SET v_rows = ROW_COUNT();
+  INSERT INTO Tr_TransportStatus (TransportFormMstID, TransportOrderID, TransportOrderCode, OSDeliveryCode, DomesticDeliveryCode, CheckStatus, LastCheckTime, CheckRemark, CreateTime, CreateUser, DeleteUser)
+  SELECT f.TransportFormMstID, f.TransportOrderID, f.TransportOrderCode, f.OSDeliveryCode, o.DomesticDeliveryCode, CheckStatus, NOW(), CheckRemark, NOW(), CreateUser, 0
+    FROM TR_TransportFromMst f LEFT JOIN TR_TransportOrderMst o ON o.TransportOrderCode = f.TransportOrderCode AND o.DeleteUser = 0
+   WHERE FIND_IN_SET(f.OSDeliveryCode, OddNumbers) AND f.DeleteUser = 0
+     AND NOT EXISTS (SELECT 1 FROM Tr_TransportStatus s WHERE s.TransportFormMstID = f.TransportFormMstID AND s.DeleteUser = 0);
+  SET v_rows = v_rows + ROW_COUNT();
+  SELECT v_old AS Item1, CheckStatus AS Item2, v_rows AS Item3;
+END//
+
+CREATE OR REPLACE PROCEDURE `sp_TransportStatusCheck`(IN TransportOrderID BIGINT, IN TransportOrderCode VARCHAR(50))
+  SELECT IFNULL((SELECT s.CheckStatus FROM Tr_TransportStatus s
+     WHERE s.DeleteUser = 0 AND ((TransportOrderID > 0 AND s.TransportOrderID = TransportOrderID) OR (TransportOrderCode <> '' AND s.TransportOrderCode = TransportOrderCode))
+     ORDER BY IF(s.CheckStatus = 1, 1, 0), s.Id LIMIT 1), 0) AS CheckStatus//
+
+CREATE OR REPLACE PROCEDURE `sp_GetUserRushDebt`(IN UserId INT, IN ServiceCode VARCHAR(50))
+  SELECT a.ServiceCode, a.ServiceName, IFNULL(a.ServiceAmount, 0) AS ServiceAmount, IFNULL(a.StatusFlag, 0) AS StatusFlag,
+         IFNULL((SELECT SUM(IFNULL(o.PayTotal, 0)) FROM TR_TransportOrderMst o
+                  WHERE o.IsClaimRush = 1 AND IFNULL(o.PayFlag, 0) = 0 AND o.DeleteUser = 0
+                    AND EXISTS (SELECT 1 FROM TR_TransportFromMst f JOIN Mem_UserMst u ON u.UserCode = f.UserCode WHERE f.TransportOrderCode = o.TransportOrderCode AND u.UserID = UserId)), 0) AS DebtAmount
+    FROM Mem_UserServiceAgreement a WHERE a.UserId = UserId AND a.ServiceCode = ServiceCode AND a.DeleteUser = 0 ORDER BY a.Id DESC LIMIT 1//
+
+CREATE OR REPLACE PROCEDURE `sp_GetUserRushDebt2`(IN UserId INT, IN ServiceCode VARCHAR(50), IN TransportOrderCode VARCHAR(50))
+  SELECT a.ServiceCode, a.ServiceName, IFNULL(a.ServiceAmount, 0) AS ServiceAmount, IFNULL(a.StatusFlag, 0) AS StatusFlag,
+         IFNULL((SELECT SUM(IFNULL(o.PayTotal, 0)) FROM TR_TransportOrderMst o
+                  WHERE o.IsClaimRush = 1 AND IFNULL(o.PayFlag, 0) = 0 AND o.DeleteUser = 0 AND o.TransportOrderCode <> IFNULL(TransportOrderCode, '')
+                    AND EXISTS (SELECT 1 FROM TR_TransportFromMst f JOIN Mem_UserMst u ON u.UserCode = f.UserCode WHERE f.TransportOrderCode = o.TransportOrderCode AND u.UserID = UserId)), 0) AS DebtAmount
+    FROM Mem_UserServiceAgreement a WHERE a.UserId = UserId AND a.ServiceCode = ServiceCode AND a.DeleteUser = 0 ORDER BY a.Id DESC LIMIT 1//
+
+CREATE OR REPLACE PROCEDURE `sp_WarehouseOutList`(IN WarehouseID INT, IN ChannelCode VARCHAR(50), IN HasStoreCode VARCHAR(10), IN OrderBy VARCHAR(50), IN ProductCode VARCHAR(50),
+  IN IsPayTime TINYINT(1), IN BeginTime DATETIME, IN EndTime DATETIME, IN UserCode VARCHAR(50), IN TransportFormName VARCHAR(50))
+  SELECT o.TransportOrderCode, f.OSDeliveryCode AS DeliveryCode, od.ForeignStoreCode AS StoreCode, f.ChannelCode, o.TrueName, f.CatalogNameEXR, f.ForeignWarehouseInTime AS OSWarehouseInTime,
+         o.Mobile, c.ProductCode, f.UserCode, DATE_FORMAT(o.PayTime, '%Y-%m-%d %H:%i:%s') AS PayDate,
+         (SELECT GROUP_CONCAT(i.ProductName) FROM TR_TransportFromItem i WHERE i.TransportFormMstID = f.TransportFormMstID AND i.DeleteUser = 0) AS Products,
+         f.AddedServices, f.FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
+         (SELECT COUNT(1) FROM Tst_Photograph g WHERE g.TransportFormMstID = f.TransportFormMstID AND g.DeleteUser = 0) AS Photograph,
+         od.IDCard, IFNULL(cs.ExpressCompanyCode, o.ExpressCompanyCode) AS ExpressCompanyCode, IF(cs.ID IS NULL, 0, 1) AS IsCustomerDelivery,
+         od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime
+    FROM TR_TransportOrderMst o
+    JOIN TR_TransportOrderDtl od ON od.TransportOrderID = o.TransportOrderID
+    JOIN TR_TransportFromMst f ON f.TransportOrderCode = o.TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
+    LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
+    LEFT JOIN TR_CustomerSpecifyDelivery cs ON cs.ID = (SELECT MAX(x.ID) FROM TR_CustomerSpecifyDelivery x WHERE x.Usercode = f.UserCode AND x.WarehouseID = o.WarehouseID AND x.DeleteUser = 0)
+   WHERE o.DeleteUser = 0 AND o.PayFlag = 1 AND o.WarehouseOutTime IS NULL
+     AND (IFNULL(WarehouseID, 0) <= 0 OR o.WarehouseID = WarehouseID)
+     AND (IFNULL(ChannelCode, '') = '' OR f.ChannelCode = ChannelCode)
+     AND (IFNULL(ProductCode, '') = '' OR c.ProductCode = ProductCode)
+     AND (IFNULL(UserCode, '') = '' OR f.UserCode = UserCode)
+     AND (IFNULL(HasStoreCode, '') = '' OR (HasStoreCode IN ('1', 'true') AND IFNULL(od.ForeignStoreCode, '') <> '') OR (HasStoreCode IN ('0', 'false') AND IFNULL(od.ForeignStoreCode, '') = ''))
+     AND (IFNULL(IsPayTime, 0) = 0 OR ((BeginTime IS NULL OR o.PayTime >= BeginTime) AND (EndTime IS NULL OR o.PayTime <= EndTime)))
+     AND (IFNULL(TransportFormName, '') = '' OR (TransportFormName = 'hk' AND f.TransportFormName = 'NEW-ORDER-HK') OR (TransportFormName <> 'hk' AND IFNULL(f.TransportFormName, '') <> 'NEW-ORDER-HK'))
+   ORDER BY IF(OrderBy = '按时间', o.PayTime, NULL) DESC, od.ForeignStoreCode//
+
+CREATE OR REPLACE PROCEDURE `sp_WarehouseReturnedList`(IN WarehouseID INT, IN ChannelCode VARCHAR(50), IN HasStoreCode VARCHAR(10), IN OrderBy VARCHAR(50), IN ProductCode VARCHAR(50),
+  IN IsPayTime TINYINT(1), IN BeginTime DATETIME, IN EndTime DATETIME, IN UserCode VARCHAR(50))
+  SELECT r.Id, r.TransportOrderCode, f.OSDeliveryCode, r.DomesticDeliveryCode, od.TransitStoreCode, r.NewOSDeliveryCode, c.ProductCode AS ChannelProduct, f.ChannelCode,
+         o.PayTime, r.UpdateTime AS UpTime
+    FROM Tr_ReturnedOrderRecord r
+    JOIN TR_TransportOrderMst o ON o.TransportOrderCode = r.TransportOrderCode AND o.DeleteUser = 0
+    LEFT JOIN TR_TransportOrderDtl od ON od.TransportOrderID = o.TransportOrderID
+    LEFT JOIN TR_TransportFromMst f ON f.TransportFormMstID = (SELECT MAX(x.TransportFormMstID) FROM TR_TransportFromMst x WHERE x.TransportOrderCode = r.TransportOrderCode AND x.DeleteUser = 0)
+    LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
+   WHERE r.DeleteUser = 0 AND r.PayFlag = 1
+     AND (IFNULL(WarehouseID, 0) <= 0 OR r.WarehouseId = WarehouseID)
+     AND (IFNULL(ChannelCode, '') = '' OR f.ChannelCode = ChannelCode)
+     AND (IFNULL(ProductCode, '') = '' OR c.ProductCode = ProductCode)
+     AND (IFNULL(UserCode, '') = '' OR f.UserCode = UserCode)
+     AND (IFNULL(HasStoreCode, '') = '' OR (HasStoreCode IN ('1', 'true') AND IFNULL(od.TransitStoreCode, '') <> '') OR (HasStoreCode IN ('0', 'false') AND IFNULL(od.TransitStoreCode, '') = ''))
+     AND (IFNULL(IsPayTime, 0) = 0 OR ((BeginTime IS NULL OR o.PayTime >= BeginTime) AND (EndTime IS NULL OR o.PayTime <= EndTime)))
+   ORDER BY IF(OrderBy = '按时间', o.PayTime, NULL) DESC, od.TransitStoreCode//
+
+CREATE OR REPLACE PROCEDURE `sp_GetLogisticsNotPayData2`(IN LogisticsTransferMstID INT)
+  SELECT o.TransportOrderCode, f.OSDeliveryCode, IFNULL(f.IsMerger, 0) AS IsMerger, f.TransportFormName,
+         'TransportOrderCode,OSDeliveryCode,PayAmount' AS ParamKeys, 'LogisticsNotPay' AS EmailTemplateCode, 'LogisticsNotPay' AS SmsTemplateCode, 'LogisticsNotPay' AS WebChatTemplateCode,
+         u.EMail AS ToEMail, u.EMail AS ToEmail, o.Mobile AS ToMobile, u.UserID AS ToUserID, fd.ReceiptCountry AS ToCountryID, o.PayTotal AS PayAmount
+    FROM TR_TransportOrderMst o
+    JOIN TR_TransportFromMst f ON f.TransportOrderCode = o.TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
+    LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID = f.TransportFormMstID
+    LEFT JOIN Mem_UserMst u ON u.UserCode = f.UserCode
+   WHERE o.LogisticsTransferMstID = LogisticsTransferMstID AND o.DeleteUser = 0 AND IFNULL(o.PayFlag, 0) = 0
+   ORDER BY o.TransportOrderID//
+
+CREATE OR REPLACE PROCEDURE `sp_AddOrderEvent`(IN OrderType INT, IN LogisticsId VARCHAR(100), IN LogisticsTransferMstID INT, IN EventType VARCHAR(100), IN EventTime DATETIME, IN Remark VARCHAR(500), IN AttrJson TEXT)
+  INSERT INTO Tr_OrderEvent (OrderType, LogisticsId, LogisticsTransferMstID, EventType, EventTime, Remark, AttrJson) VALUES (OrderType, LogisticsId, LogisticsTransferMstID, EventType, IFNULL(EventTime, NOW()), Remark, AttrJson)//
+
+CREATE OR REPLACE PROCEDURE `Proc_GetTransportOrderTracking`(IN Token VARCHAR(100), IN OrderNo VARCHAR(100))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM Pla_Platform p WHERE p.Token = Token AND p.DeleteUser = 0) THEN
+    SELECT '0' AS Success, 'Token error' AS msg, '' AS BusinessLinkCode, NOW() AS OccurDatetime, '' AS OccurLocation, '' AS TrackingContent; LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM Tst_TrackingContent t WHERE t.OrderCode = OrderNo AND IFNULL(t.DeleteUser, 0) = 0) THEN
+    SELECT '0' AS Success, 'No tracking' AS msg, '' AS BusinessLinkCode, NOW() AS OccurDatetime, '' AS OccurLocation, '' AS TrackingContent; LEAVE proc;
+  END IF;
+  SELECT '1' AS Success, '' AS msg, IFNULL(t.TrackingTag, '') AS BusinessLinkCode, t.TrackingDate AS OccurDatetime, IFNULL(t.TrackingCompany, '') AS OccurLocation, t.TrackingContent
+    FROM Tst_TrackingContent t WHERE t.OrderCode = OrderNo AND IFNULL(t.DeleteUser, 0) = 0 ORDER BY t.TrackingDate DESC;
+END//
+DELIMITER ;
+
+INSERT IGNORE INTO `Sys_KeyValueCommon` (`Id`, `KType`, `Key`, `Value`, `Remark`, `DeleteUser`) VALUES
+ (1, 'GetReportInterUrl', 'GetReportInterUrl', 'http://127.0.0.1:8099/report/', 'customs report label service', 0),
+ (2, 'CancelNumberUrl', 'CancelNumberUrl', 'http://127.0.0.1:8099/number/cancel', 'number exchange system: cancel tracking number', 0),
+ (3, 'RiskValidateConfig', 'DomainUrl', 'http://127.0.0.1:8099/risk', 'risk service base address (+/rule/validate)', 0),
+ (4, 'RiskValidateBis', 'PushToDowJonesUrl', 'http://127.0.0.1:8099/dowjones/push', 'Dow Jones push', 0),
+ (5, 'GyPushConfig', 'PushUrl', 'http://127.0.0.1:8099/', 'GY push base address (+gy/business/pushGyYssandanInfo)', 0),
+ (6, 'WarehouseNo7', 'updateUrl', 'http://127.0.0.1:8099/acs/update', 'ACS shipping code update', 0),
+ (7, 'PushSGWarehouse', 'PushSGWarehouseInURL', 'http://127.0.0.1:8099/sg/warehouse/in', 'SG warehouse sync', 0),
+ (8, 'PushSGWarehouse', 'PushSGWarehouseClaimURL', 'http://127.0.0.1:8099/sg/warehouse/claim', 'SG warehouse sync', 0),
+ (9, 'PushSGWarehouse', 'PushSGWarehousePrintURL', 'http://127.0.0.1:8099/sg/warehouse/print', 'SG warehouse sync', 0),
+ (10, 'PushSGWarehouse', 'PushSGWarehouseOutURL', 'http://127.0.0.1:8099/sg/warehouse/out', 'SG warehouse sync', 0),
+ (11, 'JingDong', 'SendFail', 'http://127.0.0.1:8099/jd/sendfail', 'JD in-process push 2.2', 0),
+ (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0);
+INSERT IGNORE INTO `Sys_ThirdDeliveryInterfaceConfig` (`Id`, `InterfaceCode`, `InterfaceName`, `AccountId`, `Password`, `KeyCode`, `Token`, `GetDeliveryCodeUrl`, `GetDeliverySingleUrl`, `PayType`, `PayTypeName`, `PayAccount`, `ExpressCompanyCode`, `CallbackKey`, `DeleteUser`) VALUES
+ (1, 'SF', 'SF Express', 'local', 'local', 'local-key', 'local-token', 'http://127.0.0.1:8099/sf', NULL, NULL, NULL, NULL, 'SF', NULL, 0),
+ (2, 'Yundaex', 'YunDa', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yunda', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
+ (3, 'YundaGJ', 'YunDa International', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yundagj', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
+ (4, 'SZEMS', 'China EMS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/ems?method={0}', 'http://127.0.0.1:8099/ems/single', NULL, NULL, NULL, 'EMS', NULL, 0),
+ (5, 'Pelican', 'Pelican', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/pelican', NULL, NULL, NULL, NULL, 'ZPT', NULL, 0),
+ (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0);
