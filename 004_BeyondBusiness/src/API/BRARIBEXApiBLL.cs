@@ -3,19 +3,13 @@ using System.Collections.Generic;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using QUADARIO.EntityDto.Tms;
 using Hqew.DMSFrame.Access;
-using Beyond.Business.Mail;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Common;
-using Beyond.WsCaller;
-using Beyond.Entity.Finance.DtoFinance;
 using Beyond.Entity.Pay;
 using Beyond.Entity.Transport;
-using Beyond.WebFrame.Param.Common;
 
-using Beyond.Entity.ViewEntity.Delivery_Center_Settlement;
 using Newtonsoft.Json;
 using System.Web;
 
@@ -48,7 +42,7 @@ namespace Beyond.Business.API
             
             if (deliveryCodes.Length > 0) deliveryCodes = deliveryCodes.Remove(deliveryCodes.Length - 1, 1);
 
-            Beyond.WebFrame.Param.Common.Params paramIn = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params paramIn = new Beyond.Param.Common.Params();
             paramIn.StrIn = "";
             paramIn.StrIn2 = deliveryCodes;
 
@@ -352,7 +346,7 @@ namespace Beyond.Business.API
                 var orderList = this.GetList<TR_TransportFromMst>(predicate: (a => ((a.OSDeliveryCode == deliveryCodecode) || (a.OSDeliveryCode.Like("%" + deliveryCodecode + "-%"))) && (a.DeleteUser == 0) && (a.StatusFlag != -3)));
                 foreach (var haitaoMst in orderList)
                 {
-                    var param = new Beyond.WebFrame.Param.Common.Params();
+                    var param = new Beyond.Param.Common.Params();
                     param.StrIn = "";
                     param.StrIn2 = (haitaoMst.TransportFormMstID).ToString();
                     var result = new TransportNew.TR_TransportOrderBLL().NewTransNewOder(param);

@@ -4,29 +4,16 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.Dto;
 using System.Web.Services;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Entry;
-using Hqew.DMSFrame.Enum;
-using BeyondV3.Utility.Encryptor;
-using BeyondV3.Utility.LoginHelper;
 using System.Transactions;
-using Beyond.WebFrame.Param.Params;
-using Beyond.Entity.Business.Personnel;
-using Beyond.WebFrame.Param.Common;
 using Beyond.Common.Helper;
-using Beyond.Common.RabbitMQHelper;
-using Beyond.Entity.Dto.Third;
 using Beyond.Common;
 using Beyond.Entity.Pay;
-using Beyond.Entity.Pay.WebPayer;
 using Beyond.Entity.Business;
 using System.Security.Cryptography;
-using Beyond.DAL;
 using Hqew.DMSFrame.Access;
-using Hqew.DMSFrame.Enum.BusinessEnums;
-using Beyond.WebFrame.Param.Common.Jid;
 using Beyond.Param.Common;
 using Beyond.Business.TransportNew;
 using Beyond.Business.Finance;
@@ -75,7 +62,7 @@ namespace Beyond.Business.API
                     // A failure here returns at once. Orders already created for earlier parcels
                     // in the list stay as they are, because each parcel commits in its own
                     // transaction.
-                    var result = new TR_TransportOrderBLL().NewTransNewOder(new Beyond.WebFrame.Param.Common.Params { StrIn = "", StrIn2 = haitaoMst.TransportFormMstID.ToString() });
+                    var result = new TR_TransportOrderBLL().NewTransNewOder(new Beyond.Param.Common.Params { StrIn = "", StrIn2 = haitaoMst.TransportFormMstID.ToString() });
                     if (!result.BoolOut)
                         return "创建运单异常！";
                     // The new order is read back by the code that the creation call returned in

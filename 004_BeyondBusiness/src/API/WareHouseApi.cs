@@ -1,13 +1,10 @@
 using Beyond.Common.Helper;
-using Beyond.Connect.Server;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Param;
 using Beyond.Param.Common;
 using Beyond.Param.Request;
-using Beyond.Params;
-using Beyond.Runtime;
 using Beyond.TaoBao.Param;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -19,14 +16,10 @@ using System.Linq.Expressions;
 using System.Web;
 using System.Reflection;
 using Quadario.LogCore;
-using BeyondV3.DBUtitly.SqlOperation;
 using System.Diagnostics;
 using Beyond.Entity.Locus;
 using Newtonsoft.Json;
-using Beyond.Param.Request.YHD;
-using Beyond.TaoBao.ApiService;
 using Beyond.Param.Request.Dhl;
-using Beyond.Dapper;
 using Beyond.Param.Transport;
 using QUADARIO.EntityDto;
 using Beyond.Business.Dapper;
@@ -36,7 +29,7 @@ using System.Collections.Concurrent;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.SystemBase;
 using Beyond.ViewEntity;
-using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
+using Lorlaria.Business.API;
 
 namespace Beyond.Business.API
 {
@@ -516,7 +509,7 @@ namespace Beyond.Business.API
         /// <summary>
         /// 获取批次时间
         /// </summary>
-        public TupleData<List<Tst_LogisticsTransferDtlView>, LogisticsTransferConfigAttr> GetLogisticsTransferDtlView(Beyond.WebFrame.Param.Common.Params param)
+        public TupleData<List<Tst_LogisticsTransferDtlView>, LogisticsTransferConfigAttr> GetLogisticsTransferDtlView(Beyond.Param.Common.Params param)
         {
             string strIn = param.StrIn;
 
@@ -586,7 +579,7 @@ ORDER BY [CreateTime];
 
 
         #region 批次--- 批量加批次
-        public RuesltParam InsertLogOrderLog(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam InsertLogOrderLog(Beyond.Param.Common.Params param)
         {
             RuesltParam resultParam = new RuesltParam();
             int id = param.IntIn;
@@ -621,7 +614,7 @@ ORDER BY [CreateTime];
 
         #region 封袋编号
 
-        public RuesltParam GetBagCodeRuleConfig(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam GetBagCodeRuleConfig(Beyond.Param.Common.Params param)
         {
             RuesltParam result = new RuesltParam();
             result.BoolOut = true;
@@ -706,7 +699,7 @@ ORDER BY [CreateTime];
         /// 获取批次和袋子的总重
         /// </summary>
         /// <returns></returns>
-        public RuesltParam GetBatchAndBagWeight(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam GetBatchAndBagWeight(Beyond.Param.Common.Params param)
         {
             RuesltParam result = new RuesltParam();
             result.BoolOut = true;
@@ -724,9 +717,9 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
 
         #region 批次包裹 装袋完成
 
-        public RuesltParam CompleteWbBag(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam CompleteWbBag(Beyond.Param.Common.Params param)
         {
-            var wbCommon = new Beyond.Business.WbService.WbCommon();
+            var wbCommon = new Lorlaria.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBag(param.StrIn);
             return new RuesltParam() { BoolOut=success,ErrMsg=success?"成功":"失败" };
         }
@@ -734,9 +727,9 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         #endregion
 
         #region 批次包裹 装机完成
-        public RuesltParam CompleteWbBatch(Beyond.WebFrame.Param.Common.Params param)
+        public RuesltParam CompleteWbBatch(Beyond.Param.Common.Params param)
         {
-            var wbCommon = new Beyond.Business.WbService.WbCommon();
+            var wbCommon = new Lorlaria.Business.WbService.WbCommon();
             var success=wbCommon.CompleteBatch(param.StrIn);
             return new RuesltParam() { BoolOut = success, ErrMsg = success ? "成功" : "失败" };
         }

@@ -7,33 +7,25 @@ using Hqew.DMSFrame.BLL;
 using Beyond.Business.Transport;
 using Beyond.Param.Common;
 using Beyond.Business.Member;
-using Beyond.Param.Member;
 using Beyond.Param.Log;
-using Beyond.Param.Stock;
 using Beyond.Business.Log;
 using Beyond.Business.Charging;
-using Beyond.Business.CurrencyExchangeRate;
 using Hqew.DMSFrame.Access;
 using Beyond.Param.Charging;
 using Beyond.Common.Helper;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Dapper;
-using Beyond.Business.ID;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.TransportNew;
-using Beyond.Entity.Sql;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using QUADARIO.EntityDto;
-using Beyond.WebFrame.Param.Common;
-using Beyond.WebFrame.Param.Transport;
 using Beyond.Entity.Api;
 using Beyond.Business.Common;
-using Beyond.Business.SystemBase.SysLanguage;
 using Beyond.Business.Cache;
 using BeyondV3.Utility;
-using RuesltParam = Beyond.WebFrame.Param.Common.RuesltParam;
+using Beyond.Common;
 
 namespace Beyond.Business.API
 {
@@ -664,7 +656,7 @@ WITH    FromMst
         /// <returns></returns>
         public RuesltParam ProductionOffreight(TR_TransportOrderMst order, int userId, string ip)
         {
-            var chargingMstParam = new OrderMstChargingParams
+            var chargingMstParam = new Beyond.Param.Charging.OrderMstChargingParams
             {
                 TransportOrderCode = order.TransportOrderCode,
                 OperatorUserId = userId,

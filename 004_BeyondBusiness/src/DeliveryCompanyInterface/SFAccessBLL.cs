@@ -1,10 +1,8 @@
 using Beyond.Common.Helper;
 using Beyond.Entity.DBEntity;
-using Beyond.Param.Basis;
 using Beyond.Param.Enum;
 using Beyond.Param.Response.ShunFeng;
 using Beyond.Param.Transport;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -16,6 +14,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using Beyond.Business.Common;
 
 namespace Beyond.Business.DeliveryCompanyInterface
 {

@@ -1,21 +1,18 @@
 using System;
 using System.Collections.Generic;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
 using Beyond.Param.Common;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.Entity;
-using ChineseConverter;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.Entity;
 using Beyond.Param;
 using BeyondV3.Utility;
 using Beyond.Common;
 using Beyond.Business.SystemBase;
-using Beyond.Business.Transport.Print;
 using Beyond.Param.Log;
-using Beyond.Param.Mem;
 using Beyond.Business.Log;
 
 namespace Beyond.Business.Transport

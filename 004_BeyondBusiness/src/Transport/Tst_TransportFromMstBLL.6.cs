@@ -9,19 +9,14 @@ using Hqew.DMSFrame.Access;
 using System.Transactions;
 using Beyond.Business.Common;
 using Hqew.DMSFrame.DAL;
-using Beyond.Business.Cas;
 using Beyond.Param.Common;
-using Beyond.Business.Cbc;
 using Beyond.Entity.DBEntity;
 using Beyond.Param;
-using Beyond.Business.Bdc;
 using BeyondV3.Utility;
 using Beyond.ViewEntity;
-using Beyond.Business.Sys;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Connect;
 using System.Reflection.Emit;
-using Hqew.DMSFrame.Param;
 
 namespace Beyond.Business.Transport
 {

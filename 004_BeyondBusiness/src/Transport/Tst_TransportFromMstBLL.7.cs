@@ -2,38 +2,23 @@ using System;
 using System.Collections.Generic;
 using MariaDbSqlClient;
 using Beyond.Param.Common;
-using Beyond.Param.Bcs;
 using IO = System.IO;
 using System.Linq.Expressions;
 
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Access;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.SearchClip;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using System.Transactions;
-using Bradavio.DMSFrame.Param;
-using Beyond.Param.Base;
-using Beyond.Param.Print;
 using Beyond.Param.Transport;
-using Bradavio.DMSFrame.Exception;
-using BeyondV3.Utility.NPOI4;
 using System.ServiceModel;
 using Newtonsoft.Json;
-using BeyondV3.Utility;
-using Beyond.Utility.ParseModel;
-using BeyondV3.Utility.Http;
 using System.Web;
-using Beyond.Utility;
-using Beyond.Param.Order.ExpressPrice.model;
 
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Transport;
 using Beyond.ViewEntity;
-using Beyond.Business.Channel;
-using Qiniu.RS;
-using Qiniu.Util;
 
 using Beyond.Entity;
 using QUADARIO.EntityDto;

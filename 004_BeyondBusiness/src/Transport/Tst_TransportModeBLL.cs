@@ -3,15 +3,12 @@ using System.Web;
 using System.Linq.Expressions;
 
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.BLL.WebFrame;
 
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
-using Beyond.Param.WebFrame;
 using Beyond.ViewEntity;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param.Common;
-using Beyond.Caches;
 using System.Collections.Generic;
 
 namespace Beyond.Business.Transport

@@ -5,30 +5,20 @@ using Beyond.Param.Transport;
 using Beyond.Param.Common;
 using System.Xml;
 using Beyond.Entity.DBEntity;
-using Beyond.ViewParam.Transport;
-using Beyond.ViewEntity.DB;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Beyond.Param.SystemBase;
 using Beyond.Entity.Transport;
-using Beyond.Param.Fee;
-using Beyond.Param.BaseData;
-using Beyond.Param.Activity;
-using BeyondV3.Utility;
 using System.Data;
 using MariaDbSqlClient;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using System.Drawing.Drawing2D;
-using Beyond.Param.Sort;
-using BeyondV3.Resources.Languages;
 using Beyond.Param.Log;
-using Beyond.Param.DataCollect;
 using System.Security.Cryptography;
 using System.Net.Mail;
-using Beyond.Entity.DB;
 using Beyond.Business.Member;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Log;
+using Beyond.Common;
 
 namespace Beyond.Business.Transport
 {

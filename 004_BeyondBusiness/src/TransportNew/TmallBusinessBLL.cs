@@ -1,9 +1,8 @@
 using System;
 using Hqew.DMSFrame.DAL;
-using Hqew.DMSFrame.Util.DBHelper;
 using System.Collections.Generic;
 using Hqew.DMSFrame.Entity;
-using Beyond.WebFrame.Param.Common;
+using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Beyond.Entity.TaoBaoTMApi;
 using Quadario.LogCore;

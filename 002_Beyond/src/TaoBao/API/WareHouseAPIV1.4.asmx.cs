@@ -4,14 +4,10 @@ using System.Web;
 using System.Web.Script.Serialization;
 using System.Web.Services;
 using Beyond.API;
-using Beyond.API.BSSAPI;
 using Beyond.Business.API;
-using Beyond.Business.System;
 using Beyond.Business.TransportNew;
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.EnumType;
-using Beyond.Entity.SearchCondition;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Parameter;
@@ -20,7 +16,6 @@ using Hqew.DMSFrame.Entry;
 
 using System.Data.OleDb;
 using Beyond.Business;
-using QUADARIO.EntityDto.TransportMerger.Request;
 using System.Diagnostics;
 
 
@@ -36,7 +31,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string GetEntityByLP(string apiKey, string TrackingNumber)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -109,7 +104,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string UpdateTransportOrder(string apiKey, string orderMst, string userId)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -128,9 +123,9 @@ namespace Beyond.TaoBao.API
 
                 IResult dmsResult = ExecuteBLL.Execute(tParam);
                 if (dmsResult.Complete == DMSComplete.Sucess &&
-                    (dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam).BoolOut)
+                    (dmsResult.Result as Beyond.Param.Common.RuesltParam).BoolOut)
                 {
-                    resultParam = dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                    resultParam = dmsResult.Result as Beyond.Param.Common.RuesltParam;
                     return TrJsonHelper.ToJson(resultParam);
                 }
             }
@@ -152,7 +147,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string ProductionOffreight(string apiKey, string order, int userId)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 if (apiKey != ApiConfig.WareHouseSoftVersion)
@@ -179,7 +174,7 @@ namespace Beyond.TaoBao.API
         [WebMethod]
         public string FreightCalculate(string apiKey, int ProductChannelID, int warehouseID, int userID, decimal weight, int weightUnit)
         {
-            Beyond.WebFrame.Param.Common.RuesltParam resultParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            Beyond.Param.Common.RuesltParam resultParam = new Beyond.Param.Common.RuesltParam();
             try
             {
                 resultParam.BoolOut = false;
@@ -245,7 +240,7 @@ namespace Beyond.TaoBao.API
                 dmsResult.Result != null)
             {
                 //不能直接返回entity
-                var response = dmsResult.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                var response = dmsResult.Result as Beyond.Param.Common.RuesltParam;
                 sResult = TrJsonHelper.ToJson(response);
             }
             string[] codes = deliveryCode.Split('^');
@@ -341,7 +336,7 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.Params param2 = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params param2 = new Beyond.Param.Common.Params();
             param2.StrIn = code;
             param2.IntIn = WarehouseID;
 
@@ -382,7 +377,7 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            Beyond.WebFrame.Param.Common.Params param2 = new Beyond.WebFrame.Param.Common.Params();
+            Beyond.Param.Common.Params param2 = new Beyond.Param.Common.Params();
             param2.StrIn = logMstCode;
             param2.IP = logDtlCode;
             param2.StrIn2 = toLogMstCode;
@@ -741,7 +736,7 @@ namespace Beyond.TaoBao.API
             DMSParam param = new DMSParam();
 
             param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.WarehouseWFOutBLL";
+            param.ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL";
             param.MethodName = "GetOutDestination";
             param.Param = logisticsID;
 
@@ -806,7 +801,7 @@ namespace Beyond.TaoBao.API
             IResult dmsResult = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetDLLProductCode",
                 Param = channelCode
             });
@@ -836,7 +831,7 @@ namespace Beyond.TaoBao.API
             IResult dmsResult = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetProductCodeClaim",
                 Param = "傻逼框架一定要传参数"
             });

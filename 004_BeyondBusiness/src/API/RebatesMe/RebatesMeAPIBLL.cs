@@ -3,19 +3,17 @@ using System.Linq;
 using System.Text;
 
 using Quadario.LogCore;
-using Bradavio.DMSFrame;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.DAL;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
-using BeyondV3.Utility;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.DAL;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 
 using Newtonsoft.Json;
 
 using Beyond.Common;
 using Beyond.Param;
-using Beyond.Entity.Paramters;
 using Beyond.Entity.DBEntity;
+using Beyond.Business.Common;
 
 namespace Beyond.Business.API.RebatesMe
 {
@@ -172,7 +170,7 @@ namespace Beyond.Business.API.RebatesMe
             trans_entity.AddTS(trans);
 
             string strErrMsg = "";
-            bool rResult = new Bradavio.DMSFrame.Access.TransactionScopeHandler().Update(trans_entity, ref strErrMsg);
+            bool rResult = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(trans_entity, ref strErrMsg);
             if (rResult)
             {
                 errorCode = 100;

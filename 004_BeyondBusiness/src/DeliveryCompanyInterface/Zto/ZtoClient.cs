@@ -9,6 +9,7 @@ using Beyond.Business.Common;
 using Beyond.Param.Response.Zto;
 using MariaDbSqlClient;
 using Beyond.Business.Data;
+using Beyond.Param.Request.Common;
 
 namespace Beyond.Business.DeliveryCompanyInterface.Zto
 {
