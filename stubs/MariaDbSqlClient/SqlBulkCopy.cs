@@ -78,30 +78,6 @@ namespace MariaDbSqlClient
 
         void IDisposable.Dispose() => Close();
 
-        /// <summary>A table-valued parameter: the DataTable becomes a temporary table of the session,
-        /// which the procedure reads by the parameter's name.</summary>
-        internal static void LoadTemporary(MySqlConnection connection, MySqlTransaction transaction, string name, DataTable table, int timeout)
-        {
-            var columns = table.Columns.Cast<DataColumn>().ToList();
-            var ddl = "DROP TEMPORARY TABLE IF EXISTS `" + name + "`; CREATE TEMPORARY TABLE `" + name + "` ("
-                + string.Join(", ", columns.Select(c => "`" + c.ColumnName + "` " + ColumnType(c.DataType))) + ")";
-            using (var cmd = new MySqlCommand(ddl, connection, transaction) { CommandTimeout = timeout })
-                cmd.ExecuteNonQuery();
-            Insert(connection, transaction, "`" + name + "`", table, columns.Select(c => new SqlBulkCopyColumnMapping(c.ColumnName, c.ColumnName)).ToList(), timeout);
-        }
-
-        private static string ColumnType(Type type)
-        {
-            if (type == typeof(int) || type == typeof(short) || type == typeof(byte)) return "INT";
-            if (type == typeof(long)) return "BIGINT";
-            if (type == typeof(decimal)) return "DECIMAL(18,4)";
-            if (type == typeof(double) || type == typeof(float)) return "DOUBLE";
-            if (type == typeof(DateTime)) return "DATETIME";
-            if (type == typeof(bool)) return "TINYINT(1)";
-            if (type == typeof(Guid)) return "CHAR(36)";
-            return "TEXT";
-        }
-
         private static void Insert(MySqlConnection connection, MySqlTransaction transaction, string tableName, DataTable table, List<SqlBulkCopyColumnMapping> map, int timeout)
         {
             var head = "INSERT INTO " + tableName + " (" + string.Join(", ", map.Select(m => "`" + m.DestinationColumn + "`")) + ") VALUES ";

@@ -1,12 +1,13 @@
 // Stands in for System.Data.SqlClient.SqlCommand: a DbCommand (so Dapper and DbDataAdapter work on it)
 // that rewrites its T-SQL text for MariaDB (TSqlRewriter) and runs it through MySqlConnector.
 // CommandType.StoredProcedure runs as CALL with its input/output parameters; a DataTable value
-// (table-valued parameter) is handed on as a session temporary table named like the parameter.
+// (table-valued parameter) is handed on as JSON text.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using MySqlConnector;
+using Newtonsoft.Json;
 
 namespace MariaDbSqlClient
 {
@@ -116,10 +117,9 @@ namespace MariaDbSqlClient
             foreach (var p in _parameters.Items)
             {
                 if (p.Direction == ParameterDirection.ReturnValue) continue;
-                if (p.Value is DataTable table)
-                    SqlBulkCopy.LoadTemporary(cmd.Connection, cmd.Transaction, p.ParameterName.TrimStart('@'), table, CommandTimeout);
-                else
-                    cmd.Parameters.Add(p.ToMySql());
+                // A table-valued parameter goes as the JSON array of its rows, which the procedure
+                // reads with JSON_TABLE (db/schema.sql), as the ORM stand-in hands it on too.
+                cmd.Parameters.Add(p.Value is DataTable table ? new MySqlParameter(p.ParameterName, JsonConvert.SerializeObject(table)) : p.ToMySql());
             }
             return cmd;
         }

@@ -2,7 +2,7 @@
 // into MariaDB SQL with the same meaning. Only the constructs those statements use are handled
 // (gaps/db-and-services.md §2): WITH(NOLOCK), TOP n, [brackets], dbo., GETDATE(), ISNULL(a,b),
 // DATEADD, CONVERT(varchar, date, 20), CAST(.. AS varchar(n)), NEWID(), '+' between strings,
-// EXEC, and the DECLARE/IF and IF EXISTS .. UPDATE .. ELSE INSERT batches. No general translator.
+// FROM dbo.F_Split(..), EXEC, and the DECLARE/IF and IF EXISTS .. UPDATE .. ELSE INSERT batches. No general translator.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -54,6 +54,12 @@ namespace MariaDbSqlClient
             s = RewriteCalls(s, "CONVERT", a =>
                 a.Count == 3 && (a[2].Trim() == "20" || a[2].Trim() == "120") ? "DATE_FORMAT(" + a[1].Trim() + ", '%Y-%m-%d %H:%i:%s')"
                 : a.Count == 2 && Regex.IsMatch(a[0], @"^\s*N?VARCHAR\b", I) ? "CAST(" + a[1].Trim() + " AS CHAR)" : null);
+            // The table-valued function F_Split gives a JSON array in MariaDB (db/schema.sql): read it as a table.
+            foreach (Match m in Regex.Matches(s, @"\bFROM\s+(F_Split)\s*\(", I).Cast<Match>().Reverse())
+            {
+                int close = Close(s, m.Index + m.Length - 1), at = m.Groups[1].Index;
+                if (close > 0) s = s.Substring(0, at) + "JSON_TABLE(" + s.Substring(at, close + 1 - at) + ", '$[*]' COLUMNS (value LONGTEXT PATH '$')) AS F_Split" + s.Substring(close + 1);
+            }
             s = PlusChain.Replace(s, m =>
             {
                 // '+' joins strings when a string literal takes part, or when only qualified column
