@@ -27,9 +27,7 @@ namespace MariaDbSqlClient
 
         private static readonly Dictionary<string, string> DateParts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "year", "YEAR" }, { "yy", "YEAR" }, { "yyyy", "YEAR" }, { "month", "MONTH" }, { "mm", "MONTH" }, { "m", "MONTH" },
-            { "day", "DAY" }, { "dd", "DAY" }, { "d", "DAY" }, { "week", "WEEK" }, { "wk", "WEEK" }, { "hour", "HOUR" }, { "hh", "HOUR" },
-            { "minute", "MINUTE" }, { "mi", "MINUTE" }, { "n", "MINUTE" }, { "second", "SECOND" }, { "ss", "SECOND" }, { "s", "SECOND" }
+            { "year", "YEAR" }, { "month", "MONTH" }, { "week", "WEEK" }, { "day", "DAY" }, { "hour", "HOUR" }, { "minute", "MINUTE" }, { "second", "SECOND" }
         };
 
         /// <summary>T-SQL text as the code writes it -> MariaDB text.</summary>
@@ -51,9 +49,8 @@ namespace MariaDbSqlClient
             s = Regex.Replace(s, @"(\bCAST\s*\([^()]*?\bAS\s+)N?VARCHAR\b", "$1CHAR", I);
             s = RewriteCalls(s, "DATEADD", a => a.Count == 3 && DateParts.ContainsKey(a[0].Trim())
                 ? "DATE_ADD(" + a[2].Trim() + ", INTERVAL " + a[1].Trim() + " " + DateParts[a[0].Trim()] + ")" : null);
-            s = RewriteCalls(s, "CONVERT", a =>
-                a.Count == 3 && (a[2].Trim() == "20" || a[2].Trim() == "120") ? "DATE_FORMAT(" + a[1].Trim() + ", '%Y-%m-%d %H:%i:%s')"
-                : a.Count == 2 && Regex.IsMatch(a[0], @"^\s*N?VARCHAR\b", I) ? "CAST(" + a[1].Trim() + " AS CHAR)" : null);
+            s = RewriteCalls(s, "CONVERT", a => a.Count == 3 && (a[2].Trim() == "20" || a[2].Trim() == "120")
+                ? "DATE_FORMAT(" + a[1].Trim() + ", '%Y-%m-%d %H:%i:%s')" : null);
             // The table-valued function F_Split gives a JSON array in MariaDB (db/schema.sql): read it as a table.
             foreach (Match m in Regex.Matches(s, @"\bFROM\s+(F_Split)\s*\(", I).Cast<Match>().Reverse())
             {
@@ -93,11 +90,10 @@ namespace MariaDbSqlClient
         /// parenthesis that closes a sub-query, a ';' or the end of the text); innermost first.</summary>
         private static string RewriteTop(string s)
         {
-            Match m;
-            while ((m = Top.Match(s, 0)).Success)
+            MatchCollection all;
+            while ((all = Top.Matches(s)).Count > 0)
             {
-                var all = Top.Matches(s);
-                m = all[all.Count - 1];
+                var m = all[all.Count - 1];
                 s = s.Substring(0, m.Index) + m.Groups[1].Value + s.Substring(m.Index + m.Length);
                 int i = m.Index + m.Groups[1].Length, depth = 0;
                 for (; i < s.Length; i++)
