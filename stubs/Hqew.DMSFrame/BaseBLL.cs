@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Web;
+using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
@@ -37,6 +38,11 @@ namespace Hqew.DMSFrame.BLL
 
         public DMSSession Session { get; } = new DMSSession();
 
+        /// <summary>A scope a derived BLL can queue into and commit with _TransactionScopeHandler.</summary>
+        protected TransactionScopeEntity _TransactionScopeEntity = new TransactionScopeEntity();
+
+        protected TransactionScopeHandler _TransactionScopeHandler = new TransactionScopeHandler();
+
         #region Get
 
         public T Get<T>(Expression<Func<T, bool>> predicate) where T : IEntity, new()
@@ -63,12 +69,6 @@ namespace Hqew.DMSFrame.BLL
         public T Get<T>(object key) where T : IEntity, new()
         {
             return _dal.GetByKey<T>(key);
-        }
-
-        /// <summary>The first row matching the predicate, or null.</summary>
-        public T GetEntity<T>(Expression<Func<T, bool>> predicate) where T : IEntity, new()
-        {
-            return Get<T>(predicate);
         }
 
         #endregion
