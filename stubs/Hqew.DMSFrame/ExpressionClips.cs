@@ -40,10 +40,10 @@ namespace Hqew.DMSFrame.Entity.ExpressionClips
             get { return new WhereClip<T>(); }
         }
 
-        /// <summary>A new clip that matches no row.</summary>
+        /// <summary>A new clip with no condition yet, to AND conditions onto.</summary>
         public static WhereClip<T> None
         {
-            get { return new WhereClip<T>(t => false); }
+            get { return new WhereClip<T>(); }
         }
 
         public static WhereClip<T> Create(Expression<Func<T, bool>> predicate)
