@@ -4,11 +4,15 @@ namespace Hqew.DMSFrame.Utils.Extensions
 {
     public static class CommonExt
     {
-        /// <summary>Caps a string at maxLength characters; null stays null.</summary>
-        public static string SubStr(this string value, int maxLength)
+        /// <summary>
+        /// Caps the value's text at maxLength characters; null stays null. Callers pass strings,
+        /// most with T inferred, some as SubStr&lt;string&gt;(n).
+        /// </summary>
+        public static string SubStr<T>(this T value, int maxLength)
         {
-            if (value == null || maxLength < 0 || value.Length <= maxLength) return value;
-            return value.Substring(0, maxLength);
+            if (value == null) return null;
+            var text = value as string ?? value.ToString();
+            return maxLength < 0 || text.Length <= maxLength ? text : text.Substring(0, maxLength);
         }
     }
 
