@@ -19,6 +19,7 @@ using Quadario.LogCore;
 using QUADARIO.EntityDto;
 using Lorlaria.Entity.DBEntity;
 using TransactionScope = System.Transactions.TransactionScope;
+using ExpressionClips = Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.API
 {
@@ -580,7 +581,7 @@ namespace Beyond.Business.API
             // warehouse entry.
             model.TakeID = null;
             // This is a single Edit with no log entry.
-            if (Edit(model))
+            if (Edit(model) > 0)
                 return "Y";
             return "N~修改提货人失败";
         }

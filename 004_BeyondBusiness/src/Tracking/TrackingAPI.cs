@@ -2,6 +2,7 @@ using Beyond.Entity.API;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.Entity;
 using Beyond.Common.Helper;
 using Beyond.Entity.Transport;
 using Beyond.Entity.TransportNew;

@@ -27,7 +27,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.serialNumber;
             set => 
-                (this.serialNumber = value);
+                this.serialNumber = value;
         }
 
         public string DeliveryCode
@@ -35,7 +35,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.deliveryCode;
             set => 
-                (this.deliveryCode = value);
+                this.deliveryCode = value;
         }
 
         public DateTime? CreateTime
@@ -43,7 +43,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.createTime;
             set => 
-                (this.createTime = value);
+                this.createTime = value;
         }
 
         public int? SortOrder
@@ -51,7 +51,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.sortOrder;
             set => 
-                (this.sortOrder = value);
+                this.sortOrder = value;
         }
     }
 }

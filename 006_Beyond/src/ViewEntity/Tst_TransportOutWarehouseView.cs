@@ -44,7 +44,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportOrderCode;
             set => 
-                (this.transportOrderCode = value);
+                this.transportOrderCode = value;
         }
 
         public string DeliveryCode
@@ -52,7 +52,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.deliveryCode;
             set => 
-                (this.deliveryCode = value);
+                this.deliveryCode = value;
         }
 
         public string UserCode
@@ -60,7 +60,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.userCode;
             set => 
-                (this.userCode = value);
+                this.userCode = value;
         }
 
         public decimal? Weight
@@ -68,7 +68,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.weight;
             set => 
-                (this.weight = value);
+                this.weight = value;
         }
 
         public string Product
@@ -76,7 +76,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.product;
             set => 
-                (this.product = value);
+                this.product = value;
         }
 
         public string StoreCode
@@ -84,7 +84,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.storeCode;
             set => 
-                (this.storeCode = value);
+                this.storeCode = value;
         }
 
         public DateTime? OSWarehouseInTime
@@ -92,7 +92,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.osWarehouseInTime;
             set => 
-                (this.osWarehouseInTime = value);
+                this.osWarehouseInTime = value;
         }
 
         public string TransportFormName
@@ -100,7 +100,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportFormName;
             set => 
-                (this.transportFormName = value);
+                this.transportFormName = value;
         }
 
         public string UserRemark
@@ -108,7 +108,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.userRemark;
             set => 
-                (this.userRemark = value);
+                this.userRemark = value;
         }
 
         public DateTime? SZWarehouseInTime
@@ -116,7 +116,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.szWarehouseInTime;
             set => 
-                (this.szWarehouseInTime = value);
+                this.szWarehouseInTime = value;
         }
 
         public string AddedServices
@@ -124,7 +124,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.addedServices;
             set => 
-                (this.addedServices = value);
+                this.addedServices = value;
         }
 
         public string ChannelCode
@@ -132,7 +132,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.channelCode;
             set => 
-                (this.channelCode = value);
+                this.channelCode = value;
         }
 
         public short? IndemnityFlag
@@ -140,7 +140,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.indemnityFlag;
             set => 
-                (this.indemnityFlag = value);
+                this.indemnityFlag = value;
         }
     }
 }

@@ -53,7 +53,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportOrderID;
             set => 
-                (this.transportOrderID = value);
+                this.transportOrderID = value;
         }
 
         public string TransportOrderCode
@@ -61,7 +61,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportOrderCode;
             set => 
-                (this.transportOrderCode = value);
+                this.transportOrderCode = value;
         }
 
         public string OSDeliveryCode
@@ -69,7 +69,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.osDeliveryCode;
             set => 
-                (this.osDeliveryCode = value);
+                this.osDeliveryCode = value;
         }
 
         public string UserCode
@@ -77,7 +77,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.userCode;
             set => 
-                (this.userCode = value);
+                this.userCode = value;
         }
 
         public DateTime? PayTime
@@ -85,7 +85,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.payTime;
             set => 
-                (this.payTime = value);
+                this.payTime = value;
         }
 
         public string ForeignStoreCode
@@ -93,7 +93,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.foreignStoreCode;
             set => 
-                (this.foreignStoreCode = value);
+                this.foreignStoreCode = value;
         }
 
         public string ChannelCode
@@ -101,7 +101,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.channelCode;
             set => 
-                (this.channelCode = value);
+                this.channelCode = value;
         }
 
         public string ProductCode
@@ -109,7 +109,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.productCode;
             set => 
-                (this.productCode = value);
+                this.productCode = value;
         }
 
         public int? Status
@@ -117,7 +117,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.status;
             set => 
-                (this.status = value);
+                this.status = value;
         }
 
         public short? ReturnFlag
@@ -125,7 +125,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.returnFlag;
             set => 
-                (this.returnFlag = value);
+                this.returnFlag = value;
         }
 
         public string ExpressCompanyCode
@@ -133,7 +133,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.expressCompanyCode;
             set => 
-                (this.expressCompanyCode = value);
+                this.expressCompanyCode = value;
         }
 
         public long? TransportFormMstID
@@ -141,7 +141,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportFormMstID;
             set => 
-                (this.transportFormMstID = value);
+                this.transportFormMstID = value;
         }
 
         public string IssueType
@@ -149,7 +149,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.issueType;
             set => 
-                (this.issueType = value);
+                this.issueType = value;
         }
 
         public long? IssueMstID
@@ -157,7 +157,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.issueMstID;
             set => 
-                (this.issueMstID = value);
+                this.issueMstID = value;
         }
 
         public string TransportFormName
@@ -165,7 +165,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportFormName;
             set => 
-                (this.transportFormName = value);
+                this.transportFormName = value;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportOrderCode;
             set => 
-                (this.transportOrderCode = value);
+                this.transportOrderCode = value;
         }
 
         public DateTime? OSWarehouseInTime
@@ -37,7 +37,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.osWarehouseInTime;
             set => 
-                (this.osWarehouseInTime = value);
+                this.osWarehouseInTime = value;
         }
 
         public DateTime? PayTime
@@ -45,7 +45,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.payTime;
             set => 
-                (this.payTime = value);
+                this.payTime = value;
         }
 
         public decimal? OrderAmount
@@ -53,7 +53,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.orderAmount;
             set => 
-                (this.orderAmount = value);
+                this.orderAmount = value;
         }
 
         public decimal? GetAmount
@@ -61,7 +61,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.getAmount;
             set => 
-                (this.getAmount = value);
+                this.getAmount = value;
         }
 
         public decimal? Weight
@@ -69,7 +69,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.weight;
             set => 
-                (this.weight = value);
+                this.weight = value;
         }
     }
 }

@@ -23,7 +23,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.deliveryCode;
             set => 
-                (this.deliveryCode = value);
+                this.deliveryCode = value;
         }
 
         public DateTime? CreateTime
@@ -31,7 +31,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.createTime;
             set => 
-                (this.createTime = value);
+                this.createTime = value;
         }
 
         public string OriginalCode
@@ -39,7 +39,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.originalCode;
             set => 
-                (this.originalCode = value);
+                this.originalCode = value;
         }
     }
 }

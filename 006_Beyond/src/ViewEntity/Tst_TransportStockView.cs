@@ -58,7 +58,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.deliveryCode;
             set => 
-                (this.deliveryCode = value);
+                this.deliveryCode = value;
         }
 
         public int? SZWarehouseInUser
@@ -66,7 +66,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.szWarehouseInUser;
             set => 
-                (this.szWarehouseInUser = value);
+                this.szWarehouseInUser = value;
         }
 
         public long? TransportFormMstID
@@ -74,7 +74,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportFormMstID;
             set => 
-                (this.transportFormMstID = value);
+                this.transportFormMstID = value;
         }
 
         public int? VWarehouseID
@@ -82,7 +82,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.vWarehouseID;
             set => 
-                (this.vWarehouseID = value);
+                this.vWarehouseID = value;
         }
 
         public DateTime? OSWarehouseInTime
@@ -90,7 +90,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.osWarehouseInTime;
             set => 
-                (this.osWarehouseInTime = value);
+                this.osWarehouseInTime = value;
         }
 
         public string TransportFormName
@@ -98,7 +98,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportFormName;
             set => 
-                (this.transportFormName = value);
+                this.transportFormName = value;
         }
 
         public int? LogisticsTransferMstID
@@ -106,7 +106,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.logisticsTransferMstID;
             set => 
-                (this.logisticsTransferMstID = value);
+                this.logisticsTransferMstID = value;
         }
 
         public int? CreateUser
@@ -114,7 +114,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.createUser;
             set => 
-                (this.createUser = value);
+                this.createUser = value;
         }
 
         public short? StatusFlag
@@ -122,7 +122,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.statusFlag;
             set => 
-                (this.statusFlag = value);
+                this.statusFlag = value;
         }
 
         public int? PayFlag
@@ -130,7 +130,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.payFlag;
             set => 
-                (this.payFlag = value);
+                this.payFlag = value;
         }
 
         public string TransportOrderCode
@@ -138,7 +138,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.transportOrderCode;
             set => 
-                (this.transportOrderCode = value);
+                this.transportOrderCode = value;
         }
 
         public decimal? TotalWeight
@@ -146,7 +146,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.totalWeight;
             set => 
-                (this.totalWeight = value);
+                this.totalWeight = value;
         }
 
         public int? DeleteUser
@@ -154,7 +154,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.deleteUser;
             set => 
-                (this.deleteUser = value);
+                this.deleteUser = value;
         }
 
         public int? UpdateUser
@@ -162,7 +162,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.updateUser;
             set => 
-                (this.updateUser = value);
+                this.updateUser = value;
         }
 
         public bool? IsMerger
@@ -170,7 +170,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.isMerger;
             set => 
-                (this.isMerger = value);
+                this.isMerger = value;
         }
 
         public int? AddressID
@@ -178,7 +178,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.addressID;
             set => 
-                (this.addressID = value);
+                this.addressID = value;
         }
 
         public string ChannelCode
@@ -186,7 +186,7 @@ namespace Beyond.ViewEntity
             get => 
                 this.channelCode;
             set => 
-                (this.channelCode = value);
+                this.channelCode = value;
         }
     }
 }
