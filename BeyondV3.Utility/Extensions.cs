@@ -52,28 +52,5 @@ namespace BeyondV3.Utility
         {
             return list == null ? "" : string.Join(separator, list);
         }
-
-        public static bool In<T>(this T value, params T[] values)
-        {
-            return values != null && values.Contains(value);
-        }
-
-        /// <summary>Ascending sort key: the value itself.</summary>
-        public static int Asc(this int value)
-        {
-            return value;
-        }
-
-        /// <summary>Keeps an ascending order as it is.</summary>
-        public static IOrderedEnumerable<T> Asc<T>(this IOrderedEnumerable<T> source)
-        {
-            return source;
-        }
-
-        /// <summary>Turns an ascending order into the descending one.</summary>
-        public static IEnumerable<T> Desc<T>(this IOrderedEnumerable<T> source)
-        {
-            return source.Reverse();
-        }
     }
 }
