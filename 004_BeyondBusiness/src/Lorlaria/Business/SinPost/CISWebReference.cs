@@ -1,4 +1,4 @@
-namespace Lorlaria.Business.SinPost {
+namespace Beyond.Business.SinPost {
     using System.Xml.Serialization;
     using System.Web.Services.Protocols;
     using System.Web.Services;
