@@ -1,4 +1,4 @@
-namespace Lorlaria.Business.SFwebservice {
+namespace Beyond.Business.SFwebservice {
     using System.Xml.Serialization;
     using System;
     using System.ServiceModel;
