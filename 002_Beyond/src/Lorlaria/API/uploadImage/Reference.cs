@@ -1,16 +1,16 @@
-namespace Lorlaria.API.uploadImage {
+namespace Beyond.API.uploadImage {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadLogisticIdCardResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadLogisticIdCardResponse", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadLogisticIdCardResponseBody Body;
+        public Beyond.API.uploadImage.DownloadLogisticIdCardResponseBody Body;
         
         public DownloadLogisticIdCardResponse() {
         }
         
-        public DownloadLogisticIdCardResponse(Lorlaria.API.uploadImage.DownloadLogisticIdCardResponseBody Body) {
+        public DownloadLogisticIdCardResponse(Beyond.API.uploadImage.DownloadLogisticIdCardResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -21,12 +21,12 @@ namespace Lorlaria.API.uploadImage {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadLogisticIdCardJustGenerateRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadLogisticIdCardJustGenerate", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody Body;
+        public Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody Body;
         
         public DownloadLogisticIdCardJustGenerateRequest() {
         }
         
-        public DownloadLogisticIdCardJustGenerateRequest(Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody Body) {
+        public DownloadLogisticIdCardJustGenerateRequest(Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody Body) {
             this.Body = Body;
         }
     }
@@ -57,12 +57,12 @@ namespace Lorlaria.API.uploadImage {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadLogisticIdCardJustGenerateZipRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadLogisticIdCardJustGenerateZip", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody Body;
+        public Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody Body;
         
         public DownloadLogisticIdCardJustGenerateZipRequest() {
         }
         
-        public DownloadLogisticIdCardJustGenerateZipRequest(Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody Body) {
+        public DownloadLogisticIdCardJustGenerateZipRequest(Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody Body) {
             this.Body = Body;
         }
     }
@@ -73,12 +73,12 @@ namespace Lorlaria.API.uploadImage {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadAttrListRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadAttrList", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadAttrListRequestBody Body;
+        public Beyond.API.uploadImage.DownloadAttrListRequestBody Body;
         
         public DownloadAttrListRequest() {
         }
         
-        public DownloadAttrListRequest(Lorlaria.API.uploadImage.DownloadAttrListRequestBody Body) {
+        public DownloadAttrListRequest(Beyond.API.uploadImage.DownloadAttrListRequestBody Body) {
             this.Body = Body;
         }
     }
@@ -89,12 +89,12 @@ namespace Lorlaria.API.uploadImage {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadAttrListResponse {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadAttrListResponse", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadAttrListResponseBody Body;
+        public Beyond.API.uploadImage.DownloadAttrListResponseBody Body;
         
         public DownloadAttrListResponse() {
         }
         
-        public DownloadAttrListResponse(Lorlaria.API.uploadImage.DownloadAttrListResponseBody Body) {
+        public DownloadAttrListResponse(Beyond.API.uploadImage.DownloadAttrListResponseBody Body) {
             this.Body = Body;
         }
     }
@@ -105,12 +105,12 @@ namespace Lorlaria.API.uploadImage {
     [System.ServiceModel.MessageContractAttribute(IsWrapped=false)]
     public partial class DownloadAttrListTestRequest {
         [System.ServiceModel.MessageBodyMemberAttribute(Name="DownloadAttrListTest", Namespace="http://tempuri.org/", Order=0)]
-        public Lorlaria.API.uploadImage.DownloadAttrListTestRequestBody Body;
+        public Beyond.API.uploadImage.DownloadAttrListTestRequestBody Body;
         
         public DownloadAttrListTestRequest() {
         }
         
-        public DownloadAttrListTestRequest(Lorlaria.API.uploadImage.DownloadAttrListTestRequestBody Body) {
+        public DownloadAttrListTestRequest(Beyond.API.uploadImage.DownloadAttrListTestRequestBody Body) {
             this.Body = Body;
         }
     }
@@ -138,13 +138,13 @@ namespace Lorlaria.API.uploadImage {
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadIdCardOSSResponse Lorlaria.API.uploadImage.UploadFileSoap.UploadIdCardOSS(Lorlaria.API.uploadImage.UploadIdCardOSSRequest request) {
+        Beyond.API.uploadImage.UploadIdCardOSSResponse Beyond.API.uploadImage.UploadFileSoap.UploadIdCardOSS(Beyond.API.uploadImage.UploadIdCardOSSRequest request) {
             return base.Channel.UploadIdCardOSS(request);
         }
         
         public string UploadIdCardOSS(string referenceNo, string certificateNo, string certificateName, string countryCode, string certificateType, string certificateValidityDate, string imagePath1, string imagePath2) {
-            Lorlaria.API.uploadImage.UploadIdCardOSSRequest inValue = new Lorlaria.API.uploadImage.UploadIdCardOSSRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadIdCardOSSRequestBody();
+            Beyond.API.uploadImage.UploadIdCardOSSRequest inValue = new Beyond.API.uploadImage.UploadIdCardOSSRequest();
+            inValue.Body = new Beyond.API.uploadImage.UploadIdCardOSSRequestBody();
             inValue.Body.referenceNo = referenceNo;
             inValue.Body.certificateNo = certificateNo;
             inValue.Body.certificateName = certificateName;
@@ -153,237 +153,237 @@ namespace Lorlaria.API.uploadImage {
             inValue.Body.certificateValidityDate = certificateValidityDate;
             inValue.Body.imagePath1 = imagePath1;
             inValue.Body.imagePath2 = imagePath2;
-            Lorlaria.API.uploadImage.UploadIdCardOSSResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadIdCardOSS(inValue);
+            Beyond.API.uploadImage.UploadIdCardOSSResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadIdCardOSS(inValue);
             return retVal.Body.UploadIdCardOSSResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.GetImageOSSResponse Lorlaria.API.uploadImage.UploadFileSoap.GetImageOSS(Lorlaria.API.uploadImage.GetImageOSSRequest request) {
+        Beyond.API.uploadImage.GetImageOSSResponse Beyond.API.uploadImage.UploadFileSoap.GetImageOSS(Beyond.API.uploadImage.GetImageOSSRequest request) {
             return base.Channel.GetImageOSS(request);
         }
         
         public byte[] GetImageOSS(string path) {
-            Lorlaria.API.uploadImage.GetImageOSSRequest inValue = new Lorlaria.API.uploadImage.GetImageOSSRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.GetImageOSSRequestBody();
+            Beyond.API.uploadImage.GetImageOSSRequest inValue = new Beyond.API.uploadImage.GetImageOSSRequest();
+            inValue.Body = new Beyond.API.uploadImage.GetImageOSSRequestBody();
             inValue.Body.path = path;
-            Lorlaria.API.uploadImage.GetImageOSSResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).GetImageOSS(inValue);
+            Beyond.API.uploadImage.GetImageOSSResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).GetImageOSS(inValue);
             return retVal.Body.GetImageOSSResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.GetImageOssApiResponse Lorlaria.API.uploadImage.UploadFileSoap.GetImageOssApi(Lorlaria.API.uploadImage.GetImageOssApiRequest request) {
+        Beyond.API.uploadImage.GetImageOssApiResponse Beyond.API.uploadImage.UploadFileSoap.GetImageOssApi(Beyond.API.uploadImage.GetImageOssApiRequest request) {
             return base.Channel.GetImageOssApi(request);
         }
         
         public byte[] GetImageOssApi(string path) {
-            Lorlaria.API.uploadImage.GetImageOssApiRequest inValue = new Lorlaria.API.uploadImage.GetImageOssApiRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.GetImageOssApiRequestBody();
+            Beyond.API.uploadImage.GetImageOssApiRequest inValue = new Beyond.API.uploadImage.GetImageOssApiRequest();
+            inValue.Body = new Beyond.API.uploadImage.GetImageOssApiRequestBody();
             inValue.Body.path = path;
-            Lorlaria.API.uploadImage.GetImageOssApiResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).GetImageOssApi(inValue);
+            Beyond.API.uploadImage.GetImageOssApiResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).GetImageOssApi(inValue);
             return retVal.Body.GetImageOssApiResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadIdCardResponse Lorlaria.API.uploadImage.UploadFileSoap.UploadIdCard(Lorlaria.API.uploadImage.UploadIdCardRequest request) {
+        Beyond.API.uploadImage.UploadIdCardResponse Beyond.API.uploadImage.UploadFileSoap.UploadIdCard(Beyond.API.uploadImage.UploadIdCardRequest request) {
             return base.Channel.UploadIdCard(request);
         }
         
         public string UploadIdCard(byte[] FileByteArray, int FileLength, string fileName) {
-            Lorlaria.API.uploadImage.UploadIdCardRequest inValue = new Lorlaria.API.uploadImage.UploadIdCardRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadIdCardRequestBody();
+            Beyond.API.uploadImage.UploadIdCardRequest inValue = new Beyond.API.uploadImage.UploadIdCardRequest();
+            inValue.Body = new Beyond.API.uploadImage.UploadIdCardRequestBody();
             inValue.Body.FileByteArray = FileByteArray;
             inValue.Body.FileLength = FileLength;
             inValue.Body.fileName = fileName;
-            Lorlaria.API.uploadImage.UploadIdCardResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadIdCard(inValue);
+            Beyond.API.uploadImage.UploadIdCardResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadIdCard(inValue);
             return retVal.Body.UploadIdCardResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.GetImageResponse Lorlaria.API.uploadImage.UploadFileSoap.GetImage(Lorlaria.API.uploadImage.GetImageRequest request) {
+        Beyond.API.uploadImage.GetImageResponse Beyond.API.uploadImage.UploadFileSoap.GetImage(Beyond.API.uploadImage.GetImageRequest request) {
             return base.Channel.GetImage(request);
         }
         
         public byte[] GetImage(string path) {
-            Lorlaria.API.uploadImage.GetImageRequest inValue = new Lorlaria.API.uploadImage.GetImageRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.GetImageRequestBody();
+            Beyond.API.uploadImage.GetImageRequest inValue = new Beyond.API.uploadImage.GetImageRequest();
+            inValue.Body = new Beyond.API.uploadImage.GetImageRequestBody();
             inValue.Body.path = path;
-            Lorlaria.API.uploadImage.GetImageResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).GetImage(inValue);
+            Beyond.API.uploadImage.GetImageResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).GetImage(inValue);
             return retVal.Body.GetImageResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadOtherImageResponse Lorlaria.API.uploadImage.UploadFileSoap.UploadOtherImage(Lorlaria.API.uploadImage.UploadOtherImageRequest request) {
+        Beyond.API.uploadImage.UploadOtherImageResponse Beyond.API.uploadImage.UploadFileSoap.UploadOtherImage(Beyond.API.uploadImage.UploadOtherImageRequest request) {
             return base.Channel.UploadOtherImage(request);
         }
         
         public string UploadOtherImage(byte[] fileByteArray, int fileLength, string fileName, string folder) {
-            Lorlaria.API.uploadImage.UploadOtherImageRequest inValue = new Lorlaria.API.uploadImage.UploadOtherImageRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadOtherImageRequestBody();
+            Beyond.API.uploadImage.UploadOtherImageRequest inValue = new Beyond.API.uploadImage.UploadOtherImageRequest();
+            inValue.Body = new Beyond.API.uploadImage.UploadOtherImageRequestBody();
             inValue.Body.fileByteArray = fileByteArray;
             inValue.Body.fileLength = fileLength;
             inValue.Body.fileName = fileName;
             inValue.Body.folder = folder;
-            Lorlaria.API.uploadImage.UploadOtherImageResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadOtherImage(inValue);
+            Beyond.API.uploadImage.UploadOtherImageResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadOtherImage(inValue);
             return retVal.Body.UploadOtherImageResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteResponse Lorlaria.API.uploadImage.UploadFileSoap.UploadOtherImageForMoreSite(Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteRequest request) {
+        Beyond.API.uploadImage.UploadOtherImageForMoreSiteResponse Beyond.API.uploadImage.UploadFileSoap.UploadOtherImageForMoreSite(Beyond.API.uploadImage.UploadOtherImageForMoreSiteRequest request) {
             return base.Channel.UploadOtherImageForMoreSite(request);
         }
         
         public string UploadOtherImageForMoreSite(byte[] fileByteArray, int fileLength, string fileName, string folder, string siteCode) {
-            Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteRequest inValue = new Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteRequestBody();
+            Beyond.API.uploadImage.UploadOtherImageForMoreSiteRequest inValue = new Beyond.API.uploadImage.UploadOtherImageForMoreSiteRequest();
+            inValue.Body = new Beyond.API.uploadImage.UploadOtherImageForMoreSiteRequestBody();
             inValue.Body.fileByteArray = fileByteArray;
             inValue.Body.fileLength = fileLength;
             inValue.Body.fileName = fileName;
             inValue.Body.folder = folder;
             inValue.Body.siteCode = siteCode;
-            Lorlaria.API.uploadImage.UploadOtherImageForMoreSiteResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadOtherImageForMoreSite(inValue);
+            Beyond.API.uploadImage.UploadOtherImageForMoreSiteResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadOtherImageForMoreSite(inValue);
             return retVal.Body.UploadOtherImageForMoreSiteResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadFileForFolderResponse Lorlaria.API.uploadImage.UploadFileSoap.UploadFileForFolder(Lorlaria.API.uploadImage.UploadFileForFolderRequest request) {
+        Beyond.API.uploadImage.UploadFileForFolderResponse Beyond.API.uploadImage.UploadFileSoap.UploadFileForFolder(Beyond.API.uploadImage.UploadFileForFolderRequest request) {
             return base.Channel.UploadFileForFolder(request);
         }
         
         public string UploadFileForFolder(byte[] fileByteArray, int fileLength, string fileName, string folder) {
-            Lorlaria.API.uploadImage.UploadFileForFolderRequest inValue = new Lorlaria.API.uploadImage.UploadFileForFolderRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadFileForFolderRequestBody();
+            Beyond.API.uploadImage.UploadFileForFolderRequest inValue = new Beyond.API.uploadImage.UploadFileForFolderRequest();
+            inValue.Body = new Beyond.API.uploadImage.UploadFileForFolderRequestBody();
             inValue.Body.fileByteArray = fileByteArray;
             inValue.Body.fileLength = fileLength;
             inValue.Body.fileName = fileName;
             inValue.Body.folder = folder;
-            Lorlaria.API.uploadImage.UploadFileForFolderResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadFileForFolder(inValue);
+            Beyond.API.uploadImage.UploadFileForFolderResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadFileForFolder(inValue);
             return retVal.Body.UploadFileForFolderResult;
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.GetImageV2Response Lorlaria.API.uploadImage.UploadFileSoap.GetImageV2(Lorlaria.API.uploadImage.GetImageV2Request request) {
+        Beyond.API.uploadImage.GetImageV2Response Beyond.API.uploadImage.UploadFileSoap.GetImageV2(Beyond.API.uploadImage.GetImageV2Request request) {
             return base.Channel.GetImageV2(request);
         }
         
         public byte[] GetImageV2(string path) {
-            Lorlaria.API.uploadImage.GetImageV2Request inValue = new Lorlaria.API.uploadImage.GetImageV2Request();
-            inValue.Body = new Lorlaria.API.uploadImage.GetImageV2RequestBody();
+            Beyond.API.uploadImage.GetImageV2Request inValue = new Beyond.API.uploadImage.GetImageV2Request();
+            inValue.Body = new Beyond.API.uploadImage.GetImageV2RequestBody();
             inValue.Body.path = path;
-            Lorlaria.API.uploadImage.GetImageV2Response retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).GetImageV2(inValue);
+            Beyond.API.uploadImage.GetImageV2Response retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).GetImageV2(inValue);
             return retVal.Body.GetImageV2Result;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.UploadImageV2Response Lorlaria.API.uploadImage.UploadFileSoap.UploadImageV2(Lorlaria.API.uploadImage.UploadImageV2Request request) {
+        Beyond.API.uploadImage.UploadImageV2Response Beyond.API.uploadImage.UploadFileSoap.UploadImageV2(Beyond.API.uploadImage.UploadImageV2Request request) {
             return base.Channel.UploadImageV2(request);
         }
         
         public string UploadImageV2(byte[] fileByteArray, string folder, int folderType, string fileName, int fileNameType) {
-            Lorlaria.API.uploadImage.UploadImageV2Request inValue = new Lorlaria.API.uploadImage.UploadImageV2Request();
-            inValue.Body = new Lorlaria.API.uploadImage.UploadImageV2RequestBody();
+            Beyond.API.uploadImage.UploadImageV2Request inValue = new Beyond.API.uploadImage.UploadImageV2Request();
+            inValue.Body = new Beyond.API.uploadImage.UploadImageV2RequestBody();
             inValue.Body.fileByteArray = fileByteArray;
             inValue.Body.folder = folder;
             inValue.Body.folderType = folderType;
             inValue.Body.fileName = fileName;
             inValue.Body.fileNameType = fileNameType;
-            Lorlaria.API.uploadImage.UploadImageV2Response retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).UploadImageV2(inValue);
+            Beyond.API.uploadImage.UploadImageV2Response retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).UploadImageV2(inValue);
             return retVal.Body.UploadImageV2Result;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.GenerateZipDownloadResponse Lorlaria.API.uploadImage.UploadFileSoap.GenerateZipDownload(Lorlaria.API.uploadImage.GenerateZipDownloadRequest request) {
+        Beyond.API.uploadImage.GenerateZipDownloadResponse Beyond.API.uploadImage.UploadFileSoap.GenerateZipDownload(Beyond.API.uploadImage.GenerateZipDownloadRequest request) {
             return base.Channel.GenerateZipDownload(request);
         }
         
         public byte[] GenerateZipDownload(string folder, string fileName) {
-            Lorlaria.API.uploadImage.GenerateZipDownloadRequest inValue = new Lorlaria.API.uploadImage.GenerateZipDownloadRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.GenerateZipDownloadRequestBody();
+            Beyond.API.uploadImage.GenerateZipDownloadRequest inValue = new Beyond.API.uploadImage.GenerateZipDownloadRequest();
+            inValue.Body = new Beyond.API.uploadImage.GenerateZipDownloadRequestBody();
             inValue.Body.folder = folder;
             inValue.Body.fileName = fileName;
-            Lorlaria.API.uploadImage.GenerateZipDownloadResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).GenerateZipDownload(inValue);
+            Beyond.API.uploadImage.GenerateZipDownloadResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).GenerateZipDownload(inValue);
             return retVal.Body.GenerateZipDownloadResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadIdCardZipResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadIdCardZip(Lorlaria.API.uploadImage.DownloadIdCardZipRequest request) {
+        Beyond.API.uploadImage.DownloadIdCardZipResponse Beyond.API.uploadImage.UploadFileSoap.DownloadIdCardZip(Beyond.API.uploadImage.DownloadIdCardZipRequest request) {
             return base.Channel.DownloadIdCardZip(request);
         }
         
         public byte[] DownloadIdCardZip(string logisticsCode) {
-            Lorlaria.API.uploadImage.DownloadIdCardZipRequest inValue = new Lorlaria.API.uploadImage.DownloadIdCardZipRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadIdCardZipRequestBody();
+            Beyond.API.uploadImage.DownloadIdCardZipRequest inValue = new Beyond.API.uploadImage.DownloadIdCardZipRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadIdCardZipRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
-            Lorlaria.API.uploadImage.DownloadIdCardZipResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadIdCardZip(inValue);
+            Beyond.API.uploadImage.DownloadIdCardZipResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadIdCardZip(inValue);
             return retVal.Body.DownloadIdCardZipResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadLogisticIdCardResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadLogisticIdCard(Lorlaria.API.uploadImage.DownloadLogisticIdCardRequest request) {
+        Beyond.API.uploadImage.DownloadLogisticIdCardResponse Beyond.API.uploadImage.UploadFileSoap.DownloadLogisticIdCard(Beyond.API.uploadImage.DownloadLogisticIdCardRequest request) {
             return base.Channel.DownloadLogisticIdCard(request);
         }
         
         public byte[] DownloadLogisticIdCard(string logisticsCode, string fileContent) {
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardRequest inValue = new Lorlaria.API.uploadImage.DownloadLogisticIdCardRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadLogisticIdCardRequestBody();
+            Beyond.API.uploadImage.DownloadLogisticIdCardRequest inValue = new Beyond.API.uploadImage.DownloadLogisticIdCardRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadLogisticIdCardRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
             inValue.Body.fileContent = fileContent;
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCard(inValue);
+            Beyond.API.uploadImage.DownloadLogisticIdCardResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCard(inValue);
             return retVal.Body.DownloadLogisticIdCardResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadLogisticIdCardJustGenerate(Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest request) {
+        Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateResponse Beyond.API.uploadImage.UploadFileSoap.DownloadLogisticIdCardJustGenerate(Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest request) {
             return base.Channel.DownloadLogisticIdCardJustGenerate(request);
         }
         
         public void DownloadLogisticIdCardJustGenerate(string logisticsCode, string fileContent) {
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest inValue = new Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody();
+            Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest inValue = new Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
             inValue.Body.fileContent = fileContent;
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCardJustGenerate(inValue);
+            Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCardJustGenerate(inValue);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadLogisticIdCardJustGenerateZip(Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest request) {
+        Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipResponse Beyond.API.uploadImage.UploadFileSoap.DownloadLogisticIdCardJustGenerateZip(Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest request) {
             return base.Channel.DownloadLogisticIdCardJustGenerateZip(request);
         }
         
         public void DownloadLogisticIdCardJustGenerateZip(string logisticsCode) {
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest inValue = new Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody();
+            Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest inValue = new Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
-            Lorlaria.API.uploadImage.DownloadLogisticIdCardJustGenerateZipResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCardJustGenerateZip(inValue);
+            Beyond.API.uploadImage.DownloadLogisticIdCardJustGenerateZipResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadLogisticIdCardJustGenerateZip(inValue);
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadAttrListResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadAttrList(Lorlaria.API.uploadImage.DownloadAttrListRequest request) {
+        Beyond.API.uploadImage.DownloadAttrListResponse Beyond.API.uploadImage.UploadFileSoap.DownloadAttrList(Beyond.API.uploadImage.DownloadAttrListRequest request) {
             return base.Channel.DownloadAttrList(request);
         }
         
         public byte[] DownloadAttrList(string logisticsCode, string fileContent, string folder) {
-            Lorlaria.API.uploadImage.DownloadAttrListRequest inValue = new Lorlaria.API.uploadImage.DownloadAttrListRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadAttrListRequestBody();
+            Beyond.API.uploadImage.DownloadAttrListRequest inValue = new Beyond.API.uploadImage.DownloadAttrListRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadAttrListRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
             inValue.Body.fileContent = fileContent;
             inValue.Body.folder = folder;
-            Lorlaria.API.uploadImage.DownloadAttrListResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadAttrList(inValue);
+            Beyond.API.uploadImage.DownloadAttrListResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadAttrList(inValue);
             return retVal.Body.DownloadAttrListResult;
         }
         
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
-        Lorlaria.API.uploadImage.DownloadAttrListTestResponse Lorlaria.API.uploadImage.UploadFileSoap.DownloadAttrListTest(Lorlaria.API.uploadImage.DownloadAttrListTestRequest request) {
+        Beyond.API.uploadImage.DownloadAttrListTestResponse Beyond.API.uploadImage.UploadFileSoap.DownloadAttrListTest(Beyond.API.uploadImage.DownloadAttrListTestRequest request) {
             return base.Channel.DownloadAttrListTest(request);
         }
         
         public byte[] DownloadAttrListTest(string logisticsCode, string fileContent, string folder, string imageName) {
-            Lorlaria.API.uploadImage.DownloadAttrListTestRequest inValue = new Lorlaria.API.uploadImage.DownloadAttrListTestRequest();
-            inValue.Body = new Lorlaria.API.uploadImage.DownloadAttrListTestRequestBody();
+            Beyond.API.uploadImage.DownloadAttrListTestRequest inValue = new Beyond.API.uploadImage.DownloadAttrListTestRequest();
+            inValue.Body = new Beyond.API.uploadImage.DownloadAttrListTestRequestBody();
             inValue.Body.logisticsCode = logisticsCode;
             inValue.Body.fileContent = fileContent;
             inValue.Body.folder = folder;
             inValue.Body.imageName = imageName;
-            Lorlaria.API.uploadImage.DownloadAttrListTestResponse retVal = ((Lorlaria.API.uploadImage.UploadFileSoap)(this)).DownloadAttrListTest(inValue);
+            Beyond.API.uploadImage.DownloadAttrListTestResponse retVal = ((Beyond.API.uploadImage.UploadFileSoap)(this)).DownloadAttrListTest(inValue);
             return retVal.Body.DownloadAttrListTestResult;
         }
     }
