@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="GetTrackings.asmx.cs" Class="Beyond.API.API.GetTrackings" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="QueryTracking.asmx.cs" Class="Beyond.API.API.QueryTracking" %>

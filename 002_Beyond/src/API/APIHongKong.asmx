@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="APIHongKong.asmx.cs" Class="Beyond.API.HKPDAAPI" %>

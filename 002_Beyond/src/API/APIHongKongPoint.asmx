@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="APIHongKongPoint.asmx.cs" Class="Beyond.API.HKPointPDAAPI" %>

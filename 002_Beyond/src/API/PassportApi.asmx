@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="PassportApi.asmx.cs" Class="Beyond.API.PassportApiV1" %>
