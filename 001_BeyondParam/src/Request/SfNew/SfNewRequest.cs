@@ -1,0 +1,165 @@
+using System;
+using System.Collections.Generic;
+using Beyond.Param.Request.Common;
+using Newtonsoft.Json;
+
+namespace Beyond.Param.Request.SfNew
+{
+    /// <summary>
+    /// 顺丰取号请求（新接口）; serialized to JSON by Newtonsoft.Json under the JsonProperty names.
+    /// </summary>
+    [Serializable]
+    public class SfNewRequest
+    {
+        /// <summary>
+        /// 渠道ID
+        /// </summary>
+        [JsonProperty("channelCode")]
+        public string ChannelCode { get; set; }
+
+        /// <summary>
+        /// 单号
+        /// </summary>
+        [JsonProperty("orderNo")]
+        public string OrderNo { get; set; }
+
+        /// <summary>
+        /// 顺丰快件类型
+        /// </summary>
+        [JsonProperty("channelCodeServer")]
+        public string ChannelCodeServer { get; set; }
+
+        /// <summary>
+        /// 收件人
+        /// </summary>
+        [JsonProperty("consigneeName")]
+        public string ConsigneeName { get; set; }
+
+        /// <summary>
+        /// 收件人电话
+        /// </summary>
+        [JsonProperty("consigneePhone")]
+        public string ConsigneePhone { get; set; }
+
+        /// <summary>
+        /// 收件人省
+        /// </summary>
+        [JsonProperty("consigneeStateOrProvince")]
+        public string ConsigneeStateOrProvince { get; set; }
+
+        /// <summary>
+        /// 收件人市
+        /// </summary>
+        [JsonProperty("consigneeCity")]
+        public string ConsigneeCity { get; set; }
+
+        /// <summary>
+        /// 收件人县区
+        /// </summary>
+        [JsonProperty("consigneeCounty")]
+        public string ConsigneeCounty { get; set; }
+
+        /// <summary>
+        /// 收件人详细地址
+        /// </summary>
+        [JsonProperty("consigneeStreet")]
+        public string ConsigneeStreet { get; set; }
+
+        /// <summary>
+        /// 收件人邮编
+        /// </summary>
+        [JsonProperty("consigneePostalCode")]
+        public string ConsigneePostalCode { get; set; }
+
+        /// <summary>
+        /// 收件公司
+        /// </summary>
+        [JsonProperty("consigneeCompanyName")]
+        public string ConsigneeCompanyName { get; set; }
+
+        /// <summary>
+        /// 寄件人
+        /// </summary>
+        [JsonProperty("shipperName")]
+        public string ShipperName { get; set; }
+
+        /// <summary>
+        /// 寄件人电话
+        /// </summary>
+        [JsonProperty("shipperPhone")]
+        public string ShipperPhone { get; set; }
+
+        /// <summary>
+        /// 寄件人省
+        /// </summary>
+        [JsonProperty("shipperStateOrProvince")]
+        public string ShipperStateOrProvince { get; set; }
+
+        /// <summary>
+        /// 寄件人市
+        /// </summary>
+        [JsonProperty("shipperCity")]
+        public string ShipperCity { get; set; }
+
+        /// <summary>
+        /// 寄件人县区
+        /// </summary>
+        [JsonProperty("shipperCounty")]
+        public string ShipperCounty { get; set; }
+
+        /// <summary>
+        /// 寄件人详细地址
+        /// </summary>
+        [JsonProperty("shipperStreet")]
+        public string ShipperStreet { get; set; }
+
+        /// <summary>
+        /// 寄件人邮编
+        /// </summary>
+        [JsonProperty("shipperPostCode")]
+        public string ShipperPostCode { get; set; }
+
+        /// <summary>
+        /// 寄件公司
+        /// </summary>
+        [JsonProperty("shipperCompanyName")]
+        public string ShipperCompanyName { get; set; }
+
+        /// <summary>
+        /// 自定义渠道
+        /// </summary>
+        [JsonProperty("customChannelCode")]
+        public string CustomChannelCode { get; set; }
+
+        /// <summary>
+        /// 增值服务
+        /// </summary>
+        [JsonProperty("addServices")]
+        public List<SfNewAddService> AddServices { get; set; }
+
+        /// <summary>
+        /// SKU信息
+        /// </summary>
+        [JsonProperty("skus")]
+        public List<SkusInfo> Skus { get; set; }
+    }
+
+    /// <summary>
+    /// 增值服务：名称与值
+    /// </summary>
+    [Serializable]
+    public class SfNewAddService
+    {
+        /// <summary>
+        /// 服务名称
+        /// </summary>
+        [JsonProperty("name")]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// 服务参数
+        /// </summary>
+        [JsonProperty("value")]
+        public string Value { get; set; }
+    }
+}
