@@ -11,7 +11,6 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using MariaDbSqlClient;
 using Beyond.Common.Helper;
 using Beyond.Param.API;
-using Beyond.TaoBao.API;
 using Beyond.Param.Transport;
 using Beyond.Business.API;
 using Beyond.Param;

@@ -9,7 +9,7 @@ namespace Beyond.Business.Common {
     /// assume an earlier step set it. The class has default internal access, so these protected
     /// internal members are reachable only within this assembly.
     /// </summary>
-    class ParamEntity {
+    public class ParamEntity {
         #region 报关入参
 
         /// <summary>

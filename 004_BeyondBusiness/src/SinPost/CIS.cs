@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using System.Web.Services;
 using System.ComponentModel;
 using System.Web.Services.Protocols;
-using Lorlaria.Business.SinPost;
 
 namespace Beyond.Business.SinPost {
     /// <remarks/>
