@@ -22,6 +22,12 @@ namespace Beyond.Param.Common
         [EnumAttribute("全部支付")]
         public const int AllPayed = 2;
 
+        /// <summary>
+        /// 已支付：转运单 PayFlag 2，同 AllPayed
+        /// </summary>
+        [EnumAttribute("已支付")]
+        public const int HasPay = 2;
+
 
         /// <summary>
         /// Charging (-2) and ChargingSend (-3) are declared after the paid states. Lookup goes by

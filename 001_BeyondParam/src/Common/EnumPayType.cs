@@ -18,6 +18,12 @@ namespace Beyond.Param.Common
         [EnumAttribute("在线支付")]
         public const int ONLINE_PAY = 1;
 
+        /// <summary>
+        /// 钱包交易关联类型(Fin_UserWalletTransaction.PayRelateType)：1 订单支付
+        /// </summary>
+        [EnumAttribute("订单支付")]
+        public const int OrderCode = 1;
+
         [EnumAttribute("钱包支付")]
         public const int WALLET_PAY = 2;
 

@@ -25,6 +25,16 @@ namespace Beyond.Param.Enum
         public const int UnitPrice = 2;
         [Common.Enum("续单价")]
         public const int ContinuedPrice = 3;
+        /// <summary>
+        /// 首重：一口价，不随重量计(同 TotalPrice)
+        /// </summary>
+        [Common.Enum("首重")]
+        public const int FirstTare = 1;
+        /// <summary>
+        /// 续重：按续重单位计(同 ContinuedPrice)
+        /// </summary>
+        [Common.Enum("续重")]
+        public const int RenewalWeight = 3;
     }
     /// <summary>
     /// 计费模式

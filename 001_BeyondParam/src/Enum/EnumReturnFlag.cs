@@ -20,8 +20,20 @@ namespace Beyond.Param.Enum
         [EnumAttribute("退件失败")]
         public const int Failure = -5;
 
+        /// <summary>
+        /// 问题件：称重打单遇到 ReturnFlag -1 的包裹即停止(WaybillClient、PrintCheck)
+        /// </summary>
+        [EnumAttribute("问题件")]
+        public const int Question = -1;
+
+        [EnumAttribute("问题件")]
+        public const int Abnormal = -1;
+
         [EnumAttribute("未申请")]
         public const int NoAction = 0;
+
+        [EnumAttribute("正常")]
+        public const int Normal = 0;
 
         [EnumAttribute("买家申请退件")]
         public const int BuyerApply = 5;

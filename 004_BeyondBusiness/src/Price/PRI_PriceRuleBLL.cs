@@ -120,7 +120,7 @@ namespace Beyond.Business.Price
                 amount = amount + amountValue;
                 // Rows are summed in list order; the first row that is not continued weight is the
                 // last one added, and any rows after it are ignored.
-                if (value.FreightTypeID != (int)enumFreightType.续重)
+                if (value.FreightTypeID != (int)EnumFreightType.RenewalWeight)
                 {
                     break;
                 }
@@ -164,7 +164,7 @@ namespace Beyond.Business.Price
         private decimal FreightAmountValueCalculate(PRI_PriceFreightValue priceFreightValue, decimal weight)
         {
             // A fixed per-parcel charge ignores weight entirely.
-            if (priceFreightValue.FreightTypeID == (int)enumFreightType.单票固定)
+            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.TotalPrice)
             {
                 return priceFreightValue.PriceValue.Value;
             }
@@ -187,7 +187,7 @@ namespace Beyond.Business.Price
 
             // Continued-weight rows charge only the part above their start: weight 7.3, range 5 to
             // 10, unit 0.5 gives ceiling(2.3 / 0.5) = 5 units.
-            if (priceFreightValue.FreightTypeID == (int)enumFreightType.续重 && priceFreightValue.StartWeight.HasValue && priceFreightValue.StartWeight.Value > 0)
+            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.RenewalWeight && priceFreightValue.StartWeight.HasValue && priceFreightValue.StartWeight.Value > 0)
             {
                 weight_Temp = weight_Temp - priceFreightValue.StartWeight.Value;
             }

@@ -12,6 +12,7 @@ using Beyond.Param.Common;
 using Quadario.LogCore;
 using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
+using Lorlaria.Business.API.Param;
 
 namespace Lorlaria.Business.Transport
 {
@@ -446,7 +447,7 @@ namespace Lorlaria.Business.Transport
             //处理code
             string[] codeArray = code.Split('^');   //1.订单号 2.是否强制推送标记（0:否，1：是）
             code = codeArray[0];
-            TR_TransportFromMst mst = this.Get<TR_TransportFromMst>(t => t.OSDeliveryCode == code && t.DeleteUser == 0 && t.StatusFlag != (int)EnumStatusFlag.Cancle);
+            TR_TransportFromMst mst = this.Get<TR_TransportFromMst>(t => t.OSDeliveryCode == code && t.DeleteUser == 0 && t.StatusFlag != (int)Beyond.Param.Enum.EnumStatusFlag.Cancle);
             TR_TransportOrderMst order = null;
             TR_TransportOrderDtl orderDtl = null;
 
@@ -460,7 +461,7 @@ namespace Lorlaria.Business.Transport
             else
             {
                 order = this.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0);
-                mst = this.Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)EnumStatusFlag.Cancle);
+                mst = this.Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)Beyond.Param.Enum.EnumStatusFlag.Cancle);
             }
 
 
