@@ -12,6 +12,7 @@ using Beyond.Entity.Transport;
 
 using Newtonsoft.Json;
 using System.Web;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.API
 {

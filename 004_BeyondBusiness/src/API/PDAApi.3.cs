@@ -11,6 +11,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
 using Beyond.ViewEntity;
 using Beyond.Entity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.API
 {

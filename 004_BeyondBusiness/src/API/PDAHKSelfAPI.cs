@@ -18,6 +18,7 @@ using System.Transactions;
 using Quadario.LogCore;
 using QUADARIO.EntityDto;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Enum;
 using TransactionScope = System.Transactions.TransactionScope;
 
 namespace Beyond.Business.API

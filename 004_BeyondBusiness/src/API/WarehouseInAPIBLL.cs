@@ -26,6 +26,7 @@ using Beyond.Business.Common;
 using Beyond.Business.Cache;
 using BeyondV3.Utility;
 using Beyond.Common;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.API
 {

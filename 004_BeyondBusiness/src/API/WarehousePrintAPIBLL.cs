@@ -25,6 +25,7 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.API
 {

@@ -7,6 +7,7 @@ using Beyond.Param.Common;
 using Beyond.Param.Admin;
 using Beyond.Common;
 using Hqew.DMSFrame.Access;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Agent
 {

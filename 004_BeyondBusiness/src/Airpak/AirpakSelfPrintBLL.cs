@@ -12,6 +12,7 @@ using Beyond.Entity.DBEntity;
 using QUADARIO.EntityDto;
 using Beyond.Param.Admin;
 using Hqew.DMSFrame.Entity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Airpak
 {

@@ -7,6 +7,7 @@ using Beyond.Param.Common;
 using Beyond.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Member
 {

@@ -9,6 +9,7 @@ using Hqew.DMSFrame.Entry;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using System.Configuration;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.SystemBase
 {

@@ -11,6 +11,7 @@ using Hqew.DMSFrame.Entity;
 using Quadario.LogCore;
 using Beyond.Common;
 using Beyond.Param;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

@@ -9,6 +9,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

@@ -23,6 +23,7 @@ using Beyond.Entity.TransportNew;
 using Beyond.Entity.SpeedPost;
 using System.ServiceModel;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

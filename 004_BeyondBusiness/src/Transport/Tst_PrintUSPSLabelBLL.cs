@@ -17,6 +17,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using Beyond.Business.USPSServicesTools;
+using Beyond.Param.Enum;
 using USPSClientLabel = Beyond.Business.USPSServicesTools;
 
 namespace Beyond.Business.Transport

@@ -8,6 +8,7 @@ using Beyond.Entity.Transport;
 using Beyond.Param.Common;
 using System.Web;
 using QUADARIO.EntityDto;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

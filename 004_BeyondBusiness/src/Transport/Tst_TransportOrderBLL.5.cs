@@ -16,6 +16,7 @@ using Beyond.Business.Log;
 using Beyond.Entity;
 using Beyond.Entity.Transport;
 using Beyond.Param;
+using Beyond.Param.Enum;
  
 namespace Beyond.Business.Transport
 {

@@ -25,6 +25,7 @@ using Beyond.Entity;
 using Newtonsoft.Json.Linq;
 using Beyond.Entity.Transport;
 using Beyond.Business.Dapper;
+using Beyond.Param.Enum;
 namespace Beyond.Business.TransportNew
 {
     /// <summary>

@@ -19,6 +19,7 @@ using Beyond.Param.WorkFlow;
 using Beyond.Param.Common;
 
 using System.IO;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.WorkFlow
 {

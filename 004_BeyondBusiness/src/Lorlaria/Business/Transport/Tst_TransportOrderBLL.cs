@@ -12,6 +12,7 @@ using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Param.Enum;
 
 namespace Lorlaria.Business.Transport
 {
