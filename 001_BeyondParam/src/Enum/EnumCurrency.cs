@@ -81,6 +81,31 @@ namespace Beyond.Param.Enum
         /// 图格里克
         /// </summary>
         [Description("图格里克")]
-        Mnt
+        Mnt,
+
+        // The names below are the ones the courier clients use: switch labels, and
+        // ToString().ToUpper() for the declared currency. An upper-case name equals the member
+        // above with the same currency (ToUpper gives the same text for both). RMB and the
+        // Chinese names (YtQdClient) have values of their own, so that ToString() of a value
+        // shared by two names never returns a Chinese one.
+        CNY = Cny,
+        USD = Usd,
+        HKD = Hkd,
+        EUR = Eur,
+        AUD = Aud,
+        JPY = Jpy,
+        /// <summary>
+        /// YtIntlClient 的第五种币种，与 YtQdClient 的"新币"同位(换算码 6)
+        /// </summary>
+        HKD_SUB = Sgd,
+        /// <summary>
+        /// 人民币的接口写法(SF 报关币种按名称取 "RMB")
+        /// </summary>
+        RMB = 15,
+        人民币 = 16,
+        美元 = 17,
+        欧元 = 18,
+        港币 = 19,
+        新币 = 20
     }
 }

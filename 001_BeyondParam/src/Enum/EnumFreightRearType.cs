@@ -21,6 +21,15 @@ namespace Beyond.Param.Enum
         /// 认领运费后置快转
         /// </summary>
         [Description("认领运费后置快转")]
-        ClaimRush
+        ClaimRush,
+
+        // Names the waybill and print-check callers use for the same three rules: the
+        // general rule (any parcel), the forecast (non-rush) rule and the claim-rush rule.
+        Freight = All,
+        支付 = All,
+        NORMAL = NormalRush,
+        APP_C2C = NormalRush,
+        CLAIM = ClaimRush,
+        APP_C2C_Rush = ClaimRush
     }
 }
