@@ -133,6 +133,12 @@ namespace Beyond.Param.Common
         public const int LackOfNecessary = -2;
 
         /// <summary>
+        /// 参数为空(同 LackOfNecessary)
+        /// </summary>
+        [EnumAttribute("缺少必要字段")]
+        public const int ParamNULL = -2;
+
+        /// <summary>
         /// 数据不存在
         /// </summary>
         [EnumAttribute("数据不存在")]

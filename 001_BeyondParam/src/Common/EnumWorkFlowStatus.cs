@@ -18,5 +18,12 @@ namespace Beyond.Param.Common
         [Enum("完成")]
         public const int Complete = 1;
 
+        [Enum("进入审批流")]
+        public const int EnterWorkFlow = 0;
+        [Enum("完成")]
+        public const int Completed = 1;
+        [Enum("拒绝终止")]
+        public const int Abort = -1;
+
     }
 }

@@ -23,6 +23,12 @@ namespace Beyond.Param.Enum
         /// <summary>
         /// 操作来至-出库
         /// </summary>
-        WAREHOUSE_OUT = 3
+        WAREHOUSE_OUT = 3,
+
+        // The names DataSyncToSG switches on, one for each operation above.
+        DataSyncWarehouseIn = WAREHOUSE_IN,
+        DataSyncWarehouseClaim = WAREHOUSE_CLAIM,
+        DataSyncWarehousePrint = WAREHOUSE_PRINT,
+        DataSyncWarehouseOut = WAREHOUSE_OUT
     }
 }

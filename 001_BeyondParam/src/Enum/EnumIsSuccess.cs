@@ -17,5 +17,9 @@ namespace Beyond.Param.Enum
         /// </summary>
         [Description("失败")]
         N = 0,
+        /// <summary>
+        /// 失败(同 N)
+        /// </summary>
+        Fail = N,
     }
 }

@@ -23,6 +23,14 @@ namespace Beyond.Param.Enum
         /// 查验未通过
         /// </summary>
         [Description("查验未通过")]
-        CheckFails = 2
+        CheckFails = 2,
+
+        // Names the print checks and Tr_TransportStatusBLL use for the same three states.
+        None = UnCheck,
+        WaitCheck = UnCheck,
+        未审核 = UnCheck,
+        一级审核 = Checked,
+        SpotCheckFailed = CheckFails,
+        Rejected = CheckFails
     }
 }

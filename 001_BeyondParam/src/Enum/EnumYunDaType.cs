@@ -16,6 +16,11 @@ namespace Beyond.Param.Enum
         /// 韵达国际
         /// </summary>
         [Description("韵达国际")]
-        Ydgj = 2
+        Ydgj = 2,
+        /// <summary>
+        /// 韵达GSS(服务渠道发 "GSS")
+        /// </summary>
+        [Description("韵达GSS")]
+        GSS = 3
     }
 }

@@ -52,5 +52,13 @@ namespace Beyond.Param.Enum
         /// 更新单号类型数据
         /// </summary>
         ExpressBillCode = 13,
+        /// <summary>
+        /// 渠道规则日志(Log_BSR_Channel)，同 LogBSRChannel
+        /// </summary>
+        PTLogBSR = LogBSRChannel,
+        /// <summary>
+        /// 微信、邮件、短信通知(批量)
+        /// </summary>
+        SendNotice = 14,
     }
 }

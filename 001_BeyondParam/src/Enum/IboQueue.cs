@@ -78,5 +78,13 @@ namespace Beyond.Param.Enum
         /// 包裹与集包表的中间关系
         /// </summary>
         IBO_Tst_WbBagPackage_QUEUE,
+        /// <summary>
+        /// 业务队列(发送失败存入死信表时记录)
+        /// </summary>
+        IBOBusinessQueue,
+        /// <summary>
+        /// 通知队列(微信、邮件、短信)
+        /// </summary>
+        SendNoticeQueue,
     }
 }

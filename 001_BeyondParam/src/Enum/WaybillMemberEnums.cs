@@ -48,17 +48,6 @@ namespace Beyond.Param.Enum
     }
 
     /// <summary>
-    /// 注册来源(Mem_UserMst.RegType)，同 Beyond.Param.Common.EnumRegType
-    /// </summary>
-    public enum EnumSourceFlag
-    {
-        [Description("本站(邮箱)")] 邮箱 = 1,
-        [Description("支付宝")] 支付宝 = 3,
-        [Description("腾讯")] 腾讯 = 4,
-        [Description("淘宝")] 淘宝 = 6,
-    }
-
-    /// <summary>
     /// 用户组(Mem_UserDtl.GroupID)
     /// </summary>
     public enum EnumGroup
@@ -164,24 +153,15 @@ namespace Beyond.Param.Enum
     }
 
     /// <summary>
-    /// 审批对象类型，同 Beyond.Param.Common.EnumWorkFlowUserSignObejctType
-    /// </summary>
-    public enum EnumObjType
-    {
-        [Description("用户")] UserObj = 1,
-        [Description("职位")] PositionObj = 2,
-    }
-
-    /// <summary>
-    /// 审批步骤操作，同 Beyond.Param.Common.EnumWorkFlowOperationType
+    /// 审批步骤操作，取值同 Beyond.Param.Common.EnumWorkFlowOperationType(同意时步骤 SignStatus 写 2，拒绝终止写 3)
     /// </summary>
     public enum EnumStepOperate
     {
         [Description("发起")] START = 1,
         [Description("同意")] PASS = 2,
-        [Description("退回")] BACK = 3,
+        [Description("拒绝终止")] REBACK = 3,
         [Description("加签")] BEFOREADD = 4,
-        [Description("撤回")] REBACK = 5,
+        [Description("退回到指定步骤")] BACK = 5,
     }
 
     /// <summary>

@@ -170,7 +170,7 @@ namespace Beyond.Business.Common
                 IboMqHelper.Add_Sys_Dead_Letter_Message(new Sys_dead_letter_message
                 {
                     Biz_key = CommonBLL.getMD5String(SendContent),
-                    Exchange = iboExchangeEnum.IboBusinessExchange.ToString(),
+                    Exchange = iboExchangeEnum.iboBusinessExchange.ToString(),
                     Queue = iboQueueEnum.IBOBusinessQueue.ToString(),
                     Routing_key = iboQueueEnum.IBOBusinessQueue.ToString(),
                     Data = SendContent,

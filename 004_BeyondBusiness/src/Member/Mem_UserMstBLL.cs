@@ -77,7 +77,7 @@ namespace Beyond.Business.Member
             Mem_UserDtl userDtl = new Mem_UserDtlBLL().InitMem_UserDtl(new Mem_UserDtl());
             userDtl.UserGuid = entity.UserGuid;
 
-            if (entity.RegType == (Int16)EnumSourceFlag.支付宝 && entity.EXID.Length == 16)
+            if (entity.RegType == (Int16)EnumRegType.Alipay && entity.EXID.Length == 16)
             {
                 userDtl.GroupID = (short)EnumGroup.Test;
             }
@@ -138,7 +138,7 @@ namespace Beyond.Business.Member
 
                 Edit(userDtl, new WhereClip<Mem_UserDtl>(a => a.UserGuid == userDtl.UserGuid));
 
-                if (entity.RegType == (Int16)EnumSourceFlag.邮箱)
+                if (entity.RegType == (Int16)EnumRegType.Site)
                 {
                     Sys_EmailTemplate template = new Sys_EmailTemplateBLL().GetEntityByTemplateCode(EnumEmailTemplateCode.ActivateEmail.ToString());
                     if (template != null)
@@ -287,7 +287,7 @@ namespace Beyond.Business.Member
                 user.ComFrom = "未出入参数";
                 return user;
             }
-            if (enumRegType == (Int16)EnumSourceFlag.腾讯 || enumRegType == (Int16)EnumSourceFlag.支付宝 || enumRegType == (Int16)EnumSourceFlag.淘宝)
+            if (enumRegType == (Int16)EnumRegType.QQ || enumRegType == (Int16)EnumRegType.Alipay || enumRegType == (Int16)EnumRegType.TaoBao)
                 user = Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.RegType == enumRegType && a.EXID == entity.EXID), null);
             else
                 user = Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.RegType == enumRegType && a.EMail == entity.EMail), null);
@@ -316,7 +316,7 @@ namespace Beyond.Business.Member
                     user = Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.EMail == entity.EMail && a.Password == entity.Password), null);
                     if (user != null)
                     {
-                        if (user.RegType != (short)EnumSourceFlag.邮箱)
+                        if (user.RegType != (short)EnumRegType.Site)
                         {
                             user.LoginTimes = 10;
                             return user;
@@ -363,19 +363,19 @@ namespace Beyond.Business.Member
         /// <returns></returns>
         public Mem_UserMst QQLogin(Mem_UserMst entity)
         {
-            return LoginEx(entity, (Int16)EnumSourceFlag.腾讯);
+            return LoginEx(entity, (Int16)EnumRegType.QQ);
         }
         public Mem_UserMst AlipayLogin(Mem_UserMst entity)
         {
-            return LoginEx(entity, (Int16)EnumSourceFlag.支付宝);
+            return LoginEx(entity, (Int16)EnumRegType.Alipay);
         }
         public Mem_UserMst TenpayLogin(Mem_UserMst entity)
         {
-            return LoginEx(entity, (Int16)EnumSourceFlag.支付宝);
+            return LoginEx(entity, (Int16)EnumRegType.Alipay);
         }
         public Mem_UserMst TaoBaoLogin(Mem_UserMst entity)
         {
-            return LoginEx(entity, (Int16)EnumSourceFlag.淘宝);
+            return LoginEx(entity, (Int16)EnumRegType.TaoBao);
         }
         #endregion
 
@@ -787,7 +787,7 @@ namespace Beyond.Business.Member
             {
                 user = GetEntityByUserID(param.UserID);
                 user.EXID = param.StrIn;
-                user.RegType = (short)EnumRegType.支付宝;
+                user.RegType = (short)EnumRegType.Alipay;
                 return Update(user);
             }
             if (GetCount<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserID == param.UserID && a.EXID == param.StrIn)) > 0)

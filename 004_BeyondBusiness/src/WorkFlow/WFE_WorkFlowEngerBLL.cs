@@ -89,10 +89,10 @@ namespace Beyond.Business.WorkFlow
             {
                 switch (item.ObjectType)
                 {
-                    case (int)EnumObjType.UserObj:
+                    case EnumWorkFlowUserSignObejctType.User:
                         userIdsList.Add(item.ObjectID);
                         break;
-                    case (int)EnumObjType.PositionObj:
+                    case EnumWorkFlowUserSignObejctType.Position:
                         postionIdsList.Add(item.ObjectID);
                         break;
                     default:
@@ -424,9 +424,9 @@ namespace Beyond.Business.WorkFlow
         {
             switch (type)
             {
-                case (int)EnumObjType.UserObj:
+                case EnumWorkFlowUserSignObejctType.User:
                     return id.ToString();
-                case (int)EnumObjType.PositionObj:
+                case EnumWorkFlowUserSignObejctType.Position:
                     if (id > 0)
                     {
                         var list = new Beyond.Business.Admin.Adm_UserGroupBLL().GetAdminGroupByGroupID(id);
@@ -963,10 +963,10 @@ namespace Beyond.Business.WorkFlow
                 {
                     switch (item.ObjectType)
                     {
-                        case (int)EnumObjType.UserObj:
+                        case EnumWorkFlowUserSignObejctType.User:
                             userIdsList.Add(item.ObjectID);
                             break;
-                        case (int)EnumObjType.PositionObj:
+                        case EnumWorkFlowUserSignObejctType.Position:
                             postionIdsList.Add(item.ObjectID);
                             break;
                         default:
