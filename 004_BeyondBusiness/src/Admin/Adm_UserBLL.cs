@@ -276,5 +276,100 @@ namespace Beyond.Business.Admin
             DataSet certifyDataset = new DataSet("Passport") { Tables = { topFunTable, conditionTable } };
             return certifyDataset;
         }
+
+        /// <summary>
+        /// 根据用户ID获取用户
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public Adm_User GetEntity(int userID)
+        {
+            if (userID <= 0) return null;
+            return Get<Adm_User>(a => a.UserID == userID);
+        }
+
+        /// <summary>
+        /// 管理员登录(用户名+MD5密码),成功返回用户,并带出所属仓库信息
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public Adm_User Login(LoginParam param)
+        {
+            if (param == null || string.IsNullOrEmpty(param.UserName) || string.IsNullOrEmpty(param.Password)) return null;
+            Adm_User user = Get<Adm_User>(a => a.UserName == param.UserName && a.Password == param.Password && a.DeleteUser == 0);
+            return LoginSuccess(user);
+        }
+
+        /// <summary>
+        /// 报表登录：界面传入的已经是MD5加密后的密码(RealPassword),且用户需有生成报表权限
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public Adm_User ReportLogin(LoginParam param)
+        {
+            if (param == null || string.IsNullOrEmpty(param.UserName) || string.IsNullOrEmpty(param.RealPassword)) return null;
+            Adm_User user = Get<Adm_User>(a => a.UserName == param.UserName && a.Password == param.RealPassword && a.DeleteUser == 0 && a.HasReport == true);
+            return LoginSuccess(user);
+        }
+
+        /// <summary>
+        /// 登录成功：记录最后登录时间,仓库名称/编码/重量单位/长度单位放入OrgIDPath/OrgNamePath/CreateUser/UpdateUser返回给客户端
+        /// </summary>
+        /// <param name="user"></param>
+        /// <returns></returns>
+        private Adm_User LoginSuccess(Adm_User user)
+        {
+            if (user == null) return null;
+
+            Adm_User entity = new Adm_User();
+            entity.LastLoginTime = DateTime.Now;
+            Edit(entity, a => a.UserID == user.UserID);
+
+            Sys_Warehouse warehouse = user.VWarehouseID > 0 ? Get<Sys_Warehouse>(a => a.WarehouseID == user.VWarehouseID) : null;
+            if (warehouse != null)
+            {
+                user.OrgIDPath = warehouse.WarehouseName;
+                user.OrgNamePath = warehouse.WarehouseCode;
+                user.CreateUser = warehouse.WeightUnit;
+                user.UpdateUser = warehouse.LengthUnit;
+            }
+            return user;
+        }
+
+        /// <summary>
+        /// 获取权限结果字符串 Code-Name-0/1权限|
+        /// StrIn:权限代码(逗号分隔),UserID:用户
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public string GetUserRight(Params param)
+        {
+            if (param == null || param.UserID <= 0 || string.IsNullOrEmpty(param.StrIn)) return "";
+
+            //私自分配的权限 + 群组分配的权限
+            List<int?> rightIDs = new List<int?>();
+            List<Adm_UserRight> userRight = (new Adm_UserRightBLL()).GetAllRightsByUserID(param.UserID);
+            if (userRight != null)
+                rightIDs.AddRange(userRight.Select(p => p.RightID));
+            List<Adm_UserGroup> userGroup = (new Adm_UserGroupBLL()).GetAdminGroupByUserID(param.UserID);
+            if (userGroup != null && userGroup.Count > 0)
+            {
+                List<Adm_GroupRight> groupRight = (new Adm_GroupRightBLL()).GetGroupRightByGroupID(userGroup.Select(p => (int)p.GroupID).ToArray());
+                if (groupRight != null)
+                    rightIDs.AddRange(groupRight.Select(p => p.RightID));
+            }
+
+            string[] codes = param.StrIn.Split(new char[] { ',', '|' }, StringSplitOptions.RemoveEmptyEntries);
+            List<Adm_Rights> rights = GetList<Adm_Rights>(0, null, a => codes.Contains(a.RightName) && a.DeleteUser == 0);
+
+            StringBuilder strBuilder = new StringBuilder();
+            foreach (string code in codes)
+            {
+                Adm_Rights right = rights.FirstOrDefault(a => a.RightName == code);
+                bool hasRight = right != null && rightIDs.Contains(right.RightID);
+                strBuilder.Append(code + "-" + (right == null ? "" : right.RightDisplayName) + "-" + (hasRight ? "1" : "0") + "|");
+            }
+            return strBuilder.ToString();
+        }
     }
 }

@@ -22,11 +22,11 @@ namespace Beyond.Business.Admin
 
             int result = 0;
             //批量删除
-            this.Delete(a => a.UserID == entityList[0].UserID);
+            this.Delete<Adm_UserGroup>(a => a.UserID == entityList[0].UserID);
 
             foreach (Adm_UserGroup item in entityList)
             {
-                if (this.Get(a => a.UserID == item.UserID && a.GroupID == item.GroupID) == null)
+                if (this.Get<Adm_UserGroup>(a => a.UserID == item.UserID && a.GroupID == item.GroupID) == null)
                 {
                     result = Add(item);
                     if (result < 1)
@@ -46,7 +46,18 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public List<Adm_UserGroup> GetAdminGroupByGroupID(int groupID)
         {
-            WhereClip<Adm_UserGroup> where = WhereClip<Adm_UserGroup>.None && (a => a.GroupID == groupID);
+            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => a.GroupID == groupID);
+            return this.GetList(where);
+        }
+
+        /// <summary>
+        /// 获取用户所属群组
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public List<Adm_UserGroup> GetAdminGroupByUserID(int userID)
+        {
+            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => a.UserID == userID);
             return this.GetList(where);
         }
     }

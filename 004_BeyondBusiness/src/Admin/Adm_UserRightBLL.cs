@@ -22,7 +22,7 @@ namespace Beyond.Business.Admin
         {
             if (entity == null) return false;
 
-            if (Get(a => a.UserID == entity.UserID && a.RightID == entity.RightID) == null)
+            if (Get<Adm_UserRight>(a => a.UserID == entity.UserID && a.RightID == entity.RightID) == null)
             {
                 return Add(entity) > 0 ? true : false;
             }
@@ -39,7 +39,7 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public bool Del(int? userID)
         {
-            WhereClip<Adm_UserRight> where = WhereClip<Adm_UserRight>.None && (a => a.UserID == userID);
+            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == userID);
             return Delete(where) > 0 ? true : false;
         }
 
@@ -50,7 +50,7 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public Adm_UserRight GetAllRightsByRightID(Adm_UserRight entity)
         {
-            WhereClip<Adm_UserRight> where = WhereClip<Adm_UserRight>.None && (a => a.UserID == entity.UserID && a.RightID == entity.RightID);
+            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == entity.UserID && a.RightID == entity.RightID);
             return Get(where);
         }
 
@@ -68,11 +68,22 @@ namespace Beyond.Business.Admin
             if (entity == null) return false;
 
             //先根据userID删除
-            Delete(a => a.UserID == entity.UserID);
+            Delete<Adm_UserRight>(a => a.UserID == entity.UserID);
 
             AddList(list);
 
             return true;
+        }
+
+        /// <summary>
+        /// 获取用户私自分配的权限
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public List<Adm_UserRight> GetAllRightsByUserID(int userID)
+        {
+            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == userID);
+            return GetList(where);
         }
     }
 }
