@@ -140,5 +140,16 @@ namespace Beyond.Business.Admin
             new Adm_UserBLL().UpdateOrg(entity);
             return flag;
         }
+
+        /// <summary>
+        /// 根据组织ID获取组织
+        /// </summary>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        public Adm_Organization GetEntity(int? ID)
+        {
+            if (ID == null || ID <= 0) return null;
+            return Get<Adm_Organization>(a => a.OrgID == ID);
+        }
     }
 }

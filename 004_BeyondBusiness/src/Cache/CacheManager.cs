@@ -614,6 +614,342 @@ namespace Beyond.Business.Cache
         }
         #endregion
 
+        #region 缓存基础数据
+        /// <summary>
+        /// 所有通用key-value配置(未删除)
+        /// </summary>
+        public static List<Sys_KeyValueCommon> GetSysKeyValByAll(bool isFromCache = false)
+        {
+            List<Sys_KeyValueCommon> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_KeyValueCommon>>("/Web/Sys_KeyValueCommon", () =>
+                {
+                    return GetSysKeyValByAll(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_KeyValueCommon>(0, null, new WhereClip<Sys_KeyValueCommon>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// PelviRix的key-value配置(KType:PelviRixData)
+        /// </summary>
+        public static List<Sys_KeyValueCommon> GetPelviRixKeyValueCommon()
+        {
+            return GetSysKeyValByAll(true).Where(a => a.KType == "PelviRixData").ToList();
+        }
+
+        /// <summary>
+        /// 所有物品目录(状态与删除标记由调用方筛选)
+        /// </summary>
+        public static List<Tst_Catalog> GetCatalog(bool isFromCache = false)
+        {
+            List<Tst_Catalog> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Tst_Catalog>>("/Web/Tst_Catalog", () =>
+                {
+                    return GetCatalog(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Tst_Catalog>(0, null, new WhereClip<Tst_Catalog>());
+            return list;
+        }
+
+        /// <summary>
+        /// 所有渠道(状态与删除标记由调用方筛选)
+        /// </summary>
+        public static List<Tst_TransportChannel> GetAllTransportChannel(bool isFromCache = false)
+        {
+            List<Tst_TransportChannel> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Tst_TransportChannel>>("/Web/Tst_TransportChannel", () =>
+                {
+                    return GetAllTransportChannel(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Tst_TransportChannel>(0, null, new WhereClip<Tst_TransportChannel>());
+            return list;
+        }
+
+        /// <summary>
+        /// 所有虚拟地址(仓库),未删除
+        /// </summary>
+        public static List<Tst_VirtualAddress> GetAllVirtualAddress(bool isFromCache = false)
+        {
+            List<Tst_VirtualAddress> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Tst_VirtualAddress>>("/Web/Tst_VirtualAddress", () =>
+                {
+                    return GetAllVirtualAddress(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Tst_VirtualAddress>(0, null, new WhereClip<Tst_VirtualAddress>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 所有自提点,未删除
+        /// </summary>
+        public static List<TR_TakeSelfWhouse> GetTakeSelfWhouse(bool isFromCache = false)
+        {
+            List<TR_TakeSelfWhouse> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<TR_TakeSelfWhouse>>("/Web/TR_TakeSelfWhouse", () =>
+                {
+                    return GetTakeSelfWhouse(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<TR_TakeSelfWhouse>(0, null, new WhereClip<TR_TakeSelfWhouse>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 所有币种
+        /// </summary>
+        public static List<Sys_CurrencyType> GetAllCurrencyType(bool isFromCache = false)
+        {
+            List<Sys_CurrencyType> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_CurrencyType>>("/Web/Sys_CurrencyType", () =>
+                {
+                    return GetAllCurrencyType(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_CurrencyType>(0, null, new WhereClip<Sys_CurrencyType>());
+            return list;
+        }
+
+        /// <summary>
+        /// 所有有效汇率(StatusFlag=1,未删除)
+        /// </summary>
+        public static List<Fin_ExchangeRate> GetAllExchangeRate(bool isFromCache = false)
+        {
+            List<Fin_ExchangeRate> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Fin_ExchangeRate>>("/Web/Fin_ExchangeRate", () =>
+                {
+                    return GetAllExchangeRate(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Fin_ExchangeRate>(0, null, new WhereClip<Fin_ExchangeRate>(s => s.StatusFlag == 1 && s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 汇率字典,键为"源币种代码-目标币种代码"(如USD-CNY),值为汇率
+        /// </summary>
+        public static Dictionary<string, decimal> GetCurrencyRateDict(bool isFromCache = false)
+        {
+            Dictionary<string, decimal> dict = null;
+            if (isFromCache)
+            {
+                dict = CacheStrategy.GetOrAdd<Dictionary<string, decimal>>("/Web/CurrencyRateDict", () =>
+                {
+                    return GetCurrencyRateDict(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+            {
+                dict = new Dictionary<string, decimal>();
+                var currencyList = GetAllCurrencyType(false);
+                foreach (var rate in GetAllExchangeRate(false))
+                {
+                    var from = currencyList.FirstOrDefault(a => a.CurrencyID == rate.CurrencyForm);
+                    var to = currencyList.FirstOrDefault(a => a.CurrencyID == rate.CurrencyTo);
+                    if (from == null || to == null || rate.Rate == null) continue;
+                    dict[from.CurrencyCode + "-" + to.CurrencyCode] = rate.Rate.Value;
+                }
+            }
+            return dict;
+        }
+
+        /// <summary>
+        /// 取号规则的品类限制,未删除
+        /// </summary>
+        public static List<Tr_ChannelCategoryLimit> GetChannelCategoryLimit(bool isFromCache = false)
+        {
+            List<Tr_ChannelCategoryLimit> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Tr_ChannelCategoryLimit>>("/Web/Tr_ChannelCategoryLimit", () =>
+                {
+                    return GetChannelCategoryLimit(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Tr_ChannelCategoryLimit>(0, null, new WhereClip<Tr_ChannelCategoryLimit>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 取号规则的省份限制,未删除
+        /// </summary>
+        public static List<Tr_ChannelProvinceLimit> GetChannelProvinceLimit(bool isFromCache = false)
+        {
+            List<Tr_ChannelProvinceLimit> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Tr_ChannelProvinceLimit>>("/Web/Tr_ChannelProvinceLimit", () =>
+                {
+                    return GetChannelProvinceLimit(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Tr_ChannelProvinceLimit>(0, null, new WhereClip<Tr_ChannelProvinceLimit>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// EMS台湾区域字典,未删除
+        /// </summary>
+        public static List<Sys_EmsTwDictionary> GetEmsTwDictionary(bool isFromCache = false)
+        {
+            List<Sys_EmsTwDictionary> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_EmsTwDictionary>>("/Web/Sys_EmsTwDictionary", () =>
+                {
+                    return GetEmsTwDictionary(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_EmsTwDictionary>(0, null, new WhereClip<Sys_EmsTwDictionary>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 启用的容器(袋子)配置,未删除
+        /// </summary>
+        public static List<Sys_ContainerConfig> GetContainerConfigList(bool isFromCache = false)
+        {
+            List<Sys_ContainerConfig> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_ContainerConfig>>("/Web/Sys_ContainerConfig", () =>
+                {
+                    return GetContainerConfigList(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_ContainerConfig>(0, null, new WhereClip<Sys_ContainerConfig>(s => s.Status == true && s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 国家(顶级区域,ParentID=0),未删除
+        /// </summary>
+        public static List<Sys_Area> GetCountryArea(bool isFromCache = false)
+        {
+            List<Sys_Area> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_Area>>("/Web/Sys_Area_Country", () =>
+                {
+                    return GetCountryArea(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+                // 调用方会在返回的列表上插入"请选择"项,故返回副本以免改动缓存
+                list = list == null ? null : new List<Sys_Area>(list);
+            }
+            else
+                list = new BaseBLL().GetList<Sys_Area>(0, null, new WhereClip<Sys_Area>(s => s.ParentID == 0 && s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 押金配置,键为系统编码(Sys_RushRewardsConfigConst),只取正常状态(StatusFlag=1)
+        /// </summary>
+        public static Dictionary<string, Sys_RushRewardsConfig> GetRushRewardsConfig(bool isFromCache = true)
+        {
+            Dictionary<string, Sys_RushRewardsConfig> dict = null;
+            if (isFromCache)
+            {
+                dict = CacheStrategy.GetOrAdd<Dictionary<string, Sys_RushRewardsConfig>>("/Web/Sys_RushRewardsConfig", () =>
+                {
+                    return GetRushRewardsConfig(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+            {
+                dict = new Dictionary<string, Sys_RushRewardsConfig>();
+                foreach (var item in new BaseBLL().GetList<Sys_RushRewardsConfig>(0, null, new WhereClip<Sys_RushRewardsConfig>(s => s.StatusFlag == 1)))
+                {
+                    if (!string.IsNullOrEmpty(item.SystemCode) && !dict.ContainsKey(item.SystemCode))
+                        dict.Add(item.SystemCode, item);
+                }
+            }
+            return dict;
+        }
+
+        /// <summary>
+        /// 系统京东用户配置
+        /// </summary>
+        public static List<Sys_JdUserConfig> GetSysJdConfigByAll(bool isFromCache = false)
+        {
+            List<Sys_JdUserConfig> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_JdUserConfig>>("/Web/Sys_JdUserConfig", () =>
+                {
+                    return GetSysJdConfigByAll(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_JdUserConfig>(0, null, new WhereClip<Sys_JdUserConfig>());
+            return list;
+        }
+        /// <summary>
+        /// 阿里SKU品类配置,未删除
+        /// </summary>
+        public static List<Lorlaria.Entity.DBEntity.Transport.Tr_AliSkuConfig> GetTr_AliSkuConfig(bool isFromCache = false)
+        {
+            List<Lorlaria.Entity.DBEntity.Transport.Tr_AliSkuConfig> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Lorlaria.Entity.DBEntity.Transport.Tr_AliSkuConfig>>("/Web/Tr_AliSkuConfig", () =>
+                {
+                    return GetTr_AliSkuConfig(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Lorlaria.Entity.DBEntity.Transport.Tr_AliSkuConfig>(0, null, new WhereClip<Lorlaria.Entity.DBEntity.Transport.Tr_AliSkuConfig>(s => s.DeleteUser == 0));
+            return list;
+        }
+
+        /// <summary>
+        /// 带邮编的地区(名称、名称路径、邮编),未删除
+        /// </summary>
+        public static List<Sys_AreaDTO> GetSys_AreaCommon(bool isFromCache = false)
+        {
+            List<Sys_AreaDTO> list = null;
+            if (isFromCache)
+            {
+                list = CacheStrategy.GetOrAdd<List<Sys_AreaDTO>>("/Web/Sys_AreaCommon", () =>
+                {
+                    return GetSys_AreaCommon(isFromCache: false);
+                }, DefaultTimeOut, GetCacheWatchFile());
+            }
+            else
+                list = new BaseBLL().GetList<Sys_Area>(0, null, new WhereClip<Sys_Area>(s => s.DeleteUser == 0))
+                    .Where(s => !string.IsNullOrEmpty(s.PostCode) && s.AreaName != null && s.NamePath != null)
+                    .Select(s => new Sys_AreaDTO { PostCode = s.PostCode, NamePath = s.NamePath, AreaName = s.AreaName }).ToList();
+            return list;
+        }
+        #endregion
+
         #region default
         /// <summary>
         /// 获取基于泛型的实例对象

@@ -29,5 +29,16 @@ namespace Beyond.Business.SystemBase
                 return "";
             return entity.Value ?? "";
         }
+
+        /// <summary>
+        /// 根据Key和KType获取未删除的配置
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="ktype"></param>
+        /// <returns></returns>
+        public Sys_KeyValueCommon GetEntityByKeyAndKType(string key, string ktype)
+        {
+            return Get<Sys_KeyValueCommon>(a => a.Key == key && a.KType == ktype && a.DeleteUser == 0);
+        }
     }
 }

@@ -64,5 +64,16 @@ namespace Beyond.Business.Transport
                 return base.Edit<Beyond.Entity.DBEntity.Tst_VirtualAddress>(entity, new WhereClip<Tst_VirtualAddress>(a => a.AddressID == entity.AddressID)) > 0;
             }
         }
+
+        /// <summary>
+        /// 根据地址ID获取虚拟地址(仓库)
+        /// </summary>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        public Tst_VirtualAddress GetEntity(int? ID)
+        {
+            if (ID == null || ID <= 0) return null;
+            return Get<Tst_VirtualAddress>(a => a.AddressID == ID);
+        }
     }
 }

@@ -985,5 +985,16 @@ namespace Beyond.Business.TransportNew
             Beyond.Business.Dapper.DbHelper.ExecuteSql(string.Format(sql, transportOrderID), null);
         }
         #endregion
+
+        /// <summary>
+        /// 根据预报单ID获取预报单(视图)
+        /// </summary>
+        /// <param name="ID"></param>
+        /// <returns></returns>
+        public Beyond.ViewEntity.TrView_TransportFromAll GetEntity(long? ID)
+        {
+            if (ID == null || ID <= 0) return null;
+            return Get<Beyond.ViewEntity.TrView_TransportFromAll>(a => a.TransportFormMstID == ID);
+        }
     }
 }
