@@ -732,7 +732,7 @@ namespace Beyond.Business.Cache
         }
 
         /// <summary>
-        /// 所有有效汇率(StatusFlag=1,未删除)
+        /// 所有汇率(未删除)
         /// </summary>
         public static List<Fin_ExchangeRate> GetAllExchangeRate(bool isFromCache = false)
         {
@@ -745,7 +745,7 @@ namespace Beyond.Business.Cache
                 }, DefaultTimeOut, GetCacheWatchFile());
             }
             else
-                list = new BaseBLL().GetList<Fin_ExchangeRate>(0, null, new WhereClip<Fin_ExchangeRate>(s => s.StatusFlag == 1 && s.DeleteUser == 0));
+                list = new BaseBLL().GetList<Fin_ExchangeRate>(0, null, new WhereClip<Fin_ExchangeRate>(s => s.DeleteUser == 0));
             return list;
         }
 

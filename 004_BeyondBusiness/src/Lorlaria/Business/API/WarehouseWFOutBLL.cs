@@ -9,6 +9,7 @@ namespace Lorlaria.Business.API
     using System.Text;
     using System.Web.Services.Protocols;
     using Beyond.Business.Common;
+    using Beyond.Business.Finance;
     using Beyond.Business.Data;
     using Beyond.Business.Dapper;
     using Lorlaria.Business.Finance;
@@ -142,7 +143,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                     // With checking on, a label is returned only when the channel config exists
                     // and allows label printing. With isNeedCheck false, the entity is always
                     // returned.
-                    LogisticsTransferConfigAttr attr = new Sys_TransportConfigAttrBL().GetLogisticsTransferAttrs(entity.ChannelCode);//解析配置明细
+                    LogisticsTransferConfigAttr attr = new Sys_TransportConfigAttrBL().GetLogisticsTransferAttrs(entity.ChannelCode, 0, 0);//解析配置明细
 
                     //不允许打印返回null
                     if (attr != null && attr.IsEnabledPrintLabel)
@@ -198,7 +199,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             entity.EmsBatchNo = new System.Nullable<int>(0);
 
             Sys_TransportConfigAttrBL attrBL = new Sys_TransportConfigAttrBL();
-            LogisticsTransferConfigAttr attr = attrBL.GetLogisticsTransferAttrs(sChannelCode);//解析配置明细
+            LogisticsTransferConfigAttr attr = attrBL.GetLogisticsTransferAttrs(sChannelCode, 0, 0);//解析配置明细
 
             // A batch number is taken from the channel config only when that channel enables it.
             // Otherwise EmsBatchNo stays 0.

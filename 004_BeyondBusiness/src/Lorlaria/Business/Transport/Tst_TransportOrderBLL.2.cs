@@ -9,6 +9,7 @@ using Lorlaria.Entity;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Access;
 using Lorlaria.Business.Finance;
+using Beyond.Business.Finance;
 namespace Lorlaria.Business.Transport
 {
     /// <summary>

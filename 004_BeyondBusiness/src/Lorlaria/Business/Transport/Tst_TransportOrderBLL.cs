@@ -1,6 +1,7 @@
 using System;
 using System.Data.Common;
 using Lorlaria.Business.Finance;
+using Beyond.Business.Finance;
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.Pay;

@@ -7,6 +7,7 @@ using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Entity.DBEntity;
 using System.Data.SqlClient;
 using Beyond.Business.Data;
+using Beyond.Business.Finance;
 using Beyond.Business.TransportNew;
 using System.Text.RegularExpressions;
 using System.IO;
