@@ -151,5 +151,157 @@ namespace Beyond.Business.TransportNew
             mailLog.Remarks = "";
             new Beyond.Business.Log.Log_OrderLogBLL().Insert(mailLog);
         }
+
+        /// <summary>
+        /// 根据单号(转运单号或国外快递单号)取得已入库的包裹信息,不存在或未入库返回null
+        /// </summary>
+        /// <param name="OrderCode"></param>
+        /// <returns></returns>
+        public TransportOrderParm GetTransportCodes(string OrderCode)
+        {
+            if (string.IsNullOrEmpty(OrderCode)) return null;
+            var fromMst = Get<TR_TransportFromMst>(a => a.TransportOrderCode == OrderCode || a.OSDeliveryCode == OrderCode);
+            if (fromMst == null || fromMst.ForeignWarehouseInTime == null) return null;
+            var orderMst = fromMst.TransportOrderID > 0 ? Get<TR_TransportOrderMst>(a => a.TransportOrderID == fromMst.TransportOrderID) : null;
+            return new TransportOrderParm
+            {
+                TransportFormID = fromMst.TransportFormMstID,
+                TransportOrderID = fromMst.TransportOrderID,
+                OrderNo = fromMst.OSDeliveryCode,
+                TransportOrderCode = fromMst.TransportOrderCode,
+                PayFlag = orderMst == null ? fromMst.PayFlag : orderMst.PayFlag,
+                CarryPort = orderMst == null ? fromMst.CarryPort : orderMst.CarryPort,
+                StatusFlag = orderMst == null ? fromMst.StatusFlag : orderMst.StatusFlag,
+                ReturnFlag = fromMst.ReturnFlag,
+                LogisticsTransferMstID = orderMst == null ? fromMst.LogisticsTransferMstID : orderMst.LogisticsTransferMstID
+            };
+        }
+
+        /// <summary>
+        /// 获取发端未完成(StatusFlag=0)的批次,批次号可模糊查询
+        /// </summary>
+        /// <param name="CarryPort">发端ID</param>
+        /// <param name="BathName">批次号</param>
+        /// <param name="WarehouseID">仓库ID</param>
+        /// <param name="BathType">批次类型</param>
+        /// <returns></returns>
+        public System.Collections.Generic.List<Tr_TransitWarehouseBatch> GetBathList(int CarryPort, string BathName, string WarehouseID, int BathType)
+        {
+            int warehouseId = 0;
+            int.TryParse(WarehouseID, out warehouseId);
+            WhereClip<Tr_TransitWarehouseBatch> where = new WhereClip<Tr_TransitWarehouseBatch>(a => a.SelfhouseId == CarryPort && a.BatchType == BathType && a.StatusFlag == 0 && a.DeleteUser == 0);
+            if (warehouseId > 0)
+                where.And(a => a.WarehouseId == warehouseId);
+            if (!string.IsNullOrEmpty(BathName))
+                where.And(a => a.BatchNo.Like("%" + BathName + "%"));
+            return GetList(0, null, where);
+        }
+
+        /// <summary>
+        /// 完成批次
+        /// </summary>
+        /// <param name="userId"></param>
+        /// <param name="BathID"></param>
+        /// <param name="BathType"></param>
+        /// <returns></returns>
+        public ApiOutParam FinishBath(int userId, int BathID, int BathType)
+        {
+            ApiOutParam res = new ApiOutParam();
+            var batch = GetEntity(BathID);
+            if (batch == null || batch.DeleteUser != 0 || batch.BatchType != BathType)
+            {
+                res.responseErrMsg = "批次不存在";
+                return res;
+            }
+            if (batch.StatusFlag == 1)
+            {
+                res.responseErrMsg = "批次已完成";
+                return res;
+            }
+            Tr_TransitWarehouseBatch entity = new Tr_TransitWarehouseBatch();
+            entity.StatusFlag = 1;
+            entity.ComplateTime = DateTime.Now;
+            entity.ComplateUser = userId;
+            entity.UpdateTime = DateTime.Now;
+            entity.UpdateUser = userId;
+            res.responseSuccess = Edit(entity, a => a.Id == BathID) > 0;
+            res.responseCode = BathID.ToString();
+            res.responseMessage = batch.BatchNo;
+            if (!res.responseSuccess) res.responseErrMsg = "批次完成失败";
+            return res;
+        }
+
+        /// <summary>
+        /// 将包裹从未完成的批次中取消
+        /// </summary>
+        /// <param name="userId"></param>
+        /// <param name="transportOrderCode"></param>
+        /// <param name="CodeType">条码类型</param>
+        /// <param name="BathType">批次类型</param>
+        /// <returns></returns>
+        public ApiOutParam CancelBath(int userId, string transportOrderCode, int CodeType, int BathType)
+        {
+            ApiOutParam res = new ApiOutParam();
+            if (string.IsNullOrEmpty(transportOrderCode))
+            {
+                res.responseErrMsg = "单号不能为空";
+                return res;
+            }
+            var relation = Get<Tr_TransitWarehouseBatchRelation>(a => a.TransportOrderCode == transportOrderCode && a.CodeType == CodeType && a.BatchType == BathType && a.CancelStatus == 0);
+            if (relation == null)
+            {
+                res.responseErrMsg = "该单号未加入批次";
+                return res;
+            }
+            var batch = GetEntity(relation.TransitWarehouseBatchId);
+            if (batch != null && batch.StatusFlag == 1)
+            {
+                res.responseErrMsg = "批次已完成,不能取消";
+                return res;
+            }
+            Tr_TransitWarehouseBatchRelation entity = new Tr_TransitWarehouseBatchRelation();
+            entity.CancelStatus = 1;
+            entity.CancelTime = DateTime.Now;
+            entity.CancelUser = userId;
+            res.responseSuccess = Edit(entity, a => a.Id == relation.Id) > 0;
+            res.responseCode = (relation.TransitWarehouseBatchId ?? 0).ToString();
+            res.responseMessage = relation.BatchNo;
+            if (res.responseSuccess)
+                InsertOrderLog(userId, transportOrderCode, relation.TransportOrderId, "批次号：" + relation.BatchNo, "包裹取消批次");
+            else
+                res.responseErrMsg = "取消失败";
+            return res;
+        }
+
+        /// <summary>
+        /// 退运弃件状态更改：已申请退件(或仓库扣件)的包裹改为成功退件
+        /// </summary>
+        /// <param name="userId"></param>
+        /// <param name="transportOrderCode"></param>
+        /// <returns></returns>
+        public ApiOutParam UpdateReturnInfo(int userId, string transportOrderCode)
+        {
+            ApiOutParam res = new ApiOutParam();
+            var fromMst = string.IsNullOrEmpty(transportOrderCode) ? null : Get<TR_TransportFromMst>(a => a.TransportOrderCode == transportOrderCode || a.OSDeliveryCode == transportOrderCode);
+            if (fromMst == null)
+            {
+                res.responseErrMsg = "单号不存在";
+                return res;
+            }
+            if (fromMst.ReturnFlag != Beyond.Param.Common.EnumTransportFromReturnFlag.Create && fromMst.ReturnFlag != Beyond.Param.Common.EnumTransportFromReturnFlag.Returning)
+            {
+                res.responseErrMsg = "该包裹未申请退件";
+                return res;
+            }
+            TR_TransportFromMst entity = new TR_TransportFromMst();
+            entity.ReturnFlag = (short)Beyond.Param.Common.EnumTransportFromReturnFlag.Returned;
+            res.responseSuccess = Edit(entity, a => a.TransportFormMstID == fromMst.TransportFormMstID) > 0;
+            res.responseCode = fromMst.TransportOrderCode;
+            if (res.responseSuccess)
+                InsertOrderLog(userId, fromMst.TransportOrderCode, fromMst.TransportOrderID, "退运弃件", "包裹成功退件");
+            else
+                res.responseErrMsg = "更新失败";
+            return res;
+        }
     }
 }
