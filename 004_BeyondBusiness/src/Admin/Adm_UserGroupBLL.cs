@@ -49,5 +49,16 @@ namespace Beyond.Business.Admin
             WhereClip<Adm_UserGroup> where = WhereClip<Adm_UserGroup>.None.And(a => a.GroupID == groupID);
             return this.GetList(where);
         }
+
+        /// <summary>
+        /// 获取用户所属群组
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public List<Adm_UserGroup> GetAdminGroupByUserID(int userID)
+        {
+            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => a.UserID == userID);
+            return this.GetList(where);
+        }
     }
 }

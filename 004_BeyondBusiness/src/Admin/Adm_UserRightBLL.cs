@@ -74,5 +74,16 @@ namespace Beyond.Business.Admin
 
             return true;
         }
+
+        /// <summary>
+        /// 获取用户私自分配的权限
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public List<Adm_UserRight> GetAllRightsByUserID(int userID)
+        {
+            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == userID);
+            return GetList(where);
+        }
     }
 }
