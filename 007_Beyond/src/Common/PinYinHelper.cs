@@ -58,7 +58,7 @@ namespace Beyond.Common
             "Tu Tuan Tui Tun Tuo Wa Wai Wan Wang Wei Wen Weng Wo Wu Xi Xia Xian Xiang Xiao Xie Xin Xing Xiong " +
             "Xiu Xu Xuan Xue Xun Ya Yan Yang Yao Ye Yi Yin Ying Yo Yong You Yu Yuan Yue Yun Za Zai Zan Zang " +
             "Zao Ze Zei Zen Zeng Zha Zhai Zhan Zhang Zhao Zhe Zhen Zheng Zhi Zhong Zhou Zhu Zhua Zhuai Zhuan " +
-            "Zhuang Zhui Zhun Zhuo Zi Zong Zou Zu Zuan Zui Zun Zuo";).Split(' ');
+            "Zhuang Zhui Zhun Zhuo Zi Zong Zou Zu Zuan Zui Zun Zuo").Split(' ');
 
         private static readonly Encoding Gb2312 = Encoding.GetEncoding("GB2312");
 

@@ -34,7 +34,7 @@ namespace Beyond.OpenXml.Excel
             {
                 // Shifted by the rows already added, so a template merge at row 5 with 3 added
                 // rows lands on row 8.
-                var mergeCell = ExcelBuildUtil.CopyMergeCell(StartCell + ":" + EndCell, args.CurrentRow.RowIndex + args.Builder.AddRowCount);
+                var mergeCell = ExcelBuildUtil.CopyMergeCell(StartCell + ":" + EndCell, args.CurrentRow.RowIndex.Value + args.Builder.AddRowCount.Value);
                 args.MergeCells.Append(mergeCell);
 
                 args.Builder.Detach(this);
