@@ -1,22 +1,16 @@
-using System.Configuration;
 using System.Web;
-using System.Xml;
 
 namespace BeyondV3.Utility
 {
     /// <summary>
     /// Site-wide encryption of query strings and cookies with EncryptCore. Key and IV are the
-    /// EncryptKey/EncryptIV entries of the DomainURL config file (ConfigPath + "DomainURL.config"),
-    /// the same values DomainURLConfigInfo exposes.
+    /// EncryptKey/EncryptIV settings of the DomainURL config file.
     /// </summary>
     public class EncryptHelper
     {
         private static string DomainSetting(string node)
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ConfigurationManager.AppSettings["ConfigPath"] + "DomainURL.config");
-            XmlNode value = doc.SelectSingleNode("//DomainURLConfigInfo/" + node);
-            return value == null ? "" : value.InnerText;
+            return ConfigHelper.SelectSingleNode("DomainURL", node);
         }
 
         public static string Encrypt(string text)

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Xml;
 
@@ -20,8 +19,8 @@ namespace BeyondV3.Utility
     }
 
     /// <summary>
-    /// Where uploaded files live on disk and under which URL they are served. The settings are
-    /// ConfigPath + "FileHandler.config", one element per file server:
+    /// Where uploaded files live on disk and under which URL they are served. The settings are the
+    /// config file FileHandler (ConfigPath + "FileHandler.config"), one element per file server:
     /// &lt;FileHandlerConfigInfo&gt;&lt;TR&gt;&lt;Dir&gt;disk folder&lt;/Dir&gt;&lt;Url&gt;http://host/files/&lt;/Url&gt;&lt;/TR&gt;&lt;/FileHandlerConfigInfo&gt;.
     /// A file of module M and type T is Dir/M/T/name on disk and Url + M/T/name on the web.
     /// </summary>
@@ -29,14 +28,12 @@ namespace BeyondV3.Utility
     {
         public static XmlDocument FileHandlerXmlDoc()
         {
-            XmlDocument doc = new XmlDocument();
-            doc.Load(ConfigurationManager.AppSettings["ConfigPath"] + "FileHandler.config");
-            return doc;
+            return ConfigHelper.GetXmlDoc("FileHandler");
         }
 
         private static string Setting(XmlDocument doc, FileServer server, string name)
         {
-            XmlNode node = doc.SelectSingleNode("//FileHandlerConfigInfo/" + server + "/" + name);
+            XmlNode node = doc == null ? null : doc.SelectSingleNode("//FileHandlerConfigInfo/" + server + "/" + name);
             return node == null ? "" : node.InnerText.Trim();
         }
 

@@ -125,7 +125,7 @@ namespace Beyond.Business.API
                     // ServicePointManager's callback is process-wide. Setting it here affects
                     // every later HTTPS call in the AppDomain, not just this client.
                     System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
-                    System.ServiceModel.EndpointAddress remoteAddress = new EndpointAddress(ConfigHelper.SelectSingleNode("USPSConfig", "WSAddress"));
+                    System.ServiceModel.EndpointAddress remoteAddress = new EndpointAddress(ConfigHelpe1r.SelectSingleNode("USPSConfig", "WSAddress"));
                     EwsLabelServiceSoapClient c = new EwsLabelServiceSoapClient(binding, remoteAddress);
 
                     rs = c.GetPostageLabel(r);
@@ -204,22 +204,22 @@ namespace Beyond.Business.API
             LabelRequest r = new LabelRequest();
             if (mst.WarehouseID == 1)
             {
-                r.AccountID = ConfigHelper.SelectSingleNode("USPSConfig", "AccountID1");
-                r.PassPhrase = ConfigHelper.SelectSingleNode("USPSConfig", "PassPhase1");
+                r.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID1");
+                r.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase1");
             }
             if (mst.WarehouseID == 2)
             {
-                r.AccountID = ConfigHelper.SelectSingleNode("USPSConfig", "AccountID2");
-                r.PassPhrase = ConfigHelper.SelectSingleNode("USPSConfig", "PassPhase2");
+                r.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID2");
+                r.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase2");
             }
 
-            r.Test = ConfigHelper.SelectSingleNode("USPSConfig", "HasTest");
-            r.RequesterID = ConfigHelper.SelectSingleNode("USPSConfig", "RequesterID");
-            r.PartnerCustomerID = ConfigHelper.SelectSingleNode("USPSConfig", "PartnerCustomerID");
-            r.PartnerTransactionID = ConfigHelper.SelectSingleNode("USPSConfig", "PartnerTransactionID");
-            r.ValidateAddress = ConfigHelper.SelectSingleNode("USPSConfig", "ValidateAddress");
-            r.ImageFormat = ConfigHelper.SelectSingleNode("USPSConfig", "ImageFormat");
-            r.ToDeliveryPoint = ConfigHelper.SelectSingleNode("USPSConfig", "ToDeliveryPoint");
+            r.Test = ConfigHelpe1r.SelectSingleNode("USPSConfig", "HasTest");
+            r.RequesterID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "RequesterID");
+            r.PartnerCustomerID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerCustomerID");
+            r.PartnerTransactionID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerTransactionID");
+            r.ValidateAddress = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ValidateAddress");
+            r.ImageFormat = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ImageFormat");
+            r.ToDeliveryPoint = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ToDeliveryPoint");
 
             // The transport order code serves as both the reference and the customs sender
             // reference, so the label can be traced back to the order.

@@ -483,7 +483,7 @@ namespace Beyond.Business.Charging
         {
             get
             {
-                string limitDay = ConfigHelper.SelectSingleNode("ChargingConfig", "StoreLimitDay").Trim();
+                string limitDay = ConfigHelpe1r.SelectSingleNode("ChargingConfig", "StoreLimitDay").Trim();
                 return Utils.StrToInt(limitDay);
             }
         }

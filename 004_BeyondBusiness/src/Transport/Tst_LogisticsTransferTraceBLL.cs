@@ -416,8 +416,8 @@ namespace Beyond.Business.Transport
                 // below.
                 string[] trackingNumbers = new string[] { deliveryCode };
 
-                string token = Beyond.Common.ConfigHelper.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
-                string TrackingAddress = Beyond.Common.ConfigHelper.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
+                string token = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+                string TrackingAddress = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
 
                 BasicHttpBinding binding = new BasicHttpBinding();
                 System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(TrackingAddress);
@@ -496,8 +496,8 @@ namespace Beyond.Business.Transport
 
             List<SPResposeTrack> models = new List<SPResposeTrack>();
 
-            string token = Beyond.Common.ConfigHelper.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
-            string TrackingAddress = Beyond.Common.ConfigHelper.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
+            string token = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+            string TrackingAddress = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
 
             BasicHttpBinding binding = new BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(TrackingAddress);

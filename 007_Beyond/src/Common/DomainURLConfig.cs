@@ -5,7 +5,7 @@ namespace Beyond.Common
     /// <summary>
     /// DomainUrl为了兼容后台配置的“Web.config”，特加此类。
     /// </summary>
-    public class DomainURLConfigInfo 
+    public class DomainURLConfigInfo1 
     {
         #region 配置文件名
 
@@ -228,7 +228,7 @@ namespace Beyond.Common
         }
     }
 
-    public class DomainManageConfigInfo
+    public class DomainManageConfigInfo1
     {
         #region 配置文件名
         /// <summary>

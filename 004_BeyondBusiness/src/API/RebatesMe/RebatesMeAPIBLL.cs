@@ -150,7 +150,7 @@ namespace Beyond.Business.API.RebatesMe
             log.Amount = deltaAmount;
             log.CreateTime = DateTime.Now;
             log.CreateUser = userMst.UserID;
-            log.PayID = ConfigHelper.RebateMePayId;
+            log.PayID = ConfigHelpe1r.RebateMePayId;
             log.PayRelateCode = serial_no;
             log.PayRelateGUID = Guid.Empty;
             log.PayRelateType = 0;
@@ -163,7 +163,7 @@ namespace Beyond.Business.API.RebatesMe
             trans.Amount = deltaAmount;
             trans.Memo = "RebatesMe返利网冲值";
             trans.PayRelateType = log.PayRelateType;
-            trans.PayID = ConfigHelper.RebateMePayId;
+            trans.PayID = ConfigHelpe1r.RebateMePayId;
             trans.PayName = "RebatesMe返利网冲值";
             trans.PayRelateCode = serial_no;
             trans.UserID = userMst.UserID;
@@ -189,8 +189,8 @@ namespace Beyond.Business.API.RebatesMe
             string shipping_no, string amount, string check_code)
         {
             //check_code = md5(function+siteCode+member_email+serial_no+shipping_no+amount+mdSiteKey)
-            string site_code = ConfigHelper.RebateMeMD5SiteCode;
-            string siteKey = ConfigHelper.RebateMeMD5SiteKey;
+            string site_code = ConfigHelpe1r.RebateMeMD5SiteCode;
+            string siteKey = ConfigHelpe1r.RebateMeMD5SiteKey;
             string str = MD5Helper.MD5(function + site_code + member_email + serial_no + shipping_no + amount + siteKey);
 
             return FixedTimeEquals(str, check_code);

@@ -9,7 +9,7 @@ namespace Beyond.Common
 	/// <summary>
 	/// ConfigureHelper 的摘要说明。
 	/// </summary>
-	public class ConfigHelper
+	public class ConfigHelpe1r
 	{
         /// <summary>
         /// 配置文件路径
