@@ -1,13 +1,12 @@
-using Beyond.API.Commons;
 using Beyond.Business.API;
 using Beyond.Entity.Api;
 using Beyond.Param.Admin;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.Parameter;
 using System.Web;
 using System.Web.Services;
+using Beyond.Business.Common;
 
 namespace Beyond.API
 {

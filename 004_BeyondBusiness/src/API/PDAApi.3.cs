@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.DAL;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
@@ -9,9 +9,7 @@ using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
-using Beyond.Entity.DTOEntity;
 using Beyond.ViewEntity;
-using Beyond.Param.WareHouse;
 using Beyond.Entity;
 
 namespace Beyond.Business.API

@@ -2,31 +2,19 @@ using System;
 using System.ServiceModel;
 using Hqew.DMSFrame.BLL;
 using Beyond.Param.Common;
-using Beyond.Param.InternationTransport;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using MessageService;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Access;
 using Beyond.Business.Transport;
-using PCSService;
-using PCSSaveWsCaller;
-using WebSite_SPD;
-using Beyond.Big5.Data;
 using Beyond.Common;
 using Beyond.Entity.DBEntity.Transport;
 using QUADARIO.EntityDto;
 using Hqew.DMSFrame.DAL;
-using ChineseConverter;
 using System.Resources;
-using Beyond.Connect.MHCDDLoad;
-using BeyondV3.Utility;
 using Beyond.Connect;
-using Beyond.Entity.DBEntity.CMS;
-using Beyond.Entity.DBEntity.PMS;
-using WsCaller.WsApiCaller;
 using Quadario.LogCore;
-using QUADARIO.EntityDto.Base;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.API
 {

@@ -3,13 +3,11 @@ using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.ViewModel;
 using Beyond.Param.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Common;
-using Hqew.DMSFrame.Dapper;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
@@ -19,7 +17,9 @@ using System.Linq;
 using System.Transactions;
 using Quadario.LogCore;
 using QUADARIO.EntityDto;
+using Lorlaria.Entity.DBEntity;
 using TransactionScope = System.Transactions.TransactionScope;
+using ExpressionClips = Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.API
 {
@@ -581,7 +581,7 @@ namespace Beyond.Business.API
             // warehouse entry.
             model.TakeID = null;
             // This is a single Edit with no log entry.
-            if (Edit(model))
+            if (Edit(model) > 0)
                 return "Y";
             return "N~修改提货人失败";
         }

@@ -1,9 +1,8 @@
 using Beyond.Business.Dapper;
 using Beyond.Common;
-using Beyond.Common.Logs;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.API
 {

@@ -1,22 +1,18 @@
 using System;
 using System.Data.Common;
-using Bradavio.DMSFrame.BLL;
-using Bradavio.DMSFrame.Access;
+using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Access;
 using System.Collections.Generic;
-using Bradavio.DMSFrame.Entity;
-using Bradavio.DMSFrame.Entity.ExpressionClips;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using BeyondV3.Utility;
-using Beyond.WsCaller;
 using Beyond.Param;
-using Beyond.Param.Entry;
-using BeyondV3.SySession;
 using Beyond.Entity.DBEntity;
-using Beyond.WebFrame.Param.Common;
-using Beyond.Entity.JsonEntity;
+using Beyond.Param.Common;
 using Beyond.Entity.Pay;
-using Beyond.Entity.JsonEntity.TransportNew;
 using Beyond.Entity;
 using Beyond.Business.TransportNew;
+using Beyond.Common;
 
 namespace Beyond.Business.API
 {

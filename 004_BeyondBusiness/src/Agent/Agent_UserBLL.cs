@@ -1,11 +1,9 @@
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.DAL.Factory;
 using System;
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using Beyond.Param.DB;
 using Beyond.Param.Admin;
 using Beyond.Common;
 using Hqew.DMSFrame.Access;

@@ -1,20 +1,16 @@
 using System;
 using System.Linq;
 using System.Text;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Transactions;
 using Beyond.Entity.DBEntity;
-using Beyond.Entity.Enterprise;
 using Beyond.Param.Enum;
 using Beyond.Entity.DataSync;
 using System.Diagnostics;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using ChineseConverter;
 using Beyond.Business.Common;
-using Beyond.Business.Tts;
 using Beyond.Entity;
-using Beyond.Param.PostOffice;
 
 namespace Beyond.Business.DataSync
 {

@@ -1,10 +1,9 @@
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Web;
 
 namespace Beyond.Business.Log

@@ -1,11 +1,10 @@
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
-using BeyondV3.Utility;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.Log
 {

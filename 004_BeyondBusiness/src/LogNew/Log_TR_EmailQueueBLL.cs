@@ -2,14 +2,12 @@ using System;
 using System.Linq.Expressions;
 using System.Threading;
 using System.Collections.Generic;
-using BeyondV3.Utility.Mail;
-using BeyondV3.Utility;
 using Beyond.Entity.DBEntity;
-using Beyond.Common.Utils;
-using Beyond.WebFrame.Param.Common;
-using Beyond.Common.Const;
+using Beyond.Param.Common;
 using Beyond.Param.Log;
 using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Common;
+using Beyond.Common.Mail;
 
 namespace Beyond.Business.LogNew
 {

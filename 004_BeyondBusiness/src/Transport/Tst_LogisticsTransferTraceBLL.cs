@@ -6,7 +6,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization.Json;
@@ -22,6 +22,7 @@ using System.Web;
 using Beyond.Entity.TransportNew;
 using Beyond.Entity.SpeedPost;
 using System.ServiceModel;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.Transport
 {

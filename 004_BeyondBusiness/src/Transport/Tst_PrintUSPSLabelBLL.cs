@@ -3,13 +3,9 @@ using System.Linq;
 using Hqew.DMSFrame.BLL; 
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Common; 
-using Hqew.DMSFrame.Param;
-using Hqew.DMSFrame.Param.ViewParam;
-using Hqew.DMSFrame.Param.Common;
-using Hqew.DMSFrame.Entity.Aggregator;
 using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 using System.ServiceModel;
 using System.Xml;
@@ -17,7 +13,6 @@ using Beyond.Param.Common;
 using Beyond.Common;
 using System.Drawing;
 
-using Beyond.Entity.Synthesis;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;

@@ -5,12 +5,8 @@ using System.Collections.Generic;
 using Beyond.API;
 using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.DAL;
-using Hqew.DMSFrame.Helper;
 using Hqew.DMSFrame.Parameter;
-using Hqew.DMSFrame.HessianService;
-using Beyond.WebFrame.Param.Common;
-using Beyond.Param.PDA;
-using Beyond.Param.Product;
+using Beyond.Param.Common;
 using Beyond.Business.API;
 using Quadario.LogCore;
 using Beyond.Common;
@@ -21,10 +17,7 @@ using Beyond.Entity.TransportNew;
 using Beyond.Param.Transport.Wb;
 using QUADARIO.EntityDto;
 using Beyond.Entity;
-using Beyond.Business.WbService;
-using Beyond.Param.Station;
-using Beyond.Utility;
-using Beyond.Utility.Helper;
+using Lorlaria.Business.WbService;
 using Beyond.ViewEntity;
 namespace Beyond.TaoBao.API
 {
@@ -605,7 +598,7 @@ namespace Beyond.TaoBao.API
             string strResult = null;
             DMSParam param = new DMSParam();
             param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.WarehouseWFOutBLL";
+            param.ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL";
             param.MethodName = "GetTransportOrderByTransferDtlID";
             param.Param = logisticsTransferDtlID;
             IResult result = ExecuteBLL.Execute(param);
@@ -710,7 +703,7 @@ namespace Beyond.TaoBao.API
             IResult result = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.API.WarehouseWFOutBLL",
+                ClassName = "Lorlaria.Business.API.WarehouseWFOutBLL",
                 MethodName = "GetOrderByTransferDtlID",
                 Param = logisticsTransferDtlID
             });
@@ -736,7 +729,7 @@ namespace Beyond.TaoBao.API
             IResult result = ExecuteBLL.Execute(new DMSParam()
             {
                 AssemblyName = "Beyond.Business.dll",
-                ClassName = "Beyond.Business.WbService.WbCommon",
+                ClassName = "Lorlaria.Business.WbService.WbCommon",
                 MethodName = "GetBagDetailByBagCode",
                 Param = bagCode
             });

@@ -20,11 +20,7 @@ namespace Beyond.TaoBao.API
     using Hqew.DMSFrame.Entry;
     using Hqew.DMSFrame.Parameter;
 
-    [WebService(Namespace = "http://tempuri.org/")]
-    [WebServiceBinding(ConformsTo = WsiProfiles.BasicProfile1_1)]
-    [System.Web.Script.Services.ScriptService]
-    [ToolboxItem(false)]
-    public class WareHouseAPIV1 : System.Web.Services.WebService
+    public partial class WareHouseAPIV1 : System.Web.Services.WebService
     {
         #region "退仓快递单跟新"
 
@@ -49,14 +45,14 @@ namespace Beyond.TaoBao.API
             string errorMsg,
             int transportOrderFlag)
         {
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var retResult = new Beyond.Param.Common.RuesltParam();
             if (apiKey != ApiConfig.WareHouseSoftVersion)
             {
                 retResult.BoolOut = false;
                 retResult.ErrMsg = "请升级最新版，密匙不正确";
                 return TrJsonHelper.ToJson(retResult);
             }
-            var retParam = new Beyond.WebFrame.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.RuesltParam();
             retParam.StrOut = transportOrderCode;
             retParam.StrOut2 = apiName;
             retParam.IntOut = apiFlag;
@@ -73,7 +69,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -115,8 +111,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.StrIn2 = imgfileName;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -129,7 +125,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -142,8 +138,6 @@ namespace Beyond.TaoBao.API
         }
 
         #endregion
-
-        private Beyond.Business.Log.Log_TransportFromForAPIBLL m_objLog_TransportFromForAPIBLL;
 
         #region 入库API
 
@@ -194,8 +188,8 @@ namespace Beyond.TaoBao.API
         {
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = transportOrderCode;
             retParam.StrIn2 = interDeliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -208,7 +202,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
             else
             {
@@ -240,7 +234,7 @@ namespace Beyond.TaoBao.API
             string returnStr = null;
             var dp = new DMSParam();
             dp.AssemblyName = "Beyond.Business.dll";
-            dp.ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL";
+            dp.ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL";
             dp.MethodName = "SaveBEXOrder";
             dp.Param = orderCode;
             var ir = ExecuteBLL.Execute(dp);
@@ -267,14 +261,14 @@ namespace Beyond.TaoBao.API
             }
             var retResult = new TransportOrderEx();
 
-            var retParam = new Beyond.WebFrame.Param.Common.Params()
+            var retParam = new Beyond.Param.Common.Params()
             {
                 StrIn = orderCode,
                 IntIn = userId
             };
             var dp = new DMSParam();
             dp.AssemblyName = "Beyond.Business.dll";
-            dp.ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL";
+            dp.ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL";
             dp.MethodName = "GetPrintData";
 
             dp.Param = retParam;
@@ -285,7 +279,7 @@ namespace Beyond.TaoBao.API
                 //打印成功后记录记录
                 try
                 {
-                    var updatelog = new Beyond.WebFrame.Param.Common.Params()
+                    var updatelog = new Beyond.Param.Common.Params()
                     {
                         IntIn = userId,
                         LongIn = retResult.TradeOrderID.Value
@@ -294,7 +288,7 @@ namespace Beyond.TaoBao.API
                         ExecuteBLL.Execute(new DMSParam()
                         {
                             AssemblyName = "Beyond.Business.dll",
-                            ClassName = "Beyond.Business.Transport.TR_TransportOrderExBLL",
+                            ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL",
                             MethodName = "AddBexPrintLog",
                             Param = updatelog
                         });
@@ -708,8 +702,8 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.LongIn = mstid;
             retParam.IntIn = userId;
             retParam.StrIn = type.ToString();
@@ -792,8 +786,8 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密匙不正确";
             }
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.LongIn = mstid;
             retParam.IntIn = userId;
             retParam.StrIn2 = remarks;
@@ -828,8 +822,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
@@ -841,7 +835,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);
@@ -860,8 +854,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = deliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
@@ -873,7 +867,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);
@@ -893,8 +887,8 @@ namespace Beyond.TaoBao.API
             if (apiKey != ApiConfig.WareHouseSoftVersion)
                 return "请升级最新版，密匙不正确";
 
-            var retResult = new Beyond.WebFrame.Param.Common.RuesltParam();
-            var retParam = new Beyond.WebFrame.Param.Common.Params();
+            var retResult = new Beyond.Param.Common.RuesltParam();
+            var retParam = new Beyond.Param.Common.Params();
             retParam.StrIn = orderNo;
             retParam.StrIn2 = exceiptionInfo;
             retParam.IntIn = DecryptUserID(opUserID);
@@ -907,7 +901,7 @@ namespace Beyond.TaoBao.API
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
-                retResult = ir.Result as Beyond.WebFrame.Param.Common.RuesltParam;
+                retResult = ir.Result as Beyond.Param.Common.RuesltParam;
             }
 
             return TrJsonHelper.ToJson(retResult);

@@ -1,12 +1,9 @@
 using Hqew.DMSFrame.BLL;
 using System.Collections.Generic;
 using System.Linq;
-using Lorlaria.Business.Label;
-using Lorlaria.Entity.BigEntity;
-using Lorlaria.Param.Common;
-using Lorlaria.Common;
-using Lorlaria.Common.Label;
+using Beyond.Param.Common;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Business.CommonWaybillContinuous;
 
 namespace Lorlaria.Business.CommonWaybillContinuous
 {

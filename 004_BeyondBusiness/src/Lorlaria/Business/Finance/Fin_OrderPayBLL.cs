@@ -1,26 +1,12 @@
 using Lorlaria.Business;
-using Lorlaria.Entity.DBEntity;
-using Hqew.DMSFrame.Entity.DBTable;
+using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using Hqew.DMSFrame.DAL.Linq;
-using Hqew.DMSFrame.DAL.LinqProvider;
-using Hqew.DMSFrame.Entity.QueryId;
 using Hqew.DMSFrame.BLL;
-using Hqew.DMSFrame.BLL.DAL;
-using Hqew.DMSFrame.BLL.Compoment;
-using Hqew.DMSFrame.Entity.Extension;
-using Hqew.DMSFrame.BLL.ExcelDataParser;
-using Hqew.DMSFrame.Entity.Extension.Report;
-using Hqew.DMSFrame.Entity.Extension.ExcelReport;
-using Hqew.DMSFrame.BLL.ExcelReport;
 using System.Data.Common;
-using Lorlaria.Entity.DtoModel;
-using Lorlaria.Param;
-using Lorlaria.Param.Common;
 using QUADARIO.EntityDto;
-using Lorlaria.Business.TransportNew;
+using Beyond.Business.TransportNew;
 
 namespace Lorlaria.Business.Finance
 {
@@ -30,7 +16,7 @@ namespace Lorlaria.Business.Finance
     /// </summary>
     public class Fin_OrderPayBLL : BaseBLL
     {
-        public Fin_OrderPay GetEntityByCode(Lorlaria.Param.Common.Params param)
+        public Fin_OrderPay GetEntityByCode(Beyond.Param.Common.Params param)
         {
             if (string.IsNullOrEmpty(param.StrIn))
                 return null;

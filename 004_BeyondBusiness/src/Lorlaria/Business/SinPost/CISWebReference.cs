@@ -1,7 +1,8 @@
-namespace Lorlaria.Business.SinPost {
+namespace Beyond.Business.SinPost {
     using System.Xml.Serialization;
     using System.Web.Services.Protocols;
     using System.Web.Services;
+    using Beyond.Business.SinPost;
     
     
     /// <remarks/>
