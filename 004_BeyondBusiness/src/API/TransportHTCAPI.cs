@@ -12,6 +12,7 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Param;
 using Beyond.Entity.Transport;
 using Beyond.Business.Transport;
+using BeyondV3.Utility;
 #endregion
 
 namespace Beyond.Business.API

@@ -10,6 +10,7 @@ using Beyond.Entity.DBEntity.TransportNew;
 using System.ServiceModel;
 using Beyond.Entity.SystemBase;
 using Beyond.Entity.DBEntity.Transport;
+using BeyondV3.Utility;
 
 namespace Beyond.Business.Cache
 {

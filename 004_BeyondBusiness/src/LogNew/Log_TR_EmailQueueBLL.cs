@@ -8,6 +8,7 @@ using Beyond.Param.Log;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Common;
 using Beyond.Common.Mail;
+using BeyondV3.Utility;
 
 namespace Beyond.Business.LogNew
 {

@@ -7,6 +7,7 @@ using Beyond.Connect;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Linq.Expressions;
 using Beyond.Common;
+using BeyondV3.Utility;
 
 namespace Beyond.Business.Transport
 {

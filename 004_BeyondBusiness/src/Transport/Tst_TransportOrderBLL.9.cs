@@ -19,6 +19,7 @@ using Beyond.Business.Member;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Log;
 using Beyond.Common;
+using BeyondV3.Utility;
 
 namespace Beyond.Business.Transport
 {

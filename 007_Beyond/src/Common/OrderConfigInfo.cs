@@ -1,4 +1,5 @@
 using System;
+using BeyondV3.Utility;
 
 namespace Beyond.Common
 {
