@@ -10,11 +10,6 @@ namespace BeyondV3.Utility
     /// </summary>
     public static class UtilityExtensions
     {
-        public static string ToJson<T>(this T obj)
-        {
-            return JsonHelper.ObjectToJSON(obj);
-        }
-
         public static T JSONToObject<T>(this string json)
         {
             return JsonHelper.JSONToObject<T>(json);
