@@ -667,7 +667,7 @@ namespace Beyond.API
             string apiKey = ApiConfig.HKPDASoftVersion;
             var param = new Beyond.Param.Admin.LoginParam();
             param.UserName = userName;
-            param.Password = BeyondV3.Utility.MD5Helper.MD5(passWord);
+            param.Password = Beyond.Business.Common.MD5Helper.MD5(passWord);
             param.Ip = ip;
             var result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(new Hqew.DMSFrame.Parameter.DMSParam
             {

@@ -1307,7 +1307,7 @@ namespace Beyond.Business.API
             // The digest is the MD5 of the XML body with AppKey appended, Base64-encoded. It must
             // be computed over exactly the logistics_interface text that is posted. Any change to
             // the XML after this line would make the digest stop matching.
-            string data_digest = BeyondV3.Utility.MD5Helper.Md5Base64(logistics_interface + AppKey);
+            string data_digest = Beyond.Business.Common.MD5Helper.Md5Base64(logistics_interface + AppKey);
 
             // This maps the internal event names to the platform message types. A name not listed
             // here is posted unchanged as msg_type.

@@ -28,5 +28,13 @@ namespace Beyond.Business.Common
             }
             return strOut;
         }
+
+        /// <summary>
+        /// Base64 of the MD5 of the UTF-8 text: the digest partners (SF, Tmall) sign requests with.
+        /// </summary>
+        public static string Md5Base64(string strIn)
+        {
+            return System.Convert.ToBase64String(new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(strIn)));
+        }
     }
 }

@@ -752,7 +752,7 @@ namespace Beyond.Business.Member
                 }
             }
             Mem_UserMst user = new Mem_UserMst();
-            user.Password = BeyondV3.Utility.MD5Helper.MD5(param.StrIn2);
+            user.Password = Beyond.Business.Common.MD5Helper.MD5(param.StrIn2);
             user.PayPassword = user.Password;
             user.EMail = param.StrIn;
             WhereClip<Mem_UserMst> where = new WhereClip<Mem_UserMst>();
