@@ -38,20 +38,4 @@ namespace BeyondV3.Utility
             return node == null ? "" : node.InnerText;
         }
     }
-
-    /// <summary>Site addresses from the DomainURL config file.</summary>
-    public class DomainURLConfigInfo
-    {
-        /// <summary>用户中心域名</summary>
-        public static string PassportUrl
-        {
-            get { return ConfigHelper.SelectSingleNode("DomainURL", "PassportUrl").Trim(); }
-        }
-
-        /// <summary>登录主域名</summary>
-        public static string SSODomain
-        {
-            get { return ConfigHelper.SelectSingleNode("DomainURL", "SSODomain").Trim(); }
-        }
-    }
 }

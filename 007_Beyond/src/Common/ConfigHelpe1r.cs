@@ -9,7 +9,7 @@ namespace Beyond.Common
 	/// <summary>
 	/// ConfigureHelper 的摘要说明。
 	/// </summary>
-	public class ConfigHelpe1r
+	public class ConfigHelpe1r : ConfigHelper
 	{
         /// <summary>
         /// 配置文件路径

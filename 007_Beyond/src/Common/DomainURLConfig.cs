@@ -5,7 +5,7 @@ namespace Beyond.Common
     /// <summary>
     /// DomainUrl为了兼容后台配置的“Web.config”，特加此类。
     /// </summary>
-    public class DomainURLConfigInfo1 
+    public class DomainURLConfigInfo
     {
         #region 配置文件名
 

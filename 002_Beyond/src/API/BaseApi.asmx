@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="BaseApi.asmx.cs" Class="Beyond.API.BaseApi" %>
