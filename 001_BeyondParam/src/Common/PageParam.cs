@@ -26,5 +26,10 @@ namespace Beyond.Param.Common
 
         public long LongIn { get; set; }
         public int UserID { get; set; }
+
+        /// <summary>
+        /// 任意附带对象(如订单号、发生时间),由各查询自行解释
+        /// </summary>
+        public object Obj { get; set; }
     }
 }

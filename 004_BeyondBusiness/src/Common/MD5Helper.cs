@@ -28,5 +28,17 @@ namespace Beyond.Business.Common
             }
             return strOut;
         }
+
+        /// <summary>
+        /// 签名：UTF-8字节的MD5摘要再做Base64(顺丰等接口的校验码)
+        /// </summary>
+        /// <param name="strIn">要签名的字符串</param>
+        /// <returns></returns>
+        public static string Md5Base64(string strIn)
+        {
+            byte[] Original = Encoding.UTF8.GetBytes(strIn);
+            Original = new MD5CryptoServiceProvider().ComputeHash(Original);
+            return System.Convert.ToBase64String(Original);
+        }
     }
 }

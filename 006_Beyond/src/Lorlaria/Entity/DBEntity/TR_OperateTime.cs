@@ -629,6 +629,65 @@ namespace Lorlaria.Entity.DBEntity
 				}
 			}
 		}
+		private DateTime? _destinationStorageTime;
+		/// <summary>
+		/// 目的仓入库时间
+		/// </summary>
+		[ColumnMapping(Name="DestinationStorageTime")]
+		public DateTime? DestinationStorageTime
+		{
+			get{ return _destinationStorageTime; }
+			set
+			{
+				var fv = _destinationStorageTime;
+				_destinationStorageTime = value;
+				if(value == default(DateTime?) || value.Equals(fv) == false)
+				{
+					base.OnPropertyChanged( "DestinationStorageTime", fv, _destinationStorageTime);
+					base.OnMappingPropertyChanged("DestinationStorageTime", fv, _destinationStorageTime);
+				}
+			}
+		}
+
+		private DateTime? _destinationInventoryTime;
+		/// <summary>
+		/// 目的仓上架时间
+		/// </summary>
+		[ColumnMapping(Name="DestinationInventoryTime")]
+		public DateTime? DestinationInventoryTime
+		{
+			get{ return _destinationInventoryTime; }
+			set
+			{
+				var fv = _destinationInventoryTime;
+				_destinationInventoryTime = value;
+				if(value == default(DateTime?) || value.Equals(fv) == false)
+				{
+					base.OnPropertyChanged( "DestinationInventoryTime", fv, _destinationInventoryTime);
+					base.OnMappingPropertyChanged("DestinationInventoryTime", fv, _destinationInventoryTime);
+				}
+			}
+		}
+
+		private DateTime? _distributionTime;
+		/// <summary>
+		/// 派送时间
+		/// </summary>
+		[ColumnMapping(Name="DistributionTime")]
+		public DateTime? DistributionTime
+		{
+			get{ return _distributionTime; }
+			set
+			{
+				var fv = _distributionTime;
+				_distributionTime = value;
+				if(value == default(DateTime?) || value.Equals(fv) == false)
+				{
+					base.OnPropertyChanged( "DistributionTime", fv, _distributionTime);
+					base.OnMappingPropertyChanged("DistributionTime", fv, _distributionTime);
+				}
+			}
+		}
 #endregion
 
 	}
