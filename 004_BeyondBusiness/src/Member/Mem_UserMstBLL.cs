@@ -1061,6 +1061,92 @@ namespace Beyond.Business.Member
         }
 
         #endregion
+
+        #region 会员查询
+        /// <summary>
+        /// 根据会员ID获取会员
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public Mem_UserMst GetEntityByUserID(int? userID)
+        {
+            if (userID == null || userID <= 0) return null;
+            return Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.UserID == userID), null);
+        }
+
+        /// <summary>
+        /// 根据邮箱获取会员
+        /// </summary>
+        /// <param name="email"></param>
+        /// <returns></returns>
+        public Mem_UserMst GetEntityByEmail(string email)
+        {
+            if (string.IsNullOrEmpty(email)) return null;
+            return Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.EMail == email), null);
+        }
+
+        /// <summary>
+        /// 根据会员GUID获取会员
+        /// </summary>
+        /// <param name="userGuid"></param>
+        /// <returns></returns>
+        public Mem_UserMst GetEntityByGUID(Guid userGuid)
+        {
+            return Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.UserGuid == userGuid), null);
+        }
+
+        /// <summary>
+        /// 根据会员编码获取会员
+        /// </summary>
+        /// <param name="userCode"></param>
+        /// <returns></returns>
+        public Mem_UserMst GetEntityByUserCode(string userCode)
+        {
+            if (string.IsNullOrEmpty(userCode)) return null;
+            return Get<Mem_UserMst>(null, new WhereClip<Mem_UserMst>(a => a.UserCode == userCode), null);
+        }
+
+        /// <summary>
+        /// 根据会员编码获取会员类型,会员不存在或没有类型时返回null
+        /// </summary>
+        /// <param name="userCode"></param>
+        /// <returns></returns>
+        public MEM_Categeory GetMemCategeoryByUserCode(string userCode)
+        {
+            Mem_UserMst user = GetEntityByUserCode(userCode);
+            if (user == null || !(user.MemCategeoryID > 0)) return null;
+            return Get<MEM_Categeory>(null, new WhereClip<MEM_Categeory>(a => a.MemcategeoryID == user.MemCategeoryID), null);
+        }
+        #endregion
+
+        /// <summary>
+        /// 修改会员(按UserID)
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public bool Update(Mem_UserMst entity)
+        {
+            if (entity == null || !entity.UserID.HasValue) return false;
+            return Edit(entity, new WhereClip<Mem_UserMst>(a => a.UserID == entity.UserID)) > 0;
+        }
+
+        /// <summary>
+        /// 会员登录：记录登录次数和最后登录时间。
+        /// 返回的会员LoginTimes为登录结果(0:登录成功),调用方据此判断
+        /// </summary>
+        /// <param name="user"></param>
+        /// <returns></returns>
+        public Mem_UserMst Login(Mem_UserMst user)
+        {
+            Mem_UserMst entity = new Mem_UserMst();
+            entity.LoginTimes = (user.LoginTimes ?? 0) + 1;
+            entity.LastLoginTime = DateTime.Now;
+            Edit(entity, new WhereClip<Mem_UserMst>(a => a.UserID == user.UserID));
+
+            user.LastLoginTime = entity.LastLoginTime;
+            user.LoginTimes = 0;
+            return user;
+        }
     }
 
 

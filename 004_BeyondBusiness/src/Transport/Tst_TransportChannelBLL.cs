@@ -53,5 +53,48 @@ namespace Beyond.Business.Transport
             return model != null;
         }   
         #endregion
+
+        /// <summary>
+        /// 根据渠道代码获取未删除的渠道
+        /// </summary>
+        /// <param name="channelCode"></param>
+        /// <returns></returns>
+        public Tst_TransportChannel GetEntityByCode(string channelCode)
+        {
+            if (string.IsNullOrEmpty(channelCode)) return null;
+            return Get<Tst_TransportChannel>(a => a.ChannelCode == channelCode && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 获取仓库+产品+渠道的运费后置配置(未删除),不区分后置类型
+        /// </summary>
+        /// <param name="warehouseId">跨区仓</param>
+        /// <param name="productId">产品</param>
+        /// <param name="channelId">运输渠道</param>
+        /// <returns></returns>
+        public Adm_RearfreightConfig GetRearConfig(int warehouseId, int productId, int channelId)
+        {
+            return Get<Adm_RearfreightConfig>(a => a.WareHoseId == warehouseId && a.ProductId == productId && a.ChannelId == channelId && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 获取指定后置类型的运费后置配置：认领后置看SupportClaimRush,所有(预报和认领)两者都要,其它看IsFreightRear
+        /// </summary>
+        /// <param name="frType">折扣类型</param>
+        /// <param name="warehouseId">跨区仓</param>
+        /// <param name="productId">产品</param>
+        /// <param name="channelId">运输渠道</param>
+        /// <returns></returns>
+        public Adm_RearfreightConfig GetRearfreight(EnumFreightRearType frType, int warehouseId, int productId, int channelId)
+        {
+            var where = new WhereClip<Adm_RearfreightConfig>(a => a.WareHoseId == warehouseId && a.ProductId == productId && a.ChannelId == channelId && a.DeleteUser == 0);
+            if (frType == EnumFreightRearType.ClaimRush)
+                where.And(a => a.SupportClaimRush == true);
+            else if (frType == EnumFreightRearType.All)
+                where.And(a => a.IsFreightRear == true && a.SupportClaimRush == true);
+            else
+                where.And(a => a.IsFreightRear == true);
+            return Get<Adm_RearfreightConfig>(where);
+        }
     }
 }
