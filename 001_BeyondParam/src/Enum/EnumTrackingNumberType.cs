@@ -222,5 +222,41 @@ namespace Beyond.Param.Enum
         /// </summary>
         [Description("ZHEMSGJ")]
         ZHEMSGJ = 35,
+
+        // Courier codes (Sys express company codes) that the number routers parse with
+        // Enum.Parse(..., ignoreCase: true). A code that matches a name above apart from case
+        // is the same member, so parsing gives one value whatever the case.
+        SF = Sf,
+        ZTO = Zto,
+        EMS = Ems,
+        OTHER = Other,
+        SAKAWA = Sakawa,
+
+        // Codes with a client of their own, numbered on from the last member above.
+        [Description("顺丰国际")] SFGJ = 36,
+        [Description("顺丰(新接口)")] SF_NEW = 37,
+        [Description("顺丰国际(单号池)")] SF_GJ = 38,
+        [Description("顺丰快运(单号池)")] SFKYZZ_GJ = 39,
+        [Description("中国移石(中通单号池)")] ZTOZGYSH = 40,
+        [Description("中通直投")] ZTOZT = 41,
+        [Description("韵达")] YUNDA = 42,
+        [Description("韵达(新接口)")] YUNDANEW = 43,
+        [Description("韵达国际AE")] YUNDA_INTL = 44,
+        [Description("韵达(新接口)")] YD = 45,
+        [Description("韵达国际")] YD_GJ = 46,
+        [Description("韵达(天天快递接口)")] YD_TTKD = 47,
+        [Description("申通")] ST = 48,
+        [Description("申通")] ST11 = 49,
+        [Description("圆通(青岛)")] YT = 50,
+        [Description("圆通(青岛)")] YTYUNDA = 51,
+        [Description("邮政EMS/圆通国际")] YTYUNDAEE = 52,
+        [Description("圆通国际")] INTL_YUNDA = 53,
+        [Description("EMS邮政速递")] EMSYZ = 54,
+        [Description("EMS通用接口")] EMS_COMMON = 55,
+        [Description("EMS通用接口")] EMSINTERFACE = 56,
+        [Description("邮政国际(单号池)")] YZ_GJ = 57,
+        [Description("福州邮政")] FZPOST = 58,
+        [Description("福州邮政")] SZFZPOST = 59,
+        [Description("天天快递(按分拣中心取号)")] TFrist = 60,
     }
 }
