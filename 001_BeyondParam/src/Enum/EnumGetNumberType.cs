@@ -12,6 +12,10 @@ namespace Beyond.Param.Enum
         /// <summary>
         /// 获取新单号
         /// </summary>
-        NewNumber = 1
+        NewNumber = 1,
+        /// <summary>
+        /// 查询已下的单取回单号(顺丰订单查询；按名称写入 GetNumberType)
+        /// </summary>
+        Search = 3
     }
 }

@@ -359,7 +359,7 @@ namespace Beyond.TaoBao.API
 
             var area = Beyond.Business.Cache.CacheManager.GetCountryArea(true);
             area.Insert(0, new Sys_Area() { AreaID = 0, AreaName = "--请选择--" });
-            var data = area.Where(s => s.IsAddressShow != null && s.IsAddressShow.Value == true).Select(s => new i<int?, string>(s.AreaID, s.AreaName)).OrderBy(s => s.AreaID).Asc().ToList();
+            var data = area.Where(s => s.IsAddressShow != null && s.IsAddressShow.Value == true).Select(s => new { s.AreaID, s.AreaName }).OrderBy(s => s.AreaID).Asc().ToList();
 
             strResult = TrJsonHelper.ToJson(data);
 
