@@ -231,7 +231,7 @@ namespace Beyond.Business.API
                 yundaorder.cus_area1 += Item.ProductCatalogName + "*" + Item.ProductNum+" ";
             }
 
-            LogOperation.WriteLine("记录商品详情："+yundaorder.cus_area1, "");
+            Loggers.WriteLine("记录商品详情："+yundaorder.cus_area1);
 
             string message = SerializableYundaOrder(yundaorder);
 

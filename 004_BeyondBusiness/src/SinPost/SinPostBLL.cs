@@ -8,6 +8,7 @@ using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Beyond.Param.LogisticModel;
 using QUADARIO.EntityDto;
+using Quadario.LogCore;
 using Beyond.Param.Enum;
 
 namespace Beyond.Business.SinPost
