@@ -28,7 +28,7 @@ namespace Beyond.Param.Enum
     /// </summary>
     public enum TrStatusFlag
     {
-        [Description("卖家申请取消")] REQREFUSE = -15,
+        [Description("卖家取消发货(冻结)")] REQREFUSE = -15,
         [Description("拒绝转运")] REFUSE = -10,
         [Description("坏件出库(拒绝转运)")] CBAD = -10,
         [Description("已揽收")] THEORIST = 5,
