@@ -5,7 +5,6 @@ using System.Xml.Schema;
 using System.Web.Services;
 using System.ComponentModel;
 using System.Web.Services.Protocols;
-using Lorlaria.Business.SinPost;
 
 namespace Beyond.Business.SinPost {
     /// <remarks/>
@@ -19,7 +18,7 @@ namespace Beyond.Business.SinPost {
 
         /// <remarks/>
         public CISCallService() {
-            this.Url = "http://203.0.113.10/CIS/CISCallService.asmx";
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["CISCallServiceUrl"];
         }
 
         /// <remarks/>

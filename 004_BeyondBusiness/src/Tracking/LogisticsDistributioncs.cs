@@ -10,7 +10,7 @@ using System.Web;
 using System.Web.Script.Services;
 using System.Web.Script.Serialization;
 using System.Web.Services; 
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Common;
 using Hqew.DMSFrame.DAL;
 using Beyond.Entity.API;

@@ -4,7 +4,7 @@ using System.Linq.Expressions;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Newtonsoft.Json;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Connect;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Common; 
 using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 using System.ServiceModel;
 using System.Xml;

@@ -8,7 +8,7 @@ using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.Transport;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.Entity;
 using System.Drawing.Drawing2D;
@@ -19,6 +19,7 @@ using Beyond.Business.Member;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Log;
 using Beyond.Common;
+using BeyondV3.Utility;
 
 namespace Beyond.Business.Transport
 {

@@ -11,7 +11,7 @@ using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Business.Common;
 using Beyond.Param;
 using Beyond.Param.Charging;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Dapper;
 using QUADARIO.EntityDto;
 using Newtonsoft.Json;

@@ -14,7 +14,7 @@ using QUADARIO.EntityDto;
 using System.Transactions;
 using Beyond.Param.Charging;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Newtonsoft.Json;
 using Beyond.Business.Cache;
 using System.Web;

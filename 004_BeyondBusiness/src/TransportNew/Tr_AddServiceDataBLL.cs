@@ -5,7 +5,7 @@ using Hqew.DMSFrame.BLL;
 using System.Linq.Expressions;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Newtonsoft.Json;
 using Quadario.LogCore;
 using Beyond.Connect;
