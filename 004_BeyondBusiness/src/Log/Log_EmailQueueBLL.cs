@@ -36,6 +36,15 @@ namespace Beyond.Business.Log
             InsertSend((Log_EmailQueueEX)emailQueue);
         }
 
+        /// <summary>
+        /// 写入邮件队列,需要时立即发送(与Log_TR_EmailQueueBLL同一队列)
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public bool InsertSend(Log_EmailQueueEX entity)
+        {
+            return Beyond.Business.LogNew.Log_TR_EmailQueueBLL.GetInstance().InsertSend(entity);
+        }
     }
 
     

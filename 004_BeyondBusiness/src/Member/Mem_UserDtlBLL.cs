@@ -61,5 +61,15 @@ namespace Beyond.Business.Member
             // Looks up by the unique UserGuid; no DeleteUser filter is applied here.
             return Get<Mem_UserDtl>(where: a => a.UserGuid == GUID);
         }
+
+        /// <summary>
+        /// 根据会员ID获得会员明细
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        public Mem_UserDtl GetEntityByID(int userID)
+        {
+            return Get<Mem_UserDtl>(where: a => a.UserID == userID);
+        }
     }
 }

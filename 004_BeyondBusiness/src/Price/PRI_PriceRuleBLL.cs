@@ -218,5 +218,13 @@ namespace Beyond.Business.Price
             return null;
         }
 
+        /// <summary>
+        /// 根据物流渠道编号、仓库编号、用户组获取指定时间内有效(PriceStatus=1)的价格表
+        /// </summary>
+        public List<PRI_PriceRule> GetEffectivePriceRuleList(int channelID, int warehouseID, int groupID, DateTime datatime)
+        {
+            return GetList<PRI_PriceRule>(0, null, a => a.ChannelID == channelID && a.WarehouseID == warehouseID && a.GroupID == groupID
+                && a.PriceStatus == 1 && a.BeginDateTime <= datatime && a.EndDateTime >= datatime);
+        }
     }
 }

@@ -60,5 +60,17 @@ namespace Beyond.Business.SystemBase
         }
 
         private Dictionary<int, Dictionary<int, decimal>> weightUnitConverterData = new Dictionary<int, Dictionary<int, decimal>>();
+
+        /// <summary>
+        /// 取得从一个重量单位到另一个重量单位的换算值(目标值 = 原值 * 换算值),没有配置时为0
+        /// </summary>
+        /// <param name="fromWeightUnit"></param>
+        /// <param name="toWeightUnit"></param>
+        /// <returns></returns>
+        public decimal GetWeightUnitConverterValue(int fromWeightUnit, int toWeightUnit)
+        {
+            var converter = Get<Sys_WeightUnitConverter>(a => a.FromUnitID == fromWeightUnit && a.ToUnitID == toWeightUnit);
+            return converter == null ? 0 : (converter.ToValue ?? 0);
+        }
     }
 }

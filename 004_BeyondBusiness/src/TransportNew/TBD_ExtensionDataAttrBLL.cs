@@ -15,5 +15,16 @@ namespace Beyond.Business.TransportNew
             // The lookup uses the fixed group "cloudPrintData" and the logistics ID as the key.
             return GetDataByKey("cloudPrintData", taobaoLogisticsId);
         }
+
+        /// <summary>
+        /// 根据属性键和菜鸟物流ID获取扩展属性
+        /// </summary>
+        /// <param name="attrKey">属性键</param>
+        /// <param name="taobaoLogisticsId">菜鸟物流对外的唯一标示</param>
+        /// <returns></returns>
+        public TBD_ExtensionDataAttr GetDataByKey(string attrKey, string taobaoLogisticsId)
+        {
+            return Get<TBD_ExtensionDataAttr>(a => a.AttrKey == attrKey && a.TaobaoLogisticsId == taobaoLogisticsId);
+        }
     }
 }
