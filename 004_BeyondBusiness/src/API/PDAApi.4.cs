@@ -487,5 +487,37 @@ namespace Beyond.Business.API
                 return list;
             }
         }
+
+        /// <summary>
+        /// LED分拣取渠道：包裹已加入出库总单时返回总单号;否则清掉原库位并记日志,返回"渠道代码,产品渠道ID";
+        /// 单号不存在时返回"提示,0"
+        /// </summary>
+        /// <param name="deliveryCode">国外快递单号或转运单号</param>
+        /// <param name="carPortsID">发端</param>
+        /// <returns></returns>
+        private string GetProductID(string deliveryCode, out int carPortsID)
+        {
+            carPortsID = 0;
+            var fromMst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode || a.TransportOrderCode == deliveryCode);
+            if (fromMst == null) return "单号不存在,0";
+            carPortsID = fromMst.CarryPort ?? 0;
+
+            if (fromMst.LogisticsTransferMstID > 0)
+            {
+                var transferMst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == fromMst.LogisticsTransferMstID);
+                if (transferMst != null && !string.IsNullOrEmpty(transferMst.LogisticsTransferMstCode))
+                    return transferMst.LogisticsTransferMstCode;
+            }
+
+            //已到达LED分拣中心,清库位
+            if (!string.IsNullOrEmpty(fromMst.ForeignStoreCode))
+            {
+                TR_TransportFromMst mst = new TR_TransportFromMst();
+                mst.ForeignStoreCode = "";
+                Edit(mst, a => a.TransportFormMstID == fromMst.TransportFormMstID);
+            }
+            InsertLog(0, fromMst.TransportFormMstID, string.IsNullOrEmpty(fromMst.TransportOrderCode) ? deliveryCode : fromMst.TransportOrderCode, fromMst.ForeignStoreCode);
+            return (fromMst.ChannelCode ?? "") + "," + (fromMst.ProductChannelID ?? 0);
+        }
     }
 }

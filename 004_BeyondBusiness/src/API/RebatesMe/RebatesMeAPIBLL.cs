@@ -208,5 +208,124 @@ namespace Beyond.Business.API.RebatesMe
             }
             return diff == 0;
         }
+
+        /// <summary>
+        /// 根据邮箱和运单号查询订单：会员不存在101,订单不存在102,预报单存在100,认领单存在105
+        /// </summary>
+        private void GetTheOrderInfo(string member_email, string shipping_no, ref string error_msg, ref int errorCode)
+        {
+            if (string.IsNullOrEmpty(member_email) || string.IsNullOrEmpty(shipping_no) || shipping_no.Trim().Length < 2)
+            {
+                error_msg = "传入参数不完整";
+                errorCode = 102;
+                return;
+            }
+            Mem_UserMst userMst = this.Get<Mem_UserMst>(a => a.EMail == member_email.Trim() && a.DeleteUser == 0);
+            if (userMst == null)
+            {
+                error_msg = "会员不存在";
+                errorCode = 101;
+                return;
+            }
+
+            WhereClip<TR_TransportFromMst> formwhere;
+            WhereClip<Tst_TransportClaim> claimwhere;
+            GetTransportFormMstWhere(shipping_no.Trim(), out formwhere, out claimwhere);
+            formwhere.And(a => a.UserCode == userMst.UserCode);
+            claimwhere.And(a => a.UserID == userMst.UserID);
+
+            if (GetCount<TR_TransportFromMst>(formwhere) > 0)
+            {
+                error_msg = "订单存在";
+                errorCode = 100;
+            }
+            else if (GetCount<Tst_TransportClaim>(claimwhere) > 0)
+            {
+                error_msg = "认领单存在";
+                errorCode = 105;
+            }
+            else
+            {
+                error_msg = "订单不存在";
+                errorCode = 102;
+            }
+        }
+
+        /// <summary>
+        /// 返利冲值：校验码、金额(美金)、流水号未冲值过、订单存在后,按美金兑人民币汇率冲入会员钱包
+        /// </summary>
+        public string Delta(string function, string member_email, string serial_no,
+            string shipping_no, string amount, string check_code)
+        {
+            string error_msg = "";
+            Beyond.Entity.DBEntity.Rebate.RebateDelta logData = new Beyond.Entity.DBEntity.Rebate.RebateDelta();
+            logData.RequestDate = DateTime.Now;
+            logData.Requester = "RebatesMe";
+            logData.RequestKey = check_code;
+            logData.UserEmail = member_email;
+            logData.SeralNo = serial_no;
+            logData.DeliveryCode = shipping_no;
+            int errorCode = 0;
+            string debugMsg = string.Empty;
+
+            try
+            {
+                decimal deltaAmount = 0;
+                if (!this.CheckKeyCode(function, member_email, serial_no, shipping_no, amount, check_code))
+                {
+                    error_msg = "传入check_code不匹配";
+                    errorCode = 106;
+                }
+                else if (!decimal.TryParse(amount, out deltaAmount) || deltaAmount <= 0)
+                {
+                    error_msg = "冲值金额不正确";
+                    errorCode = 103;
+                }
+                else if (GetCount<Beyond.Entity.DBEntity.Rebate.RebateDelta>(a => a.SeralNo == serial_no && a.RequestState == 1) > 0)
+                {
+                    error_msg = "该流水号已冲值";
+                    errorCode = 104;
+                }
+                else
+                {
+                    GetTheOrderInfo(member_email, shipping_no, ref error_msg, ref errorCode);
+                    if (errorCode == 100 || errorCode == 105)
+                    {
+                        decimal rate = new Beyond.Business.Finance.Fin_ExchangeRateBLL().GetRateCommon();
+                        logData.Amount = deltaAmount;
+                        logData.CurrencyId = Beyond.Param.Common.EnumCurrencyEnum.USD;
+                        logData.CurrencyName = "USD";
+                        logData.DeltaRate = rate;
+                        CompleteDelta(member_email, serial_no, ref error_msg, ref errorCode, Math.Round(deltaAmount * rate, 2));
+                    }
+                }
+            }
+            catch (Exception exc)
+            {
+                debugMsg = exc.ToString();
+                error_msg = "冲值接口异常，请联系示例物流接口对接人。";
+                errorCode = 106;
+            }
+
+            StringBuilder strResult = new StringBuilder();
+            strResult.Append("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+            strResult.Append("<result>");
+            strResult.AppendFormat("<error_code>{0}</error_code>", errorCode);
+            strResult.AppendFormat("<error_desc>{0}</error_desc>", error_msg);
+            strResult.Append("</result>");
+
+            if (!string.IsNullOrEmpty(debugMsg))
+            {
+                strResult = new StringBuilder(debugMsg);
+            }
+
+            logData.ErrorCode = errorCode;
+            logData.ErrorDesc = error_msg;
+            logData.RequestState = 100 == errorCode ? 1 : 0;
+            logData.ResponseXml = strResult.ToString();
+            Add(logData);
+
+            return strResult.ToString();
+        }
     }
 }
