@@ -42,22 +42,22 @@ namespace Beyond.Business.Admin
             {
                 //物流公司英文编码
                 var expCompanyCode =
-                    list.FirstOrDefault(a => a.ChannelID == item.ChannelId).ServiceProviderCode;
+                    list.FirstOrDefault(a => a.ChannelID == item.ChannelId).ChannelCode;
 
                 //物流产品中文名
                 var prodName =
-                    list.FirstOrDefault(a => a.ChannelID == item.ProductId).ProductName;
+                    list.FirstOrDefault(a => a.ChannelID == item.ProductId).ChannelName;
 
                     // Each tuple holds the courier code, the product name (empty if null), an
                     // always-empty third value, the product id (0 if null) and the warehouse id (0
                     // if null).
                     yield return
-                        TupleData<string, string, string, int, int>.Create(
-                            expCompanyCode,
-                            prodName ?? "",
-                            "",
-                            item.ProductId ?? 0,
-                            item.WareHoseId ?? 0);
+                        new TupleData<string, string, string, int, int> {
+                            Item1 = expCompanyCode,
+                            Item2 = prodName ?? "",
+                            Item3 = "",
+                            Item4 = item.ProductId ?? 0,
+                            Item5 = item.WareHoseId ?? 0 };
 
             }
         }

@@ -120,7 +120,7 @@ namespace Beyond.Business.Common
                 if (resultList.Count > 1)
                 {
                     resultList.RemoveRange(1, resultList.Count - 1);
-                    RecordBSRLog(paramEntity, "出现了同优先级的规则，数据库中的规则设置可能有误 Beyond.BLL.Common.CheckChannelBLL.GetRules" + paramEntity.customerProductChannelID.ToString(), flag: true);
+                    RecordBSRLog(paramEntity, "出现了同优先级的规则，数据库中的规则设置可能有误 Beyond.BLL.Common.CheckChannelBLL.GetRules" + paramEntity.productID.ToString(), flag: true);
                 }
             }
             else if (dtoProductList.Count == 1)
@@ -158,7 +158,7 @@ namespace Beyond.Business.Common
             else
             {
                 // A rule may map to several channel products; only the first returned one is used.
-                result = query.FirstOrDefault().ChannelID.Value;
+                result = query.FirstOrDefault().ProductID.Value;
             }
             #region 保存到渠道锁定记录表
             // With no waybill number there is nothing to key the lock on, so the channel is
@@ -205,7 +205,7 @@ namespace Beyond.Business.Common
                         }
                     }
                 }
-                RecordBSRLog(paramEntity, "锁定渠道Id:" + query.FirstOrDefault().ChannelID.Value);
+                RecordBSRLog(paramEntity, "锁定渠道Id:" + query.FirstOrDefault().ProductID.Value);
             }
             #endregion
             return result;

@@ -47,7 +47,7 @@ namespace Beyond.Business.Common
             // The log goes to the queue as a JSON-serialized request tagged PTLogBSR; the flag
             // parameter is not used.
             var request = new IboMessageRequest<Log_BSR_Channel, IboMqFuncEnum>(log, IboMqFuncEnum.PTLogBSR);
-            IboMqHelper.DirectExchangeSendMsg(JsonConvert.SerializeObject(request));
+            IboMqHelper.DirectExchangeSendMsg(JsonConvert.SerializeObject(request), iboQueueEnum.IBO_INSERTLOG_QUEUE);
         }
 
 

@@ -74,7 +74,7 @@ namespace Beyond.Business.Common
                     // itself, so a cached entry can come back open without being replaced.
                     var factory = new ConnectionFactory
                     {
-                        Uri = rabbitMqUrl,
+                        Uri = new Uri(rabbitMqUrl),
                         AutomaticRecoveryEnabled = true
                     };
 

@@ -19,5 +19,28 @@ namespace Beyond.Business.SystemBase
         /// every instance of this class.
         /// </summary>
         private static readonly Dictionary<int, string> WeightUnitDict = new Dictionary<int, string>();
+
+        /// <summary>
+        /// 根据重量单位ID获取单位编码(KG/LB/G...)，查不到返回空串
+        /// </summary>
+        /// <param name="weightUnitID"></param>
+        /// <returns></returns>
+        public string GetWeightUnitCode(int? weightUnitID)
+        {
+            int id = weightUnitID ?? 0;
+            string code;
+            lock (WeightUnitDict)
+            {
+                if (WeightUnitDict.TryGetValue(id, out code)) return code;
+            }
+            Sys_WeightUnitType entity = Get<Sys_WeightUnitType>(a => a.WeightUnitID == id);
+            if (entity == null) return "";
+            code = entity.WeightUnitCode ?? "";
+            lock (WeightUnitDict)
+            {
+                WeightUnitDict[id] = code;
+            }
+            return code;
+        }
 	}
 }
