@@ -36,6 +36,18 @@ namespace Beyond.Business
             return new PushToJobManager().GetWeiXinOpenId2(userId);
         }
 
+        /// <summary>
+        /// 用户绑定的微信OpenId(Mem_UserMst.WeiXinToken)，未绑定返回空串
+        /// </summary>
+        /// <param name="userId"></param>
+        /// <returns></returns>
+        private String GetWeiXinOpenId2(Int32 userId)
+        {
+            if (userId < 1) return String.Empty;
+            var user = Get<Beyond.Entity.DBEntity.Mem_UserMst>(a => a.UserID == userId);
+            return user == null ? String.Empty : (user.WeiXinToken ?? String.Empty);
+        }
+
 
         /// <summary>
         /// 推送消息

@@ -239,5 +239,69 @@ namespace Beyond.Business
       return temp.GetDLLProductCodeBind(channelCode);
     }
 
+    #region 渠道、产品、面单模板选项(取自缓存)
+    /// <summary>
+    /// 绑定了该仓库(ChannelWarehouseBind 为逗号分隔的仓库ID)的启用渠道
+    /// </summary>
+    private IEnumerable<Tst_TransportChannel> GetWarehouseChannels(int warehouseID)
+    {
+      string wid = warehouseID.ToString();
+      return CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0 && a.StatusFlag == 1
+          && ("," + a.ChannelWarehouseBind + ",").Contains("," + wid + ",")).OrderBy(a => a.ChannelFrontSort);
+    }
+
+    /// <summary>
+    /// 仓库下的渠道(末级渠道)：ChannelID-渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsBase(int warehouseID)
+    {
+      return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel != true).Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 仓库下的产品(有子渠道的渠道)：ChannelID-产品名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListProductsBase(int warehouseID)
+    {
+      return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel == true).Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 产品下的渠道：ChannelID-渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsByProductBase(int productId)
+    {
+      return CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0 && a.StatusFlag == 1 && a.ParentChannelID == productId).OrderBy(a => a.ChannelFrontSort).Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 仓库的出库渠道(有编码的末级渠道)：渠道编码-渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetOutListChannelsBase(int warehouseID)
+    {
+      return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel != true && !string.IsNullOrEmpty(a.ChannelCode)).Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 面单模板：模板ID-模板名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetDS_TemplateInfo()
+    {
+      return GetList<DS_TemplateInfo>(0, null, a => a.DeleteUser == 0).Select(a => new System.Collections.DictionaryEntry(a.Id ?? 0, a.TemplateName)).ToArray();
+    }
+
+    /// <summary>
+    /// 渠道(及其子渠道)的产品代码，键值都是产品代码
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetDLLProductCodeBind(string channelCode)
+    {
+      var channels = CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0).ToList();
+      var channel = channels.FirstOrDefault(a => a.ChannelCode == channelCode);
+      if (channel == null) return new System.Collections.DictionaryEntry[0];
+      return channels.Where(a => a.ChannelID == channel.ChannelID || a.ParentChannelID == channel.ChannelID).Select(a => a.ProductCode)
+          .Where(a => !string.IsNullOrEmpty(a)).Distinct().Select(a => new System.Collections.DictionaryEntry(a, a)).ToArray();
+    }
+    #endregion
+
   }
 }

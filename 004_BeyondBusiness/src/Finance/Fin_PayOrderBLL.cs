@@ -222,5 +222,18 @@ namespace Beyond.Business.Finance
         }
 
         #endregion
+
+        #region 在线支付
+        /// <summary>
+        /// 在线支付(网关付款成功、交易查询修补)：网关付的是支付单的GetAmount，
+        /// 余下部分(OrderAmount-GetAmount)从钱包扣，订单、税费、流水的处理同钱包支付
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public RuesltParam Fin_PayOnLine(Log_PayFromBankEx entity)
+        {
+            return Fin_PayForWallet(entity);
+        }
+        #endregion
     }
 }

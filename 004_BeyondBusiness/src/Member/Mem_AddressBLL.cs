@@ -35,6 +35,77 @@ namespace Beyond.Business.Member
             return result;
         }
 
+        /// <summary>
+        /// 新增收件地址：带证件号时先保存人证信息(同用户同证件号的沿用并更新)，IntOut2返回新地址ID
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public RuesltParam InsertAddress(Mem_Address entity)
+        {
+            RuesltParam result = new RuesltParam();
+            entity.IDCardID = SaveIDCard(entity);
+            entity.CreateTime = DateTime.Now;
+            if (!entity.CreateUser.HasValue) entity.CreateUser = entity.UserID;
+            if (!entity.DefaultFlag.HasValue) entity.DefaultFlag = false;
+            entity.UpdateTime = StaticConst.DATEBEGIN;
+            entity.UpdateUser = 0;
+            entity.DeleteUser = 0;
+            entity.DeleteTime = StaticConst.DATEBEGIN;
+            result.IntOut2 = AddReturnID(entity);
+            result.BoolOut = result.IntOut2 > 0;
+            if (!result.BoolOut) result.ErrMsg = "地址保存失败";
+            return result;
+        }
+
+        /// <summary>
+        /// 修改收件地址及其人证信息，IntOut2返回地址ID
+        /// </summary>
+        /// <param name="entity"></param>
+        /// <returns></returns>
+        public RuesltParam UpdateAddress(Mem_Address entity)
+        {
+            RuesltParam result = new RuesltParam();
+            entity.IDCardID = SaveIDCard(entity);
+            entity.UpdateTime = DateTime.Now;
+            result.BoolOut = Edit(entity, a => a.AddressID == entity.AddressID && a.DeleteUser == 0) > 0;
+            result.IntOut2 = entity.AddressID ?? 0;
+            if (!result.BoolOut) result.ErrMsg = "地址不存在或已删除";
+            return result;
+        }
+
+        /// <summary>
+        /// 保存地址上的人证信息，返回人证ID(无证件号时为原IDCardID)；资料变更后重新待审核
+        /// </summary>
+        private int? SaveIDCard(Mem_Address entity)
+        {
+            if (string.IsNullOrEmpty(entity.IDCard)) return entity.IDCardID;
+            Mem_IDCard idCard = Get<Mem_IDCard>(a => a.UserID == entity.UserID && a.IDCardNum == entity.IDCard && a.DeleteUser == 0);
+            int userID = entity.UpdateUser ?? entity.CreateUser ?? 0;
+            if (idCard == null)
+            {
+                idCard = new Mem_IDCard
+                {
+                    IDCardNum = entity.IDCard, TrueName = entity.TrueName, Mobile = entity.Mobile,
+                    IDCardFile = entity.IDCardFile ?? "", IDCardFileOther = entity.IDCardFileOther ?? "",
+                    UserID = entity.UserID, Platform = 0, StatusFlag = (short)EnumIDCardStatusFlag.Pending,
+                    CreateTime = DateTime.Now, CreateUser = userID, UpdateTime = StaticConst.DATEBEGIN, UpdateUser = 0,
+                    DeleteUser = 0, DeleteTime = StaticConst.DATEBEGIN
+                };
+                return AddReturnID(idCard);
+            }
+            if (idCard.TrueName != entity.TrueName || idCard.IDCardFile != entity.IDCardFile || idCard.IDCardFileOther != entity.IDCardFileOther)
+            {
+                Mem_IDCard upIDCard = new Mem_IDCard
+                {
+                    TrueName = entity.TrueName, Mobile = entity.Mobile, IDCardFile = entity.IDCardFile ?? "",
+                    IDCardFileOther = entity.IDCardFileOther ?? "", StatusFlag = (short)EnumIDCardStatusFlag.Pending,
+                    UpdateTime = DateTime.Now, UpdateUser = userID
+                };
+                Edit(upIDCard, a => a.IDCardID == idCard.IDCardID);
+            }
+            return idCard.IDCardID;
+        }
+
         public bool Del(DelParam param) {
             if (param.ID == 0) return false;
             Mem_Address entity = new Mem_Address();

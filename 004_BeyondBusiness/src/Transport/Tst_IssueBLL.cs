@@ -25,6 +25,31 @@ namespace Beyond.Business.Transport
         }
 
         /// <summary>
+        /// 获取包裹的全部问题件(未删除)
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssues(long fromMstId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 获取包裹未处理的问题件，不含欠费/余额不足问题件及传入的问题件类型
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <param name="issueKindId">不计入的问题件类型</param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int issueKindId)
+        {
+            string[] arrearCodes = { EnumIssueType.NoBalance.ToString(), EnumIssueType.OrderOfArrear.ToString() };
+            List<int?> arrearKindIds = GetList(new WhereClip<Tst_IssueKind>(k => arrearCodes.Contains(k.IssueKindCode))).Select(k => k.IssueKindID).ToList();
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.DeleteUser == 0 &&
+                                                         w.ProcessStatus != (int)ProcessStatus.Finish && w.IssueKindID != issueKindId))
+                .Where(w => !arrearKindIds.Contains(w.IssueKindID)).ToList();
+        }
+
+        /// <summary>
         /// 获取有效的差异类型数量（去重）
         /// </summary>
         /// <param name="fromMstId"></param>

@@ -80,6 +80,19 @@ namespace Beyond.Business.TransportNew
             return (EnumTransportStatus)GetTransportStatusCheck(0, orderCode);
         }
 
+        /// <summary>
+        /// 根据运输单Id获取其包裹的查验状态(EnumTransportStatus的值)，未到查验启用时间的一律视为查验通过
+        /// </summary>
+        /// <param name="transportOrderId"></param>
+        /// <returns></returns>
+        public int IsCheckPassByTransportOrderId(long transportOrderId)
+        {
+            if (GetStraTime() > DateTime.Now)
+                return (int)EnumTransportStatus.Checked;
+            var transportStatusList = GetList(new Hqew.DMSFrame.Entity.ExpressionClips.WhereClip<EntityDB.Tr_TransportStatus>(a => a.TransportOrderID == transportOrderId));
+            return (int)IsCheckedByOrderId(transportStatusList);
+        }
+
         private EnumTransportStatus IsCheckedByOrderId(List<EntityDB.Tr_TransportStatus> transportStatusList)
         {
             // No rows means the order counts as 未审核.
