@@ -6,4 +6,10 @@ export MONO_IOMAP=all
 dotnet build "$ROOT/Beyond.sln" -nologo -v q
 bash "$ROOT/start.sh" db
 RUNNER=$(ls "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-mono "$RUNNER" "$ROOT/tests/Beyond.Tests/bin/Debug/net48/Beyond.Tests.dll" -noshadow
+OUT=$(mktemp)
+status=0
+mono "$RUNNER" "$ROOT/tests/Beyond.Tests/bin/Debug/net48/Beyond.Tests.dll" -noshadow | tee "$OUT" || status=$?
+read -r total errors failed skipped < <(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$OUT" | tail -1)
+rm -f "$OUT"
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+exit $status
