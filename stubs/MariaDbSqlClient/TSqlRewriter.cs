@@ -47,6 +47,10 @@ namespace MariaDbSqlClient
             s = Regex.Replace(s, @"\bORDER\s+BY\s+NEWID\s*\(\s*\)", "ORDER BY RAND()", I);
             s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", "UUID()", I);
             s = Regex.Replace(s, @"(\bCAST\s*\([^()]*?\bAS\s+)N?VARCHAR\b", "$1CHAR", I);
+            // A count of distinct values in a derived table that refers to the outer query (MariaDB
+            // allows no outer reference there): counted directly, NULL when there is none, as sum(1) gives.
+            s = Regex.Replace(s, @"\(\s*SELECT\s+SUM\(\s*1\s*\)\s+FROM\s*\(\s*SELECT\s+DISTINCT\s+([\w.`]+)\s+FROM\s+([^()]*?)\)\s*(?:AS\s+)?\w+\s*\)",
+                "(SELECT NULLIF(COUNT(DISTINCT $1), 0) FROM $2)", IS);
             s = RewriteCalls(s, "DATEADD", a => a.Count == 3 && DateParts.ContainsKey(a[0].Trim())
                 ? "DATE_ADD(" + a[2].Trim() + ", INTERVAL " + a[1].Trim() + " " + DateParts[a[0].Trim()] + ")" : null);
             s = RewriteCalls(s, "CONVERT", a => a.Count == 3 && (a[2].Trim() == "20" || a[2].Trim() == "120")
