@@ -364,6 +364,17 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        /// <summary>
+        /// 根据支付单GUID获取所付的转运单号(多个以逗号分隔)
+        /// </summary>
+        /// <param name="orderPayGuid"></param>
+        /// <returns></returns>
+        public string GetTransportOrderByPayGuiID(Guid orderPayGuid)
+        {
+            var orderList = base.GetList<TR_TransportOrderMst>(0, null, a => a.OrderPayGuID == orderPayGuid && a.DeleteUser == 0);
+            return string.Join(",", orderList.Select(a => a.TransportOrderCode));
+        }
+
 
         #region 修改收货地址信息
         /// <summary>
