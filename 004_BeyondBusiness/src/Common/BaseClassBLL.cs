@@ -53,6 +53,20 @@ namespace Beyond.Business.Common
 		}
 
 		/// <summary>
+		/// 收件地址是否已实名认证：地址审核通过(Verification&gt;0)或所绑身份证已审核通过
+		/// </summary>
+		/// <param name="address"></param>
+		/// <returns></returns>
+		public static bool HandleVerifications(Mem_Address address)
+		{
+			if (address == null) return false;
+			if (address.Verification > 0) return true;
+			if (!(address.IDCardID > 0)) return false;
+			Mem_IDCard idCard = new Hqew.DMSFrame.BLL.BaseBLL().Get<Mem_IDCard>(a => a.IDCardID == address.IDCardID && a.DeleteUser == 0);
+			return idCard != null && idCard.StatusFlag == Beyond.Param.Common.EnumIDCardStatusFlag.Approve;
+		}
+
+		/// <summary>
 		/// 是否淘宝物流
 		/// </summary>
 		/// <param name="sTransportFormName"></param>

@@ -136,6 +136,47 @@ namespace Beyond.Business.Common
         }
 
         /// <summary>
+        /// 按渠道规则为转运单重新选渠道：以其预报单、明细、商品和收件信息筛选规则，返回规则渠道的编码；选不到时返回空串
+        /// </summary>
+        /// <param name="transportOrderCode"></param>
+        /// <returns></returns>
+        public string ChangeChannel(string transportOrderCode)
+        {
+            if (string.IsNullOrEmpty(transportOrderCode)) return string.Empty;
+            var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0);
+            if (fromList.Count == 0) return string.Empty;
+            var fromIDs = fromList.Select(a => a.TransportFormMstID ?? 0).ToList();
+            var fromDtlList = GetList<TR_TransportFromDtl>(0, null, a => fromIDs.Contains(a.TransportFormMstID.Value));
+            var itemList = GetList<TR_TransportFromItem>(0, null, a => fromIDs.Contains(a.TransportFormMstID.Value) && a.DeleteUser == 0);
+            var orderMst = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == transportOrderCode);
+            var orderDtl = orderMst == null ? null : Get<TR_TransportOrderDtl>(a => a.TransportOrderID == orderMst.TransportOrderID);
+            ParamEntity paramEntity = new ParamEntity
+            {
+                anyCode = orderMst == null ? "" : (orderMst.DomesticDeliveryCode ?? ""),
+                channelCode = fromList[0].ChannelCode,
+                productID = fromList[0].ProductChannelID ?? 0,
+                createUser = fromList[0].CreateUser ?? 0,
+                weight = fromList.Sum(a => a.Weight ?? 0),
+                warehouseID = fromList[0].WarehouseID ?? 0,
+                transportFromMstID = fromList[0].TransportFormMstID ?? 0,
+                fromList = fromList,
+                fromDtlList = fromDtlList,
+                itemList = itemList,
+                dicItemList = GetUniqueCatalog(itemList),
+                province = orderDtl == null ? "" : orderDtl.Province,
+                EnglishNameOfCountry = orderDtl == null ? "" : orderDtl.CountryOfDestination,
+                PostCode = orderDtl == null ? "" : orderDtl.PostCode,
+                IdCardNo = orderDtl == null ? "" : orderDtl.IDCard,
+                DeclareValue = itemList.Sum(a => a.ProductTotalAmount ?? (a.ProductUnitPrice ?? 0) * (a.ProductNum ?? 0))
+            };
+            var rules = GetRules(paramEntity);
+            if (rules.Count == 0) return string.Empty;
+            int channelID = GetChannelByRule(paramEntity, rules[0]);
+            var channel = channelID > 0 ? Beyond.Business.Cache.CacheManager.GetTransportChannel(channelID) : null;
+            return channel == null ? string.Empty : channel.ChannelCode;
+        }
+
+        /// <summary>
         /// 通过渠道规则获得渠道
         /// </summary>
         /// <param name="paramEntity"></param>
@@ -144,8 +185,8 @@ namespace Beyond.Business.Common
         public int GetChannelByRule(ParamEntity paramEntity, int ruleID)
         {
             int result = -1;
-            DataAccess<BSR_ChannelProduct> daBSRChannelProduct = new DataAccess<BSR_ChannelProduct>();
-            BSR_ChannelProduct channelProduct = new BSR_ChannelProduct()
+            DataAccess<BSR_ChannelRule> daBSRChannelProduct = new DataAccess<BSR_ChannelRule>();
+            BSR_ChannelRule channelProduct = new BSR_ChannelRule()
             {
                 RuleID = ruleID,
             };
@@ -158,7 +199,7 @@ namespace Beyond.Business.Common
             else
             {
                 // A rule may map to several channel products; only the first returned one is used.
-                result = query.FirstOrDefault().ProductID.Value;
+                result = query.FirstOrDefault().ChannelID.Value;
             }
             #region 保存到渠道锁定记录表
             // With no waybill number there is nothing to key the lock on, so the channel is
@@ -205,7 +246,7 @@ namespace Beyond.Business.Common
                         }
                     }
                 }
-                RecordBSRLog(paramEntity, "锁定渠道Id:" + query.FirstOrDefault().ProductID.Value);
+                RecordBSRLog(paramEntity, "锁定渠道Id:" + query.FirstOrDefault().ChannelID.Value);
             }
             #endregion
             return result;
