@@ -239,5 +239,76 @@ namespace Beyond.Business
       return temp.GetDLLProductCodeBind(channelCode);
     }
 
+    #region 渠道、产品绑定(实例部分)
+    /// <summary>
+    /// 仓库可用的启用渠道(缓存),ChannelWarehouseBind为逗号分隔的仓库ID
+    /// </summary>
+    private List<Tst_TransportChannel> GetWarehouseChannels(int warehouseID)
+    {
+      return CacheManager.GetAllTransportChannel(true).Where(a => a.DeleteUser == 0 && a.StatusFlag == 1
+          && ("," + a.ChannelWarehouseBind + ",").Contains("," + warehouseID + ",")).ToList();
+    }
+
+    /// <summary>
+    /// 仓库的渠道选项(末级渠道):键为渠道代码,值为渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsBase(int warehouseID)
+    {
+      return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel == false && a.hasChannel == true && !string.IsNullOrEmpty(a.ChannelCode))
+          .Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 仓库的产品选项(有产品代码的渠道):键为渠道ID,值为渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListProductsBase(int warehouseID)
+    {
+      return GetWarehouseChannels(warehouseID).Where(a => !string.IsNullOrEmpty(a.ProductCode))
+          .Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 产品下的渠道选项:键为渠道代码,值为渠道名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsByProductBase(int productId)
+    {
+      return CacheManager.GetAllTransportChannel(true).Where(a => a.DeleteUser == 0 && a.StatusFlag == 1 && a.ParentChannelID == productId && !string.IsNullOrEmpty(a.ChannelCode))
+          .Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 仓库的出口渠道选项:物流商与渠道代码相同的渠道,键为渠道代码,值为"物流商-渠道名称"
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetOutListChannelsBase(int warehouseID)
+    {
+      var companies = CacheManager.GetAllLogisticsCompany(true).Where(a => a.ChannelFlag == true && a.DeleteUser == 0 && a.StatusFlag == 1 && !string.IsNullOrEmpty(a.ChannelCode)).ToList();
+      return GetWarehouseChannels(warehouseID).Where(a => !string.IsNullOrEmpty(a.ChannelCode))
+          .Select(a => new { Channel = a, Company = companies.FirstOrDefault(c => c.ChannelCode == a.ChannelCode) })
+          .Where(a => a.Company != null)
+          .Select(a => new System.Collections.DictionaryEntry(a.Channel.ChannelCode, a.Company.LogisticsName + "-" + a.Channel.ChannelName)).ToArray();
+    }
+
+    /// <summary>
+    /// 面单模板选项(未删除):键为模板ID,值为模板名称
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetDS_TemplateInfo()
+    {
+      return GetList<DS_TemplateInfo>(0, null, a => a.DeleteUser == 0)
+          .Select(a => new System.Collections.DictionaryEntry(a.Id ?? 0, a.TemplateName)).ToArray();
+    }
+
+    /// <summary>
+    /// 渠道及其下级渠道的产品代码:键和值都是产品代码
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetDLLProductCodeBind(string channelCode)
+    {
+      var all = CacheManager.GetAllTransportChannel(true);
+      var channel = all.FirstOrDefault(a => a.ChannelCode == channelCode && a.DeleteUser == 0);
+      if (channel == null) return new System.Collections.DictionaryEntry[0];
+      return all.Where(a => (a.ChannelID == channel.ChannelID || a.ParentChannelID == channel.ChannelID) && a.DeleteUser == 0 && !string.IsNullOrEmpty(a.ProductCode))
+          .Select(a => a.ProductCode).Distinct()
+          .Select(a => new System.Collections.DictionaryEntry(a, a)).ToArray();
+    }
+    #endregion
   }
 }

@@ -182,7 +182,7 @@ namespace Beyond.Business.Common
                 var transportStatusBll = new Tr_TransportStatusBLL();
                 // When freight is paid afterwards, category "C" orders must have passed
                 // inspection; Rejected and WaitCheck both block printing.
-                switch ((EnumTransportStatus)transportStatusBll.IsCheckPassByTransportOrderId(_orderMst.TransportOrderID ?? 0))
+                switch ((EnumTransportStatus)transportStatusBll.IsCheckedByOrderId(_orderMst.TransportOrderID ?? 0))
                 {
                     case EnumTransportStatus.Rejected:
                         throw new Exception(

@@ -19,5 +19,16 @@ namespace Beyond.Business.SystemBase
         /// every instance of this class.
         /// </summary>
         private static readonly Dictionary<int, string> WeightUnitDict = new Dictionary<int, string>();
+
+        /// <summary>
+        /// 根据重量单位ID获取重量单位代码,找不到返回空串
+        /// </summary>
+        /// <param name="weightUnitID"></param>
+        /// <returns></returns>
+        public string GetWeightUnitCode(int weightUnitID)
+        {
+            Sys_WeightUnitType unitType = Get<Sys_WeightUnitType>(a => a.WeightUnitID == weightUnitID);
+            return unitType == null ? "" : (unitType.WeightUnitCode ?? "");
+        }
 	}
 }

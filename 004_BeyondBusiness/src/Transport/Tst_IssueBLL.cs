@@ -132,5 +132,17 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
             var issueNames =DbHelper.GetList<Tst_IssueKind>(string.Format(sql, fromMstId));
             return issueNames;
         }
+
+        /// <summary>
+        /// 获取该配送单某类型未处理(未删除)的问题件
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <param name="iIssueKindId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int iIssueKindId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId &&
+                                                         w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
+        }
     }
 }
