@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Hqew.DMSFrame.DAL;
 using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
@@ -11,6 +11,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Param.Transport;
 using Beyond.ViewEntity;
 using Beyond.Entity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.API
 {

@@ -18,7 +18,9 @@ using System.Transactions;
 using Quadario.LogCore;
 using QUADARIO.EntityDto;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Enum;
 using TransactionScope = System.Transactions.TransactionScope;
+using ExpressionClips = Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.API
 {
@@ -580,7 +582,7 @@ namespace Beyond.Business.API
             // warehouse entry.
             model.TakeID = null;
             // This is a single Edit with no log entry.
-            if (Edit(model))
+            if (Edit(model) > 0)
                 return "Y";
             return "N~修改提货人失败";
         }

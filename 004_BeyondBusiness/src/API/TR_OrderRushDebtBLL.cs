@@ -2,7 +2,7 @@ using Beyond.Business.Dapper;
 using Beyond.Common;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.API
 {

@@ -46,7 +46,7 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public List<Adm_UserGroup> GetAdminGroupByGroupID(int groupID)
         {
-            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => a.GroupID == groupID);
+            WhereClip<Adm_UserGroup> where = WhereClip<Adm_UserGroup>.None.And(a => a.GroupID == groupID);
             return this.GetList(where);
         }
 

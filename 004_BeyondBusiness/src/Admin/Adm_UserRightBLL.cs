@@ -39,7 +39,7 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public bool Del(int? userID)
         {
-            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == userID);
+            WhereClip<Adm_UserRight> where = WhereClip<Adm_UserRight>.None.And(a => a.UserID == userID);
             return Delete(where) > 0 ? true : false;
         }
 
@@ -50,7 +50,7 @@ namespace Beyond.Business.Admin
         /// <returns></returns>
         public Adm_UserRight GetAllRightsByRightID(Adm_UserRight entity)
         {
-            WhereClip<Adm_UserRight> where = new WhereClip<Adm_UserRight>(a => a.UserID == entity.UserID && a.RightID == entity.RightID);
+            WhereClip<Adm_UserRight> where = WhereClip<Adm_UserRight>.None.And(a => a.UserID == entity.UserID && a.RightID == entity.RightID);
             return Get(where);
         }
 

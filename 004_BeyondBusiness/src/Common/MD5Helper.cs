@@ -30,15 +30,11 @@ namespace Beyond.Business.Common
         }
 
         /// <summary>
-        /// 签名：UTF-8字节的MD5摘要再做Base64(顺丰等接口的校验码)
+        /// Base64 of the MD5 of the UTF-8 text: the digest partners (SF, Tmall) sign requests with.
         /// </summary>
-        /// <param name="strIn">要签名的字符串</param>
-        /// <returns></returns>
         public static string Md5Base64(string strIn)
         {
-            byte[] Original = Encoding.UTF8.GetBytes(strIn);
-            Original = new MD5CryptoServiceProvider().ComputeHash(Original);
-            return System.Convert.ToBase64String(Original);
+            return System.Convert.ToBase64String(new MD5CryptoServiceProvider().ComputeHash(Encoding.UTF8.GetBytes(strIn)));
         }
     }
 }

@@ -3,7 +3,7 @@ using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Web;
 
 namespace Beyond.Business.Log

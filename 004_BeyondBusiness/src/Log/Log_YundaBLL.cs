@@ -4,7 +4,7 @@ using Beyond.Param.Common;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using System;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 namespace Beyond.Business.Log
 {

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Text;
 using Beyond.Business;
 using Beyond.Param;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Data;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;

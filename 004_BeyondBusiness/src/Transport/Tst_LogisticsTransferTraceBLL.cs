@@ -6,7 +6,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.Serialization.Json;
@@ -23,6 +23,7 @@ using Beyond.Entity.TransportNew;
 using Beyond.Entity.SpeedPost;
 using System.ServiceModel;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

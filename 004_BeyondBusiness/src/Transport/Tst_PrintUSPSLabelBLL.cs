@@ -5,7 +5,7 @@ using Hqew.DMSFrame.Entity;
 using Hqew.DMSFrame.Common; 
 using Beyond.Entity.DBEntity;
 using Beyond.ViewEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 
 using System.ServiceModel;
 using System.Xml;
@@ -17,6 +17,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.IO;
 using Beyond.Business.USPSServicesTools;
+using Beyond.Param.Enum;
 using USPSClientLabel = Beyond.Business.USPSServicesTools;
 
 namespace Beyond.Business.Transport

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Param.Common;
 using IO = System.IO;
 using System.Linq.Expressions;

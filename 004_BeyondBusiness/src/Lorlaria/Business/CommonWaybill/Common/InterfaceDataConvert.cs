@@ -5,7 +5,7 @@ using System.Text;
 using Beyond.Param.Request.Common;
 using Beyond.Entity.DBEntity.TransportNew;
 using Beyond.Entity.DBEntity;
-using System.Data.SqlClient;
+using MariaDbSqlClient;
 using Beyond.Business.Data;
 using Beyond.Business.Finance;
 using Beyond.Business.TransportNew;
