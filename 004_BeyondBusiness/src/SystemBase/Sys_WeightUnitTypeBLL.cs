@@ -21,26 +21,14 @@ namespace Beyond.Business.SystemBase
         private static readonly Dictionary<int, string> WeightUnitDict = new Dictionary<int, string>();
 
         /// <summary>
-        /// 根据重量单位ID获取单位编码(KG/LB/G...)，查不到返回空串
+        /// 根据重量单位ID获取重量单位代码,找不到返回空串
         /// </summary>
         /// <param name="weightUnitID"></param>
         /// <returns></returns>
-        public string GetWeightUnitCode(int? weightUnitID)
+        public string GetWeightUnitCode(int weightUnitID)
         {
-            int id = weightUnitID ?? 0;
-            string code;
-            lock (WeightUnitDict)
-            {
-                if (WeightUnitDict.TryGetValue(id, out code)) return code;
-            }
-            Sys_WeightUnitType entity = Get<Sys_WeightUnitType>(a => a.WeightUnitID == id);
-            if (entity == null) return "";
-            code = entity.WeightUnitCode ?? "";
-            lock (WeightUnitDict)
-            {
-                WeightUnitDict[id] = code;
-            }
-            return code;
+            Sys_WeightUnitType unitType = Get<Sys_WeightUnitType>(a => a.WeightUnitID == weightUnitID);
+            return unitType == null ? "" : (unitType.WeightUnitCode ?? "");
         }
 	}
 }

@@ -35,21 +35,6 @@ namespace Beyond.Business.Transport
         }
 
         /// <summary>
-        /// 获取包裹未处理的问题件，不含欠费/余额不足问题件及传入的问题件类型
-        /// </summary>
-        /// <param name="fromMstId"></param>
-        /// <param name="issueKindId">不计入的问题件类型</param>
-        /// <returns></returns>
-        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int issueKindId)
-        {
-            string[] arrearCodes = { EnumIssueType.NoBalance.ToString(), EnumIssueType.OrderOfArrear.ToString() };
-            List<int?> arrearKindIds = GetList(new WhereClip<Tst_IssueKind>(k => arrearCodes.Contains(k.IssueKindCode))).Select(k => k.IssueKindID).ToList();
-            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.DeleteUser == 0 &&
-                                                         w.ProcessStatus != (int)ProcessStatus.Finish && w.IssueKindID != issueKindId))
-                .Where(w => !arrearKindIds.Contains(w.IssueKindID)).ToList();
-        }
-
-        /// <summary>
         /// 获取有效的差异类型数量（去重）
         /// </summary>
         /// <param name="fromMstId"></param>
@@ -157,6 +142,18 @@ namespace Beyond.Business.Transport
 where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
             var issueNames =DbHelper.GetList<Tst_IssueKind>(string.Format(sql, fromMstId));
             return issueNames;
+        }
+
+        /// <summary>
+        /// 获取该配送单某类型未处理(未删除)的问题件
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <param name="iIssueKindId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int iIssueKindId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId &&
+                                                         w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
         }
     }
 }
