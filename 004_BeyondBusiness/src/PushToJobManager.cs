@@ -128,7 +128,7 @@ namespace Beyond.Business
             // A null or empty list returns Failure before anything is logged or sent.
             if (parms == null || parms.Count < 1)
             {
-                result.Status = ResultType.Failure;
+                result.Status = ResultType.Error;
                 result.Message = "批量推送队列为空";
                 return result;
             }
@@ -175,7 +175,7 @@ namespace Beyond.Business
                 else
                 {
                     // Failure carries the broker exception text, not any database error.
-                    result.Status = ResultType.Failure;
+                    result.Status = ResultType.Error;
                     result.Message = ex.Message;
                 }
             }

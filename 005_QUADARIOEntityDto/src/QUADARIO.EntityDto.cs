@@ -17,7 +17,15 @@ namespace QUADARIO.EntityDto {
         Success = 1,
         Error = 2,
         Information = 3,
-        None = 4
+        None = 4,
+        /// <summary>
+        /// 服务执行异常(如计费扣款出错)
+        /// </summary>
+        ServiceExecptionError = 5,
+        /// <summary>
+        /// 余额不足
+        /// </summary>
+        BalanceNotEnough = 6
     }
     #region UploadSettings
     /// <summary>
@@ -286,7 +294,11 @@ namespace QUADARIO.EntityDto.Note {
         到达中转仓催费 = 1309,
         到达中转仓第6天催费 = 1306,
         到达新加坡催费 = 1401,
-        到达新加坡第2天催费 = 1402
+        到达新加坡第2天催费 = 1402,
+        /// <summary>
+        /// 货单发送成功后的短信
+        /// </summary>
+        货单发送成功短信处理 = 1501
     }
 }
 namespace QUADARIO.EntityDto.Common {

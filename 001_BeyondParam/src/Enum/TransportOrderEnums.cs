@@ -156,4 +156,32 @@ namespace Beyond.Param.Enum
     {
         [Description("转运预报")] LogRelateTypeEnumConsignor = 0,
     }
+
+    /// <summary>
+    /// 出货单身份证状态(IDStatusFlag，取自 Mem_IDCard.StatusFlag：1 待审核，2 通过，3 否决)之后的"已推送完成"
+    /// </summary>
+    public enum IDStatusFlagEnum
+    {
+        [Description("已完成")] TransportFinish = 4,
+    }
+
+    /// <summary>
+    /// 增值服务申请类型(Tr_AddServiceData.ServiceType)
+    /// </summary>
+    public enum ServiceTypeEnum
+    {
+        [Description("预报")] PreAlert = 1,
+        [Description("订单售后")] OrderAfterSales = 2,
+    }
+
+    /// <summary>
+    /// 会员来源站点(Mem_UserMst.FromSiteCode)
+    /// </summary>
+    public class SiteCodeType
+    {
+        /// <summary>
+        /// 台湾站
+        /// </summary>
+        public const string TW = "TW";
+    }
 }

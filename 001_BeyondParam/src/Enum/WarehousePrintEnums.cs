@@ -60,4 +60,20 @@ namespace Beyond.Param.Enum
     {
         [Description("已使用")] Used = 1,
     }
+
+    /// <summary>
+    /// TR_TransportFromMst.StatusFlag：-3 作废(查询处处以 StatusFlag &lt;&gt; -3 排除)
+    /// </summary>
+    public enum TransportFromMstStatus
+    {
+        [Description("作废")] Trash = -3,
+    }
+
+    /// <summary>
+    /// 国内派送物流公司(Sys_LogisticsCompany.LogisticsID)，取值同 EnumExpressType
+    /// </summary>
+    public enum DomesticDeliveryType
+    {
+        [Description("威时沛运(WZ 单号)")] WenZhou = 27,
+    }
 }

@@ -30,7 +30,7 @@ namespace Beyond.API
         public QUADARIO.EntityDto.ResultMessage SendNoticeByCode(string apiKey, string logisticsTransferMstCode)
         {
             var ver = VerifyAuth(apiKey);
-            if (ver.Status != QUADARIO.EntityDto.ResultType.Succeed) return ver;
+            if (ver.Status != QUADARIO.EntityDto.ResultType.Success) return ver;
             return new NoticeData().SendNotice(logisticsTransferMstCode);
         }
 

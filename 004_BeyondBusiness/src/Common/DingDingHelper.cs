@@ -90,7 +90,7 @@ namespace Beyond.Business.Common
                             Suffix = nameof(PostSendMsg)
                         });
 
-                        rm.Status = ResultType.Fail;
+                        rm.Status = ResultType.Error;
                         rm.Message = resultDTO.message;
                         rm.Data = resultDTO.message;
                     }
@@ -110,7 +110,7 @@ namespace Beyond.Business.Common
                 });
 
                 // Exceptions are logged and returned as Fail; this method never throws.
-                return new ResultMessage(ResultType.Fail, ex.Message);
+                return new ResultMessage(ResultType.Error, ex.Message);
             }
 
             return rm;

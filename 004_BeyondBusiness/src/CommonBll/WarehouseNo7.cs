@@ -56,7 +56,7 @@ namespace Beyond.Business.CommonBll
 
                 // An empty response returns a failure before deserializing, so no end track log is
                 // written.
-                if (string.IsNullOrEmpty(result)) return new ResultMessage(ResultType.Failure, "[ACS推面单变更信息时]响应为空");
+                if (string.IsNullOrEmpty(result)) return new ResultMessage(ResultType.Error, "[ACS推面单变更信息时]响应为空");
 
                 acsResponse = JsonConvert.DeserializeObject<AcsResponse>(result);
 
@@ -70,7 +70,7 @@ namespace Beyond.Business.CommonBll
                 });
                 // Any flag other than "Success" (case-insensitive) is a failure carrying the
                 // partner's message.
-                return string.Equals(acsResponse.flag, ResultType.Success.ToString(), StringComparison.CurrentCultureIgnoreCase) ? new ResultMessage(ResultType.Success, "成功") : new ResultMessage(ResultType.Failure, acsResponse.message);
+                return string.Equals(acsResponse.flag, ResultType.Success.ToString(), StringComparison.CurrentCultureIgnoreCase) ? new ResultMessage(ResultType.Success, "成功") : new ResultMessage(ResultType.Error, acsResponse.message);
             }
             catch (Exception ex)
             {

@@ -11,6 +11,7 @@ using QUADARIO.EntityDto.Common;
 using Beyond.Param.Transport;
 using Beyond.Business.Common;
 using Beyond.ViewEntity;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.Transport
 {

@@ -11,6 +11,7 @@ using Quadario.LogCore;
 using Beyond.Connect;
 using Beyond.Param;
 using Beyond.Common;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.TransportNew
 {
