@@ -68,7 +68,6 @@ namespace Beyond.Param.Enum
         /// </summary>
         public enum CurrencyEnum
         {
-            [Description("人民币")] RIB = 1,
             [Description("美元")] PRICE_USD = 2,
         }
     }
