@@ -58,10 +58,10 @@ namespace Beyond.Business.Common
         private ResultMessage ChargeOrderMstPay(TR_TransportOrderMst orderMst, List<TR_TransportFromMst> fromMstList, decimal totalAmount, string orderPayCode, int operatorUserId)
         {
             // The status starts as an error, so any exit that does not set it reports failure.
-            ResultMessage result = new ResultMessage() { Status = ResultType.Error };
+            ResultMessage result = new ResultMessage() { Status = ResultType.ServiceExecptionError };
             if (orderMst == null)
             {
-                result.Status = ResultType.Error;
+                result.Status = ResultType.ServiceExecptionError;
                 result.Message = "【AB类称重打单扣费】转运单不能为空！";
                 return result;
             }
@@ -88,7 +88,7 @@ namespace Beyond.Business.Common
                 Mem_UserMst mst = new Mem_UserMstBLL().GetEntityByUserCode(fromMstList[0].UserCode); 
                 if (mst == null)
                 {
-                    result.Status = ResultType.Error;
+                    result.Status = ResultType.ServiceExecptionError;
                     result.Message = "扣费失败，未查询到需要的 Mem_UserMst 信息UserCode：" + fromMstList[0].UserCode;
                     return result;
                 }
@@ -101,7 +101,7 @@ namespace Beyond.Business.Common
                     // This branch writes problem-case records and flags but takes no money. It
                     // still returns Success once the flags are queued, so callers must check the
                     // order's PayFlag rather than the returned status alone.
-                    result.Status = ResultType.Error;
+                    result.Status = ResultType.BalanceNotEnough;
 
                     if (fromMstList.Any())
                     {
@@ -170,7 +170,7 @@ namespace Beyond.Business.Common
                         }
                         catch (Exception ex)
                         {
-                            result.Status = ResultType.Error;
+                            result.Status = ResultType.ServiceExecptionError;
                             errMsg = ex.ToString();
                             result.Message = "扣费失败，用户余额不足TransportOrderCode：" + orderMst.TransportOrderCode + ",err:" + ex;
                             return result;
@@ -400,7 +400,7 @@ namespace Beyond.Business.Common
            var updateResut= new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
            if (!updateResut)
            {
-               result.Status = ResultType.Error;
+               result.Status = ResultType.ServiceExecptionError;
                result.Message = "扣费失败，"+errMsg;
            }
            else

@@ -25,7 +25,7 @@ namespace Beyond.Business.SystemBase
         /// </summary>
         /// <param name="weightUnitID"></param>
         /// <returns></returns>
-        public string GetWeightUnitCode(int weightUnitID)
+        public string GetWeightUnitCode(int? weightUnitID)
         {
             Sys_WeightUnitType unitType = Get<Sys_WeightUnitType>(a => a.WeightUnitID == weightUnitID);
             return unitType == null ? "" : (unitType.WeightUnitCode ?? "");
