@@ -28,7 +28,7 @@ namespace Beyond.Business.SystemBase
         /// <param name="entity"></param>
         /// <param name="result"></param>
         /// <returns></returns>
-        public bool AddOrUpdateVerifyData(Sys_VerifyDirectory entity, IDCardValidResult result)
+        public bool AddOrUpdateVerifyData(Sys_VerifyDirectory entity, object result)
         {
             if (entity == null || string.IsNullOrEmpty(entity.VerifyData)) return false;
             if (result != null)
