@@ -233,6 +233,17 @@ namespace Beyond.Business
         return CacheManager.GetAllLogisticsCompany().Where(a => (a.SellFlag == true && a.DeleteUser == 0) ).OrderBy(a=>a.SortOrder).Select(a => new System.Collections.DictionaryEntry((a.LogisticsID ?? 0), a.LogisticsName)).ToArray();
     }
 
+    /// <summary>
+    /// 物流商的出库口岸目的地(Sys_PortExpress)：ID-名称
+    /// </summary>
+    /// <param name="logisticsID"></param>
+    /// <returns></returns>
+    public static System.Collections.DictionaryEntry[] GetOutFinllyForWF(int logisticsID)
+    {
+      return new WarehouseHelper().GetList<Sys_PortExpress>(0, null, a => a.LogisticsID == logisticsID && a.DeleteUser == 0)
+          .Select(a => new System.Collections.DictionaryEntry(a.ID ?? 0, a.Name)).ToArray();
+    }
+
     public static System.Collections.DictionaryEntry[] GetDLLProductCode(string channelCode)
     {
       var temp = new WarehouseHelper();
