@@ -11,11 +11,304 @@ using Beyond.Business.Transport;
 using Newtonsoft.Json;
 using Beyond.Common.Helper;
 using Beyond.Param.Enum;
+using Beyond.Param.Common;
+using Beyond.Entity.DBEntity;
+using Lorlaria.Entity.DBEntity;
 
 namespace Beyond.Business.API
 {
     public partial class PDAApi: BaseBLL
     {
+        /// <summary>
+        /// 商品上架与移库(USA)：StrIn 国外快递单号或转运单号，StrIn2 库位，IntIn 0上架/1移库
+        /// </summary>
+        public string TransportFromUpShelfAPI(Beyond.Param.Common.Params param)
+        {
+            var mst = GetShelfFromMst(param.StrIn);
+            if (mst == null)
+                return "订单号码不存在";
+            if (string.IsNullOrEmpty(param.StrIn2) || param.StrIn2.Trim().Length > 9)
+                return "库位长度异常";
+            if (mst.StatusFlag == 0 || mst.Weight == 0)
+                return "该预报没有入库操作，请补全操作！";
+            if (mst.IndemnityFlag > 0)
+                return "该货物已经进行赔付！不能进行上架！";
+            if (param.IntIn != 0 && string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单没有上架，不允许移库。";
+            var ts = new TransactionScopeEntity();
+            mst.ForeignStoreCode = param.StrIn2;
+            mst.ForeignShelvesUser = param.UserID;
+            ts.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
+            var dtl = new TR_TransportFromDtl { DomesticShelvesTime = System.DateTime.Now, DomesticShelvesUser = param.UserID };
+            ts.EditTS(dtl, a => a.TransportFormMstID == mst.TransportFormMstID);
+            ts.AddTS(ShelfLog(param.UserID, mst.TransportFormMstID, "货物上架", "货物由库位" + param.StrIn2 + "上架"));
+            new TR_OperateTimeBLL().Insert(new TR_OperateTime { TransportMstID = mst.TransportFormMstID, ListingTime = System.DateTime.Now, OperateStatus = 35 });
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 下架(USA)：StrIn 国外快递单号或转运单号，StrIn2 扫描的库位（为空时不校验库位）
+        /// </summary>
+        public string TransportFromOffShelfAPI(Beyond.Param.Common.Params param)
+        {
+            var mst = GetShelfFromMst(param.StrIn);
+            if (mst == null)
+                return "订单号码不存在";
+            return OffShelfFromMst(mst, param.StrIn2, param.UserID);
+        }
+
+        /// <summary>
+        /// 海外仓下架：单号可以是预报的国外快递单号，也可以是合箱单号（合箱单下所有预报一起下架）
+        /// </summary>
+        public string OffShelf(Beyond.Param.Common.Params param)
+        {
+            var mst = GetShelfFromMst(param.StrIn);
+            if (mst != null)
+                return OffShelfFromMst(mst, param.StrIn2, param.UserID);
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            if (order == null)
+                return "订单号码不存在";
+            var list = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (list.Count == 0)
+                return "订单号码不存在";
+            foreach (var item in list)
+            {
+                var r = OffShelfFromMst(item, param.StrIn2, param.UserID);
+                if (r != "Y")
+                    return r;
+            }
+            return "Y";
+        }
+
+        /// <summary>
+        /// 下架并校验：StrIn 转运单号，StrIn2 国外快递单号；包裹必须属于该转运单
+        /// </summary>
+        public string TransportFromOffShelfandCheckAPI(Beyond.Param.Common.Params param)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn2 && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+                return "订单号码不存在";
+            if (mst.TransportOrderCode != param.StrIn)
+                return "包裹" + param.StrIn2 + "不属于转运单" + param.StrIn;
+            return OffShelfFromMst(mst, null, param.UserID);
+        }
+
+        /// <summary>
+        /// 下架并校验（加拿大分拣）：StrIn 转运单号或国内快递单号，StrIn2 国外快递单号；转运单须已支付
+        /// </summary>
+        public string OffShelfandCheckAPI(Beyond.Param.Common.Params param)
+        {
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == param.StrIn || a.DomesticDeliveryCode == param.StrIn) && a.DeleteUser == 0);
+            if (order == null)
+                return "订单号码不存在";
+            if (order.PayFlag != 1)
+                return "该转运单未支付";
+            param.StrIn = order.TransportOrderCode;
+            return TransportFromOffShelfandCheckAPI(param);
+        }
+
+        /// <summary>
+        /// 还原商品上架与移库：StrIn 单号，StrIn2 库位；清空库位
+        /// </summary>
+        public string RevertUp(Beyond.Param.Common.Params param)
+        {
+            var mst = GetShelfFromMst(param.StrIn);
+            if (mst == null)
+                return "订单号码不存在";
+            if (string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单没有上架，不能还原。";
+            if (!string.IsNullOrEmpty(param.StrIn2) && mst.ForeignStoreCode != param.StrIn2)
+                return "扫描的库位信息错误，该货物应在" + mst.ForeignStoreCode + "库位";
+            var ts = new TransactionScopeEntity();
+            ts.AddTS(ShelfLog(param.UserID, mst.TransportFormMstID, "还原上架", "货物由库位" + mst.ForeignStoreCode + "还原上架"));
+            mst.ForeignStoreCode = "";
+            mst.ForeignShelvesUser = 0;
+            ts.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 还原下架：StrIn 单号，StrIn2 货物放回的库位
+        /// </summary>
+        public string RevertOff(Beyond.Param.Common.Params param)
+        {
+            var mst = GetShelfFromMst(param.StrIn);
+            if (mst == null)
+                return "订单号码不存在";
+            if (!string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单没有下架，不能还原。";
+            if (string.IsNullOrEmpty(param.StrIn2) || param.StrIn2.Trim().Length > 9)
+                return "库位长度异常";
+            var ts = new TransactionScopeEntity();
+            mst.ForeignStoreCode = param.StrIn2;
+            mst.ForeignShelvesUser = param.UserID;
+            ts.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
+            ts.AddTS(ShelfLog(param.UserID, mst.TransportFormMstID, "还原下架", "货物还原到库位" + param.StrIn2));
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 检验转运单是否支付：Y 已支付，N 未支付
+        /// </summary>
+        public string CheckPayFlag(string transportOrderCode)
+        {
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0);
+            if (order == null)
+                return "订单号码不存在";
+            return order.PayFlag == 1 ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 换面单：StrIn 原国内单号（或转运单号），StrIn2 实际面单号，IP 物流方式
+        /// </summary>
+        public string ChangeOrder(Beyond.Param.Common.Params param)
+        {
+            if (string.IsNullOrEmpty(param.StrIn) || string.IsNullOrEmpty(param.StrIn2))
+                return "单号不能为空";
+            var order = Get<TR_TransportOrderMst>(a => (a.DomesticDeliveryCode == param.StrIn || a.TransportOrderCode == param.StrIn) && a.DeleteUser == 0);
+            if (order == null)
+                return "订单号码不存在";
+            var ts = new TransactionScopeEntity();
+            var edit = new TR_TransportOrderMst { DomesticDeliveryCode = param.StrIn2, ChangeOrderTime = System.DateTime.Now, ChangeOrderUser = param.UserID };
+            if (!string.IsNullOrEmpty(param.IP))
+                edit.ExpressCompanyCode = param.IP;
+            ts.EditTS(edit, a => a.TransportOrderID == order.TransportOrderID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = param.UserID, Descriptions = "换单", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = "面单由" + order.DomesticDeliveryCode + "换为" + param.StrIn2, CreateTime = System.DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 检查VPOST面单是否贴错：StrIn 扫描的面单号，StrIn2 转运单号或国外快递单号
+        /// </summary>
+        public ResultParam CheckVpostShippingNo(Beyond.Param.Common.Params param)
+        {
+            var rp = new ResultParam { BoolOut = false };
+            var code = param.StrIn2;
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0);
+            if (mst != null && !string.IsNullOrEmpty(mst.TransportOrderCode))
+                code = mst.TransportOrderCode;
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0);
+            if (order == null)
+            {
+                rp.StrOut = "订单号码不存在";
+                return rp;
+            }
+            rp.BoolOut = string.Equals(order.DomesticDeliveryCode, param.StrIn, System.StringComparison.OrdinalIgnoreCase);
+            rp.StrOut = rp.BoolOut ? order.TransportOrderCode : "面单贴错，该订单面单应为" + order.DomesticDeliveryCode;
+            return rp;
+        }
+
+        /// <summary>
+        /// 根据转运单号或者国外快递单号查袋号，查不到返回null
+        /// </summary>
+        public Tst_LogisticsTransferDtl GetTransferDtl(string code)
+        {
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == code || a.DomesticDeliveryCode == code) && a.DeleteUser == 0);
+            int? dtlID = order == null ? null : order.LogisticsTransferDtlID;
+            if (!(dtlID > 0))
+            {
+                var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0);
+                dtlID = mst == null ? null : mst.LogisticsTransferDtlID;
+            }
+            if (!(dtlID > 0))
+                return null;
+            return Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == dtlID);
+        }
+
+        /// <summary>
+        /// 认领货物登记
+        /// </summary>
+        public string NewClaimGoods(Tst_TransportClaimGoods entity)
+        {
+            return Add(entity) > 0 ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 按条码取未删除的认领货物
+        /// </summary>
+        public List<Tst_TransportClaimGoods> GetClaimGoodsList(string upc)
+        {
+            return GetList<Tst_TransportClaimGoods>(a => a.UPC == upc && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 更新认领货物数量（ClaimID, Quantity）
+        /// </summary>
+        public string UpdateClaimGoods(Tst_TransportClaimGoods entity)
+        {
+            var edit = new Tst_TransportClaimGoods { Quantity = entity.Quantity, UpdateTime = System.DateTime.Now };
+            return Edit(edit, a => a.ClaimID == entity.ClaimID) > 0 ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 去国内上架判断：单号是预报时返回false（走转单上架）；是国内快递单号且其快递公司为配置
+        /// （Sys_KeyValueCommon Key=DomesticCodeUp, KType=PDA，值为DomesticCodeUpDTO的JSON）里启用的快递公司时，
+        /// domUpCode给出提示；既不是预报也不是国内单号而有认领单时返回true（走认领上架）
+        /// </summary>
+        public bool IsDomesticDeliveryCodeUp(string deliveryCode, out string domUpCode)
+        {
+            domUpCode = "";
+            if (Get<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3) != null)
+                return false;
+            var order = Get<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == deliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (order != null)
+            {
+                var value = new SystemBase.Sys_KeyValueCommonBLL().GetKeyValueCommonValStr("DomesticCodeUp", "PDA");
+                var config = string.IsNullOrEmpty(value) ? null : JsonConvert.DeserializeObject<DomesticCodeUpDTO>(value);
+                if (config != null && config.Enable && string.Equals(config.ExpressCompanyCode, order.ExpressCompanyCode, System.StringComparison.OrdinalIgnoreCase))
+                    domUpCode = "国内单号" + deliveryCode + "（转运单" + order.TransportOrderCode + "）请去国内上架";
+                return false;
+            }
+            return Get<Tst_TransportClaim>(a => a.DeliveryCode == deliveryCode && a.DeleteUser == 0 && a.StatusFlag != -2 && a.StatusFlag != 2) != null;
+        }
+
+        /// <summary>
+        /// 获取渠道列表（启用、未删除）
+        /// </summary>
+        public List<Tst_TransportChannel> GetChannelList()
+        {
+            return GetList<Tst_TransportChannel>(a => a.StatusFlag == 1 && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 上下架取预报：先按国外快递单号，再按转运单号，最后按国内快递单号找到的转运单（已删除和作废的除外）
+        /// </summary>
+        private TR_TransportFromMst GetShelfFromMst(string code)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3)
+                ?? Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst != null)
+                return mst;
+            var order = Get<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            return order == null ? null : Get<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+        }
+
+        private string OffShelfFromMst(TR_TransportFromMst mst, string storeCode, int userID)
+        {
+            if (string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单没有上架，不能下架。";
+            if (!string.IsNullOrEmpty(storeCode) && mst.ForeignStoreCode != storeCode)
+                return "扫描的库位信息错误，该货物应在" + mst.ForeignStoreCode + "库位";
+            var ts = new TransactionScopeEntity();
+            ts.AddTS(ShelfLog(userID, mst.TransportFormMstID, "货物下架", "货物由库位" + mst.ForeignStoreCode + "下架"));
+            new TR_OperateTimeBLL().Insert(new TR_OperateTime { TransportMstID = mst.TransportFormMstID, OffShelfTime = System.DateTime.Now, OperateStatus = 40 });
+            mst.ForeignStoreCode = "";
+            mst.OffChelfTime = System.DateTime.Now;
+            ts.EditTS(mst, a => a.TransportFormMstID == mst.TransportFormMstID);
+            var dtl = new TR_TransportFromDtl { DomesticOffShelfTime = System.DateTime.Now, DomesticOffShelfUser = userID };
+            ts.EditTS(dtl, a => a.TransportFormMstID == mst.TransportFormMstID);
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "Y" : "N";
+        }
+
+        private static Log_OrderLog ShelfLog(int userID, long? mstID, string descriptions, string remarks)
+        {
+            return new Log_OrderLog { ActionType = 1, CreateUserID = userID, Descriptions = descriptions, OrderCode = "", RelateID = mstID, RelateType = 0, Remarks = remarks, CreateTime = System.DateTime.Now, StatusFlag = 1 };
+        }
     }
 
     /// <summary>
