@@ -255,7 +255,7 @@ namespace Beyond.Business.API
             // NOLOCK, so uncommitted rows can appear.
             string sql = @"SELECT A.TransportOrderID a FROM dbo.TR_TransportOrderMst A WITH(NOLOCK) INNER JOIN dbo.TR_TransportFromMst B WITH(NOLOCK)
                         ON B.TransportOrderCode=A.TransportOrderCode WHERE A.DomesticDeliveryCode=@DeliveryCode";
-            var transportOrderIds = DbHelper.Gets(sql, new { DeliveryCode = param.StrIn }).Select(o => o.a);
+            var transportOrderIds = DbHelper.GetList<long>(sql, new { DeliveryCode = param.StrIn });
             // The candidate is restricted to the first or last collected ID. With none collected,
             // both are 0 and nothing matches.
             TR_TransportOrderMst orderMst = Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>()

@@ -306,6 +306,23 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 商品类别名称，按类别ID缓存在本实例的 dicCatalog 中；类别不存在时返回空串
+        /// </summary>
+        private string GetCatalogName(int catalogID)
+        {
+            if (!dicCatalog.ContainsKey(catalogID))
+            {
+                Tst_Catalog catalog = Get<Tst_Catalog>(a => a.CatalogID == catalogID);
+                if (catalog == null)
+                {
+                    return "";
+                }
+                dicCatalog.Add(catalogID, catalog);
+            }
+            return dicCatalog[catalogID].CatalogName;
+        }
+
+        /// <summary>
         /// 根据订单商品和商品类别获取韵达的商品详情
         /// </summary>
         /// <param name="lstFromItem"></param>

@@ -193,6 +193,14 @@ namespace Beyond.Business.Dapper
             return result == null ? null : result.ToList();
         }
 
+        /// <summary>
+        /// 按sql语句取实体集合（无参数）
+        /// </summary>
+        public static List<T> SqlDapper<T>(string sql)
+        {
+            return GetList<T>(sql, null);
+        }
+
         #endregion
 
         public static TupleData<List<T>, int> GetPageList<T>(string sql)

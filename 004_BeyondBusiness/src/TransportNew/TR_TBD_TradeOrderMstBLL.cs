@@ -350,6 +350,36 @@ namespace Beyond.Business.TransportNew
         }
 
         /// <summary>
+        /// 天猫新增：订单主表、商品明细和物流包裹在一个事务里插入；订单已存在时不插入
+        /// </summary>
+        public RuesltParam InsertTradeOrderMst(Beyond.Param.Transport.TransportFromSaveParam param)
+        {
+            RuesltParam output = new RuesltParam() { IntOut = -999 };
+            if (param.TradeOrderMst.TradeOrderID == 0)
+            {
+                output.ErrMsg = "参数不正确";
+                return output;
+            }
+            if (this.GetCount<TR_TBD_TradeOrderMst>(new WhereClip<TR_TBD_TradeOrderMst>(a => a.TradeOrderID == param.TradeOrderMst.TradeOrderID)) > 0)
+            {
+                output.ErrMsg = "订单已存在";
+                return output;
+            }
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            ts.AddTS(param.TradeOrderMst);
+            foreach (Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl item in param.TradeOrderDtlList)
+                ts.AddTS(item);
+            foreach (Beyond.Entity.DBEntity.TR_TBD_TradeOrderLogistic item in param.TradeOrderLogisticList)
+                ts.AddTS(item);
+            string errMsg = "";
+            output.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            output.ErrMsg = errMsg;
+            if (output.BoolOut)
+                output.IntOut = 1;
+            return output;
+        }
+
+        /// <summary>
         /// 淘宝更新
         /// </summary>
         /// <param name="param"></param>
