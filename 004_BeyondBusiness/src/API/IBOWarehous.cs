@@ -75,6 +75,60 @@ namespace Beyond.Business.API
 
 
         /// <summary>
+        /// 按国外快递单号入库（新版认领入库，只更新数据库入库状态）
+        /// </summary>
+        public RuesltParam UpdateByDeliveryCodeNew(WarehouseInRequest request)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == request.OSDeliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            return WarehouseIn(mst, request);
+        }
+
+        /// <summary>
+        /// 预报入库：已入库（ForeignWarehouseInUser 大于0）的不重复入库；主表记入库人、时间、重量、仓库并置为已入库（10），
+        /// 明细记体积、总重和单位，同一事务写入库日志。成功时 IntOut 为预报主键，StrOut 为国外快递单号
+        /// </summary>
+        public RuesltParam WarehouseIn(TR_TransportFromMst mst, WarehouseInRequest request)
+        {
+            if (mst == null)
+                return new RuesltParam { BoolOut = false, ErrMsg = "预报信息不存在" };
+            if (mst.ForeignWarehouseInUser > 0)
+                return new RuesltParam { BoolOut = false, ErrMsg = "该包裹已入库", StrOut = mst.OSDeliveryCode };
+            var ts = new TransactionScopeEntity();
+            var edit = new TR_TransportFromMst
+            {
+                StatusFlag = 10,
+                Weight = request.Weight,
+                ForeignWarehouseInUser = request.UserID,
+                ForeignWarehouseInTime = DateTime.Now,
+                ForeignWarehouseID = request.WarehouseID
+            };
+            ts.EditTS(edit, a => a.TransportFormMstID == mst.TransportFormMstID);
+            var dtl = new TR_TransportFromDtl
+            {
+                Volume = request.Volume,
+                TotalWeight = request.TotalWeight,
+                LengthUnit = request.LengthUnit,
+                WeightUnit = request.WeightUnit
+            };
+            ts.EditTS(dtl, a => a.TransportFormMstID == mst.TransportFormMstID);
+            ts.AddTS(new Log_OrderLog
+            {
+                ActionType = 1,
+                CreateUserID = request.UserID,
+                Descriptions = "包裹入库",
+                OrderCode = mst.OSDeliveryCode,
+                RelateID = mst.TransportFormMstID,
+                RelateType = 0,
+                Remarks = "包裹入库，重量" + request.Weight + (string.IsNullOrEmpty(request.WarehouseRemark) ? "" : "，" + request.WarehouseRemark),
+                CreateTime = DateTime.Now,
+                StatusFlag = 1
+            });
+            string msg = "";
+            var ok = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            return new RuesltParam { BoolOut = ok, ErrMsg = ok ? "" : msg, StrOut = mst.OSDeliveryCode, IntOut = ok ? (int)(mst.TransportFormMstID ?? 0) : 0 };
+        }
+
+        /// <summary>
         /// 读取头部权限验证
         /// </summary>
         /// <param name="mapOptions"></param>

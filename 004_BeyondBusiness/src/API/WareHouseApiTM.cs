@@ -210,6 +210,76 @@ namespace Beyond.Business.API
 
         #endregion
 
+        #region 转运入库API
+
+        /// <summary>
+        /// 通过物流单号入库：同一物流单号的预报全部标记为已入库（StatusFlag 10），记录重量、体积、照片和入库人，
+        /// 并为每个预报写入库日志；拒绝转运或冻结（StatusFlag 小于0）的预报不能入库
+        /// </summary>
+        /// <param name="returnTransportFromMstEx">入库参数（FromMst）和仓库名称</param>
+        public RuesltParam WareHouseInByDeliveryCode(ReturnTransportFromMstEx returnTransportFromMstEx)
+        {
+            RuesltParam ec = new RuesltParam();
+            ReturnTransportFromMst fromMst = returnTransportFromMstEx.FromMst;
+            string deliveryCode = (fromMst.DeliveryCode ?? "").Trim();
+            if (deliveryCode == "")
+            {
+                ec.ErrMsg = "参数不能为空";
+                return ec;
+            }
+            var list = this.GetList<TR_TransportFromMst>(a => (a.OSDeliveryCodeEx == deliveryCode || a.TaobaoLogisticsID == deliveryCode || a.OSDeliveryCode == deliveryCode) && a.DeleteUser == 0);
+            if (list.Count == 0)
+            {
+                ec.ErrMsg = "预报信息不存在";
+                return ec;
+            }
+            if (list.Exists(a => a.StatusFlag < 0))
+            {
+                ec.ErrMsg = "订单已拒绝转运或冻结，不能入库";
+                return ec;
+            }
+            Hqew.DMSFrame.Entity.TransactionScopeEntity ts = new Hqew.DMSFrame.Entity.TransactionScopeEntity();
+            foreach (TR_TransportFromMst temp in list)
+            {
+                TR_TransportFromMst transportFromMst = new TR_TransportFromMst();
+                transportFromMst.StatusFlag = 10;
+                transportFromMst.ForeignWarehouseInUser = fromMst.OpUserID;
+                transportFromMst.ForeignWarehouseInTime = DateTime.Now;
+                transportFromMst.OSDeliveryID = fromMst.DeliveryID;
+                transportFromMst.Weight = fromMst.Weight;
+                transportFromMst.HasBatteryOper = fromMst.HasBatteryOper;
+                if (fromMst.WarehouseID > 0)
+                    transportFromMst.ForeignWarehouseID = fromMst.WarehouseID;
+                ts.EditTS(transportFromMst, a => a.TransportFormMstID == temp.TransportFormMstID);
+
+                TR_TransportFromDtl transportFromDtl = new TR_TransportFromDtl();
+                transportFromDtl.DeliveryPhoto = fromMst.DeliveryPhoto;
+                transportFromDtl.Volume = fromMst.Volume;
+                transportFromDtl.TooLong = fromMst.TooLong;
+                transportFromDtl.TooWeight = fromMst.TooWeight;
+                ts.EditTS(transportFromDtl, a => a.TransportFormMstID == temp.TransportFormMstID);
+
+                Log_OrderLog orderLogs = new Log_OrderLog();
+                orderLogs.ActionType = 1;
+                orderLogs.CreateUserID = fromMst.OpUserID;
+                orderLogs.Descriptions = returnTransportFromMstEx.WarehouseName + "入库";
+                orderLogs.OrderCode = temp.OSDeliveryCode;
+                orderLogs.RelateID = temp.TransportFormMstID;
+                orderLogs.RelateType = (short)OperateNodeEnum.TRANSPORT;
+                orderLogs.Remarks = fromMst.Remarks + temp.TransportFormName;
+                orderLogs.CreateTime = DateTime.Now;
+                orderLogs.StatusFlag = 1;
+                ts.AddTS(orderLogs);
+            }
+            string errMsg = "";
+            ec.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            ec.ErrMsg = errMsg;
+            ec.IntOut = ec.BoolOut ? list.Count : 0;
+            return ec;
+        }
+
+        #endregion
+
         #region 转运出库API
 
         /// <summary>

@@ -323,6 +323,44 @@ WITH    FromMst
                 };
         }
 
+        /// <summary>
+        /// 按国外快递单号入库，入库成功后给预报用户发入库邮件和短信
+        /// </summary>
+        private RuesltParam UpdateByDeliveryCode(WarehouseInRequest request)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == request.OSDeliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            return WarehouseInAndNotice(mst, request);
+        }
+
+        /// <summary>
+        /// 按外部物流单号入库：从同步订单（Tr_DataSyncOrder）找到对应的预报再入库
+        /// </summary>
+        private RuesltParam UpdateByExternalDeliveryCode(WarehouseInRequest request)
+        {
+            var sync = Get<Tr_DataSyncOrder>(a => (a.DeliveryCode == request.OSDeliveryCode || a.OSDeliveryCode == request.OSDeliveryCode) && a.DeleteUser == 0);
+            var mst = (sync == null || !sync.TransportFormMstID.HasValue) ? null
+                : Get<TR_TransportFromMst>(a => a.TransportFormMstID == sync.TransportFormMstID && a.DeleteUser == 0 && a.StatusFlag != -3);
+            return WarehouseInAndNotice(mst, request);
+        }
+
+        private RuesltParam WarehouseInAndNotice(TR_TransportFromMst mst, WarehouseInRequest request)
+        {
+            var result = IBOWarehous.Instance.WarehouseIn(mst, request);
+            if (result.BoolOut && !string.IsNullOrEmpty(mst.UserCode))
+            {
+                var mem_UserMst = Get<Mem_UserMst>(a => a.UserCode == mst.UserCode);
+                var mem_UserDtl = mem_UserMst == null ? null : Get<Mem_UserDtl>(a => a.UserID == mem_UserMst.UserID);
+                if (mem_UserDtl != null)
+                {
+                    var address = Get<Tst_VirtualAddress>(a => a.AddressID == request.WarehouseID);
+                    string warehouse = address == null ? "" : address.AddressName;
+                    WarehouseInSendEmailSync(request, warehouse, mem_UserDtl, mem_UserMst);
+                    WarehouseInSendSMSAsyn(request, warehouse, mem_UserDtl, mem_UserMst);
+                }
+            }
+            return result;
+        }
+
         private delegate void SendEmailHandle(WarehouseInRequest request, string warehouse, Mem_UserDtl mem_UserDtl, Mem_UserMst mem_UserMst);
 
         private void WarehouseInSendEmail(WarehouseInRequest request, string warehouse, Mem_UserDtl mem_UserDtl, Mem_UserMst mem_UserMst)

@@ -23,6 +23,22 @@ namespace Beyond.Business.Common
 	/// </summary>
 	public static class BaseClassBLL
 	{
+        /// <summary>
+        /// 按协调重量规则（Sys_CoordinatedWeightRuleSetting）取入库重量的加权值：类型、仓库、会员类别相同，
+        /// 产品相同或规则不限产品（0），重量落在[StartWeight, EndWeight)、当前时间在有效期内、启用未删除、
+        /// 用户编码不在排除名单（RemoveUserCode）中的第一条规则的 AddWeight；没有匹配规则时为 0
+        /// </summary>
+        public static decimal AddtionWeightByType(int inType, decimal weight, int productID, int warehouseID, Mem_UserMst user)
+        {
+            DateTime now = DateTime.Now;
+            var rules = new Hqew.DMSFrame.BLL.BaseBLL().GetList<Sys_CoordinatedWeightRuleSetting>(a => a.InType == inType && a.WarehouseId == warehouseID
+                && a.StatusFlag == true && a.DeleteUser == 0 && a.StartWeight <= weight && a.EndWeight > weight && a.StartTime <= now && a.EndTime >= now);
+            var rule = rules.FirstOrDefault(a => (a.ProductID == productID || (a.ProductID ?? 0) == 0)
+                && (a.MemCategeoryID == null || a.MemCategeoryID == user.MemCategeoryID)
+                && (string.IsNullOrEmpty(a.RemoveUserCode) || string.IsNullOrEmpty(user.UserCode) || !("," + a.RemoveUserCode + ",").Contains("," + user.UserCode + ",")));
+            return rule == null ? 0 : (rule.AddWeight ?? 0);
+        }
+
         public const string TIN = "TIN";
 
 		/// <summary>
