@@ -955,6 +955,63 @@ namespace Beyond.Business.TransportNew
 
         #region 是否存在增值服务（EBY）
         /// <summary>
+        /// 认领急速入库：用认领单的单号、重量、体积、单位和会员补全预报，插入预报主表、明细和商品（新的商品特征一并登记），
+        /// 并把认领单置为已关联（StatusFlag 2）。成功时 mstEntity.TransportFormMstID 为新预报主键
+        /// </summary>
+        public RuesltParam ClaimRushSaveTransportFrom(int sTransportClaimID, TR_TransportFromMst mstEntity, TR_TransportFromDtl dtlEntity, List<Beyond.Entity.DBEntity.TransportNew.TransportFormCheckSaveUPCParam> upcList)
+        {
+            var claim = Get<Tst_TransportClaim>(a => a.TransportClaimID == sTransportClaimID && a.DeleteUser == 0);
+            if (claim == null)
+                return new RuesltParam { BoolOut = false, StrOut = "认领单信息错误" };
+            if (claim.StatusFlag == 2)
+                return new RuesltParam { BoolOut = false, StrOut = "认领单已入库关联" };
+            if (string.IsNullOrEmpty(mstEntity.OSDeliveryCode))
+                mstEntity.OSDeliveryCode = claim.DeliveryCode;
+            if (string.IsNullOrEmpty(mstEntity.UserCode))
+                mstEntity.UserCode = claim.UserCode;
+            mstEntity.Weight = mstEntity.Weight ?? claim.Weight;
+            mstEntity.ForeignWarehouseID = mstEntity.ForeignWarehouseID ?? claim.VWarehouseID;
+            mstEntity.ForeignWarehouseInTime = DateTime.Now;
+            mstEntity.ForeignWarehouseInUser = claim.UpdateUser ?? claim.CreateUser;
+            mstEntity.ForeignStoreCode = mstEntity.ForeignStoreCode ?? claim.StoreCode;
+            mstEntity.CreateUser = mstEntity.CreateUser ?? claim.UserID;
+            mstEntity.IsClaimRush = true;
+            mstEntity.StatusFlag = mstEntity.StatusFlag ?? 10;
+            mstEntity.DeleteUser = 0;
+            mstEntity.CreateTime = DateTime.Now;
+            int mstID = AddReturnID(mstEntity);
+            if (mstID < 1)
+                return new RuesltParam { BoolOut = false, StrOut = "预报主表插入失败" };
+            mstEntity.TransportFormMstID = mstID;
+
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            dtlEntity.TransportFormMstID = mstID;
+            dtlEntity.Volume = dtlEntity.Volume ?? claim.Volume;
+            dtlEntity.TotalWeight = dtlEntity.TotalWeight ?? claim.TotalWeight;
+            dtlEntity.LengthUnit = dtlEntity.LengthUnit ?? claim.LengthUnit;
+            dtlEntity.WeightUnit = dtlEntity.WeightUnit ?? claim.WeightUnit;
+            dtlEntity.CreateTime = DateTime.Now;
+            ts.AddTS(dtlEntity);
+            foreach (var upc in upcList ?? new List<Beyond.Entity.DBEntity.TransportNew.TransportFormCheckSaveUPCParam>())
+            {
+                if (upc.fromItem != null)
+                {
+                    upc.fromItem.TransportFormMstID = mstID;
+                    ts.AddTS(upc.fromItem);
+                }
+                if (upc.isAdd && upc.productInfo != null)
+                    ts.AddTS(upc.productInfo);
+            }
+            ts.EditTS(new Tst_TransportClaim { StatusFlag = 2, UpdateTime = DateTime.Now }, a => a.TransportClaimID == sTransportClaimID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = mstEntity.ForeignWarehouseInUser, Descriptions = "认领急速入库", OrderCode = mstEntity.OSDeliveryCode, RelateID = mstID, RelateType = 0, Remarks = "由认领单" + sTransportClaimID + "生成预报", CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            bool ok = new TransactionScopeHandler().Update(ts, ref msg);
+            if (!ok)
+                Edit(new TR_TransportFromMst { DeleteUser = 1 }, a => a.TransportFormMstID == mstID);
+            return new RuesltParam { BoolOut = ok, StrOut = ok ? mstEntity.OSDeliveryCode : msg, IntOut = ok ? mstID : 0 };
+        }
+
+        /// <summary>
         /// 是否存在增值服务
         /// </summary>
         /// <param name="transportFormMstID">预报ID（TR_TransportFromMst）</param>

@@ -35,6 +35,32 @@ namespace Beyond.Business.TransportNew
     {
         private Fin_ExchangeRateBLL exchangeRateBLL = new Fin_ExchangeRateBLL();
 
+        /// <summary>
+        /// 认领急速入库生成转运单：每个预报各生成一张转运单（急速认领），首张转运单号回写认领单
+        /// </summary>
+        public RuesltParam ClaimRushSaveTransNewOder(long?[] transportFormMstIDs, int sTransportClaimID)
+        {
+            RuesltParam p = new RuesltParam() { BoolOut = false };
+            var codes = new List<string>();
+            foreach (var id in transportFormMstIDs.Where(a => a.HasValue))
+            {
+                var info = new TransportOrderParamInfo
+                {
+                    transportOrderMst = new TR_TransportOrderMst { IsClaimRush = true, Remarks = "认领急速入库" },
+                    transportOrderDtl = new TR_TransportOrderDtl(),
+                    transportOrderAttr = new Tr_TransportOrderAttr()
+                };
+                p = NewTransNewOderEx(info, id.Value);
+                if (!p.BoolOut)
+                    return p;
+                codes.Add(p.StrOut2);
+            }
+            if (codes.Count > 0)
+                base.Edit(new Tst_TransportClaim { TransportOrderCode = codes[0] }, a => a.TransportClaimID == sTransportClaimID);
+            p.StrOut = string.Join(",", codes);
+            return p;
+        }
+
         #region CreateNewTransNewOderEx重载方法
 
         /// <summary>
