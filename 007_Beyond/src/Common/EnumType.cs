@@ -1,11 +1,16 @@
-namespace Beyond.Common.EnumType
+namespace Beyond.Common
 {
     /// <summary>
-    /// 邮件队列的发送方式（Log_EmailQueue.SendType）：按邮件模板内容只加入发送队列、由服务发送的为 1，
-    /// 与其他按模板入队处（Mem_UserMstBLL、WarehouseInAPIBLL）写入的 SendType = 1 一致
+    /// 公共类型
     /// </summary>
-    public enum SendMailType
+    public class EnumType
     {
-        邮件模板内容 = 1
+        /// <summary>
+        /// 邮件队列 SendType：1 按邮件模板内容发送(只写入发送队列，由服务发送)
+        /// </summary>
+        public enum SendMailType
+        {
+            邮件模板内容 = 1
+        }
     }
 }
