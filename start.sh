@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds Beyond and starts it on this machine: MariaDB on 127.0.0.1:3307 (data in .data/, created when missing),
-# fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src).
+# fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src),
+# and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099.
 #   bash start.sh        build, start everything, return once the site answers
 #   bash start.sh db     start only the database (used by the tests)
 #   bash start.sh stop   stop what this script started
@@ -12,7 +13,7 @@ mkdir -p "$RUN"
 export MONO_IOMAP=all
 
 stop() {
-  for p in nginx fastcgi mariadb; do
+  for p in nginx fastcgi outside mariadb; do
     [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true
     rm -f "$RUN/$p.pid"
   done
@@ -38,6 +39,11 @@ start_db() {
             GRANT ALL ON beyond.* TO 'beyond'@'127.0.0.1'; GRANT ALL ON beyond.* TO 'beyond'@'localhost';"
     for f in "$ROOT"/db/*.sql; do if [ -f "$f" ]; then sql beyond <"$f"; fi; done
   fi
+}
+
+start_outside() {
+  mono "$ROOT/stubs/OutsideServices/bin/Debug/net48/OutsideServices.exe" >"$RUN/outside.log" 2>&1 &
+  echo $! >"$RUN/outside.pid"
 }
 
 start_site() {
@@ -79,6 +85,7 @@ case "${1:-all}" in
   all)
     dotnet build "$ROOT/Beyond.sln" -nologo -v q
     start_db
+    start_outside
     start_site
     echo "Beyond answers on http://127.0.0.1:$HTTP_PORT/ (bash start.sh stop to stop it)" ;;
   *) echo "usage: bash start.sh [db|stop]" >&2; exit 2 ;;

@@ -1,0 +1,170 @@
+// Stand-in for the carriers' number and label services: the common label service (JSON with orderNo, answered
+// as TrackingResponse: SfNewClient, ChinaEmsClient, CommonClient, Pelican, the report-label and cancel URLs of
+// Sys_KeyValueCommon), the SF express SOAP service (SFAccessBLL), YunDa's XML form interface (YunDaClient,
+// YunDaGuoJiClient) and the EMS number pool (TjhyTrackingNumber).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Web;
+using System.Xml.Linq;
+
+namespace OutsideServices
+{
+    public static class Couriers
+    {
+        /// <summary>The tracking number a carrier gives an order: the carrier's letters and digits derived from the order code.</summary>
+        static string TrackingNumber(string carrier, string orderNo, int digits = 12)
+        {
+            return Regex.Replace(carrier ?? "", "[^A-Za-z]", "").ToUpperInvariant() + Program.Digits(carrier + "|" + orderNo, digits);
+        }
+
+        static string LabelUrl(string trackingNumber) { return Program.Prefix + "upload/files/labels/" + trackingNumber + ".pdf"; }
+
+        /// <summary>
+        /// /sf, /ems?method=…, /pelican, /report/, /waybill…: a JSON order (orderNo, channelCode, consignee…) answered as
+        /// {result, msg, data{referenceNumber, trackingNumber, fileInfos[{fileUrl}], bigPen, …}, errors}. A request that
+        /// already carries its trackingNumber (shipment.create) keeps it.
+        /// </summary>
+        public static void LabelService(Call call)
+        {
+            var order = call.Json();
+            string orderNo = Program.Value(order, "orderNo", "referenceNo", "customerOrderNo");
+            if (orderNo.Length == 0)
+            {
+                call.ReplyJson(new { result = "0", msg = "orderNo is required", data = (object)null, errors = new[] { new { errorCode = "1001", errorMsg = "orderNo is required" } } });
+                return;
+            }
+            string carrier = Program.Value(order, "customChannelCode", "channelCode");
+            if (carrier.Length == 0) carrier = call.Path.Trim('/').Split('/')[0];
+            string number = Program.Value(order, "trackingNumber");
+            if (number.Length == 0) number = TrackingNumber(carrier, orderNo);
+            string destcode = Program.Digits(Program.Value(order, "consigneeStateOrProvince") + Program.Value(order, "consigneeCity"), 3);
+            string origincode = Program.Digits(Program.Value(order, "shipperStateOrProvince") + Program.Value(order, "shipperCity"), 3);
+            call.ReplyJson(new
+            {
+                result = "1",
+                msg = "",
+                data = new
+                {
+                    referenceNumber = orderNo,
+                    trackingNumber = number,
+                    fileInfos = new[] { new { fileType = "PDF", fileBizType = "LABEL", fileUrl = LabelUrl(number) } },
+                    divisionCode = destcode,
+                    bigPen = Program.Serializer.Serialize(new { destcode, origincode }),
+                    agingType = "",
+                    codingMapping = destcode,
+                    twoDimensionCode = number
+                },
+                errors = new object[0]
+            });
+        }
+
+        /// <summary>/number/cancel: cancels the number of an order (orderNo or trackingNumber); {result "1"} or {result "0", errors}.</summary>
+        public static void CancelNumber(Call call)
+        {
+            var request = call.Json();
+            string key = Program.Value(request, "trackingNumber", "orderNo", "referenceNo");
+            if (key.Length == 0)
+                call.ReplyJson(new { result = "0", msg = "", data = (object)null, errors = new[] { new { errorCode = "1001", errorMsg = "orderNo or trackingNumber is required" } } });
+            else
+                call.ReplyJson(new { result = "1", msg = key + " cancelled", data = key, errors = new object[0] });
+        }
+
+        /// <summary>
+        /// /sf/expressService: SOAP sfexpressService(arg0 = request XML, arg1 = verify code), answering the SF response
+        /// XML in &lt;return&gt;: OrderService/OrderSearchService → OrderResponse with a mailno derived from orderid,
+        /// RouteService → one Route for the tracking number. Read with patterns, since the request XML is not always well formed.
+        /// </summary>
+        public static void SfExpressService(Call call)
+        {
+            var operation = Soap.Operation(call);
+            string xml = Soap.Arg(operation, "arg0") ?? "";
+            string service = Attribute(xml, "service");
+            string head = Regex.Match(xml, "<Head>(.*?)</Head>", RegexOptions.Singleline).Groups[1].Value.Trim();
+            string answer;
+            if (head.Length == 0 || string.IsNullOrEmpty(Soap.Arg(operation, "arg1")))
+                answer = "<Response service='" + service + "'><Head>ERR</Head><ERROR code='4001'>Head and verify code are required</ERROR></Response>";
+            else if (service == "RouteService")
+            {
+                string number = Attribute(xml, "tracking_number");
+                answer = "<Response service='RouteService'><Head>OK</Head><Body><RouteResponse mailno='" + Program.Xml(number) + "'>"
+                    + "<Route remark='已收取快件' accept_time='" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "' accept_address='" + Program.Xml(Attribute(xml, "j_city")) + "' opcode='50'/>"
+                    + "</RouteResponse></Body></Response>";
+            }
+            else if (service == "OrderService" || service == "OrderSearchService")
+            {
+                string orderId = Attribute(xml, "orderid");
+                if (orderId.Length == 0)
+                    answer = "<Response service='" + service + "'><Head>ERR</Head><ERROR code='8016'>orderid is required</ERROR></Response>";
+                else
+                    answer = "<Response service='" + service + "'><Head>OK</Head><Body><OrderResponse orderid='" + Program.Xml(orderId) + "' mailno='" + Program.Digits("SF|" + orderId, 12)
+                        + "' origincode='" + Program.Digits(Attribute(xml, "j_province") + Attribute(xml, "j_city"), 3) + "' destcode='" + Program.Digits(Attribute(xml, "d_province") + Attribute(xml, "d_city"), 3)
+                        + "' filter_result='2'/></Body></Response>";
+            }
+            else
+                answer = "<Response service='" + service + "'><Head>ERR</Head><ERROR code='4002'>unknown service " + Program.Xml(service) + "</ERROR></Response>";
+            XNamespace ns = "http://service.expressservice.integration.sf.com/";
+            Soap.Reply(call, new XElement(ns + "sfexpressServiceResponse", new XElement("return", answer)));
+        }
+
+        static string Attribute(string xml, string name)
+        {
+            return HttpUtility.HtmlDecode(Regex.Match(xml, "\\b" + name + "\\s*=\\s*['\"]([^'\"]*)['\"]").Groups[1].Value.Trim());
+        }
+
+        /// <summary>
+        /// /yunda, /yundagj (…/interface_receive_order__mailno.php): the form partnerid, version, request, xmldata
+        /// (Base64 of &lt;orders&gt;&lt;order&gt;&lt;order_serial_no&gt;…), validation; answers
+        /// &lt;responses&gt;&lt;response&gt; with a 13-digit mail_no per order. A JSON order goes to the label service.
+        /// </summary>
+        public static void YunDa(Call call)
+        {
+            var form = call.Form();
+            string xmldata = form["xmldata"];
+            if (xmldata == null) { LabelService(call); return; }
+            if (xmldata.Contains("%")) xmldata = HttpUtility.UrlDecode(xmldata);
+            string orders;
+            try { orders = Encoding.UTF8.GetString(Convert.FromBase64String(xmldata.Replace(' ', '+'))); }
+            catch (FormatException) { orders = ""; }
+            var serials = Regex.Matches(orders, "<order_serial_no>(.*?)</order_serial_no>").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+            var answer = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?><responses>");
+            if (string.IsNullOrEmpty(form["partnerid"]) || string.IsNullOrEmpty(form["validation"]) || serials.Count == 0)
+                serials.Clear();
+            if (serials.Count == 0)
+                answer.Append("<response><status>0</status><msg>错误：partnerid, validation and order_serial_no are required</msg></response>");
+            foreach (string serial in serials)
+            {
+                string mailNo = Program.Digits("YD|" + serial, 13);
+                string pdfInfo = Program.Serializer.Serialize(new[] { new { mailno = mailNo, package_wdjc = "D" + Program.Digits(serial, 3), position = Program.Digits(mailNo, 3), position_no = Program.Digits(serial + mailNo, 2) } });
+                answer.Append("<response><order_serial_no>" + Program.Xml(serial) + "</order_serial_no><mail_no>" + mailNo + "</mail_no><mailno>" + mailNo
+                    + "</mailno><status>1</status><msg>成功</msg><pdf_info>" + Program.Xml(pdfInfo) + "</pdf_info></response>");
+            }
+            call.Reply(answer.Append("</responses>").ToString(), "text/xml; charset=utf-8");
+        }
+
+        static long poolNext = DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 100000000;
+
+        /// <summary>/ems/pool?number=N: N fresh EMS numbers (EA + 8-digit serial + UPU S10 check digit + CN) as {amount, codes, error}.</summary>
+        public static void EmsPool(Call call)
+        {
+            int count;
+            int.TryParse(call.Query["number"], out count);
+            if (count < 1 || count > 100 || string.IsNullOrEmpty(call.Request.Headers["Authorization"]))
+            {
+                call.ReplyJson(new { amount = 0, codes = new string[0], error = "number must be 1-100 and Authorization is required" });
+                return;
+            }
+            var codes = new List<string>();
+            for (int i = 0; i < count; i++)
+            {
+                string serial = (System.Threading.Interlocked.Increment(ref poolNext) % 100000000).ToString("D8");
+                int[] weights = { 8, 6, 4, 2, 3, 5, 9, 7 };
+                int check = 11 - serial.Select((c, j) => (c - '0') * weights[j]).Sum() % 11;
+                codes.Add("EA" + serial + (check == 10 ? 0 : check == 11 ? 5 : check) + "CN");
+            }
+            call.ReplyJson(new { amount = codes.Count, codes, error = "" });
+        }
+    }
+}
