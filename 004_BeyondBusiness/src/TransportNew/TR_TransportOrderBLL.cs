@@ -792,5 +792,16 @@ WHERE omst.TransportOrderCode IN (SELECT value FROM dbo.F_Split(@TransportOrderC
             int count = DbHelper.ExecuteSql(sql, new { BatchNo = BatchNo });
             return count > 0;
         }
+
+        /// <summary>
+        /// 根据转运单ID获取转运单明细(收件信息)
+        /// </summary>
+        /// <param name="transportOrderID"></param>
+        /// <returns></returns>
+        public TR_TransportOrderDtl GetDtlEntityByOrderId(long? transportOrderID)
+        {
+            if (transportOrderID == null || transportOrderID <= 0) return null;
+            return Get<TR_TransportOrderDtl>(new WhereClip<TR_TransportOrderDtl>(a => a.TransportOrderID == transportOrderID));
+        }
     }
 }
