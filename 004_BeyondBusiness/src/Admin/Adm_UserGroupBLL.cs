@@ -51,18 +51,6 @@ namespace Beyond.Business.Admin
         }
 
         /// <summary>
-        /// 获取多个群组(职位)的成员
-        /// </summary>
-        /// <param name="groupIDList"></param>
-        /// <returns></returns>
-        public List<Adm_UserGroup> GetAdm_UserGroupByGroupIDList(List<int> groupIDList)
-        {
-            if (groupIDList == null || groupIDList.Count == 0) return new List<Adm_UserGroup>();
-            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => groupIDList.Contains(a.GroupID.Value));
-            return this.GetList(where);
-        }
-
-        /// <summary>
         /// 获取用户所属群组
         /// </summary>
         /// <param name="userID"></param>

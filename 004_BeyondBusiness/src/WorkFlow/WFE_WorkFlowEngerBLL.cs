@@ -420,20 +420,6 @@ namespace Beyond.Business.WorkFlow
 
             return result;
         }
-        /// <summary>
-        /// 根据逗号分隔的用户ID串获取用户名(逗号分隔)
-        /// </summary>
-        /// <param name="ids"></param>
-        /// <returns></returns>
-        private string GetAdm_UserListByIDList(string ids)
-        {
-            if (string.IsNullOrEmpty(ids)) return string.Empty;
-            int[] idArr = ids.Split(',').Select(p => Utils.StrToInt(p)).Where(p => p > 0).ToArray();
-            if (idArr.Length == 0) return string.Empty;
-            var userList = GetList<Adm_User>(new WhereClip<Adm_User>(a => idArr.Contains(a.UserID.Value)));
-            return string.Join(",", userList.Select(p => p.UserName));
-        }
-
         private string GetUserIDsByUserIDorPositionID(int id, int type)
         {
             switch (type)
