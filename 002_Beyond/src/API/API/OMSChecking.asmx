@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="OMSChecking.asmx.cs" Class="Beyond.API.API.OMSChecking" %>

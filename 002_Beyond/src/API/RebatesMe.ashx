@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="RebatesMe.ashx.cs" Class="Beyond.API.RebatesMe1" %>
