@@ -30,8 +30,10 @@ namespace Beyond.API
         public QUADARIO.EntityDto.ResultMessage SendNoticeByCode(string apiKey, string logisticsTransferMstCode)
         {
             var ver = VerifyAuth(apiKey);
-            if (ver.Status != QUADARIO.EntityDto.ResultType.Succeed) return ver;
-            return new NoticeData().SendNotice(logisticsTransferMstCode);
+            if (ver.Status != QUADARIO.EntityDto.ResultType.Success) return ver;
+            var notice = new NoticeData();
+            var mst = notice.Get<Beyond.Entity.DBEntity.Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == logisticsTransferMstCode);
+            return notice.SendNotice(mst == null ? null : mst.LogisticsTransferMstID);
         }
 
         public QUADARIO.EntityDto.ResultMessage VerifyAuth(string apiKey)

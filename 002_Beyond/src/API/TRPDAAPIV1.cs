@@ -33,8 +33,8 @@ namespace Beyond.API
             params2.Money1 = Utils.StrToDecimal(weight);
             params2.UserID = this.DecryptUserID(userID, apiKey, apiKey);
             DMSParam param = new DMSParam();
-            param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.TaoBaoPDAApi";
+            param.AssemblyName = "Beyond.TaoBao.Business.dll";
+            param.ClassName = "Beyond.TaoBao.Business.API.TaoBaoPDAApi";
             param.MethodName = "SetLogisticsTransferBoardWeight";
             param.Param = params2;
             IResult result = ExecuteBLL.Execute(param);
@@ -58,8 +58,8 @@ namespace Beyond.API
             params2.UserID = this.DecryptUserID(userID, apiKey, apiKey);
             params2.IntIn = 1;
             DMSParam param = new DMSParam();
-            param.AssemblyName = "Beyond.Business.dll";
-            param.ClassName = "Beyond.Business.API.TaoBaoPDAApi";
+            param.AssemblyName = "Beyond.TaoBao.Business.dll";
+            param.ClassName = "Beyond.TaoBao.Business.API.TaoBaoPDAApi";
             param.MethodName = "DomesticShelves";
             param.Param = params2;
             IResult result = ExecuteBLL.Execute(param);

@@ -569,8 +569,8 @@ namespace Beyond.TaoBao.API
                 return "请升级最新版，密钥不正确";
             string strResult = null;
             DMSParam dmsParam = new DMSParam();
-            dmsParam.AssemblyName = "Beyond.TaoBao.Business.dll";
-            dmsParam.ClassName = "Beyond.TaoBao.Business.API.WareHouseApi";
+            dmsParam.AssemblyName = "Beyond.Business.dll";
+            dmsParam.ClassName = "Beyond.Business.API.WareHouseApi";
             dmsParam.MethodName = "GetLogisticsTransferDtl";
             dmsParam.Param = param;
             IResult oIResult = ExecuteBLL.Execute(dmsParam);
@@ -760,8 +760,8 @@ namespace Beyond.TaoBao.API
             }
             string strResult = null;
             DMSParam param = new DMSParam();
-            param.AssemblyName = "Beyond.TaoBao.Business.dll";
-            param.ClassName = "Beyond.TaoBao.Business.API.WareHouseApi";
+            param.AssemblyName = "Beyond.Business.dll";
+            param.ClassName = "Beyond.Business.API.WareHouseApi";
             param.MethodName = "GetCarryOrderList";
             param.Param = carryOrderCode;
             IResult result = ExecuteBLL.Execute(param);

@@ -61,8 +61,8 @@ namespace Beyond.TaoBao.API
             retParam.IntOut2 = transportOrderFlag;
 
             var dp = new DMSParam();
-            dp.AssemblyName = "Beyond.TaoBao.Business.dll";
-            dp.ClassName = "Beyond.TaoBao.Business.Transport.TWX_TransportOrderBLL";
+            dp.AssemblyName = "Beyond.Business.dll";
+            dp.ClassName = "Beyond.Business.TransportNew.TR_TransportOrderBLL";
             dp.MethodName = "UpdateTransportOrderApi";
 
             dp.Param = retParam;
@@ -117,8 +117,8 @@ namespace Beyond.TaoBao.API
             retParam.StrIn2 = imgfileName;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
-            dp.AssemblyName = "Beyond.TaoBao.Business.dll";
-            dp.ClassName = "Beyond.TaoBao.Business.Transport.TWX_TransportFromBLL";
+            dp.AssemblyName = "Beyond.Business.dll";
+            dp.ClassName = "Beyond.Business.TransportNew.TR_TransportFromBLL";
             dp.MethodName = "UpdateTWX_TransportFromMstImg";
 
             dp.Param = retParam;
@@ -194,8 +194,8 @@ namespace Beyond.TaoBao.API
             retParam.StrIn2 = interDeliveryCode;
             retParam.IntIn = DecryptUserID(opUserID);
             var dp = new DMSParam();
-            dp.AssemblyName = "Beyond.TaoBao.Business.dll";
-            dp.ClassName = "Beyond.TaoBao.Business.Transport.TWX_TransportOrderBLL";
+            dp.AssemblyName = "Beyond.Business.dll";
+            dp.ClassName = "Beyond.Business.TransportNew.TR_TransportOrderBLL";
             dp.MethodName = "ChangeTransportOrder";
 
             dp.Param = retParam;

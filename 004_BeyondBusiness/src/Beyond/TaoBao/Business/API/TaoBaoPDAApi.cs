@@ -6,7 +6,110 @@ using Hqew.DMSFrame.Entity;
 
 namespace Beyond.TaoBao.Business.API
 {
+    using System;
+    using Beyond.Business.Transport;
+    using Beyond.Entity.DBEntity;
+    using Beyond.Param.Common;
+    using Hqew.DMSFrame.Entity.ExpressionClips;
+    using Hqew.DMSFrame.Access;
+    using Lorlaria.Entity.DBEntity;
+
     public class TaoBaoPDAApi : BaseBLL
     {
+        /// <summary>
+        /// 国内仓上架：StrIn 物流单号，StrIn2 库位，UserID 操作人；成功返回 "Y"，否则 "N~原因"
+        /// </summary>
+        public string DomesticShelves(Params param)
+        {
+            TR_TransportFromMst mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn && a.DeleteUser == 0));
+            if (mst == null)
+                return "N~未找到该物流单号的预报，不能上架！";
+            if (string.IsNullOrEmpty(param.StrIn2))
+                return "N~库位不能为空！";
+            if (mst.ForeignWarehouseInUser <= 0)
+                return "N~该包裹还未入库，不能上架！";
+
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            mst.ForeignStoreCode = param.StrIn2;
+            mst.ForeignShelvesUser = param.UserID;
+            trans.EditTS(mst, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
+            TR_TransportFromDtl dtl = new TR_TransportFromDtl();
+            dtl.DomesticShelvesTime = DateTime.Now;
+            dtl.DomesticShelvesUser = param.UserID;
+            trans.EditTS(dtl, new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID));
+            trans.AddTS(NewShelfLog(mst, param.UserID, "货物上架", "货物由库位" + param.StrIn2 + "上架"));
+
+            string msg = "";
+            if (!new TransactionScopeHandler().Update(trans, ref msg))
+                return "N~" + msg;
+            new TR_OperateTimeBLL().Insert(new TR_OperateTime { TransportMstID = mst.TransportFormMstID, ListingTime = DateTime.Now, OperateStatus = 35 });
+            return "Y";
+        }
+
+        /// <summary>
+        /// 国内仓下架：StrIn 物流单号，StrIn2 扫描的库位(须与上架库位一致)，UserID 操作人
+        /// </summary>
+        public string DomesticOffShelf(Params param)
+        {
+            TR_TransportFromMst mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn && a.DeleteUser == 0));
+            if (mst == null)
+                return "N~未找到该物流单号的预报，不能下架！";
+            if (mst.ForeignStoreCode != param.StrIn2)
+                return "N~扫描的库位信息错误，该货物应在" + mst.ForeignStoreCode + "库位";
+            return OffShelf(mst, param.UserID);
+        }
+
+        /// <summary>
+        /// 下架并核对：StrIn 转运单号，StrIn2 物流单号；包裹须属于该转运单才下架
+        /// </summary>
+        public string OffShelfAndCheckAPI(Params param)
+        {
+            TR_TransportFromMst mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn2 && a.DeleteUser == 0));
+            if (mst == null)
+                return "N~未找到该物流单号的预报，不能下架！";
+            if (mst.TransportOrderCode != param.StrIn)
+                return "N~该包裹不属于转运单" + param.StrIn + "！";
+            if (string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "N~该包裹没有上架或已下架！";
+            return OffShelf(mst, param.UserID);
+        }
+
+        /// <summary>
+        /// 清空库位、记下架时间与操作人并写日志
+        /// </summary>
+        private string OffShelf(TR_TransportFromMst mst, int userID)
+        {
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.AddTS(NewShelfLog(mst, userID, "货物下架", "货物由库位" + mst.ForeignStoreCode + "下架"));
+            mst.ForeignStoreCode = "";
+            mst.OffChelfTime = DateTime.Now;
+            trans.EditTS(mst, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
+            TR_TransportFromDtl dtl = new TR_TransportFromDtl();
+            dtl.DomesticOffShelfTime = DateTime.Now;
+            dtl.DomesticOffShelfUser = userID;
+            trans.EditTS(dtl, new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID));
+
+            string msg = "";
+            if (!new TransactionScopeHandler().Update(trans, ref msg))
+                return "N~" + msg;
+            new TR_OperateTimeBLL().Insert(new TR_OperateTime { TransportMstID = mst.TransportFormMstID, OffShelfTime = DateTime.Now, OperateStatus = 40 });
+            return "Y";
+        }
+
+        private static Log_OrderLog NewShelfLog(TR_TransportFromMst mst, int userID, string desc, string remarks)
+        {
+            return new Log_OrderLog
+            {
+                ActionType = 1,
+                CreateUserID = userID,
+                Descriptions = desc,
+                OrderCode = mst.OSDeliveryCode,
+                RelateID = mst.TransportFormMstID,
+                RelateType = 0,
+                Remarks = remarks,
+                CreateTime = DateTime.Now,
+                StatusFlag = 1
+            };
+        }
     }
 }
