@@ -28,6 +28,7 @@ using Quadario.LogCore;
 
 using Beyond.Common;
 using Hqew.DMSFrame.Entry;
+using Hqew.DMSFrame.DAL.SqlDal.ExpressionPaser;
 
 using Beyond.Business.TransportNew;
 using Beyond.Business.N9Print;
