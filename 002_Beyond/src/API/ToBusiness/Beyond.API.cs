@@ -7,6 +7,7 @@ using Beyond.Entity;
 using Beyond.Entity.Business.Transport;
 using Beyond.Param.Common;
 using Beyond.Business.Log;
+using DBEntity = Beyond.Entity.DBEntity;
 
 namespace Beyond.API.ToBusiness
 {

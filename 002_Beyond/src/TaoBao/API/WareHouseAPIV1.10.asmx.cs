@@ -31,14 +31,12 @@ using Hqew.DMSFrame.Entry;
 using Hqew.DMSFrame.DAL.SqlDal.ExpressionPaser;
 
 using Beyond.Business.TransportNew;
-using Beyond.Business.N9Print;
 using Beyond.Param.Transport;
 using Beyond.Entity.ViewEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using Beyond.Entity.DBEntity.TransportNew;
 
-using Beyond.Business.StaffAttr;
 using System.Data;
 using Beyond.Business.Cache;
 

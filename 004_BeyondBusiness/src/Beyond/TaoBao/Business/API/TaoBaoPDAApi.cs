@@ -7,6 +7,7 @@ using Hqew.DMSFrame.Entity;
 namespace Beyond.TaoBao.Business.API
 {
     using System;
+    using System.Collections.Generic;
     using Beyond.Business.Transport;
     using Beyond.Entity.DBEntity;
     using Beyond.Param.Common;
@@ -72,6 +73,37 @@ namespace Beyond.TaoBao.Business.API
             if (string.IsNullOrEmpty(mst.ForeignStoreCode))
                 return "N~该包裹没有上架或已下架！";
             return OffShelf(mst, param.UserID);
+        }
+
+        /// <summary>
+        /// 待下架清单：已付款转运单中仍在库位上、未被他人领取的包裹，领取给该操作人；
+        /// 每行 "转运单号|物流单号|库位"
+        /// </summary>
+        public List<string> GetWaitOffList(int userID)
+        {
+            List<string> list = new List<string>();
+            List<TR_TransportFromMst> msts = GetList<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.TransportOrderID > 0 && a.ForeignStoreCode != "" && a.DeleteUser == 0 && (a.OffReadUserID == 0 || a.OffReadUserID == userID)));
+            Dictionary<string, bool> paid = new Dictionary<string, bool>();
+            foreach (TR_TransportFromMst mst in msts)
+            {
+                if (!paid.ContainsKey(mst.TransportOrderCode))
+                    paid[mst.TransportOrderCode] = GetCount<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.PayFlag > 0)) > 0;
+                if (!paid[mst.TransportOrderCode]) continue;
+                Edit(new TR_TransportFromMst { OffReadUserID = userID, OffReadTime = DateTime.Now }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
+                list.Add(mst.TransportOrderCode + "|" + mst.OSDeliveryCode + "|" + mst.ForeignStoreCode);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 退出待下架清单：放回该操作人领取而尚未下架的包裹；ErrMsg 为空即成功，IntOut 为放回件数
+        /// </summary>
+        public RuesltParam LeaveOffList(int userID)
+        {
+            RuesltParam param = new RuesltParam { ErrMsg = "" };
+            param.IntOut = Edit(new TR_TransportFromMst { OffReadUserID = 0 }, new WhereClip<TR_TransportFromMst>(a => a.OffReadUserID == userID && a.ForeignStoreCode != "" && a.DeleteUser == 0));
+            param.BoolOut = true;
+            return param;
         }
 
         /// <summary>
