@@ -82,7 +82,7 @@ namespace Beyond.TaoBao.Business.API
         public List<string> GetWaitOffList(int userID)
         {
             List<string> list = new List<string>();
-            List<TR_TransportFromMst> msts = GetList<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.TransportOrderID > 0 && a.ForeignStoreCode != "" && a.DeleteUser == 0 && (a.OffReadUserID == 0 || a.OffReadUserID == userID)));
+            List<TR_TransportFromMst> msts = GetList<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.TransportOrderID > 0 && a.ForeignStoreCode != null && a.ForeignStoreCode != "" && a.DeleteUser == 0 && (a.OffReadUserID == null || a.OffReadUserID == 0 || a.OffReadUserID == userID)));
             Dictionary<string, bool> paid = new Dictionary<string, bool>();
             foreach (TR_TransportFromMst mst in msts)
             {
@@ -101,7 +101,7 @@ namespace Beyond.TaoBao.Business.API
         public RuesltParam LeaveOffList(int userID)
         {
             RuesltParam param = new RuesltParam { ErrMsg = "" };
-            param.IntOut = Edit(new TR_TransportFromMst { OffReadUserID = 0 }, new WhereClip<TR_TransportFromMst>(a => a.OffReadUserID == userID && a.ForeignStoreCode != "" && a.DeleteUser == 0));
+            param.IntOut = Edit(new TR_TransportFromMst { OffReadUserID = 0 }, new WhereClip<TR_TransportFromMst>(a => a.OffReadUserID == userID && a.ForeignStoreCode != null && a.ForeignStoreCode != "" && a.DeleteUser == 0));
             param.BoolOut = true;
             return param;
         }
