@@ -3,16 +3,18 @@ using System.ComponentModel;
 namespace Beyond.Param.Enum
 {
     /// <summary>
-    /// 出库作业(WarehouseWFOutBLL)写入的状态。UnComplete/Completed 为出货总单(同 EnumLogisticsTransferMstFlag)，
-    /// PutInStorage/HouseOut 为转运单(同 EnumTransportOderFlag)，Cancle/Delete 为转运预报(同 EnumTransportFromFlagTR；-3 作废)
+    /// 出库作业(WarehouseWFOutBLL)写入的状态。UnComplete/Completed 为出货总单(同 EnumLogisticsTransferMstFlag)；
+    /// Delete 为移出出货总单的转运单与包裹(Tst_LogisticsTransferDtlBLL 的同一操作写 2)；PutInStorage 为出库后的转运单
+    /// (同一事务中包裹写 4)；HouseOut 为重置派送后的转运单(同 EnumTransportOderFlag.ToBeOutOfWarehouse)；
+    /// Cancle 为转运预报的用户取消(同 EnumTransportFromFlagTR.Cancel)
     /// </summary>
     public enum EnumStatusFlag
     {
         [Description("用户取消")] Cancle = -15,
-        [Description("作废")] Delete = -3,
         [Description("未完成")] UnComplete = 0,
+        [Description("移出出货总单")] Delete = 2,
+        [Description("已出库")] PutInStorage = 4,
         [Description("到库待出库")] HouseOut = 10,
-        [Description("已出库")] PutInStorage = 20,
         [Description("完成")] Completed = 30,
     }
 
