@@ -242,7 +242,7 @@ namespace Beyond.TaoBao.API
             {
                 return "请升级最新版，密匙不正确";
             }
-            var a = new TR_TransportFromExBLL().CheckSendEmailOrSms(oSDeliveryCode, warehouseID, productChannelID, channelCode);
+            new TR_TransportFromExBLL().CheckSendEmailOrSms(oSDeliveryCode, warehouseID, productChannelID, channelCode);
             return "1";
         }
         #endregion
