@@ -112,7 +112,7 @@ namespace Beyond.Business.Agent
             {
                 case EnumTrackingNumberType.SF:              //顺丰
                 case EnumTrackingNumberType.SFGJ:            //顺丰国际
-                    return new SfNewClient().GetTrackingNumber(request);
+                    return new SfNewClient(new Beyond.Param.Request.SfNew.SfNewRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.ZTO:              //中通
                 case EnumTrackingNumberType.ZTOZGYSH:         //中国移石
                     // The table-interface argument is empty here, while the default branch passes
@@ -121,29 +121,29 @@ namespace Beyond.Business.Agent
                 case EnumTrackingNumberType.YUNDA_INTL:     //AE
                     return new YunDaGuoJiClient().GetTrackingNumber(request);
                 case EnumTrackingNumberType.YUNDA:          //韵达
-                    return new TtkdClientNew().GetTrackingNumber(request);
+                    return new TtkdClientNew(new Beyond.Param.Request.Ttkd.TtkdRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.YUNDANEW:       //韵达
                     return new YundaAPIClientNew().GetTrackingNumber(request);
                 case EnumTrackingNumberType.ST11:    // 申通
-                    return new StClient().GetTrackingNumber(request);
+                    return new StClient(new Beyond.Param.Request.St.StRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
 
                 #region 邮政EMS/yt
                 case EnumTrackingNumberType.YTYUNDAEE:       //邮政EMS/yt
-                    return new YtIntlClient().GetTrackingNumber(request);
+                    return new YtIntlClient(new Beyond.Param.Request.Yt.YtIntlRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.EMS:             //EMS
                     return new DgmemsAPIClient().GetTrackingNumber(request);
                 #endregion
 
                 case EnumTrackingNumberType.YTYUNDA:      //圆通
-                    return new YtQdClient().GetTrackingNumber(request);
+                    return new YtQdClient(InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.ZTOZT:// 中通直投
-                    return new ZtoClient().GetTrackingNumber(request);
+                    return new ZtoClient(new Beyond.Param.Request.Zto.ZtoRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.EMSYZ: //EMS邮政速递yop
                     return new ChinaEmsClient(request).GetNumberNew();
                 case EnumTrackingNumberType.SZFZPOST:         //福州邮政
-                    return new FzPostClient().GetTrackingNumber(request);
+                    return new FzPostClient(InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.SAKAWA:
-                    return new SakawaClient().GetTrackingNumber(request);
+                    return new SakawaClient(new Beyond.Param.Request.Sakawa.SakawaPrintInfoRequest(), InterfaceConfig.GetDeliveryCodeUrl, InterfaceConfig.GetDeliverySingleUrl).GetTrackingNumber(request);
                 #region 改为动态数据
                 case EnumTrackingNumberType.OTHER:
                 case EnumTrackingNumberType.COMMONINTERFACE:
@@ -160,7 +160,7 @@ namespace Beyond.Business.Agent
                         }
                         // The list is matched against the original courier code, not against
                         // COMMONINTERFACE, even when the common route was chosen.
-                        return new CommonClient(interfacecode, _expressCompanyCode).GetTrackingNumber(request, _numberTableInterface, needSkusInters.Contains(_expressCompanyCode));
+                        return new CommonClient(InterfaceConfig.GetDeliveryCodeUrl) { expressCompanyCode = _expressCompanyCode }.GetTrackingNumber(request, _numberTableInterface, needSkusInters.Contains(_expressCompanyCode));
 
                     }    
 
@@ -220,6 +220,18 @@ namespace Beyond.Business.Agent
                 // when there is one. The original type and stack trace survive only in the log
                 // entry above.
                 throw new Exception(ex.InnerException != null ? ex.InnerException.Message : ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 取号接口配置：Sys_ThirdDeliveryInterfaceConfig 中接口代码为当前运单类型的一行(取号地址、面单地址)
+        /// </summary>
+        private Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig InterfaceConfig
+        {
+            get
+            {
+                string code = interfacecode.ToString();
+                return new Hqew.DMSFrame.BLL.BaseBLL().Get<Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == code && a.DeleteUser == 0) ?? new Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig();
             }
         }
 

@@ -80,11 +80,11 @@ namespace Beyond.Business.Agent
                 case EnumTrackingNumberType.SF:
                 case EnumTrackingNumberType.SF_NEW:
                     {
-                        return (new SfNewClient()).GetTrackingNumber(request);
+                        return (new SfNewClient(new Beyond.Param.Request.SfNew.SfNewRequest(), InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.YT:
                     {
-                        return (new YtQdClient()).GetTrackingNumber(request);
+                        return (new YtQdClient(InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.YD:
                     {
@@ -92,7 +92,7 @@ namespace Beyond.Business.Agent
                     }
                 case EnumTrackingNumberType.SAKAWA:
                     {
-                        return (new SakawaClient()).GetTrackingNumber(request);
+                        return (new SakawaClient(new Beyond.Param.Request.Sakawa.SakawaPrintInfoRequest(), InterfaceConfig.GetDeliveryCodeUrl, InterfaceConfig.GetDeliverySingleUrl)).GetTrackingNumber(request);
                     }
 
                 case EnumTrackingNumberType.SF_GJ:
@@ -107,20 +107,20 @@ namespace Beyond.Business.Agent
                     }
                 case EnumTrackingNumberType.YD_TTKD:
                     {
-                        return (new TtkdClientNew()).GetTrackingNumber(request);
+                        return (new TtkdClientNew(new Beyond.Param.Request.Ttkd.TtkdRequest(), InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
 
                 case EnumTrackingNumberType.ST:
                     {
-                        return (new StClient()).GetTrackingNumber(request);
+                        return (new StClient(new Beyond.Param.Request.St.StRequest(), InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.INTL_YUNDA:
                     {
-                        return (new YtIntlClient()).GetTrackingNumber(request);
+                        return (new YtIntlClient(new Beyond.Param.Request.Yt.YtIntlRequest(), InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.ZTO:
                     {
-                        return (new ZtoClient()).GetTrackingNumber(request);
+                        return (new ZtoClient(new Beyond.Param.Request.Zto.ZtoRequest(), InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.EMS:
                     {
@@ -128,7 +128,7 @@ namespace Beyond.Business.Agent
                     }
                 case EnumTrackingNumberType.FZPOST:
                     {
-                        return (new FzPostClient()).GetTrackingNumber(request);
+                        return (new FzPostClient(InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.COMMONINTERFACE:
                     {
@@ -145,10 +145,22 @@ namespace Beyond.Business.Agent
                         }
                         if (!string.IsNullOrEmpty(request.Remark))
                             _expressCompanyCode = request.Remark;
-                        return (new CommonClient(interfacecode, _expressCompanyCode)).GetTrackingNumber(request, needSkusInters.Contains(_expressCompanyCode));
+                        return (new CommonClient(InterfaceConfig.GetDeliveryCodeUrl) { expressCompanyCode = _expressCompanyCode }).GetTrackingNumber(request, needSkusInters.Contains(_expressCompanyCode));
                     }
                 default:
                     { return (new TtkdClient(_enumTrackingNumberType, "")).GetTrackingNumber(request); }
+            }
+        }
+
+        /// <summary>
+        /// 取号接口配置：Sys_ThirdDeliveryInterfaceConfig 中接口代码为当前运单类型的一行(取号地址、面单地址)
+        /// </summary>
+        private Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig InterfaceConfig
+        {
+            get
+            {
+                string code = interfacecode.ToString();
+                return new Hqew.DMSFrame.BLL.BaseBLL().Get<Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == code && a.DeleteUser == 0) ?? new Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig();
             }
         }
 

@@ -139,5 +139,21 @@ namespace Beyond.Business.CommonWaybill
             string wName = EnumCommonWaybillType.GetDesc(waybillType);
             return WriteGetNumberLog(wName,expressCompanyCode);
         }
+        /// <summary>
+        /// 写打单编号的日志：转运单取得的物流编号连同面单类型、快递公司记入订单日志
+        /// </summary>
+        public bool WriteGetNumberLog(string waybillName, string expressCompanyCode)
+        {
+            return new Beyond.Business.Log.Log_OrderLogBLL().Insert(new Log_OrderLog
+            {
+                ActionType = 1,
+                CreateUserID = UserId,
+                Descriptions = "获取物流编号：" + WaybillNumber,
+                OrderCode = OrderMst.TransportOrderCode,
+                RelateID = OrderMst.TransportOrderID,
+                RelateType = (short)EnumRelateType.Order,
+                Remarks = waybillName + "," + expressCompanyCode
+            }).BoolOut;
+        }
     }
 }

@@ -55,6 +55,14 @@ namespace Beyond.Business.CommonWaybill
             _userId = userId;
         }
 
+        /// <summary>
+        /// 品类、省份过滤及取号信息按新版规则(GetNumberRuleNew)判断，过滤说明写入本规则的ParaMsg
+        /// </summary>
+        private GetNumberRuleNew Rule
+        {
+            get { return new GetNumberRuleNew(_base, _userId) { ParaMsg = ParaMsg }; }
+        }
+
         #region 公共方法
 
         /// <summary>
@@ -404,7 +412,7 @@ namespace Beyond.Business.CommonWaybill
         {
             // A config is kept only when it passes both the category filter and the province
             // filter for its ID.
-            return configs.Where(trAgentNumberSingleConfig => FilterCategorys(trAgentNumberSingleConfig.ID) && FilterProvinces(trAgentNumberSingleConfig.ID)).ToList();
+            return configs.Where(trAgentNumberSingleConfig => Rule.FilterCategorys(trAgentNumberSingleConfig.ID) && Rule.FilterProvinces(trAgentNumberSingleConfig.ID)).ToList();
         }
 
         /// <summary>
@@ -449,7 +457,7 @@ namespace Beyond.Business.CommonWaybill
                 expressConfig.ChangeConfigDetailMsg = _logisticsCompanyLimit.ChangeConfigBuilder.ToString();
                 // Every carrier the limit check can return must have an ExpressGetNumberInfo
                 // entry. Otherwise the reroute fails with an exception.
-                var expressInfo = GetInfo(_expressCode);
+                var expressInfo = Rule.GetInfo(_expressCode);
                 if (expressInfo == null)
                 {
                     throw new Exception("缺少配置Sys_KeyValueCommon：ExpressGetNumberInfo：" + _expressCode + "：根据快递公司CODE获取是否走接口，接口类型等信息");

@@ -73,6 +73,15 @@ namespace Beyond.Business.CommonWaybill
         }
 
         /// <summary>
+        /// 获取快递公司在渠道下配置的发件人：优先该客户自己的发件人，没有则取默认发件人
+        /// </summary>
+        public static Sys_ThirdDeliverySenderInfo GetDeliverySenderInfo(string userCode, string expressCompanyCode, string channelCode)
+        {
+            var senders = new BaseBLL().GetList<Sys_ThirdDeliverySenderInfo>(a => a.ExpressCompanyCode == expressCompanyCode && a.ChannelCode == channelCode && a.DeleteUser == 0);
+            return senders.FirstOrDefault(a => a.UserCode == userCode) ?? senders.FirstOrDefault(a => a.IsDefault == true);
+        }
+
+        /// <summary>
         /// 执行修改过的面单模版（存储方式）
         /// </summary>
         public static DataTable GetTransportFromItemInfo(string transportOrderCode, int templateId)

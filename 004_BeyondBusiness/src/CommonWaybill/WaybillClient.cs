@@ -277,7 +277,7 @@ where TransportFormMstID={0} and tcfsl.DeleteUser=0 and tcfsc.DeleteUser=0 and t
             {
                 // When the country has no random sender, the sender details for account "QDYD" on
                 // this channel are used instead.
-                s = GetDeliverySenderInfo(userCode, "QDYD", channelCode);
+                s = GetWaybillDataNew.GetDeliverySenderInfo(userCode, "QDYD", channelCode);
             }
 
             return s;

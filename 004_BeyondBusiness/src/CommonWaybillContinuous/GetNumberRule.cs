@@ -218,6 +218,39 @@ namespace Beyond.Business.CommonWaybillContinuous
         {
             return configs.Where(trAgentNumberSingleConfig => FilterCategorys(trAgentNumberSingleConfig.ID) && FilterProvinces(trAgentNumberSingleConfig.ID)).ToList();
         }
+
+        /// <summary>
+        /// 判断该规则是否是指定品类之内：无品类限制的规则都符合；包含型限制要求订单商品品类都在限制内，排除型限制要求都不在限制内
+        /// </summary>
+        /// <param name="configId">取号配置ID</param>
+        public bool FilterCategorys(int? configId)
+        {
+            var limits = Beyond.Business.Cache.CacheManager.GetChannelCategoryLimit(true).Where(x => x.ConfigId == configId).ToList();
+            if (limits.Count <= 0) return true;
+            var catalogs = _base.FromItemInfos.Select(s => s.ProductCatalogID).ToList();
+            ParaMsg.Append(string.Format(",{0}:{1}", "商品明细品类Id", string.Join("/", catalogs)));
+            var limitIds = limits.Select(s => s.CategoryId).ToList();
+            return limits.Any(a => a.IsInclude ?? false) ? !catalogs.Except(limitIds).Any() : !catalogs.Intersect(limitIds).Any();
+        }
+
+        /// <summary>
+        /// 判断该规则是否是指定省份之内：无省份限制的规则都符合；按目的国和省份匹配包含型或排除型限制
+        /// </summary>
+        /// <param name="configId">取号配置ID</param>
+        public bool FilterProvinces(int? configId)
+        {
+            var limits = Beyond.Business.Cache.CacheManager.GetChannelProvinceLimit(true).Where(x => x.ConfigId == configId).ToList();
+            if (limits.Count <= 0) return true;
+            int? countryId = _base.OrderAttr == null ? GetCountryId(_base.OrderDtl.CountryOfDestination) : _base.OrderAttr.DestinationCountryId;
+            var province = Beyond.Business.Cache.CacheManager.GetEmsTwDictionary(true).FirstOrDefault(x => x.AreaNameStr.Contains(_base.OrderDtl.Province));
+            if (province == null || !province.AreaId.HasValue || province.AreaId <= 0)
+            {
+                throw new Exception("未查询到对应省份ID！省份值为：" + _base.OrderDtl.Province);
+            }
+            ParaMsg.Append(string.Format(",{0}:{1}", "省份ID", province.AreaId));
+            bool hit = limits.Any(w => w.CountryId == countryId && w.ProvinceId == province.AreaId);
+            return limits.Any(a => a.IsInclude ?? false) ? hit : !hit;
+        }
         #endregion
 
         #region 获取国家 ID

@@ -451,6 +451,20 @@ namespace Beyond.Business.DeliveryCompanyInterface
         }
 
         /// <summary>
+        /// 查询单个订单的顺丰运单信息(OrderSearchService)：经顺丰WCF服务，用"SF"接口配置的Token和KeyCode签名
+        /// </summary>
+        private SfSearchResponse GetSfSearchResponse(string orderCode)
+        {
+            var config = Get<Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == "SF" && a.DeleteUser == 0);
+            var request = new Beyond.Param.Request.ShunFeng.SfSearchRequest { Service = "OrderSearchService", Head = config.Token, SearchBody = new List<Beyond.Param.Request.ShunFeng.SfSearchBody> { new Beyond.Param.Request.ShunFeng.SfSearchBody { OrderId = orderCode.Trim() } } };
+            string xml = Beyond.Common.XmlSerializeHelper.Serializer(typeof(Beyond.Param.Request.ShunFeng.SfSearchRequest), request);
+            using (Beyond.Business.SFwebservice.ExpressServiceClient webservice = new Beyond.Business.SFwebservice.ExpressServiceClient())
+            {
+                return (SfSearchResponse)Beyond.Common.XmlSerializeHelper.Deserialize(typeof(SfSearchResponse), webservice.sfexpressService(xml, MD5Helper.Md5Base64(xml + config.KeyCode)));
+            }
+        }
+
+        /// <summary>
         /// 批量查询物流单号
         /// </summary>
         /// <param name="orderCodeStrings"></param>

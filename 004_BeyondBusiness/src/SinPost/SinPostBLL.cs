@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Hqew.DMSFrame.BLL;
-using Beyond.Param.LogisticModel;
 using QUADARIO.EntityDto;
 using Quadario.LogCore;
 using Beyond.Param.Enum;

@@ -28,7 +28,7 @@ namespace Beyond.Business.Tracking
             // Runs on a background job; the caller returns before the dispatch message is queued.
             PushToJobManager.AsynExecute(() =>
             {
-                PushOrderToDespach(entity.Code);
+                PushOrderToDespach(entity.LogisticsTransferMstCode);
             });
         }
 

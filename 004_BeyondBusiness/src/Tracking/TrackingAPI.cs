@@ -151,6 +151,34 @@ namespace Beyond.Business.Tracking
         }
 
         /// <summary>
+        /// 插入一条FPX回推轨迹：按4PX运单编号(即转运单号)找到转运单，轨迹明细写入Tst_TrackingContent；
+        /// 轨迹汇总(Tst_Trackings)已有则更新最新轨迹、状态和次数，否则新建。找不到转运单时记日志并返回false
+        /// </summary>
+        public bool InsertToTracking(string strJson, FPXTrackingContent package)
+        {
+            var orderMst = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == package.shippingNo && a.DeleteUser == 0);
+            if (orderMst == null)
+            {
+                Beyond.Business.Log.Log_LogisticApiBLL.InsertLog("-100", "FPX", strJson, "", "FPX回推轨迹未找到转运单", package.shippingNo);
+                return false;
+            }
+            string content = GetFPXTrackingContent(package);
+            DateTime trackingDate = BeyondV3.Utility.Utils.StrToDateTime(package.dataTime, DateTime.Now);
+            Add(new Tst_TrackingContent { OrderCode = orderMst.TransportOrderCode, TrackingCompany = "4PX", TrackingContent = content, TrackingDate = trackingDate, TrackingTag = package.status, CreateTime = DateTime.Now, DeleteUser = 0 });
+            var tracking = Get<Tst_Trackings>(a => a.OrderCode == orderMst.TransportOrderCode);
+            if (tracking == null)
+            {
+                return Add(GetTrackingEntity(package, content, orderMst)) > 0;
+            }
+            tracking.TrackingCurrentTag = package.status;
+            tracking.TrackingCount = (tracking.TrackingCount ?? 0) + 1;
+            tracking.TrackingLastDate = trackingDate;
+            tracking.TrackingLastContent = content;
+            tracking.TrackingUpdateTime = DateTime.Now;
+            return Edit(tracking) > 0;
+        }
+
+        /// <summary>
         /// 获取FPX轨迹状态
         /// </summary>
         /// <param name="package">轨迹包</param>

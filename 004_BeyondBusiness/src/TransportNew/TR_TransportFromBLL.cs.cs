@@ -996,5 +996,32 @@ namespace Beyond.Business.TransportNew
             if (ID == null || ID <= 0) return null;
             return Get<Beyond.ViewEntity.TrView_TransportFromAll>(a => a.TransportFormMstID == ID);
         }
+
+        /// <summary>
+        /// 收货地址为自提点时取该自提仓库(地址ID即自提仓库ID)，否则为null
+        /// </summary>
+        public TR_TakeSelfWhouse GetTakeSelfWhouseItem(int? addressID)
+        {
+            return CacheManager.GetTakeSelfWhouse(addressID, true);
+        }
+
+        /// <summary>
+        /// 按目的国名称(中文名或英文名)取国家区域，用其简码(ShortCode)
+        /// </summary>
+        public Sys_Area GetShortCodeByCountryOfDestination(string countryOfDestination)
+        {
+            if (string.IsNullOrEmpty(countryOfDestination)) return null;
+            string name = countryOfDestination.Trim();
+            return CacheManager.GetCountryArea(true).FirstOrDefault(a => string.Equals(a.AreaName, name, StringComparison.OrdinalIgnoreCase) || string.Equals(a.EnglishName, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// 按国家简码(如CN)取国家区域
+        /// </summary>
+        public Sys_Area GetAreaItemByShortCode(string shortCode)
+        {
+            if (string.IsNullOrEmpty(shortCode)) return null;
+            return CacheManager.GetCountryArea(true).FirstOrDefault(a => string.Equals(a.ShortCode, shortCode.Trim(), StringComparison.OrdinalIgnoreCase));
+        }
     }
 }

@@ -217,7 +217,7 @@ namespace Beyond.Business.CommonWaybill.Common
                         OSDeliveryCode = _base.FromMst.OSDeliveryCode,
                         LogisticsCode = ret.Data.TrackingNumber,
                         LogisticsCompany = _base.LogisticsCompany.ShortCode,
-                        DicParam = dicParam.ObjectToJSON(),
+                        DicParam = JsonHelper.ObjectToJSON(dicParam),
                         SysPlatform = "通用打单"
                     };
 

@@ -455,7 +455,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
                     requestModel = TJYDModel;
                     break;
                 case "COMMONINTERFACE":
-                    string postString = new Lorlaria.Business.CommonWaybill.Common.InterfaceDataConvert(request).GetData(comCode, "Get", "trsApi");
+                    string postString = new Lorlaria.Business.CommonWaybill.Common.InterfaceDataConvert(request).GetData(comCode, "Get", "trsApi", isNeedSkus);
                     if (postString.Contains("数据替换异常"))
                     {
                         // Returned as a string on purpose so callers can detect the substitution

@@ -11,6 +11,7 @@ using Beyond.Business.Common;
 using Beyond.Entity.DBEntity;
 using Beyond.Business.Dapper;
 using Hqew.DMSFrame.BLL;
+using MariaDbSqlClient;
 namespace Beyond.Business.DeliveryCompanyInterface.FzPost
 {
     /// <summary>

@@ -150,6 +150,16 @@ namespace Lorlaria.Business.CommonWaybillContinuous
 
         }
 
+        /// <summary>
+        /// 未配表名、列名的关键字取面单本身的同名属性(如WaybillNumber、PanelDtbArea、PackageNo)，没有或为null时为空
+        /// </summary>
+        private string GetPropertyValue(string key)
+        {
+            var property = typeof(CommonWaybillBase).GetProperty(key ?? "");
+            var value = property == null ? null : property.GetValue(_commonWaybillBase, null);
+            return value == null ? "" : value.ToString();
+        }
+
         private string GetPropertyValue(string key, string tableName, string columnName)
         {
             switch (key)

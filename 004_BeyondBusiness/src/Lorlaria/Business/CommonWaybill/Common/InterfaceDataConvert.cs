@@ -24,6 +24,7 @@ using BeyondV3.Utility;
 using Beyond.Business;
 using Beyond.Business.CommonWaybill;
 using Beyond.Business.CommonWaybill.Common;
+using PinYinHelper = Beyond.Common.PinYinHelper;
 
 namespace Lorlaria.Business.CommonWaybill.Common
 {
