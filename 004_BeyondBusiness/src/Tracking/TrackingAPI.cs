@@ -27,6 +27,58 @@ namespace Beyond.Business.Tracking
     {
         #region 获取轨迹
 
+        /// <summary>
+        /// 查询轨迹(主库，SearchMethod为0时的默认方式)：校验平台Token后按转运单号(或国内派送单号对应的转运单号)读取轨迹明细，新的在前
+        /// </summary>
+        public APITrackingResposne GetTrackingOrdersOne(Params param)
+        {
+            APITrackingResposne responseBody = new APITrackingResposne();
+            if (string.IsNullOrEmpty(param.StrIn))
+            {
+                responseBody.Message = "参数不能为空[Token]";
+                responseBody.ResponseCode = "130101";
+                return responseBody;
+            }
+            if (string.IsNullOrEmpty(param.StrIn2))
+            {
+                responseBody.Message = "参数不能为空[OrderNo]";
+                responseBody.ResponseCode = "130102";
+                return responseBody;
+            }
+            if (CommonBLL.GetPlatformInfo(param.StrIn) == null)
+            {
+                responseBody.Message = "非法请求！请确认TOKEN正确！";
+                responseBody.ResponseCode = "130301";
+                return responseBody;
+            }
+            string orderCode = param.StrIn2.Trim();
+            var contents = GetList<Tst_TrackingContent>(a => a.OrderCode == orderCode && a.DeleteUser == 0);
+            if (contents.Count <= 0)
+            {
+                var orderMst = Get<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == orderCode && a.DeleteUser == 0);
+                if (orderMst != null)
+                    contents = GetList<Tst_TrackingContent>(a => a.OrderCode == orderMst.TransportOrderCode && a.DeleteUser == 0);
+            }
+            if (contents.Count <= 0)
+            {
+                responseBody.Message = "未查询到相关物流轨迹";
+                responseBody.ResponseCode = "130301";
+                return responseBody;
+            }
+            responseBody.Data = new TrackingDetail
+            {
+                DeliveryCodeNo = param.StrIn2,
+                TrackingList = contents.OrderByDescending(a => a.TrackingDate).Select(a => new TrackingList
+                {
+                    BusinessLinkCode = a.TrackingTag ?? "",
+                    OccurDatetime = a.TrackingDate.HasValue ? a.TrackingDate.Value.ToString("yyyy-MM-dd HH:mm:ss") : "",
+                    OccurLocation = a.TrackingCompany ?? "",
+                    TrackingContent = a.TrackingContent
+                }).ToList()
+            };
+            return responseBody;
+        }
+
         public APITrackingResposne GetTrackingOrdersOneBeiKu(Params param)
         {
             APITrackingResposne responseBody = new APITrackingResposne();
