@@ -31,15 +31,15 @@ namespace Beyond.Business.SinPost
             // gets nothing back.
             PushToJobManager.AsynExecute(() => {
                 //获取分拨单
-                var transportFromMsts = QuertWithCondition<TR_TransportFromMst>(p => p.TransportFormMstCode == transportOrderCode).ToList();
+                var transportFromMsts = GetList<TR_TransportFromMst>(p => p.TransportFormMstCode == transportOrderCode).ToList();
 
                 ///获取物流配置
-                var config = QuertWithCondition<TR_AgentNumberSingleConfig>(c => c.FromType == (int)WLLogisticsCompany.SinPostOffice).FirstOrDefault();
+                var config = GetList<TR_AgentNumberSingleConfig>(c => c.FromType == (int)WLLogisticsCompany.SinPostOffice).FirstOrDefault();
 
                 if (config != null)
                 {
                     //获取运输单
-                    var transportOrderMst = QuertWithCondition<TR_TransportOrderMst>(p => p.SettlementMode == (int)JC_SettlementMode.HQ_ICS && p.TransportOrderCode == transportOrderCode).FirstOrDefault();
+                    var transportOrderMst = GetList<TR_TransportOrderMst>(p => p.SettlementMode == (int)JC_SettlementMode.HQ_ICS && p.TransportOrderCode == transportOrderCode).FirstOrDefault();
 
                     if (transportOrderMst != null)
                     {
@@ -52,13 +52,13 @@ namespace Beyond.Business.SinPost
                             return new WorkResult(result);
                         }
 
-                        var transportOrderDtl = QuertWithCondition<TR_TransportOrderDtl>(p => p.TransportOrderMstID == transportOrderMst.TransportOrderMstID).FirstOrDefault();
+                        var transportOrderDtl = GetList<TR_TransportOrderDtl>(p => p.TransportOrderMstID == transportOrderMst.TransportOrderMstID).FirstOrDefault();
 
 
                         if (transportOrderDtl != null)
                         {
                             //国家验证出错，ics不存在该国家名称
-                            Sys_Country country = QuertWithCondition<Sys_Country>(p => p.EnglishName == transportOrderDtl.ReceiptCountry || p.ChineseName == transportOrderDtl.ReceiptCountry).FirstOrDefault();
+                            Sys_Country country = GetList<Sys_Country>(p => p.EnglishName == transportOrderDtl.ReceiptCountry || p.ChineseName == transportOrderDtl.ReceiptCountry).FirstOrDefault();
                             if (country == null)
                             {
                                 result = "TransportOrderCode:" + transportOrderCode + "," + transportOrderDtl.ReceiptCountry + ";国家简码错误或不存在,请检查!";
@@ -70,13 +70,9 @@ namespace Beyond.Business.SinPost
 
                             // Names, codes and items come from the first outbound instruction
                             // only, while price and weight are summed over all of them.
-                            var item = (from q in context.TR_TransportFromMst
-                                        where q.TransportFormMstID == transportFromMsts[0].TransportFormMstID
-                                        select q).FirstOrDefault();
+                            var item = Get<TR_TransportFromMst>(q => q.TransportFormMstID == transportFromMsts[0].TransportFormMstID);
 
-                            var items = from t in context.TR_TransportFromItem
-                                        where t.TransportFormMstID == item.TransportFormMstID
-                                        select t;
+                            var items = GetList<TR_TransportFromItem>(t => t.TransportFormMstID == item.TransportFormMstID);
                             SinPostParam sinPostParam = new SinPostParam()
                             {
                                 TransportOrderCode = item.TransportFormMstCode,
@@ -130,7 +126,7 @@ namespace Beyond.Business.SinPost
                                     // Catalog English names are joined with ';' into
                                     // TransportFormMstCodes, while TransportFormMstCode holds the
                                     // joined IDs.
-                                    var catalogs = QuertWithCondition<Tst_Catalog>(c => catalogIds.Contains(c.CatalogID.Value)).Select(a => a.EnglishName).ToArray();
+                                    var catalogs = GetList<Tst_Catalog>(c => catalogIds.Contains(c.CatalogID.Value)).Select(a => a.EnglishName).ToArray();
                                     //生成出仓预报
                                     Catalog transportFormMst = new Catalog()
                                     {
@@ -149,7 +145,7 @@ namespace Beyond.Business.SinPost
                                     base.Add(transportFormMst);
 
                                     //获取有同转运单的出仓指令
-                                    var transportOrderMsts = QuertWithCondition<TR_TransportOrderMst>(p => p.SettlementMode == 1 && p.TransportOrderCode == transportOrderCode).ToArray();
+                                    var transportOrderMsts = GetList<TR_TransportOrderMst>(p => p.SettlementMode == 1 && p.TransportOrderCode == transportOrderCode).ToArray();
 
                                     // The stored code gets a trailing '|'; ConfirmForecast skips
                                     // any code containing '|', so this marks orders not yet
@@ -161,7 +157,7 @@ namespace Beyond.Business.SinPost
                                         r.LogisticsCompanyFrom = ((int)WLLogisticsCompany.SinPostOffice).ToString();
                                         Edit(r, "ExternalCode", "LogisticsCompanyFrom");
                                     }
-                                    var transportFromMst = QuertWithCondition<TR_TransportFromMst>(p => p.SettlementMode == 1 && p.TransportOrderCode == transportOrderCode).ToArray();
+                                    var transportFromMst = GetList<TR_TransportFromMst>(p => p.SettlementMode == 1 && p.TransportOrderCode == transportOrderCode).ToArray();
                                     foreach (var r in transportFromMst)
                                     {
                                         r.ExternalCode = externalCode;
@@ -291,13 +287,13 @@ namespace Beyond.Business.SinPost
             {
                 WorkResult workResult = new WorkResult();
                 string result = "";
-                Beyond.Entity.DBEntity.Catalog entity = GetEntity<Beyond.Entity.DBEntity.Catalog>(p => p.LogisticsTransferMstID == logisticsTransferMstID);
+                Beyond.Entity.DBEntity.Catalog entity = Get<Beyond.Entity.DBEntity.Catalog>(p => p.LogisticsTransferMstID == logisticsTransferMstID);
 
                 if (entity != null)
                 {
                     //获取所有的物料信息
 
-                    List<TR_TransportOrderMst> transportOrderMsts = QuertWithCondition<TR_TransportOrderMst>(p => p.LogisticsTransferMstCode == logisticsTransferMstCode).ToList();
+                    List<TR_TransportOrderMst> transportOrderMsts = GetList<TR_TransportOrderMst>(p => p.LogisticsTransferMstCode == logisticsTransferMstCode).ToList();
 
                     // Only the first distinct external code group is used; other codes on the same
                     // transfer are ignored.
@@ -305,12 +301,12 @@ namespace Beyond.Business.SinPost
 
                     if (transportOrderMst != null && !string.IsNullOrEmpty(transportOrderMst.Key) && !transportOrderMst.Key.Contains("|"))
                     {
-                        TR_TransportFromMst transportFromMst = GetEntity<TR_TransportFromMst>(p => p.TransportFormMstCode == entity.TransportFormMstCode);
+                        TR_TransportFromMst transportFromMst = Get<TR_TransportFromMst>(p => p.TransportFormMstCode == entity.TransportFormMstCode);
 
                         if (transportFromMst != null)
                         {
                             ///获取物流配置
-                            TR_AgentNumberSingleConfig config = QuertWithCondition<TR_AgentNumberSingleConfig>(c => c.FromType == (int)WLLogisticsCompany.SinPostOffice).FirstOrDefault();
+                            TR_AgentNumberSingleConfig config = GetList<TR_AgentNumberSingleConfig>(c => c.FromType == (int)WLLogisticsCompany.SinPostOffice).FirstOrDefault();
                             if (config != null)
                             {
                                 SinPostAPI SinPostAPI = new SinPostAPI(config.ConfigInfoName);
