@@ -40,6 +40,22 @@ namespace Beyond.Business.Agent
         }
 
         /// <summary>
+        /// 取微球号：按发货清单号/物流订单号找到转运单，取(或沿用)惠州威球的清关号
+        /// </summary>
+        /// <param name="inputCode">发货清单号/物流订单号</param>
+        public string GetPrintDataByWQ(string inputCode)
+        {
+            this.CheckRequestParam();
+            var fromMst = Get<TR_TransportFromMst>(a => (a.OSDeliveryCode == inputCode || a.TransportOrderCode == inputCode) && a.StatusFlag != -3 && a.DeleteUser == 0);
+            if (fromMst == null || (fromMst.TransportOrderID ?? 0) <= 0)
+            {
+                throw new CustomException("未找到对应的转运单！");
+            }
+            var attr = new CustomerClearanceNumber().GetCustomsClearanceNumber(EnumClearanceCompany.Huzwq, fromMst.TransportOrderID.Value, fromMst.OSDeliveryCode, _userId);
+            return TrJsonHelper.ToJson(new CommonPrintParam { BoolOut = true, OriginalCode = inputCode, OrderId = fromMst.TransportOrderID.Value, ClearanceNumber = attr.ClearanceNumber });
+        }
+
+        /// <summary>
         /// 校验请求参数
         /// </summary>
         private void CheckRequestParam()

@@ -51,6 +51,16 @@ namespace Beyond.Business.CommonWaybill.Common
         }
 
         /// <summary>
+        /// 品类：本配置不带订单商品，只有未设品类限制的取号规则才能确认符合
+        /// </summary>
+        /// <param name="configId">取号配置ID</param>
+        /// <returns></returns>
+        public bool FilterCategorys(int? configId)
+        {
+            return !Beyond.Business.Cache.CacheManager.GetChannelCategoryLimit(true).Any(x => x.ConfigId == configId);
+        }
+
+        /// <summary>
         /// 城市
         /// </summary>
         /// <param name="configId"></param>
