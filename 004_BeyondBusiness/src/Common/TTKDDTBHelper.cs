@@ -1,4 +1,3 @@
-using System.Linq;
 using Beyond.Entity;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Enum;
@@ -16,17 +15,21 @@ namespace Beyond.Business.Common
     public class TTKDDTBHelper : BaseBLL
     {
         /// <summary>
-        /// 按收件人省市区取天天快递的分拨(大头笔)、集包区和集包号(Tst_TTKDDTB)：先按省市区，找不到再按省市(区为空的配置)
+        /// 按收件省/市/区取天天快递的目的分拨(Tst_TTKDDTB)：先匹配到区，再匹配到市(区为空的配置)、到省，查不到返回null
         /// </summary>
+        /// <param name="province"></param>
+        /// <param name="city"></param>
+        /// <param name="district"></param>
+        /// <returns></returns>
         public Beyond.Entity.TransportNew.TTKDDTBInfo GetDTBInfo(string province, string city, string district)
         {
-            var rows = GetList<Tst_TTKDDTB>(a => a.Province == province && a.City == city && a.DeleteUser == 0);
-            var row = rows.FirstOrDefault(a => a.District == district) ?? rows.FirstOrDefault(a => string.IsNullOrEmpty(a.District));
-            if (row == null)
-            {
-                throw new System.Exception(string.Format("未找到天天快递【{0}{1}{2}】的分拨配置，请联系管理员！", province, city, district));
-            }
-            return new Beyond.Entity.TransportNew.TTKDDTBInfo { DTB = row.DTB, PackagingArea = row.PackagingArea, PackageNo = row.PackageNo };
+            if (string.IsNullOrEmpty(province)) return null;
+            var list = GetList<Tst_TTKDDTB>(0, null, a => a.Province == province && a.DeleteUser == 0);
+            var dtb = list.Find(a => a.City == city && a.District == district)
+                ?? list.Find(a => a.City == city && string.IsNullOrEmpty(a.District))
+                ?? list.Find(a => string.IsNullOrEmpty(a.City));
+            if (dtb == null) return null;
+            return new Beyond.Entity.TransportNew.TTKDDTBInfo { DTB = dtb.DTB, PackagingArea = dtb.PackagingArea, PackageNo = dtb.PackageNo };
         }
     }
 }
