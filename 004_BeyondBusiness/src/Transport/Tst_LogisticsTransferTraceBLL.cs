@@ -568,6 +568,73 @@ namespace Beyond.Business.Transport
 
 
         /// <summary>
+        /// 根据国外快递单号(或转运单号)取物流轨迹：按包裹所到的阶段依次拼入未到仓/到仓、下单合箱、出库、清关、干线、物流及转运仓轨迹，新的在前；单号不存在时为空列表
+        /// </summary>
+        public List<TransferTraceView> GetTraceByCodeS(string code)
+        {
+            var returnList = new List<TransferTraceView>();
+            var mst = GetFromMstModel((code ?? "").Trim());
+            if (mst == null)
+                return returnList;
+            var virtualAddress = Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(mst.WarehouseID, true);
+            var order = (mst.TransportOrderID ?? 0) > 0 ? Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID) : null;
+            var mstDtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID);
+            var company = order == null || string.IsNullOrEmpty(order.ExpressCompanyCode) ? null : Get<Sys_LogisticsCompany>(a => a.ShortCode == order.ExpressCompanyCode);
+            var returnItem = new TransferTraceView { code = mst.OSDeliveryCode, address = virtualAddress == null ? "" : virtualAddress.AddressName, logisticsCompany = company == null ? "" : company.LogisticsName, data = new List<TransferTraceAPIData>() };
+            var statuses = new List<EnumTraceStatus>();
+            if (mst.ForeignWarehouseInTime == null)
+                statuses.Add(EnumTraceStatus.WarehouseNotArrive);
+            else
+            {
+                statuses.Add(EnumTraceStatus.WarehouseIn);
+                if (order != null)
+                {
+                    statuses.Add(EnumTraceStatus.WarehouseOrder);
+                    if (order.WarehouseOutTime != null) statuses.Add(EnumTraceStatus.WarehouseOut);
+                    if (mstDtl != null && mstDtl.SZWarehouseInTime != null) statuses.Add(EnumTraceStatus.WarehouseCustomsDome);
+                    statuses.Add(EnumTraceStatus.WarehouseLogistic);
+                    statuses.Add(EnumTraceStatus.WarehouseLogisticNew);
+                    statuses.Add(EnumTraceStatus.TransferWarehouseLogist);
+                }
+            }
+            foreach (var status in statuses)
+            {
+                returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, status);
+            }
+            returnList.Add(returnItem);
+            return returnList;
+        }
+
+        /// <summary>
+        /// 干线轨迹：转运单所在出货总单的轨迹记录(Tst_LogisticsTransferTrace)
+        /// </summary>
+        private TransferTraceView GetWarehouseTrackingLogistic(TR_TransportFromMst mst, TransferTraceView returnItem)
+        {
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID);
+            if (order == null || (order.LogisticsTransferMstID ?? 0) <= 0)
+                return returnItem;
+            var traces = GetList<Tst_LogisticsTransferTrace>(a => a.LogisticsTransferMstID == order.LogisticsTransferMstID && a.DeleteUser == 0);
+            foreach (var item in traces.OrderBy(a => a.CreateTime))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = (item.TrackStatusID ?? 0).ToString(), kind = 4, type = 4, context = item.Descriptions, time = item.CreateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+            }
+            return returnItem;
+        }
+
+        /// <summary>
+        /// 转运仓物流轨迹：转运单的轨迹明细(Tst_TrackingContent)
+        /// </summary>
+        private TransferTraceView GetTransferWarehouseLogist(TR_TransportOrderMst order, TransferTraceView returnItem)
+        {
+            var contents = GetList<Tst_TrackingContent>(a => a.OrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            foreach (var item in contents.Where(a => a.TrackingDate != null).OrderBy(a => a.TrackingDate))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = item.TrackingTag, kind = 8, type = 5, location = item.TrackingCompany, context = item.TrackingContent, time = item.TrackingDate.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+            }
+            return returnItem;
+        }
+
+        /// <summary>
         /// 处理轨迹合并
         /// </summary>
         /// <returns></returns>
