@@ -153,13 +153,13 @@ namespace Beyond.Business.Agent
         }
 
         /// <summary>
-        /// 取号接口配置：Sys_ThirdDeliveryInterfaceConfig 中接口代码为当前运单类型的一行(取号地址、面单地址)
+        /// 取号接口配置：Sys_ThirdDeliveryInterfaceConfig 中接口代码为快递公司代码的一行(取号地址、面单地址)
         /// </summary>
         private Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig InterfaceConfig
         {
             get
             {
-                string code = interfacecode.ToString();
+                string code = _expressCompanyCode;
                 return new Hqew.DMSFrame.BLL.BaseBLL().Get<Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == code && a.DeleteUser == 0) ?? new Beyond.Entity.DBEntity.Sys_ThirdDeliveryInterfaceConfig();
             }
         }
