@@ -11,6 +11,7 @@ using BeyondV3.Utility;
 using Hqew.DMSFrame.Common;
 using Beyond.Business.Common;
 using Beyond.Business.SinPost;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.FPX
 {
