@@ -70,7 +70,7 @@ namespace Beyond.Business.API
                 // JSON is returned without calling GetTraceByCodeS.
                 if (track.UpdateTime <= DateTime.Now.AddHours(-12))
                 {
-                    var transferTraceMsg = GetTraceByCodeS(code);
+                    var transferTraceMsg = new Tst_LogisticsTransferTraceBLL().GetTraceByCodeS(code);
                     track.DeliveryCode = code;
                     track.LogisticsTrackMsg = JsonConvert.SerializeObject(transferTraceMsg);
                     track.CreateTime = DateTime.Now;
@@ -88,7 +88,7 @@ namespace Beyond.Business.API
             {
                 // With no cached row, the trace is fetched once and stored so later calls within
                 // twelve hours read the cache.
-                var transferTraceMsg = GetTraceByCodeS(code);
+                var transferTraceMsg = new Tst_LogisticsTransferTraceBLL().GetTraceByCodeS(code);
                 track = new Tst_TransferLogisticsTrack();
                 track.DeliveryCode = code;
                 track.LogisticsTrackMsg = JsonConvert.SerializeObject(transferTraceMsg);

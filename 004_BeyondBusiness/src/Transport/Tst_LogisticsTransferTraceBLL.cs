@@ -797,5 +797,80 @@ namespace Beyond.Business.Transport
         }
 
         #endregion
+
+        #region 轨迹拼装
+        /// <summary>
+        /// 按单号(国外快递单号或转运单号)拼装包裹的实时轨迹：按收货、下单、出库、物流、清关、国内物流的顺序逐段加入,
+        /// 每段插在最前,所以最新的一步排在第一;单号不存在时返回空列表
+        /// </summary>
+        /// <param name="code"></param>
+        /// <returns></returns>
+        public List<TransferTraceView> GetTraceByCodeS(string code)
+        {
+            var list = new List<TransferTraceView>();
+            if (string.IsNullOrEmpty(code)) return list;
+            var mst = GetFromMstModel(code.Trim());
+            if (mst == null) return list;
+
+            var returnItem = new TransferTraceView { code = mst.OSDeliveryCode, data = new List<TransferTraceAPIData>() };
+            var virtualAddress = Get<Tst_VirtualAddress>(new WhereClip<Tst_VirtualAddress>(a => a.AddressID == mst.WarehouseID));
+            var order = mst.TransportOrderID > 0 ? Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID)) : null;
+            var mstDtl = Get<TR_TransportFromDtl>(new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID));
+
+            if (!mst.ForeignWarehouseInTime.HasValue)
+            {
+                returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseNotArrive);
+            }
+            else
+            {
+                returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseIn);
+                if (order != null)
+                {
+                    returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseOrder);
+                    if (order.WarehouseOutTime.HasValue)
+                    {
+                        returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseOut);
+                        returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseLogistic);
+                        if (mstDtl != null && mstDtl.SZWarehouseInTime.HasValue)
+                            returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseCustomsDome);
+                        if (order.ChangeOrderTime.HasValue)
+                            returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseChangeDomestic);
+                        returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.WarehouseLogisticNew);
+                        returnItem = GetWarehouseTracking(mst, returnItem, virtualAddress, order, mstDtl, EnumTraceStatus.TransferWarehouseLogist);
+                    }
+                }
+            }
+            if (virtualAddress != null) returnItem.address = virtualAddress.AddressName;
+            list.Add(returnItem);
+            return list;
+        }
+
+        /// <summary>
+        /// 物流轨迹对接：转运单的未删除轨迹内容(Tst_TrackingContent)
+        /// </summary>
+        private TransferTraceView GetWarehouseTrackingLogistic(TR_TransportFromMst mst, TransferTraceView returnItem)
+        {
+            if (string.IsNullOrEmpty(mst.TransportOrderCode)) return returnItem;
+            var trackingList = GetList<Tst_TrackingContent>(0, null, new WhereClip<Tst_TrackingContent>(a => a.OrderCode == mst.TransportOrderCode && a.DeleteUser == 0));
+            foreach (var item in trackingList.Where(a => a.TrackingDate.HasValue).OrderBy(a => a.TrackingDate))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = item.TrackingTag, kind = 4, type = 4, context = item.TrackingContent, time = item.TrackingDate.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+            }
+            return returnItem;
+        }
+
+        /// <summary>
+        /// 中转仓轨迹：转运单加入中转仓批次(未取消)的记录
+        /// </summary>
+        private TransferTraceView GetTransferWarehouseLogist(TR_TransportOrderMst order, TransferTraceView returnItem)
+        {
+            var relationList = GetList<Tr_TransitWarehouseBatchRelation>(0, null, new WhereClip<Tr_TransitWarehouseBatchRelation>(a => a.TransportOrderCode == order.TransportOrderCode && a.CancelStatus == 0));
+            foreach (var item in relationList.Where(a => a.JoinTime.HasValue).OrderBy(a => a.JoinTime))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = "TW", kind = 5, type = 4, context = "包裹已在中转仓签出,批次号：" + item.BatchNo, time = item.JoinTime.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+            }
+            return returnItem;
+        }
+        #endregion
     }
 }
