@@ -86,7 +86,7 @@ namespace Beyond.Business.Common
                     // connection is replaced on the next call instead.
                     var factory = new ConnectionFactory()
                     {
-                        Uri = rabbitMqUrl
+                        Uri = new Uri(rabbitMqUrl)
                     };
 
                     con = factory.CreateConnection();
