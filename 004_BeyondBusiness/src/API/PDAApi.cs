@@ -254,5 +254,98 @@ namespace Beyond.Business.API
         public static void SaveOperateInfoToPCS(string operateCode, string pkgOrderorder, bool isOrder, string userCode, decimal? weitht = 0, string storeCode = "", string bagCode = "")
         {
         }
+
+        /// <summary>
+        /// PDA预报包裹上架:StrIn为国外快递单号或转运单号,StrIn2为库位。已入库未上架的包裹记库位、上架人并记日志,成功返回"Y",更新失败返回"N"
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public string TransportFromUpShelfAPI(Params param)
+        {
+            if (string.IsNullOrEmpty(param.StrIn) || string.IsNullOrEmpty(param.StrIn2))
+                return "单号和库位不能为空";
+            if (param.StrIn2.Trim().Length > 9)
+                return "库位长度异常";
+            var mst = base.Get<TR_TransportFromMst>(a => (a.OSDeliveryCode == param.StrIn || a.TransportOrderCode == param.StrIn) && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+                return "订单号码不存在";
+            if (!mst.ForeignWarehouseInTime.HasValue)
+                return "订单还未入库，不能上架！";
+            if (!string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单已经上架，不允许重复上架。";
+
+            var ts = new TransactionScopeEntity();
+            var entity = new TR_TransportFromMst();
+            entity.ForeignStoreCode = param.StrIn2;
+            entity.ForeignShelvesUser = param.UserID;
+            ts.EditTS(entity, a => a.TransportFormMstID == mst.TransportFormMstID);
+
+            var log = new Log_OrderLog();
+            log.ActionType = 1;
+            log.CreateUserID = param.UserID;
+            log.Descriptions = "货物上架";
+            log.OrderCode = "";
+            log.RelateID = mst.TransportFormMstID;
+            log.RelateType = 0;
+            log.Remarks = "货物由库位" + param.StrIn2 + "上架";
+            log.CreateTime = DateTime.Now;
+            log.StatusFlag = 1;
+            ts.AddTS(log);
+
+            string result = "";
+            if (!new TransactionScopeHandler().Update(ts, ref result))
+                return "N";
+
+            var opTime = new TR_OperateTime();
+            opTime.TransportMstID = mst.TransportFormMstID;
+            opTime.ListingTime = DateTime.Now;
+            opTime.OperateStatus = 35;
+            new TR_OperateTimeBLL().Insert(opTime);
+            return "Y";
+        }
+
+        /// <summary>
+        /// PDA预报包裹下架:StrIn为国外快递单号或转运单号。已上架的包裹清库位、记下架时间并记日志,成功返回"Y",更新失败返回"N"
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns></returns>
+        public string TransportFromOffShelfAPI(Params param)
+        {
+            if (string.IsNullOrEmpty(param.StrIn))
+                return "单号不能为空";
+            var mst = base.Get<TR_TransportFromMst>(a => (a.OSDeliveryCode == param.StrIn || a.TransportOrderCode == param.StrIn) && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+                return "订单号码不存在";
+            if (string.IsNullOrEmpty(mst.ForeignStoreCode))
+                return "订单没有上架，不能下架。";
+
+            var ts = new TransactionScopeEntity();
+            var entity = new TR_TransportFromMst();
+            entity.ForeignStoreCode = "";
+            entity.OffChelfTime = DateTime.Now;
+            ts.EditTS(entity, a => a.TransportFormMstID == mst.TransportFormMstID);
+
+            var log = new Log_OrderLog();
+            log.ActionType = 1;
+            log.CreateUserID = param.UserID;
+            log.Descriptions = "货物下架";
+            log.OrderCode = "";
+            log.RelateID = mst.TransportFormMstID;
+            log.RelateType = 0;
+            log.Remarks = "货物由库位" + mst.ForeignStoreCode + "下架";
+            log.CreateTime = DateTime.Now;
+            log.StatusFlag = 1;
+            ts.AddTS(log);
+
+            string result = "";
+            if (!new TransactionScopeHandler().Update(ts, ref result))
+                return "N";
+
+            var opTime = new TR_OperateTime();
+            opTime.TransportMstID = mst.TransportFormMstID;
+            opTime.OffShelfTime = DateTime.Now;
+            new TR_OperateTimeBLL().Insert(opTime, true);
+            return "Y";
+        }
     }
 }
