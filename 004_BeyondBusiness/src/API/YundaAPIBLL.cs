@@ -231,7 +231,7 @@ namespace Beyond.Business.API
                 yundaorder.cus_area1 += Item.ProductCatalogName + "*" + Item.ProductNum+" ";
             }
 
-            LogOperation.WriteLine("记录商品详情："+yundaorder.cus_area1, "");
+            Loggers.WriteLine("记录商品详情："+yundaorder.cus_area1);
 
             string message = SerializableYundaOrder(yundaorder);
 
@@ -303,6 +303,23 @@ namespace Beyond.Business.API
                     return null;
                 }
             }
+        }
+
+        /// <summary>
+        /// 商品类别名称，按类别ID缓存在本实例的 dicCatalog 中；类别不存在时返回空串
+        /// </summary>
+        private string GetCatalogName(int catalogID)
+        {
+            if (!dicCatalog.ContainsKey(catalogID))
+            {
+                Tst_Catalog catalog = Get<Tst_Catalog>(a => a.CatalogID == catalogID);
+                if (catalog == null)
+                {
+                    return "";
+                }
+                dicCatalog.Add(catalogID, catalog);
+            }
+            return dicCatalog[catalogID].CatalogName;
         }
 
         /// <summary>

@@ -28,16 +28,15 @@ using Quadario.LogCore;
 
 using Beyond.Common;
 using Hqew.DMSFrame.Entry;
+using Hqew.DMSFrame.DAL.SqlDal.ExpressionPaser;
 
 using Beyond.Business.TransportNew;
-using Beyond.Business.N9Print;
 using Beyond.Param.Transport;
 using Beyond.Entity.ViewEntity;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Newtonsoft.Json;
 using Beyond.Entity.DBEntity.TransportNew;
 
-using Beyond.Business.StaffAttr;
 using System.Data;
 using Beyond.Business.Cache;
 
@@ -359,7 +358,7 @@ namespace Beyond.TaoBao.API
 
             var area = Beyond.Business.Cache.CacheManager.GetCountryArea(true);
             area.Insert(0, new Sys_Area() { AreaID = 0, AreaName = "--请选择--" });
-            var data = area.Where(s => s.IsAddressShow != null && s.IsAddressShow.Value == true).Select(s => new i<int?, string>(s.AreaID, s.AreaName)).OrderBy(s => s.AreaID).Asc().ToList();
+            var data = area.Where(s => s.IsAddressShow != null && s.IsAddressShow.Value == true).Select(s => new { s.AreaID, s.AreaName }).OrderBy(s => s.AreaID).Asc().ToList();
 
             strResult = TrJsonHelper.ToJson(data);
 
