@@ -60,5 +60,17 @@ namespace Beyond.Business.Admin
             WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => a.UserID == userID);
             return this.GetList(where);
         }
+
+        /// <summary>
+        /// 获取多个群组的成员
+        /// </summary>
+        /// <param name="groupIDs"></param>
+        /// <returns></returns>
+        public List<Adm_UserGroup> GetAdm_UserGroupByGroupIDList(List<int> groupIDs)
+        {
+            if (groupIDs == null || groupIDs.Count == 0) return new List<Adm_UserGroup>();
+            WhereClip<Adm_UserGroup> where = new WhereClip<Adm_UserGroup>(a => groupIDs.Contains(a.GroupID.Value));
+            return this.GetList(where);
+        }
     }
 }

@@ -1353,5 +1353,19 @@ namespace Beyond.Business.WorkFlow
             }
         }
         #endregion
+
+        /// <summary>
+        /// 逗号分隔的用户ID转为用户姓名(逗号分隔),无姓名时用用户名
+        /// </summary>
+        /// <param name="userIDs"></param>
+        /// <returns></returns>
+        private string GetAdm_UserListByIDList(string userIDs)
+        {
+            if (string.IsNullOrEmpty(userIDs)) return string.Empty;
+            List<int> ids = userIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(a => Utils.StrToInt(a)).Where(a => a > 0).Distinct().ToList();
+            if (ids.Count == 0) return string.Empty;
+            var users = GetList<Adm_User>(0, null, a => ids.Contains(a.UserID.Value));
+            return string.Join(",", users.Select(a => string.IsNullOrEmpty(a.TrueName) ? a.UserName : a.TrueName));
+        }
     }
 }
