@@ -431,5 +431,27 @@ WHERE LogisticsTransferMstCode=@LogisticsTransferMstCode";
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// 根据转运单号取得未删除的预报单
+        /// </summary>
+        /// <param name="transportOrderCodeList">转运单号集合</param>
+        /// <returns></returns>
+        private List<TR_TransportFromMst> GetTransportFromMstList(List<string> transportOrderCodeList)
+        {
+            if (transportOrderCodeList == null || transportOrderCodeList.Count < 1) return new List<TR_TransportFromMst>();
+            return GetList<TR_TransportFromMst>(0, null, a => transportOrderCodeList.Contains(a.TransportOrderCode) && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 根据预报单ID取得报关商品明细
+        /// </summary>
+        /// <param name="transportFormMstIDList">预报单ID集合</param>
+        /// <returns></returns>
+        private List<TR_TransportFromItem> GetTransportFromItemList(List<long> transportFormMstIDList)
+        {
+            if (transportFormMstIDList == null || transportFormMstIDList.Count < 1) return new List<TR_TransportFromItem>();
+            return GetList<TR_TransportFromItem>(0, null, a => transportFormMstIDList.Contains(a.TransportFormMstID.Value));
+        }
     }
 }
