@@ -155,5 +155,16 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
             return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId &&
                                                          w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
         }
+
+        /// <summary>
+        /// 获取该配送单某类型未删除的问题件(含已处理)
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <param name="iIssueKindId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssuesByKindId(long fromMstId, int iIssueKindId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId && w.DeleteUser == 0));
+        }
     }
 }

@@ -75,5 +75,15 @@ namespace Beyond.Business.Transport
             if (ID == null || ID <= 0) return null;
             return Get<Tst_VirtualAddress>(a => a.AddressID == ID);
         }
+
+        /// <summary>
+        /// 从缓存取得仓库(虚拟地址),找不到返回null
+        /// </summary>
+        /// <param name="warehouseID"></param>
+        /// <returns></returns>
+        public Tst_VirtualAddress GetWarehouse(int warehouseID)
+        {
+            return Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(warehouseID, true);
+        }
     }
 }

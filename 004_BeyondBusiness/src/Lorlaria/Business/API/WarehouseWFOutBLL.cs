@@ -1697,5 +1697,15 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         }
         #endregion
 
+        /// <summary>
+        /// 根据管理员ID取得用户名,找不到返回空串
+        /// </summary>
+        /// <param name="userID"></param>
+        /// <returns></returns>
+        private string GetUserName(int userID)
+        {
+            var user = new Beyond.Business.Admin.Adm_UserBLL().GetEntity(userID);
+            return user == null ? "" : user.UserName;
+        }
     }
 }
