@@ -1143,6 +1143,7 @@ CREATE TABLE IF NOT EXISTS TR_OperateTime (
   IsRepeat INT, CreateUser INT, UserCode VARCHAR(50), RepeatTime DATETIME, OperateStatus INT, SpitTime DATETIME,
   MergeTime DATETIME, BaggingTime DATETIME, IsAbnormals INT, AbnormalsTime DATETIME, WarehouseID INT, CountryID INT,
   ProductChannelID INT, ChannelCode TEXT, TakeOffTime DATETIME, LandTime DATETIME, CompletedTime DATETIME, IsClaim INT,
+  DestinationStorageTime DATETIME, DestinationInventoryTime DATETIME, DistributionTime DATETIME,
   PRIMARY KEY (`ID`)
 );
 CREATE TABLE IF NOT EXISTS Tr_OptionalExpress (
