@@ -3,6 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
+using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Web;
 using System.Web.SessionState;
 using System.Runtime.Remoting.Messaging;
@@ -238,6 +239,79 @@ namespace Beyond.Business
       var temp = new WarehouseHelper();
       return temp.GetDLLProductCodeBind(channelCode);
     }
+
+    #region 渠道、产品、模板的数据源
+    /// <summary>
+    /// 仓库下已配置规则的渠道ID(BSR_ChannelWarehouse→BSR_ChannelRule)
+    /// </summary>
+    private List<int?> GetRuleChannelIDs(List<int?> ruleIds)
+    {
+      return CacheManager.GetChannelRules(true).Where(a => a.DeleteUser == 0 && ruleIds.Contains(a.RuleID)).Select(a => a.ChannelID).Distinct().ToList();
+    }
+
+    private List<int?> GetWarehouseRuleIDs(int warehouseID)
+    {
+      return CacheManager.GetChannelWarehouses(true).Where(a => a.DeleteUser == 0 && a.WarehouseID == warehouseID).Select(a => a.RuleID).Distinct().ToList();
+    }
+
+    private System.Collections.DictionaryEntry[] ToChannelEntries(IEnumerable<int?> channelIds)
+    {
+      return CacheManager.GetAllTransportChannel(true).Where(a => a.DeleteUser == 0 && a.StatusFlag == 1 && channelIds.Contains(a.ChannelID))
+          .Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
+    }
+
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsBase(int warehouseID)
+    {
+      return ToChannelEntries(GetRuleChannelIDs(GetWarehouseRuleIDs(warehouseID)));
+    }
+
+    public System.Collections.DictionaryEntry[] GetMergeListProductsBase(int warehouseID)
+    {
+      var ruleIds = GetWarehouseRuleIDs(warehouseID);
+      return ToChannelEntries(CacheManager.GetChannelProducts(true).Where(a => a.DeleteUser == 0 && ruleIds.Contains(a.RuleID)).Select(a => a.ProductID).Distinct().ToList());
+    }
+
+    public System.Collections.DictionaryEntry[] GetMergeListChannelsByProductBase(int productId)
+    {
+      var ruleIds = CacheManager.GetChannelProducts(true).Where(a => a.DeleteUser == 0 && a.ProductID == productId).Select(a => a.RuleID).Distinct().ToList();
+      return ToChannelEntries(GetRuleChannelIDs(ruleIds));
+    }
+
+    /// <summary>
+    /// 出口渠道：绑定了该仓库(ChannelWarehouseBind)的末级渠道，键为渠道代码
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetOutListChannelsBase(int warehouseID)
+    {
+      string wid = warehouseID.ToString();
+      return CacheManager.GetAllTransportChannel(true).Where(a => a.DeleteUser == 0 && a.StatusFlag == 1 && a.HasChildChannel == false && !string.IsNullOrEmpty(a.ChannelCode)
+              && ("," + a.ChannelWarehouseBind + ",").Contains("," + wid + ","))
+          .Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
+    }
+
+    public System.Collections.DictionaryEntry[] GetDS_TemplateInfo()
+    {
+      return GetList<DS_TemplateInfo>(0, null, new WhereClip<DS_TemplateInfo>(a => a.DeleteUser == 0))
+          .Select(a => new System.Collections.DictionaryEntry(a.Id ?? 0, a.TemplateName)).ToArray();
+    }
+
+    /// <summary>
+    /// 该渠道代码下各渠道的产品代码
+    /// </summary>
+    public System.Collections.DictionaryEntry[] GetDLLProductCodeBind(string channelCode)
+    {
+      return CacheManager.GetAllTransportChannel(true).Where(a => a.DeleteUser == 0 && a.ChannelCode == channelCode && !string.IsNullOrEmpty(a.ProductCode))
+          .Select(a => a.ProductCode).Distinct().Select(a => new System.Collections.DictionaryEntry(a, a)).ToArray();
+    }
+
+    /// <summary>
+    /// 出库物流方式的目的口岸(Sys_PortExpress)
+    /// </summary>
+    public static System.Collections.DictionaryEntry[] GetOutFinllyForWF(int logisticsID)
+    {
+      return new WarehouseHelper().GetList<Sys_PortExpress>(0, null, new WhereClip<Sys_PortExpress>(a => a.LogisticsID == logisticsID && a.DeleteUser == 0))
+          .Select(a => new System.Collections.DictionaryEntry(a.Name, a.Name)).ToArray();
+    }
+    #endregion
 
   }
 }

@@ -286,7 +286,8 @@ namespace QUADARIO.EntityDto.Note {
         到达中转仓催费 = 1309,
         到达中转仓第6天催费 = 1306,
         到达新加坡催费 = 1401,
-        到达新加坡第2天催费 = 1402
+        到达新加坡第2天催费 = 1402,
+        货单发送成功短信处理 = 1501
     }
 }
 namespace QUADARIO.EntityDto.Common {

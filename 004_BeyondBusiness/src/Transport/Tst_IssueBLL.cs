@@ -133,5 +133,22 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
             var issueNames =DbHelper.GetList<Tst_IssueKind>(string.Format(sql, fromMstId));
             return issueNames;
         }
+
+        /// <summary>
+        /// 获取该配送单某类型的全部异常（含已处理）
+        /// </summary>
+        public List<Tst_Issue> GetIssuesByKindId(long fromMstId, int issueKindId)
+        {
+            return GetList<Tst_Issue>(0, null, new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == issueKindId && w.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 获取该配送单某类型未处理完的异常
+        /// </summary>
+        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int issueKindId)
+        {
+            return GetList<Tst_Issue>(0, null, new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == issueKindId &&
+                                                                          w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
+        }
     }
 }

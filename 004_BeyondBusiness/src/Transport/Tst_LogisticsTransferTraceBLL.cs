@@ -611,6 +611,80 @@ namespace Beyond.Business.Transport
             return returnItem;
         }
         /// <summary>
+        /// 根据单号(外部单号或固单号)合并仓内各环节与物流轨迹，最新的在前
+        /// </summary>
+        public List<TransferTraceView> GetTraceByCodeS(string code)
+        {
+            var returnList = new List<TransferTraceView>();
+            var mst = GetFromMstModel(code);
+            if (mst == null) return returnList;
+            var returnItem = new TransferTraceView { code = mst.OSDeliveryCode, data = new List<TransferTraceAPIData>() };
+            var warehouse = Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(mst.WarehouseID, true);
+            returnItem.address = warehouse == null ? string.Empty : warehouse.AddressName;
+            var order = string.IsNullOrEmpty(mst.TransportOrderCode) ? null : Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0));
+            var mstDtl = Get<TR_TransportFromDtl>(new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID));
+            var statusList = new List<EnumTraceStatus>();
+            if (mst.ForeignWarehouseInTime == null || mst.ForeignWarehouseInTime <= StaticConst.DATEBEGIN)
+                statusList.Add(EnumTraceStatus.WarehouseNotArrive);
+            else
+            {
+                statusList.Add(EnumTraceStatus.WarehouseIn);
+                if (order != null)
+                {
+                    statusList.Add(EnumTraceStatus.WarehouseOrder);
+                    if (order.WarehouseOutTime != null && order.WarehouseOutTime > StaticConst.DATEBEGIN)
+                    {
+                        statusList.Add(EnumTraceStatus.WarehouseOut);
+                        statusList.Add(EnumTraceStatus.TransferWarehouseLogist);
+                        statusList.Add(EnumTraceStatus.WarehouseLogistic);
+                        if (mstDtl != null && mstDtl.SZWarehouseInTime != null && mstDtl.SZWarehouseInTime > StaticConst.DATEBEGIN)
+                            statusList.Add(EnumTraceStatus.WarehouseCustomsDome);
+                        statusList.Add(EnumTraceStatus.WarehouseLogisticNew);
+                    }
+                }
+            }
+            foreach (var status in statusList)
+            {
+                returnItem = GetWarehouseTracking(mst, returnItem, warehouse, order, mstDtl, status);
+            }
+            returnList.Add(returnItem);
+            return returnList;
+        }
+
+        /// <summary>
+        /// 物流轨迹对接：该包裹所在总单的轨迹
+        /// </summary>
+        private TransferTraceView GetWarehouseTrackingLogistic(TR_TransportFromMst mst, TransferTraceView returnItem)
+        {
+            var order = Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0));
+            if (order == null || order.LogisticsTransferMstID == null || order.LogisticsTransferMstID <= 0) return returnItem;
+            var traceList = GetList<Tst_LogisticsTransferTrace>(0, null, new WhereClip<Tst_LogisticsTransferTrace>(a => a.LogisticsTransferMstID == order.LogisticsTransferMstID && a.DeleteUser == 0));
+            foreach (var item in traceList.OrderBy(a => a.CreateTime))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = (item.TrackStatusID ?? 0).ToString(), kind = 4, type = 4, context = item.Descriptions, time = item.CreateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+            }
+            return returnItem;
+        }
+
+        /// <summary>
+        /// 转运仓物流轨迹：装车批次与批次完成(发车)
+        /// </summary>
+        private TransferTraceView GetTransferWarehouseLogist(TR_TransportOrderMst order, TransferTraceView returnItem)
+        {
+            var relations = GetList<Tr_TransitWarehouseBatchRelation>(0, null, new WhereClip<Tr_TransitWarehouseBatchRelation>(a => a.TransportOrderCode == order.TransportOrderCode && a.CancelStatus == 0));
+            foreach (var item in relations.OrderBy(a => a.JoinTime))
+            {
+                returnItem.data.Insert(0, new TransferTraceAPIData { code = "TWJ", kind = 3, type = 3, context = "已装车，批次号：" + item.BatchNo, time = item.JoinTime.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+                var batch = Get<Tr_TransitWarehouseBatch>(new WhereClip<Tr_TransitWarehouseBatch>(a => a.Id == item.TransitWarehouseBatchId));
+                if (batch != null && batch.ComplateTime != null && batch.ComplateTime > StaticConst.DATEBEGIN)
+                {
+                    returnItem.data.Insert(0, new TransferTraceAPIData { code = "TWO", kind = 3, type = 3, context = "已发往转运仓，车牌号：" + batch.CarNumber, time = batch.ComplateTime.Value.ToString("yyyy-MM-dd HH:mm:ss") });
+                }
+            }
+            return returnItem;
+        }
+
+        /// <summary>
         /// 货物尚未到达海外仓库轨迹
         /// </summary>
         /// <param name="mst"></param>

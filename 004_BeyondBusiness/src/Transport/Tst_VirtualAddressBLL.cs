@@ -75,5 +75,13 @@ namespace Beyond.Business.Transport
             if (ID == null || ID <= 0) return null;
             return Get<Tst_VirtualAddress>(a => a.AddressID == ID);
         }
+
+        /// <summary>
+        /// 根据仓库ID获取仓库(缓存)
+        /// </summary>
+        public Tst_VirtualAddress GetWarehouse(int warehouseID)
+        {
+            return Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(warehouseID, true);
+        }
     }
 }

@@ -1233,6 +1233,24 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return IsRushProduct(fromMstList[0].ProductChannelID);
         }
 
+        /// <summary>
+        /// 产品是否为加急产品
+        /// </summary>
+        public bool IsRushProduct(int? productChannelID)
+        {
+            var product = CacheManager.GetTransportChannel(productChannelID, true);
+            return product != null && product.IsRushProduct == true;
+        }
+
+        /// <summary>
+        /// 获取操作人名称
+        /// </summary>
+        private string GetUserName(int userID)
+        {
+            var user = userID > 0 ? Get<Adm_User>(a => a.UserID == userID) : null;
+            return user == null ? string.Empty : user.UserName;
+        }
+
         private readonly Dictionary<int, bool> _isRushProductDict = new Dictionary<int, bool>();
 
         /// <summary>
@@ -1644,7 +1662,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
 
                 // "/rule/validate" is appended to the configured base address, so the DomainUrl
                 // value must not end with a slash or the path gets a double slash.
-                string result = new Beyond.Common.HttpHelper().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
+                string result = new HttpHelperAgent5().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
 
                 LogMonitor.InsertTrackLog(new TrackLogInfo
                 {

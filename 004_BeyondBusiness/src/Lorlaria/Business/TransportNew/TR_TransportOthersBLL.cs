@@ -6,6 +6,7 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
 using System.Collections.Generic;
+using System.Linq;
 using Lorlaria.Entity;
 using Beyond.ViewEntity;
 using System.Linq.Expressions;
@@ -86,6 +87,23 @@ namespace Lorlaria.Business.TransportNew
                 }
             }
             return detail;
+        }
+
+        /// <summary>
+        /// 填充订单详情：包裹、申报明细、订单视图、操作日志、总单与总单轨迹
+        /// </summary>
+        private void InitializeTransportOrderDetail(TransportOrderDetail detail, TR_TransportOrderMst order)
+        {
+            detail.trFromMstList = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0));
+            var mstIds = detail.trFromMstList.Select(a => a.TransportFormMstID).ToList();
+            detail.trFromItemList = mstIds.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => mstIds.Contains(a.TransportFormMstID) && a.DeleteUser == 0));
+            detail.draneNorAll = Get<TrView_TransportOrderAll>(new WhereClip<TrView_TransportOrderAll>(a => a.TransportOrderID == order.TransportOrderID));
+            detail.logList = GetList<Log_OrderLog>(0, null, new WhereClip<Log_OrderLog>(a => a.RelateID == order.TransportOrderID));
+            if (order.LogisticsTransferMstID > 0)
+            {
+                detail.logistics = Get<Tst_LogisticsTransferMst>(new WhereClip<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == order.LogisticsTransferMstID));
+                detail.traceList = GetList<Tst_LogisticsTransferTrace>(0, null, new WhereClip<Tst_LogisticsTransferTrace>(a => a.LogisticsTransferMstID == order.LogisticsTransferMstID && a.DeleteUser == 0));
+            }
         }
 
         /// <summary>
