@@ -179,7 +179,7 @@ namespace Beyond.Business.Transport
                         // returned. That save is what makes the next call take the reprint path.
                         // If no row is updated, the model comes back with no images and no error
                         // flag.
-                        bool express = base.Edit<Tst_TransportOrder>(order, et => et.TransportOrderCode == mst.TransportOrderCode) > 0;
+                        bool express = base.Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { ExternalCode = order.ExternalCode, PrintSingleDate = order.PrintSingleDate }, et => et.TransportOrderCode == mst.TransportOrderCode) > 0;
                         if (express)
                         {
                             // Four label images are expected. A response with fewer than four

@@ -104,7 +104,7 @@ namespace Beyond.Business.Transport
                     }
                     else
                     {
-                        payAmount = totalAmount - (userEntity.UnRefundAmount + userEntity.RefundAmount);
+                        payAmount = totalAmount - (decimal)(userEntity.UnRefundAmount + userEntity.RefundAmount);
                         userEntity.UnRefundAmount = 0;
                         userEntity.RefundAmount = 0;
                     }

@@ -220,7 +220,7 @@ namespace Beyond.Business.TransportNew
             else
                 tst_TransportFromMst.IndemnityFlag = 1;
 
-            rp.BoolOut = this.Edit<Beyond.Entity.DBEntity.Tst_TransportFromMst>(tst_TransportFromMst, new WhereClip<Beyond.Entity.DBEntity.Tst_TransportFromMst>(a => a.TransportFormMstID == param.IntIn)) > 0;
+            rp.BoolOut = this.Edit<Beyond.Entity.DBEntity.TR_TransportFromMst>(tst_TransportFromMst, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.TransportFormMstID == param.IntIn)) > 0;
             if (rp.BoolOut)
             {
                 Beyond.Entity.DBEntity.Log_OrderLog entity = new Beyond.Entity.DBEntity.Log_OrderLog();
@@ -778,6 +778,26 @@ namespace Beyond.Business.TransportNew
         #endregion
 
         #region EBAY保存预报
+        /// <summary>
+        /// 保存预报：明细以JSON放在TransportFromItem时先解析成TransportFromItemList
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam SaveTransportFrom(Beyond.Entity.Transport.TransportParam param)
+        {
+            if ((param.TransportFromItemList == null || param.TransportFromItemList.Count == 0) && !string.IsNullOrEmpty(param.TransportFromItem))
+            {
+                param.TransportFromItemList = Newtonsoft.Json.JsonConvert.DeserializeObject<List<Beyond.Entity.DBEntity.TR_TransportFromItem>>(param.TransportFromItem);
+            }
+            return SaveTransportFromEbay(param);
+        }
+
+        /// <summary>
+        /// 根据外部单号或转运单号查询预报单
+        /// </summary>
+        public Beyond.Entity.DBEntity.TR_TransportFromMst GetFromMstEntityByDeliveryCode(string deliveryCode)
+        {
+            return Get<Beyond.Entity.DBEntity.TR_TransportFromMst>(null, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => (a.OSDeliveryCode == deliveryCode || a.TransportOrderCode == deliveryCode) && a.StatusFlag != -3 && a.DeleteUser == 0));
+        }
+
         public Beyond.Param.Common.RuesltParam SaveTransportFromEbay(Beyond.Entity.Transport.TransportParam param)
         {
             Beyond.Param.Common.RuesltParam rp = new Beyond.Param.Common.RuesltParam();

@@ -35,6 +35,56 @@ namespace Beyond.Business.TransportNew
     {
         private Fin_ExchangeRateBLL exchangeRateBLL = new Fin_ExchangeRateBLL();
 
+        #region 根据预报单ID创建转运单
+        /// <summary>
+        /// 根据预报单创建转运单：StrIn2 预报单ID，IntIn 收件地址ID(0 取预报单的收件信息)
+        /// </summary>
+        public RuesltParam NewTransNewOder(Params param)
+        {
+            long fromMstId = Convert.ToInt64(param.StrIn2);
+            var info = GetOrderParamInfo(fromMstId, param.IntIn);
+            if (info == null) return new RuesltParam { BoolOut = false, ErrMsg = "预报单不存在" };
+            return NewTransNewOderEx(info, fromMstId);
+        }
+
+        /// <summary>
+        /// Ebay 预报创建转运单：同 NewTransNewOder，Money1 买家承担转运费，Money2 卖家承担转运费
+        /// </summary>
+        public RuesltParam NewTransNewOderEbay(Params param)
+        {
+            long fromMstId = Convert.ToInt64(param.StrIn2);
+            var info = GetOrderParamInfo(fromMstId, param.IntIn);
+            if (info == null) return new RuesltParam { BoolOut = false, StrOut = "预报单不存在" };
+            info.transportOrderDtl.CarryPortUserId = (int)param.Money1;
+            info.transportOrderMst.CarryPort = (int)param.Money2;
+            return NewTransNewOderEx(info, fromMstId);
+        }
+
+        private TransportOrderParamInfo GetOrderParamInfo(long fromMstId, int addressId)
+        {
+            var fromDtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == fromMstId);
+            if (fromDtl == null) return null;
+            var orderDtl = new TR_TransportOrderDtl
+            {
+                AddressID = addressId > 0 ? addressId : fromDtl.AddressID,
+                Province = fromDtl.Province, City = fromDtl.City, District = fromDtl.District, Address = fromDtl.Address,
+                Phone = fromDtl.Phone, Email = fromDtl.Email, IDCard = fromDtl.IDCard, IDCardFile = fromDtl.IDCardFile,
+                CountryOfDestination = fromDtl.CountryOfDestination, ReceiptCountry = fromDtl.ReceiptCountry
+            };
+            var orderMst = new TR_TransportOrderMst { Mobile = fromDtl.Mobile };
+            if (addressId > 0)
+            {
+                var address = Get<Mem_Address>(a => a.AddressID == addressId);
+                if (address != null)
+                {
+                    orderDtl.Address = address.AddressInfo; orderDtl.Email = address.Email; orderDtl.IDCard = address.IDCard;
+                    orderDtl.IDCardFile = address.IDCardFile; orderMst.Mobile = address.Mobile;
+                }
+            }
+            return new TransportOrderParamInfo { transportOrderMst = orderMst, transportOrderDtl = orderDtl, transportOrderAttr = new Tr_TransportOrderAttr() };
+        }
+        #endregion
+
         #region CreateNewTransNewOderEx重载方法
 
         /// <summary>
@@ -639,8 +689,8 @@ namespace Beyond.Business.TransportNew
         #region 获取币值
         public decimal GetRateCommon()
         {
-            var result = base.Get<Fin_ExchangeRate>(a => a.CurrencyForm == (int)Currency.CNY
-                                                         && a.CurrencyTo == (int)Currency.USD
+            var result = base.Get<Fin_ExchangeRate>(a => a.CurrencyForm == (int)EnumCurrency.CNY
+                                                         && a.CurrencyTo == (int)EnumCurrency.USD
                                                          && a.StatusFlag == 1
                                                          && a.DeleteUser == 0);
             if (result != null)

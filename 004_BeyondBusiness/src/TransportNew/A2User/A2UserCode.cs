@@ -22,6 +22,14 @@ namespace Beyond.Business.TransportNew.A2User
         }
 
         /// <summary>
+        /// 获取平台的A2配置(JSON，存于Sys_KeyValueCommon：Key为平台名，KType为A2Config)
+        /// </summary>
+        public static string GetA2Config(EnumPlatformType type)
+        {
+            return new Beyond.Business.SystemBase.Sys_KeyValueCommonBLL().GetKeyValueCommonValStr(type.ToString(), "A2Config");
+        }
+
+        /// <summary>
         /// 获取用户配置
         /// </summary>
         /// <param name="dhlConfig"></param>
