@@ -36,6 +36,16 @@ namespace Beyond.Business
             return new PushToJobManager().GetWeiXinOpenId2(userId);
         }
 
+        /// <summary>
+        /// 会员绑定的微信OpenId(Mem_UserMst.WeiXinToken)，未绑定为空串
+        /// </summary>
+        private String GetWeiXinOpenId2(Int32 userId)
+        {
+            if (userId < 1) return string.Empty;
+            var user = Get<Beyond.Entity.DBEntity.Mem_UserMst>(a => a.UserID == userId && a.DeleteUser == 0);
+            return user == null || user.WeiXinToken == null ? string.Empty : user.WeiXinToken;
+        }
+
 
         /// <summary>
         /// 推送消息

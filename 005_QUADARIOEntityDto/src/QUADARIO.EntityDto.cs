@@ -17,7 +17,8 @@ namespace QUADARIO.EntityDto {
         Success = 1,
         Error = 2,
         Information = 3,
-        None = 4
+        None = 4,
+        Failure = 5
     }
     #region UploadSettings
     /// <summary>
