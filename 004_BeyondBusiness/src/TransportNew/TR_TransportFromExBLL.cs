@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 using System.Collections.Generic;
 
@@ -12,6 +13,10 @@ using System.Security.Cryptography;
 
 
 using Hqew.DMSFrame.BLL;
+using Hqew.DMSFrame.Entity;
+using Hqew.DMSFrame.Access;
+using Hqew.DMSFrame.Entity.ExpressionClips;
+using Beyond.Param.Enum;
 
 using Hqew.DMSFrame.DAL;
 
@@ -242,8 +247,160 @@ namespace Beyond.Business.TransportNew
             return result;
         }
         #endregion
+
+        #region 淘宝API预报
+        /// <summary>
+        /// 保存淘宝API预报：TransportFormMstID 大于0的更新原预报，否则新建预报主表、明细表；
+        /// 申报明细按 ProductIDS(商品ID逗号串或ALL)取自 TradeOrderDtlList
+        /// </summary>
+        public RuesltParam SaveTransportFromForAPI(Beyond.Entity.TransportNew.TransportFromMst param)
+        {
+            RuesltParam result = new RuesltParam { BoolOut = false };
+            if (param == null || param.TransportFromMstList == null || param.TransportFromMstList.Count == 0)
+            {
+                result.StrOut = "预报数据为空";
+                return result;
+            }
+            foreach (var smp in param.TransportFromMstList)
+            {
+                TR_TransportFromMst mst = smp.TransportFormMstID > 0 ? Get<TR_TransportFromMst>(a => a.TransportFormMstID == smp.TransportFormMstID) : null;
+                bool isNew = mst == null;
+                if (isNew)
+                {
+                    mst = InitialTransportFromMst();
+                    mst.TransportFormMstGuid = smp.TransportFormMstGuid;
+                    mst.TransportFormName = smp.TransportFormName ?? "";
+                    mst.WarehouseID = smp.WarehouseID;
+                    mst.ForeignWarehouseID = smp.ForeignWarehouseID;
+                }
+                mst.ReturnFlag = smp.ReturnFlag;
+                mst.OSDeliveryShortCode = smp.DeliveryShortCode ?? "";
+                mst.OSDeliveryCode = smp.DeliveryCode ?? "";
+                mst.OSDeliveryCodeEx = smp.DeliveryCodeEx ?? "";
+                mst.TaobaoLogisticsID = smp.TaobaoLogisticsID ?? "";
+                mst.WangWangID = smp.BuyerWangWangID ?? "";
+                mst.SellerWangWangID = smp.SellerID ?? "";
+                mst.EventTime = smp.EventTime;
+                mst.UserRemark = smp.UserRemark ?? "";
+                mst.Country = smp.Country ?? "";
+                mst.TradeOrderID = smp.TradeOrderID;
+                mst.ProductIDS = smp.ProductIDS ?? "";
+                var items = BuildItems(param.TradeOrderDtlList, smp.ProductIDS);
+                SetProductSummary(mst, items);
+
+                TransactionScopeEntity ts = new TransactionScopeEntity();
+                long mstId;
+                if (isNew)
+                {
+                    mstId = base.AddReturnID(mst);
+                    if (mstId < 1)
+                    {
+                        result.StrOut = "预报主表插入失败：" + smp.DeliveryCode;
+                        return result;
+                    }
+                    var dtl = InitialTransportFromMstDtl();
+                    dtl.TransportFormMstID = mstId;
+                    dtl.TrueName = smp.TrueName ?? ""; dtl.Province = smp.Province ?? ""; dtl.City = smp.City ?? "";
+                    dtl.Address = smp.Adrress ?? ""; dtl.PostCode = smp.ZipCode ?? ""; dtl.Phone = smp.Phone ?? "";
+                    dtl.Mobile = string.IsNullOrEmpty(smp.Mobile) ? dtl.Mobile : smp.Mobile; dtl.Email = smp.Email ?? "";
+                    dtl.IdenCode = smp.IdenCode ?? ""; dtl.SenderName = smp.SenderName ?? "";
+                    dtl.SenderAddress = smp.SenderAddress ?? ""; dtl.SenderMobile = smp.SenderMobile ?? "";
+                    ts.AddTS(dtl);
+                }
+                else
+                {
+                    mstId = mst.TransportFormMstID.Value;
+                    ts.EditTS(mst, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mstId));
+                    ts.RemoveTS(new WhereClip<TR_TransportFromItem>(a => a.TransportFormMstID == mstId));
+                }
+                foreach (var item in items)
+                {
+                    item.TransportFormMstID = mstId;
+                    item.OSDeliveryCode = mst.OSDeliveryCode;
+                    ts.AddTS(item);
+                }
+                string errMsg = "";
+                if (!new TransactionScopeHandler().Update(ts, ref errMsg))
+                {
+                    result.StrOut = errMsg;
+                    return result;
+                }
+                result.LongOut = mstId;
+            }
+            result.BoolOut = true;
+            return result;
+        }
+
+        /// <summary>
+        /// 按商品ID串(逗号分隔，ALL为全部)重建预报的申报明细，并回写主表的商品汇总字段
+        /// </summary>
+        public TR_TransportFromMst UpdateTransportFromMstProduct(TR_TransportFromMst mst, long tradeOrderId, string productIds)
+        {
+            var dtlList = GetList<TR_TBD_TradeOrderDtl>(0, null, new WhereClip<TR_TBD_TradeOrderDtl>(a => a.TradeOrderID == tradeOrderId));
+            var items = BuildItems(dtlList, productIds);
+            long mstId = mst.TransportFormMstID ?? 0;
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            ts.RemoveTS(new WhereClip<TR_TransportFromItem>(a => a.TransportFormMstID == mstId));
+            foreach (var item in items)
+            {
+                item.TransportFormMstID = mstId;
+                item.OSDeliveryCode = mst.OSDeliveryCode;
+                ts.AddTS(item);
+            }
+            string errMsg = "";
+            new TransactionScopeHandler().Update(ts, ref errMsg);
+            mst.ProductIDS = productIds;
+            SetProductSummary(mst, items);
+            return mst;
+        }
+
+        /// <summary>
+        /// 淘宝订单下的预报是否已全部入库：全部入库时订单置为全部入库(并按需发送通知)，否则置为部分入库
+        /// </summary>
+        public bool IsAllInWareHouseTM(TR_TransportFromMst model, int userId, int warehouseId, bool isSendMsg, string remark)
+        {
+            if (model == null || model.TradeOrderID == null || model.TradeOrderID < 1) return false;
+            long tradeOrderId = model.TradeOrderID.Value;
+            int notIn = GetCount<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.TradeOrderID == tradeOrderId && a.DeleteUser == 0 && a.StatusFlag != -3 && a.ForeignWarehouseInUser == 0));
+            bool allIn = notIn == 0;
+            short flag = (short)(allIn ? EnumTradeOrderFlag.AllInHouse : EnumTradeOrderFlag.PartInHouse);
+            Edit<TR_TBD_TradeOrderMst>(new TR_TBD_TradeOrderMst { StatusFlag = flag }, new WhereClip<TR_TBD_TradeOrderMst>(a => a.TradeOrderID == tradeOrderId));
+            base.Add(new Log_OrderLog
+            {
+                ActionType = 1, CreateUserID = userId, Descriptions = EnumTradeOrderFlag.GetDesc(flag), OrderCode = model.OSDeliveryCode,
+                RelateID = model.TransportFormMstID, RelateType = 0, Remarks = remark, CreateTime = DateTime.Now, StatusFlag = 1
+            });
+            if (allIn && isSendMsg)
+            {
+                CheckSendEmailOrSms(model.OSDeliveryCode, warehouseId > 0 ? warehouseId : (model.WarehouseID ?? 0), model.ProductChannelID ?? 0, model.ChannelCode);
+            }
+            return allIn;
+        }
+
+        private List<TR_TransportFromItem> BuildItems(List<TR_TBD_TradeOrderDtl> dtlList, string productIds)
+        {
+            var items = new List<TR_TransportFromItem>();
+            if (dtlList == null || string.IsNullOrEmpty(productIds)) return items;
+            var ids = productIds.Split(',').Select(a => a == "ALL" ? -1 : BeyondV3.Utility.Utils.StrToLong(a)).Distinct().ToList();
+            foreach (var dtl in dtlList.Where(d => ids.Contains(-1) || ids.Contains(d.ItemID ?? 0)))
+            {
+                items.Add(new TR_TransportFromItem
+                {
+                    TradeOrderID = dtl.TradeOrderID, OrderForm = 3, ProductName = dtl.ItemName ?? "", ProductCatalogName = dtl.ItemCategory ?? "",
+                    ProductNum = dtl.ItemQuantity ?? 0, ProductUnitPrice = dtl.ItemUnitPrice ?? 0, FeeType = dtl.FeeType, StatusFlag = 1,
+                    CreateTime = DateTime.Now, CreateUser = 0, UpdateTime = StaticConst.DATEBEGIN, UpdateUser = 0, DeleteUser = 0, DeleteTime = StaticConst.DATEBEGIN
+                });
+            }
+            return items;
+        }
+
+        private static void SetProductSummary(TR_TransportFromMst mst, List<TR_TransportFromItem> items)
+        {
+            mst.CatalogNameEXR = string.Join(",", items.Select(a => a.ProductCatalogName).Distinct());
+            mst.ProductNameEXR = string.Join(",", items.Select(a => a.ProductName));
+            mst.ProductNumEXR = items.Sum(a => a.ProductNum ?? 0);
+            mst.ProductPriceEXR = items.Sum(a => (a.ProductUnitPrice ?? 0) * (a.ProductNum ?? 0));
+        }
+        #endregion
     }
-
-
-
 }

@@ -6,6 +6,9 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Entity.DBEntity.Transport;
 using Beyond.Param.Transport.Wb;
 using QUADARIO.EntityDto;
+using Beyond.Param.Common;
+using Beyond.Entity.DBEntity;
+using Hqew.DMSFrame.Entity;
 
 namespace Lorlaria.Business.WbService
 {
@@ -230,6 +233,128 @@ WHERE BagCode = @BagCode";
             };
             // Returns false when no batch has this code.
             return this.Edit(bean, new WhereClip<Tst_WbBatch>(w => w.BatchCode == batchCode)) > 0;
+        }
+
+        /// <summary>
+        /// 包裹加入邮政袋：袋子须存在且未关闭，包裹须存在且未装袋；strCode 返回袋内包裹总重
+        /// </summary>
+        public ResultParam JoinBag(Tst_WbBagPackage bagPackage)
+        {
+            ResultParam result = new ResultParam { BoolOut = false, strCode = "0" };
+            if (bagPackage == null || string.IsNullOrEmpty(bagPackage.BagCode) || string.IsNullOrEmpty(bagPackage.OsDeliverCode))
+            {
+                result.StrOut = "参数不能为空";
+                return result;
+            }
+            var bag = Get<Tst_WbBagCode>(new WhereClip<Tst_WbBagCode>(w => w.BagCode == bagPackage.BagCode));
+            if (bag == null || bag.Status == 2)
+            {
+                result.StrOut = bag == null ? "袋号不存在" : "袋子已关闭";
+                return result;
+            }
+            string code = bagPackage.OsDeliverCode;
+            if (GetCount<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(w => w.OSDeliveryCode == code && w.DeleteUser == 0 && w.StatusFlag != -3)) == 0)
+            {
+                result.StrOut = "包裹不存在";
+                return result;
+            }
+            if (IsExistBagPackage(code))
+            {
+                result.StrOut = "包裹已装袋";
+                return result;
+            }
+            bagPackage.InBagTime = DateTime.Now;
+            result.BoolOut = Add(bagPackage) > 0;
+            result.strCode = GetBagPackageInfo(bagPackage.BagCode).Split(':')[0];
+            result.StrOut = result.BoolOut ? "" : "装袋失败";
+            return result;
+        }
+
+        /// <summary>
+        /// 邮政袋加入批次：批次须存在且未关闭，袋子须存在且未在批次中；strCode 返回批次内袋子总重
+        /// </summary>
+        public ResultParam JoinBatch(Tst_WbBatchBag batchBag)
+        {
+            ResultParam result = new ResultParam { BoolOut = false, strCode = "0" };
+            if (batchBag == null || string.IsNullOrEmpty(batchBag.BatchCode) || string.IsNullOrEmpty(batchBag.BagCode))
+            {
+                result.StrOut = "参数不能为空";
+                return result;
+            }
+            var batch = Get<Tst_WbBatch>(new WhereClip<Tst_WbBatch>(w => w.BatchCode == batchBag.BatchCode));
+            if (batch == null || batch.Status == 2)
+            {
+                result.StrOut = batch == null ? "批次不存在" : "批次已关闭";
+                return result;
+            }
+            string bagCode = batchBag.BagCode;
+            if (GetCount<Tst_WbBagCode>(new WhereClip<Tst_WbBagCode>(w => w.BagCode == bagCode)) == 0)
+            {
+                result.StrOut = "袋号不存在";
+                return result;
+            }
+            if (GetCount<Tst_WbBatchBag>(new WhereClip<Tst_WbBatchBag>(w => w.BagCode == bagCode)) > 0)
+            {
+                result.StrOut = "袋子已在批次中";
+                return result;
+            }
+            batchBag.InBatchTime = DateTime.Now;
+            result.BoolOut = Add(batchBag) > 0;
+            result.strCode = Beyond.Business.Dapper.DbHelper.Get<decimal>(@"SELECT IFNULL(SUM(wbc.Weight),0) FROM Tst_WbBatchBag wbb
+JOIN Tst_WbBagCode wbc ON wbc.BagCode = wbb.BagCode WHERE wbb.BatchCode=@BatchCode", new { BatchCode = batchBag.BatchCode }).ToString();
+            result.StrOut = result.BoolOut ? "" : "加入批次失败";
+            return result;
+        }
+
+        /// <summary>
+        /// 新建邮政袋：袋号为仓库代码+日期+当日序号；返回 {Code:袋号, Weight:可用的总重量(WbBagMaxWeight)}
+        /// </summary>
+        public string CreateNewBag(int warehouseId)
+        {
+            string warehouseCode = Beyond.Business.Transport.Tst_VirtualAddressBLL.GetInstance().GetWarehouseCode(warehouseId);
+            string prefix = warehouseCode + DateTime.Now.ToString("yyMMdd");
+            int seq = GetCount<Tst_WbBagCode>(new WhereClip<Tst_WbBagCode>(w => w.BagCode.Like(prefix + "%"))) + 1;
+            var bag = new Tst_WbBagCode { BagCode = prefix + seq.ToString().PadLeft(4, '0'), WarehouseCode = warehouseCode, Weight = 0, Status = 1, CreateTime = DateTime.Now, FinishTime = MiniDatetime };
+            Add(bag);
+            decimal maxWeight;
+            decimal.TryParse(new Beyond.Business.SystemBase.Sys_KeyValueCommonBLL().GetKeyValueCommonValStr("WbBagMaxWeight", "WbService"), out maxWeight);
+            return Newtonsoft.Json.JsonConvert.SerializeObject(new { Code = bag.BagCode, Weight = maxWeight });
+        }
+
+        /// <summary>
+        /// 新建邮政批次：批次号为服务代码+日期+当日序号
+        /// </summary>
+        public string CreateNewWbBatch(string serverCode)
+        {
+            if (string.IsNullOrEmpty(serverCode)) return string.Empty;
+            string prefix = serverCode + DateTime.Now.ToString("yyMMdd");
+            int seq = GetCount<Tst_WbBatch>(new WhereClip<Tst_WbBatch>(w => w.BatchCode.Like(prefix + "%"))) + 1;
+            var batch = new Tst_WbBatch { BatchCode = prefix + seq.ToString().PadLeft(3, '0'), OutsourcersCode = serverCode, Status = 1, CreateTime = DateTime.Now, FinishTime = MiniDatetime };
+            return Add(batch) > 0 ? batch.BatchCode : string.Empty;
+        }
+
+        /// <summary>
+        /// 当前未关闭的邮政袋
+        /// </summary>
+        public List<Tst_WbBagCode> GetCurrBag()
+        {
+            return GetList<Tst_WbBagCode>(0, null, new WhereClip<Tst_WbBagCode>(w => w.Status != 2));
+        }
+
+        /// <summary>
+        /// 该服务下当前未关闭的批次
+        /// </summary>
+        public List<Tst_WbBatch> GetCurrBatchList(string serviceCode)
+        {
+            return GetList<Tst_WbBatch>(0, null, new WhereClip<Tst_WbBatch>(w => w.OutsourcersCode == serviceCode && w.Status != 2));
+        }
+
+        /// <summary>
+        /// 邮政服务(外包商)列表：Code 服务代码，EName 服务名
+        /// </summary>
+        public List<object> GetCurrWbServiceList()
+        {
+            return GetList<Tst_WbOutsourcers>(0, null, new WhereClip<Tst_WbOutsourcers>()).Select(a => (object)new { Code = a.OutsourcersCode, EName = a.OutsourcersName }).ToList();
         }
     }
 }
