@@ -142,13 +142,15 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
             return GetList<Tst_Issue>(0, null, new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == issueKindId && w.DeleteUser == 0));
         }
 
-        /// <summary>
-        /// 获取该配送单某类型未处理完的异常
+        /// 获取该配送单某类型未处理(未删除)的问题件
         /// </summary>
-        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int issueKindId)
+        /// <param name="fromMstId"></param>
+        /// <param name="iIssueKindId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssuesNoArrearage(long fromMstId, int iIssueKindId)
         {
-            return GetList<Tst_Issue>(0, null, new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == issueKindId &&
-                                                                          w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId &&
+                                                         w.DeleteUser == 0 && w.ProcessStatus != (int)ProcessStatus.Finish));
         }
     }
 }
