@@ -777,6 +777,123 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        #region 入库数量、物流信息、UPC
+        /// <summary>
+        /// 该用户今日在该仓库入库的包裹数
+        /// </summary>
+        public string GetCurrentPutInCount(int userId, int wareHouseId)
+        {
+            DateTime today = DateTime.Today;
+            return GetCount<Beyond.Entity.DBEntity.TR_TransportFromMst>(new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.ForeignWarehouseInUser == userId && a.WarehouseID == wareHouseId
+                && a.ForeignWarehouseInTime >= today && a.DeleteUser == 0 && a.StatusFlag != -3)).ToString();
+        }
+
+        /// <summary>
+        /// 批量获取订单的物流公司：键为订单号，值为物流公司代码
+        /// </summary>
+        public List<System.Collections.DictionaryEntry> GetExrepssTypeList(string[] transportOrderCodeList)
+        {
+            if (transportOrderCodeList == null || transportOrderCodeList.Length == 0) return new List<System.Collections.DictionaryEntry>();
+            var codes = transportOrderCodeList.ToList();
+            return GetList<Beyond.Entity.DBEntity.TR_TransportOrderMst>(0, null, new WhereClip<Beyond.Entity.DBEntity.TR_TransportOrderMst>(a => codes.Contains(a.TransportOrderCode) && a.DeleteUser == 0))
+                .Select(a => new System.Collections.DictionaryEntry(a.TransportOrderCode, a.ExpressCompanyCode)).ToList();
+        }
+
+        /// <summary>
+        /// 根据外部单号获取预报的申报明细
+        /// </summary>
+        public List<Beyond.Entity.DBEntity.TR_TransportFromItem> GetListByDeliveryCode(string sDeliverCode)
+        {
+            var mst = Get<Beyond.Entity.DBEntity.TR_TransportFromMst>(new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.OSDeliveryCode == sDeliverCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            if (mst == null) return new List<Beyond.Entity.DBEntity.TR_TransportFromItem>();
+            return GetList<Beyond.Entity.DBEntity.TR_TransportFromItem>(0, null, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID && a.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 申报明细关联的商品信息
+        /// </summary>
+        public Beyond.Entity.DBEntity.Sys_ProductInfo GetProductInfoByItemId(long itemId)
+        {
+            return Get<Beyond.Entity.DBEntity.Sys_ProductInfo>(new WhereClip<Beyond.Entity.DBEntity.Sys_ProductInfo>(a => a.TransportFormItemID == itemId && a.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 更新申报明细的UPC及商品信息(isAdd 为新增商品信息)，dicData 为修改内容，记入订单日志
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam UpdateUPC(List<Beyond.Entity.DBEntity.TransportNew.TransportFormCheckSaveUPCParam> list, int userId, Dictionary<string, string> dicData)
+        {
+            var rp = new Beyond.Param.Common.RuesltParam { BoolOut = false };
+            if (list == null || list.Count == 0) { rp.ErrMsg = "参数不能为空"; return rp; }
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            foreach (var p in list)
+            {
+                var item = p.fromItem;
+                long itemId = item.TransportFormItemID ?? 0;
+                ts.EditTS(new Beyond.Entity.DBEntity.TR_TransportFromItem
+                {
+                    UPCCode = item.UPCCode, UPCCodeFromType = item.UPCCodeFromType, ProductName = item.ProductName, ProductEName = item.ProductEName,
+                    ProductJPName = item.ProductJPName, Brand = item.Brand, Spec = item.Spec, NetWeight = item.NetWeight, Composition = item.Composition,
+                    UPCVerifyStatus = true, UPCVerifyTime = DateTime.Now, UPCVerifyUser = userId, UpdateTime = DateTime.Now, UpdateUser = userId
+                }, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromItem>(a => a.TransportFormItemID == itemId));
+                if (p.productInfo == null) continue;
+                p.productInfo.TransportFormItemID = itemId;
+                p.productInfo.TransportFormMstID = item.TransportFormMstID;
+                if (p.isAdd || !(p.productInfo.Id > 0))
+                {
+                    p.productInfo.CreateTime = DateTime.Now; p.productInfo.CreateUser = userId; p.productInfo.DeleteUser = 0;
+                    ts.AddTS(p.productInfo);
+                }
+                else
+                {
+                    int infoId = p.productInfo.Id.Value;
+                    ts.EditTS(p.productInfo, new WhereClip<Beyond.Entity.DBEntity.Sys_ProductInfo>(a => a.Id == infoId));
+                }
+            }
+            var first = list[0].fromItem;
+            ts.AddTS(new Beyond.Entity.DBEntity.Log_OrderLog
+            {
+                ActionType = 1, CreateUserID = userId, Descriptions = "更新UPC", OrderCode = first.OSDeliveryCode, RelateID = first.TransportFormMstID, RelateType = 0,
+                Remarks = dicData == null ? "" : string.Join(",", dicData.Select(a => a.Key + ":" + a.Value)), CreateTime = DateTime.Now, StatusFlag = 1
+            });
+            string errMsg = "";
+            rp.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            rp.ErrMsg = errMsg;
+            return rp;
+        }
+
+        /// <summary>
+        /// 补充新UPC数据：UPC库(Sys_UPCInfo)中没有的UPC按申报明细新增(待审核)，并记下明细的UPC来源
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam AddUPCData(List<Beyond.Entity.DBEntity.TransportNew.TransportFormCheckSaveUPCParam> list, int userId, int upcCodeFromType)
+        {
+            var rp = new Beyond.Param.Common.RuesltParam { BoolOut = false };
+            if (list == null || list.Count == 0) { rp.ErrMsg = "参数不能为空"; return rp; }
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            foreach (var p in list.Where(a => a.fromItem != null && !string.IsNullOrEmpty(a.fromItem.UPCCode)))
+            {
+                var item = p.fromItem;
+                string upc = item.UPCCode;
+                long itemId = item.TransportFormItemID ?? 0;
+                ts.EditTS(new Beyond.Entity.DBEntity.TR_TransportFromItem { UPCCode = upc, UPCCodeFromType = upcCodeFromType, UPCCreateTime = DateTime.Now },
+                    new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromItem>(a => a.TransportFormItemID == itemId));
+                if (GetCount<Beyond.Entity.DBEntity.Sys_UPCInfo>(new WhereClip<Beyond.Entity.DBEntity.Sys_UPCInfo>(a => a.UPCCode == upc && a.DeleteUser == 0)) > 0) continue;
+                var info = p.productInfo ?? new Beyond.Entity.DBEntity.Sys_ProductInfo();
+                ts.AddTS(new Beyond.Entity.DBEntity.Sys_UPCInfo
+                {
+                    UPCCode = upc, CategoryId = item.ProductCatalogID, CategoryName = item.ProductCatalogName, ProductName = item.ProductName, ProductEName = item.ProductEName,
+                    ProductJPName = item.ProductJPName, UnitPrice = item.ProductUnitPrice, Brand = item.Brand, Spec = item.Spec, NetWeight = item.NetWeight,
+                    Composition = item.Composition, CurrencyEnum = item.CurrencyEnum, ImageUrl = item.ItemPictureURL, ProductQuantity = item.ProductNum,
+                    PlaceOfOrigin = info.PlaceOfOrigin, SalePlatform = info.SalePlatform, ProductURL = info.ProductUrl, SpecOfInside = info.SpecOfInside, SpecOfInsideUnit = info.SpecOfInsideUnit,
+                    ApprovalStatus = false, CreateTime = DateTime.Now, CreateUser = userId, DeleteUser = 0
+                });
+            }
+            string errMsg = "";
+            rp.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            rp.ErrMsg = errMsg;
+            return rp;
+        }
+        #endregion
+
         #region EBAY保存预报
         /// <summary>
         /// 保存预报：明细以JSON放在TransportFromItem时先解析成TransportFromItemList

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Beyond.Entity.DBEntity;
 using System.Data;
@@ -69,6 +70,30 @@ namespace Beyond.Business.TransportNew
             var whereClip = new WhereClip<Tr_AddServiceData>(a => a.UserID == userId && a.ServiceConfigId == serviceConfigId && a.DataId == dataId&&a.DeleteUser == 0);
             return GetCount<Tr_AddServiceData>(whereClip) > 0;
         }
+        /// <summary>
+        /// 订单的售后申请(全部，含已完成)
+        /// </summary>
+        public List<Tr_AddServiceData> GetOrderAddServiceData(int userId, long transportOrderId)
+        {
+            return GetOrderAddServiceDataList(userId, transportOrderId, false);
+        }
+
+        /// <summary>
+        /// 处理售后申请：记下处理结果、处理人和时间
+        /// </summary>
+        public bool UpdateAddServiceDataAction(Tr_AddServiceData data)
+        {
+            if (data == null || !(data.Id > 0)) return false;
+            var entity = new Tr_AddServiceData
+            {
+                IsFinish = data.IsFinish,
+                ActionTime = DateTime.Now,
+                ActionUser = data.ActionUser,
+                ActionRemarks = data.ActionRemarks
+            };
+            return Edit<Tr_AddServiceData>(entity, new WhereClip<Tr_AddServiceData>(a => a.Id == data.Id && a.DeleteUser == 0)) > 0;
+        }
+
         /// <summary>
         /// 0.设置售后是否可以继续申请
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
 using Beyond.Param;
@@ -13,5 +14,12 @@ namespace Beyond.Business.TransportNew
     /// </summary>	
 	public class Tst_CatalogSpecUnitBLL : BaseBLL
 	{
+        /// <summary>
+        /// 物品目录可用的规格单位
+        /// </summary>
+        public List<Lorlaria.Entity.DBEntity.Tst_CatalogSpecUnit> GetCatalogSpecUnits(int catalogId)
+        {
+            return GetList<Lorlaria.Entity.DBEntity.Tst_CatalogSpecUnit>(0, null, new Hqew.DMSFrame.Entity.ExpressionClips.WhereClip<Lorlaria.Entity.DBEntity.Tst_CatalogSpecUnit>(a => a.CatalogId == catalogId && a.DeleteUser == 0));
+        }
     }
 }
