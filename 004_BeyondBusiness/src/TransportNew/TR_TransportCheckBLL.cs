@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Linq.Expressions;
 using Beyond.Entity.DBEntity;
 
@@ -132,6 +133,128 @@ namespace Beyond.Business.TransportNew
             return 0;
         }
 
+        #endregion
+
+        #region 查验与问题件
+        /// <summary>
+        /// 问题件类型(启用)，types 为问题类型，小于1为全部
+        /// </summary>
+        public List<Tst_IssueKind> GetConfigIssueKinds(int types)
+        {
+            var where = new WhereClip<Tst_IssueKind>(a => a.IsEnabled == true);
+            if (types > 0) where.And(a => a.IssueType == types);
+            return GetList<Tst_IssueKind>(0, null, where).OrderBy(a => a.SortCode).ToList();
+        }
+
+        /// <summary>
+        /// 问题件备注模板(该问题类型下启用的问题件)
+        /// </summary>
+        public List<Tst_IssueRemarkTemplate> GetIssueKinds(int types)
+        {
+            var kindIds = GetConfigIssueKinds(types).Select(a => a.IssueKindID).ToList();
+            if (kindIds.Count == 0) return new List<Tst_IssueRemarkTemplate>();
+            return GetList<Tst_IssueRemarkTemplate>(0, null, new WhereClip<Tst_IssueRemarkTemplate>(a => kindIds.Contains(a.IssueKindID) && a.DeleteUser == 0)).OrderBy(a => a.SortCode).ToList();
+        }
+
+        /// <summary>
+        /// 根据外部单号获取预报
+        /// </summary>
+        public TR_TransportFromMst GetTransportFromMstCheck(string deliverCode)
+        {
+            return Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == deliverCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+        }
+
+        /// <summary>
+        /// 根据快递单号查询认领单
+        /// </summary>
+        public List<Tst_TransportClaim> QueryTransportClaimByDeliverCode(string deliverCode)
+        {
+            return GetList<Tst_TransportClaim>(0, null, new WhereClip<Tst_TransportClaim>(a => a.DeliveryCode == deliverCode && a.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 保存查验问题件(isInstorage 为入库时查验)
+        /// </summary>
+        public RuesltParam SaveCheckInfo(long transportFormMstId, List<Tst_Issue> issues, bool isInstorage)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.TransportFormMstID == transportFormMstId);
+            if (mst == null) return new RuesltParam { BoolOut = false, ErrMsg = "预报单不存在" };
+            return AddIssues(mst, issues, isInstorage ? "入库查验问题件" : "查验问题件", true);
+        }
+
+        /// <summary>
+        /// 标记问题件
+        /// </summary>
+        public string SetIssueItem(long transportFormMstID, int issueKindID, string remark, bool needSendEmail, System.Diagnostics.Stopwatch stopwatch)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.TransportFormMstID == transportFormMstID);
+            if (mst == null) return "预报单不存在";
+            if (GetCount<Tst_IssueKind>(new WhereClip<Tst_IssueKind>(a => a.IssueKindID == issueKindID && a.IsEnabled == true)) == 0) return "问题件类型不存在";
+            var rp = AddIssues(mst, new List<Tst_Issue> { new Tst_Issue { IssueKindID = issueKindID, Remark = remark ?? "", SendEmailId = needSendEmail ? 1 : 0, CreateUser = 0 } }, "标记问题件", needSendEmail);
+            LogMonitor.InsertTrackLog(new TrackLogInfo
+            {
+                Context = string.Format("标记问题件 step-2,结果：{0} {1}", rp.BoolOut, rp.ErrMsg), IsNew = true, OrderNo = transportFormMstID.ToString(), Method = "SetIssueItem", Suffix = "SetIssueItem"
+            }, stopwatch);
+            return rp.BoolOut ? "标记成功" : "标记失败：" + rp.ErrMsg;
+        }
+
+        /// <summary>
+        /// 保存认领单的问题件，认领单置为问题件
+        /// </summary>
+        public RuesltParam SaveIussesForClaim(string userCode, List<Tst_IssueForClaim> issues, string deliveryCode, int claimID)
+        {
+            var rp = new RuesltParam { BoolOut = false };
+            if (issues == null || issues.Count == 0) { rp.ErrMsg = "问题件为空"; return rp; }
+            var ts = new TransactionScopeEntity();
+            foreach (var issue in issues)
+            {
+                issue.DeliveryCode = deliveryCode; issue.ProcessStatus = (int)Beyond.Param.Enum.ProcessStatus.Init; issue.ProcessResult = issue.ProcessResult ?? "";
+                issue.CreateTime = DateTime.Now; issue.UpdateTime = StaticConst.DATEBEGIN; issue.UpdateUser = 0; issue.DeleteTime = StaticConst.DATEBEGIN; issue.DeleteUser = 0;
+                ts.AddTS(issue);
+            }
+            ts.EditTS(new Tst_TransportClaim { ReturnFlag = -1 }, new WhereClip<Tst_TransportClaim>(a => a.TransportClaimID == claimID));
+            string errMsg = "";
+            rp.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            rp.ErrMsg = errMsg;
+            if (rp.BoolOut && !string.IsNullOrEmpty(userCode))
+            {
+                var user = Get<Mem_UserMst>(a => a.UserCode == userCode && a.DeleteUser == 0);
+                var kindIds = issues.Select(a => a.IssueKindID).ToList();
+                string kinds = string.Concat(GetList<Tst_IssueKind>(0, null, new WhereClip<Tst_IssueKind>(a => kindIds.Contains(a.IssueKindID))).Select(a => "【" + a.IssueName + "】"));
+                if (user != null) SendTipsEmail(user, kinds, deliveryCode);
+            }
+            return rp;
+        }
+
+        /// <summary>
+        /// 写入问题件并将包裹置为问题件(ReturnFlag -1)，记日志，按需邮件提醒客户
+        /// </summary>
+        private RuesltParam AddIssues(TR_TransportFromMst mst, List<Tst_Issue> issues, string logDesc, bool sendEmail)
+        {
+            var rp = new RuesltParam { BoolOut = false };
+            if (issues == null || issues.Count == 0) { rp.ErrMsg = "问题件为空"; return rp; }
+            long mstId = mst.TransportFormMstID.Value;
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { ReturnFlag = -1 }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mstId));
+            foreach (var issue in issues)
+            {
+                issue.TransportFormMstID = mstId; issue.ProcessStatus = (int)Beyond.Param.Enum.ProcessStatus.Init; issue.ProcessResult = issue.ProcessResult ?? "";
+                issue.CreateTime = DateTime.Now; issue.UpdateTime = StaticConst.DATEBEGIN; issue.UpdateUser = 0; issue.DeleteTime = StaticConst.DATEBEGIN; issue.DeleteUser = 0;
+                ts.AddTS(issue);
+            }
+            string errMsg = "";
+            rp.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref errMsg);
+            rp.ErrMsg = errMsg;
+            if (!rp.BoolOut) return rp;
+            string kinds = new Beyond.Business.Transport.Tst_IssueBLL().GetIssueName(mstId);
+            InsertLog(mst, issues[0].CreateUser ?? 0, logDesc, kinds);
+            if (sendEmail)
+            {
+                var user = Get<Mem_UserMst>(a => a.UserCode == mst.UserCode && a.DeleteUser == 0);
+                if (user != null) SendTipsEmail(user, kinds, mst.OSDeliveryCode);
+            }
+            return rp;
+        }
         #endregion
 
         /// <summary>

@@ -366,6 +366,15 @@ namespace Beyond.Business.TransportNew
             return result;
         }
 
+        /// <summary>
+        /// 根据国内物流单号获取转运单
+        /// </summary>
+        public TR_TransportOrderMst GetTransportOrder(string domesticDeliveryCode)
+        {
+            if (string.IsNullOrEmpty(domesticDeliveryCode)) return null;
+            return base.Get<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == domesticDeliveryCode && a.DeleteUser == 0);
+        }
+
         public RuesltParam UpdateTransportOrderDtlTag(long TransportOrderID)
         {
             var result = new RuesltParam();
