@@ -37,13 +37,15 @@ namespace Beyond.Business
         }
 
         /// <summary>
-        /// 会员绑定的微信OpenId(Mem_UserMst.WeiXinToken)，未绑定为空串
+        /// 用户绑定的微信OpenId(Mem_UserMst.WeiXinToken)，未绑定返回空串
         /// </summary>
+        /// <param name="userId"></param>
+        /// <returns></returns>
         private String GetWeiXinOpenId2(Int32 userId)
         {
-            if (userId < 1) return string.Empty;
-            var user = Get<Beyond.Entity.DBEntity.Mem_UserMst>(a => a.UserID == userId && a.DeleteUser == 0);
-            return user == null || user.WeiXinToken == null ? string.Empty : user.WeiXinToken;
+            if (userId < 1) return String.Empty;
+            var user = Get<Beyond.Entity.DBEntity.Mem_UserMst>(a => a.UserID == userId);
+            return user == null ? String.Empty : (user.WeiXinToken ?? String.Empty);
         }
 
 
@@ -138,7 +140,7 @@ namespace Beyond.Business
             // A null or empty list returns Failure before anything is logged or sent.
             if (parms == null || parms.Count < 1)
             {
-                result.Status = ResultType.Failure;
+                result.Status = ResultType.Error;
                 result.Message = "批量推送队列为空";
                 return result;
             }
@@ -185,7 +187,7 @@ namespace Beyond.Business
                 else
                 {
                     // Failure carries the broker exception text, not any database error.
-                    result.Status = ResultType.Failure;
+                    result.Status = ResultType.Error;
                     result.Message = ex.Message;
                 }
             }

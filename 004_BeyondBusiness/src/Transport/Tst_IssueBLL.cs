@@ -25,6 +25,16 @@ namespace Beyond.Business.Transport
         }
 
         /// <summary>
+        /// 获取包裹的全部问题件(未删除)
+        /// </summary>
+        /// <param name="fromMstId"></param>
+        /// <returns></returns>
+        public List<Tst_Issue> GetIssues(long fromMstId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.DeleteUser == 0));
+        }
+
+        /// <summary>
         /// 获取有效的差异类型数量（去重）
         /// </summary>
         /// <param name="fromMstId"></param>

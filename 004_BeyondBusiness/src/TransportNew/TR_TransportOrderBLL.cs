@@ -84,6 +84,31 @@ namespace Beyond.Business.TransportNew
             return new TransportOrderParamInfo { transportOrderMst = orderMst, transportOrderDtl = orderDtl, transportOrderAttr = new Tr_TransportOrderAttr() };
         }
         #endregion
+        /// <summary>
+        /// 认领急速入库生成转运单：每个预报各生成一张转运单（急速认领），首张转运单号回写认领单
+        /// </summary>
+        public RuesltParam ClaimRushSaveTransNewOder(long?[] transportFormMstIDs, int sTransportClaimID)
+        {
+            RuesltParam p = new RuesltParam() { BoolOut = false };
+            var codes = new List<string>();
+            foreach (var id in transportFormMstIDs.Where(a => a.HasValue))
+            {
+                var info = new TransportOrderParamInfo
+                {
+                    transportOrderMst = new TR_TransportOrderMst { IsClaimRush = true, Remarks = "认领急速入库" },
+                    transportOrderDtl = new TR_TransportOrderDtl(),
+                    transportOrderAttr = new Tr_TransportOrderAttr()
+                };
+                p = NewTransNewOderEx(info, id.Value);
+                if (!p.BoolOut)
+                    return p;
+                codes.Add(p.StrOut2);
+            }
+            if (codes.Count > 0)
+                base.Edit(new Tst_TransportClaim { TransportOrderCode = codes[0] }, a => a.TransportClaimID == sTransportClaimID);
+            p.StrOut = string.Join(",", codes);
+            return p;
+        }
 
         #region CreateNewTransNewOderEx重载方法
 
@@ -422,6 +447,17 @@ namespace Beyond.Business.TransportNew
             }
         }
         #endregion
+
+        /// <summary>
+        /// 根据支付单GUID获取所付的转运单号(多个以逗号分隔)
+        /// </summary>
+        /// <param name="orderPayGuid"></param>
+        /// <returns></returns>
+        public string GetTransportOrderByPayGuiID(Guid orderPayGuid)
+        {
+            var orderList = base.GetList<TR_TransportOrderMst>(0, null, a => a.OrderPayGuID == orderPayGuid && a.DeleteUser == 0);
+            return string.Join(",", orderList.Select(a => a.TransportOrderCode));
+        }
 
 
         #region 修改收货地址信息
@@ -850,6 +886,17 @@ WHERE omst.TransportOrderCode IN (SELECT value FROM dbo.F_Split(@TransportOrderC
             string sql = "delete from UpdateTransportTemp where BatchNo=@BatchNo";
             int count = DbHelper.ExecuteSql(sql, new { BatchNo = BatchNo });
             return count > 0;
+        }
+
+        /// <summary>
+        /// 根据转运单ID获取转运单明细(收件信息)
+        /// </summary>
+        /// <param name="transportOrderID"></param>
+        /// <returns></returns>
+        public TR_TransportOrderDtl GetDtlEntityByOrderId(long? transportOrderID)
+        {
+            if (transportOrderID == null || transportOrderID <= 0) return null;
+            return Get<TR_TransportOrderDtl>(new WhereClip<TR_TransportOrderDtl>(a => a.TransportOrderID == transportOrderID));
         }
     }
 }

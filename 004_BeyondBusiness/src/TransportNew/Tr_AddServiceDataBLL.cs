@@ -12,6 +12,7 @@ using Quadario.LogCore;
 using Beyond.Connect;
 using Beyond.Param;
 using Beyond.Common;
+using Beyond.Param.Enum;
 
 namespace Beyond.Business.TransportNew
 {
