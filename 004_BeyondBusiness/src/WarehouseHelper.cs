@@ -321,15 +321,6 @@ namespace Beyond.Business
           .Select(a => a.ProductCode).Distinct()
           .Select(a => new System.Collections.DictionaryEntry(a, a)).ToArray();
     }
-
-    /// <summary>
-    /// 出库物流方式的目的口岸(Sys_PortExpress)
-    /// </summary>
-    public static System.Collections.DictionaryEntry[] GetOutFinllyForWF(int logisticsID)
-    {
-      return new WarehouseHelper().GetList<Sys_PortExpress>(0, null, new WhereClip<Sys_PortExpress>(a => a.LogisticsID == logisticsID && a.DeleteUser == 0))
-          .Select(a => new System.Collections.DictionaryEntry(a.Name, a.Name)).ToArray();
-    }
     #endregion
   }
 }
