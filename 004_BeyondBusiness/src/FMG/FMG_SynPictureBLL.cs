@@ -11,6 +11,14 @@ namespace Beyond.Business.FMG
     public class FMG_SynPictureBLL : BaseBLL
     {
         /// <summary>
+        /// 待发送(Status 0)的图片，取前 top 条
+        /// </summary>
+        public System.Collections.Generic.List<FMG_SynPicture> GetSynPictureList(int top)
+        {
+            return GetList<FMG_SynPicture>(top, null, new WhereClip<FMG_SynPicture>(a => a.Status == 0));
+        }
+
+        /// <summary>
         /// Sets the record's Status to 1 by ID. A missing record returns early with only StrOut
         /// set, so BoolOut stays at its default and ErrMsg is never filled.
         /// </summary>

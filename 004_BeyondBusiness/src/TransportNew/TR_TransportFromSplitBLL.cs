@@ -111,6 +111,78 @@ WHERE f.DeleteUser = 0 AND f.ReturnFlag >= 0 and f.IndemnityFlag = 0 and f.Statu
         }
         #endregion
 
+        #region 拆包(一票多件)
+        /// <summary>
+        /// 一票多件的物品信息：StrIn 物流单号(外部单号或商家单号)，StrOut 为 ProductSplitInfo 列表的JSON
+        /// </summary>
+        public RuesltParam GetListSplitProductInfo(Params param)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            var mst = GetSplitFromMst(param.StrIn);
+            if (mst == null) { result.ErrMsg = "订单信息不存在!"; return result; }
+            result.StrOut = Newtonsoft.Json.JsonConvert.SerializeObject(GetSplitProducts(new List<TR_TransportFromMst> { mst }));
+            result.BoolOut = true;
+            return result;
+        }
+
+        /// <summary>
+        /// 异常件拆包物品名称照片：StrOut 为 物品名称-照片地址 的JSON
+        /// </summary>
+        public RuesltParam GetListSplitProductImg(Params param)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            var mst = GetSplitFromMst(param.StrIn);
+            if (mst == null) { result.ErrMsg = "订单信息不存在!"; return result; }
+            long mstId = mst.TransportFormMstID ?? 0;
+            var imgs = GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => a.TransportFormMstID == mstId && a.DeleteUser == 0))
+                .Where(a => !string.IsNullOrEmpty(a.ItemPictureURL)).Select(a => new System.Collections.DictionaryEntry(a.ProductName, a.ItemPictureURL)).ToList();
+            result.StrOut = Newtonsoft.Json.JsonConvert.SerializeObject(imgs);
+            result.BoolOut = true;
+            return result;
+        }
+
+        /// <summary>
+        /// 包裹所在订单下全部包裹的物品信息：StrOut 为 ProductSplitInfo 列表的JSON
+        /// </summary>
+        public RuesltParam GetListOrderProductInfo(Params param)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            var mst = GetSplitFromMst(param.StrIn);
+            if (mst == null) { result.ErrMsg = "订单信息不存在!"; return result; }
+            var msts = string.IsNullOrEmpty(mst.TransportOrderCode) ? new List<TR_TransportFromMst> { mst }
+                : GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            result.StrOut = Newtonsoft.Json.JsonConvert.SerializeObject(GetSplitProducts(msts));
+            result.BoolOut = true;
+            return result;
+        }
+
+        private TR_TransportFromMst GetSplitFromMst(string code)
+        {
+            if (string.IsNullOrEmpty(code)) return null;
+            return Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => (a.OSDeliveryCode == code || a.ShipperOrderNo == code) && a.DeleteUser == 0 && a.StatusFlag != -3));
+        }
+
+        private List<Beyond.Entity.Transport.ProductSplitInfo> GetSplitProducts(List<TR_TransportFromMst> msts)
+        {
+            var list = new List<Beyond.Entity.Transport.ProductSplitInfo>();
+            foreach (var mst in msts)
+            {
+                long mstId = mst.TransportFormMstID ?? 0;
+                var infos = GetList<Sys_ProductInfo>(0, null, new WhereClip<Sys_ProductInfo>(a => a.TransportFormMstID == mstId && a.DeleteUser == 0));
+                foreach (var item in GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => a.TransportFormMstID == mstId && a.DeleteUser == 0)))
+                {
+                    var info = infos.FirstOrDefault(a => a.TransportFormItemID == item.TransportFormItemID);
+                    list.Add(new Beyond.Entity.Transport.ProductSplitInfo
+                    {
+                        Name = item.ProductName, Propetry = item.Spec, ProductUrl = info == null ? "" : info.ProductUrl,
+                        BoxOrderNo = mst.ShipperOrderNo, BoxOrderImg = item.ItemPictureURL, ProductNum = item.ProductNum ?? 0
+                    });
+                }
+            }
+            return list;
+        }
+        #endregion
+
         /// <summary>
         /// 递交异常
         /// </summary>
