@@ -21,6 +21,36 @@ namespace Beyond.Business.TransportNew
     public class AvoidForecastPutinStorageBLL : BaseBLL
     {
 
+        /// <summary>
+        /// 根据UPC条码获取UPC库信息(未删除)
+        /// </summary>
+        public Sys_UPCInfo GetSysUpcInfo(string upcCode)
+        {
+            if (string.IsNullOrEmpty(upcCode)) return null;
+            upcCode = upcCode.Trim();
+            return Get<Sys_UPCInfo>(new WhereClip<Sys_UPCInfo>(a => a.UPCCode == upcCode && a.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 根据OS单号取预报与认领单(判断打印的面单用)：StrOut 预报JSON，StrOut2 认领单JSON
+        /// </summary>
+        public RuesltParam GetFromMstAndClaimByDeliveryCode(string code)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            var mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3));
+            var claim = Get<Tst_TransportClaim>(new WhereClip<Tst_TransportClaim>(a => a.DeliveryCode == code && a.DeleteUser == 0));
+            if (mst == null && claim == null)
+            {
+                result.ErrMsg = "订单信息不存在!";
+                return result;
+            }
+            result.StrOut = mst == null ? "" : JsonConvert.SerializeObject(mst);
+            result.StrOut2 = claim == null ? "" : JsonConvert.SerializeObject(claim);
+            result.ErrMsg = "";
+            result.BoolOut = true;
+            return result;
+        }
+
         #region 验证自提预报件重量（国家材积）
      
         /// <summary>
