@@ -777,6 +777,15 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        /// <summary>
+        /// 转运单下的预报(未删除)
+        /// </summary>
+        public List<Beyond.Entity.DBEntity.TR_TransportFromMst> GetTransportFromMst(string transportOrderCode)
+        {
+            if (string.IsNullOrEmpty(transportOrderCode)) return new List<Beyond.Entity.DBEntity.TR_TransportFromMst>();
+            return GetList<Beyond.Entity.DBEntity.TR_TransportFromMst>(0, null, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+        }
+
         #region 入库数量、物流信息、UPC
         /// <summary>
         /// 该用户今日在该仓库入库的包裹数

@@ -248,6 +248,27 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        #region 开箱查验记录
+        /// <summary>
+        /// 记录开箱验货：LongIn 预报主键，IntIn 开箱人，StrIn "True" 为问题件入仓开箱、"False" 为问题件打包开箱；
+        /// 预报记下开箱人和时间，并写订单日志
+        /// </summary>
+        public RuesltParam AddOpenBoxCheckLog(Params param)
+        {
+            long mstId = param.LongIn;
+            bool isInstorage = string.Equals(param.StrIn, bool.TrueString, StringComparison.OrdinalIgnoreCase);
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { OpenBoxUser = param.IntIn, OpenBoxTime = DateTime.Now }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mstId));
+            ts.AddTS(new Log_OrderLog
+            {
+                ActionType = 1, CreateUserID = param.IntIn, Descriptions = "开箱查验", OrderCode = "", RelateID = mstId, RelateType = 0,
+                Remarks = isInstorage ? "问题件入仓打开验货" : "问题件打包打开验货", CreateTime = DateTime.Now, StatusFlag = 1
+            });
+            string errMsg = "";
+            return new RuesltParam { BoolOut = new TransactionScopeHandler().Update(ts, ref errMsg), ErrMsg = errMsg };
+        }
+        #endregion
+
         #region 淘宝API预报
         /// <summary>
         /// 保存淘宝API预报：TransportFormMstID 大于0的更新原预报，否则新建预报主表、明细表；

@@ -247,6 +247,107 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return outData;
         }
 
+        /// <summary>
+        /// 总单下新建出货袋：inputData 0 总单ID，1 物流ID(0 取总单的)，2 操作人，3 袋号
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam InsertWarehouseOutPackage(object[] inputData)
+        {
+            Beyond.Param.Common.RuesltParam outData = new Beyond.Param.Common.RuesltParam { BoolOut = false, IntOut = 0 };
+            int mstId = BeyondV3.Utility.Utils.StrToInt(inputData[0]);
+            int logisticsId = BeyondV3.Utility.Utils.StrToInt(inputData[1]);
+            int userId = BeyondV3.Utility.Utils.StrToInt(inputData[2]);
+            string dtlCode = inputData[3] == null ? "" : inputData[3].ToString().Trim();
+            Tst_LogisticsTransferMst mst = this.GetEntity(mstId);
+            if (mst == null)
+            {
+                outData.ErrMsg = "出货总单不存在";
+                return outData;
+            }
+            if (string.IsNullOrEmpty(dtlCode))
+            {
+                outData.ErrMsg = "袋号不能为空";
+                return outData;
+            }
+            if (this.GetCount<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferMstID == mstId && a.LogisticsTransferDtlCode == dtlCode) > 0)
+            {
+                outData.ErrMsg = "该总单下袋号已存在";
+                return outData;
+            }
+            Tst_LogisticsTransferDtl entity = new Tst_LogisticsTransferDtl
+            {
+                LogisticsTransferDtlCode = dtlCode,
+                LogisticsTransferMstID = mstId,
+                LogisticsID = logisticsId > 0 ? logisticsId : mst.LogisticsID,
+                StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.UnComplete,
+                CreateTime = System.DateTime.Now,
+                CreateUser = userId,
+                CompleteTime = Beyond.Param.Common.StaticConst.DATEBEGIN,
+                CompleteUser = 0,
+                Weight = 0
+            };
+            int intOut = this.AddReturnID(entity);
+            outData.BoolOut = intOut > 0;
+            outData.IntOut = intOut;
+            outData.StrOut = dtlCode;
+            if (intOut > 0)
+            {
+                this.Edit(new Tst_LogisticsTransferMst { BagNum = (mst.BagNum ?? 0) + 1 }, new WhereClip<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == mstId));
+                new Beyond.Business.Log.Log_OrderLogBLL().Insert(new Log_OrderLog
+                {
+                    ActionType = (int)Beyond.Param.Enum.EnumOrderNo.OpType_undelievered,
+                    CreateUserID = userId,
+                    Descriptions = "出货袋生成",
+                    OrderCode = mst.LogisticsTransferMstCode,
+                    RelateID = mstId,
+                    RelateType = (short)Beyond.Param.Enum.EnumRelateType.TransferMst,
+                    Remarks = dtlCode
+                });
+            }
+            else
+            {
+                outData.ErrMsg = "出货袋插入失败";
+            }
+            return outData;
+        }
+
+        /// <summary>
+        /// 加强包装(加固)完成：Status 0 完成，1 包裹不存在或无加固服务，2 包裹已加固，3 系统错误
+        /// </summary>
+        public ReinforceComplete_View ReinforceComplete(Beyond.Param.Response.Common.ReinforceCompleteCondition condition)
+        {
+            var result = new ReinforceComplete_View();
+            string code = condition.HawbCode;
+            var fromMst = this.Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (fromMst == null || string.IsNullOrEmpty(fromMst.AddedServices) || !fromMst.AddedServices.Contains("6"))
+            {
+                result.Status = 1;
+                result.ReutrnMsg = fromMst == null ? "包裹不存在" : "包裹没有加固服务";
+                return result;
+            }
+            if (!string.IsNullOrEmpty(fromMst.FinishedAddedServices) && fromMst.FinishedAddedServices.Contains("6"))
+            {
+                result.Status = 2;
+                result.ReutrnMsg = "包裹已加固";
+                return result;
+            }
+            string finished = string.IsNullOrEmpty(fromMst.FinishedAddedServices) ? "6" : fromMst.FinishedAddedServices.TrimEnd(',') + ",6";
+            long mstId = fromMst.TransportFormMstID.Value;
+            if (this.Edit(new TR_TransportFromMst { FinishedAddedServices = finished }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mstId)) < 1)
+            {
+                result.Status = 3;
+                result.ReutrnMsg = "系统错误，加固状态未保存";
+                return result;
+            }
+            new Beyond.Business.Log.Log_OrderLogBLL().Insert(new Log_OrderLog
+            {
+                ActionType = 1, CreateUserID = condition.User_ID, Descriptions = "加固完成", OrderCode = fromMst.OSDeliveryCode,
+                RelateID = mstId, RelateType = 0, Remarks = "加强包装完成"
+            });
+            result.Status = 0;
+            result.ReutrnMsg = "加固完成";
+            return result;
+        }
+
         public static string ClaimUserCode { get; set; }
 
         public void validateDuplicateName(List<Sys_KeyValueCommon> cfgList, TR_TransportFromMst fromMst,
