@@ -31,7 +31,9 @@ namespace Beyond.API
         {
             var ver = VerifyAuth(apiKey);
             if (ver.Status != QUADARIO.EntityDto.ResultType.Success) return ver;
-            return new NoticeData().SendNotice(logisticsTransferMstCode);
+            var notice = new NoticeData();
+            var mst = notice.Get<Beyond.Entity.DBEntity.Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == logisticsTransferMstCode);
+            return notice.SendNotice(mst == null ? null : mst.LogisticsTransferMstID);
         }
 
         public QUADARIO.EntityDto.ResultMessage VerifyAuth(string apiKey)
