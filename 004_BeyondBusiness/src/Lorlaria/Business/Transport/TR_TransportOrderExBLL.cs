@@ -51,6 +51,44 @@ namespace Lorlaria.Business.Transport
             return new Beyond.Business.API.WareHouseApi().getTransportOrderMstAll(interDeliveryCode, false, 0);
         }
 
+        /// <summary>
+        /// PDA 打印数据：按转运单号(或包裹外部单号)取订单、收件信息与申报汇总；订单不存在时为 null
+        /// </summary>
+        public Beyond.Entity.TransportNew.TransportOrderEx GetPrintData(string code)
+        {
+            if (string.IsNullOrEmpty(code)) return null;
+            code = code.Trim();
+            var fromMst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            string orderCode = fromMst != null && !string.IsNullOrEmpty(fromMst.TransportOrderCode) ? fromMst.TransportOrderCode : code;
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            if (order == null) return null;
+            var dtl = Get<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID) ?? new TR_TransportOrderDtl();
+            var msts = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            var ids = msts.Select(a => a.TransportFormMstID).ToList();
+            var items = ids.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0));
+            long? firstId = ids.FirstOrDefault();
+            var fromDtl = firstId == null ? null : Get<TR_TransportFromDtl>(a => a.TransportFormMstID == firstId);
+            return new Beyond.Entity.TransportNew.TransportOrderEx
+            {
+                TransportOrderID = order.TransportOrderID,
+                TransportOrderCode = order.TransportOrderCode,
+                ExternalCode = order.ExternalCode,
+                Volume = order.Volume,
+                Weight = order.Weight,
+                Mobile = order.Mobile,
+                TrueName = string.IsNullOrEmpty(order.TrueName) && fromDtl != null ? fromDtl.TrueName : order.TrueName,
+                AreaNamePath = (dtl.Province ?? "") + (dtl.City ?? "") + (dtl.District ?? ""),
+                Address = dtl.Address,
+                F_ZipCode = dtl.PostCode,
+                CatalogName = string.Join(",", items.Select(a => a.ProductCatalogName).Distinct()),
+                ProductNum = items.Sum(a => a.ProductNum ?? 0),
+                ProductPrice = items.Sum(a => (a.ProductUnitPrice ?? 0) * (a.ProductNum ?? 0)),
+                OrderDtl = dtl,
+                FromMstList = msts,
+                FromItemList = items
+            };
+        }
+
         #region 创建出库单
 
         /// <summary>
