@@ -77,8 +77,10 @@ namespace Beyond.Business.Transport
         }
 
         /// <summary>
-        /// 根据仓库ID获取仓库(缓存)
+        /// 从缓存取得仓库(虚拟地址),找不到返回null
         /// </summary>
+        /// <param name="warehouseID"></param>
+        /// <returns></returns>
         public Tst_VirtualAddress GetWarehouse(int warehouseID)
         {
             return Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(warehouseID, true);
