@@ -145,13 +145,6 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
         }
 
         /// <summary>
-        /// 获取该配送单某类型的全部异常（含已处理）
-        /// </summary>
-        public List<Tst_Issue> GetIssuesByKindId(long fromMstId, int issueKindId)
-        {
-            return GetList<Tst_Issue>(0, null, new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == issueKindId && w.DeleteUser == 0));
-        }
-
         /// 获取该配送单某类型未处理(未删除)的问题件
         /// </summary>
         /// <param name="fromMstId"></param>

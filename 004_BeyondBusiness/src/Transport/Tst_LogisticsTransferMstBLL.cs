@@ -337,23 +337,6 @@ WHERE LogisticsTransferMstCode=@LogisticsTransferMstCode";
             
         }
 
-        /// <summary>
-        /// 根据固单号集获取配送单集合
-        /// </summary>
-        private List<TR_TransportFromMst> GetTransportFromMstList(List<string> transportOrderCodeList)
-        {
-            return GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(p => transportOrderCodeList.Contains(p.TransportOrderCode) && p.DeleteUser == 0));
-        }
-
-        /// <summary>
-        /// 根据配送单ID集获取报关单集合
-        /// </summary>
-        private List<TR_TransportFromItem> GetTransportFromItemList(List<long> fromMstIDList)
-        {
-            List<long?> ids = fromMstIDList.Select(p => (long?)p).ToList();
-            return GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(p => ids.Contains(p.TransportFormMstID) && p.DeleteUser == 0));
-        }
-
         #region 获取固单报关单集合
         /// <summary>
         /// 获取固单报关单集合 

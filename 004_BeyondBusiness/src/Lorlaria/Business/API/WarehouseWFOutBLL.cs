@@ -1343,15 +1343,6 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return product != null && product.IsRushProduct == true;
         }
 
-        /// <summary>
-        /// 获取操作人名称
-        /// </summary>
-        private string GetUserName(int userID)
-        {
-            var user = userID > 0 ? Get<Adm_User>(a => a.UserID == userID) : null;
-            return user == null ? string.Empty : user.UserName;
-        }
-
         private readonly Dictionary<int, bool> _isRushProductDict = new Dictionary<int, bool>();
 
         /// <summary>
