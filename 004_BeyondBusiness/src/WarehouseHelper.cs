@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.DAL;
-using Hqew.DMSFrame.Entity.ExpressionClips;
 using System.Web;
 using System.Web.SessionState;
 using System.Runtime.Remoting.Messaging;
