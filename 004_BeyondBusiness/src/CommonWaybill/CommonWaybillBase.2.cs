@@ -4,6 +4,9 @@ using Beyond.Param;
 using BeyondV3.Utility;
 using Newtonsoft.Json;
 using System;
+using System.Collections;
+using Beyond.Common.Helper;
+using Beyond.Param.Enum;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing.Imaging;
@@ -237,6 +240,68 @@ namespace Beyond.Business.CommonWaybill
             _commonWaybillBase = commonWaybill;
             _template = template;
             _transportOrderCode = TransportOrderCode;
+        }
+
+        /// <summary>
+        /// 按模板的映射配置取面单各个键的值：表格取商品明细(JSON)，汇总取商品合计，常量取固定规则的值，账期可翻译成目标语言，其余取面单数据的属性
+        /// </summary>
+        public Hashtable GetReportData()
+        {
+            DataTable productTableInfo = null;
+            var jObj = new Hashtable();
+            foreach (var item in _template)
+            {
+                switch (item.Source)
+                {
+                    case (int)EnumWaybillTemplateSource.Grid:
+                        if (jObj.ContainsKey("Products")) continue;
+                        if (productTableInfo == null)
+                            productTableInfo = GetWaybillDataNew.GetTransportFromItemInfo(_transportOrderCode, _template[0].TemplateId ?? 0);
+                        var productsJson = productTableInfo == null ? "" : JSONHelperWF.DataTableToJSON(productTableInfo);
+                        if (!string.IsNullOrEmpty(productsJson))
+                            jObj.Add("Products", productsJson);
+                        continue;
+                    case (int)EnumWaybillTemplateSource.Constant:
+                        if (item.ColumnName == "CatalogNameEXR")
+                        {
+                            var catalogName = GetPropertyValue(item.Keyword, item.TableName, item.ColumnName);
+                            jObj.Add(item.TemplateKey, string.Join(",", catalogName.Split(',').Distinct().ToArray()));
+                        }
+                        else
+                        {
+                            var commonValue = GetCommonDataValue(item.Keyword, item.TargetValue);
+                            if (!string.IsNullOrEmpty(commonValue))
+                                jObj.Add(item.TemplateKey, commonValue);
+                        }
+                        continue;
+                    case (int)EnumWaybillTemplateSource.Summary:
+                        if (productTableInfo == null)
+                            productTableInfo = GetWaybillDataNew.GetTransportFromItemInfo(_transportOrderCode, _template[0].TemplateId ?? 0);
+                        jObj.Add(item.TemplateKey, GetSummaryData(item.TargetValue, productTableInfo));
+                        continue;
+                    case (int)EnumWaybillTemplateSource.ZhangQi:
+                        var zhangQiValue = string.IsNullOrEmpty(item.TableName) || string.IsNullOrEmpty(item.ColumnName)
+                            ? GetPropertyValue(item.Keyword) : GetPropertyValue(item.Keyword, item.TableName, item.ColumnName);
+                        //多语言支持
+                        jObj.Add(item.TemplateKey, BaiDuApiChangeLan(zhangQiValue, item.TargetValue));
+                        continue;
+                }
+                if (string.IsNullOrEmpty(item.TableName) || string.IsNullOrEmpty(item.ColumnName))
+                    jObj.Add(item.TemplateKey, GetPropertyValue(item.Keyword));
+                else
+                    jObj.Add(item.TemplateKey, GetPropertyValue(item.Keyword, item.TableName, item.ColumnName));
+            }
+            return jObj;
+        }
+
+        /// <summary>
+        /// 未配表名、列名的关键字取面单本身的同名属性(如WaybillNumber、PanelDtbArea、PackageNo)，没有或为null时为空
+        /// </summary>
+        private string GetPropertyValue(string key)
+        {
+            var property = typeof(CommonWaybillBase).GetProperty(key ?? "");
+            var value = property == null ? null : property.GetValue(_commonWaybillBase, null);
+            return value == null ? "" : value.ToString();
         }
 
         /// <summary>

@@ -38,6 +38,53 @@ namespace Beyond.Business.CommonWaybill
 
 
         /// <summary>
+        /// 按输入的单号(国外物流编号/转运单号/国内快递单号)载入打单要用的订单数据并做打印前的校验，
+        /// 结果(含IsFinish、ErrorMsg)放在返回的CommonWaybillBase里
+        /// </summary>
+        public CommonWaybillBase GetData(int userId)
+        {
+            var bll = new BaseBLL();
+            _base.UserId = userId;
+            _base.IsFinish = true;
+            _base.FromMst = bll.Get<TR_TransportFromMst>(a => (a.OSDeliveryCode == _inputNumber || a.TransportOrderCode == _inputNumber) && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (_base.FromMst == null)
+            {
+                //国内快递单号：经转运单找到其下的物流
+                var order = bll.Get<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == _inputNumber && a.DeleteUser == 0);
+                if (order != null)
+                    _base.FromMst = bll.Get<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            }
+            if (_base.FromMst == null || (_base.FromMst.TransportOrderID ?? 0) <= 0)
+            {
+                _base.ErrorMsg = "PrintSPONeedsDone|||没有需要操作的订单";
+                _base.IsFinish = false;
+                return _base;
+            }
+            var orderId = _base.FromMst.TransportOrderID;
+            _base.OrderMst = bll.Get<TR_TransportOrderMst>(a => a.TransportOrderID == orderId && a.DeleteUser == 0);
+            if (_base.OrderMst == null)
+            {
+                _base.ErrorMsg = "PrintSPONeedsDone|||没有需要操作的订单";
+                _base.IsFinish = false;
+                return _base;
+            }
+            _base.OrderDtl = bll.Get<TR_TransportOrderDtl>(a => a.TransportOrderID == orderId);
+            _base.FromMsts = bll.GetList<TR_TransportFromMst>(a => a.TransportOrderID == orderId && a.DeleteUser == 0 && a.StatusFlag != -3);
+            _base.FromItemInfos = new List<TR_TransportFromItem>();
+            foreach (var fromMst in _base.FromMsts)
+            {
+                var mstId = fromMst.TransportFormMstID;
+                _base.FromItemInfos.AddRange(bll.GetList<TR_TransportFromItem>(a => a.TransportFormMstID == mstId && a.DeleteUser == 0));
+            }
+            var warehouseId = _base.OrderMst.WarehouseID ?? 0;
+            _base.WarehouseEntity = bll.Get<Tst_VirtualAddress>(a => a.AddressID == warehouseId);
+            _base.OrderAttr = bll.Get<Tr_TransportOrderAttr>(a => a.TransportOrderCode == _base.OrderMst.TransportOrderCode && a.DeleteUser == 0);
+            _base.CustomsClearance = bll.Get<Beyond.Entity.DBEntity.TransportNew.Tr_CustomsClearanceAttr>(a => a.TransportOrderID == orderId && a.DeleteUser == 0);
+            CheckInfo();
+            return _base;
+        }
+
+        /// <summary>
         /// 获取随机发件人，失败则取配置的发件人
         /// </summary>
         public Sys_ThirdDeliverySenderInfo GetRandomSendInfoData(string country, string userCode, string channelCode)

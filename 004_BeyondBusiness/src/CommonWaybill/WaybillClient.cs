@@ -53,6 +53,184 @@ namespace Beyond.Business.CommonWaybill
             // Forwards with null for the extra argument and keeps every other option unchanged.
             return GetReportData(inputNumber, userId, null, getNewNumber, expressCompanyCode, isReprintPrompt, isGetReprintData);
         }
+        /// <summary>
+        /// 获取打印数据：按输入单号载入订单并校验，按渠道的取号规则取物流编号(已有编号时重打或换号)，再按渠道、快递公司的面单模板匹配数据
+        /// </summary>
+        /// <param name="inputNumber">输入的字符</param>
+        /// <param name="userId">用户ID</param>
+        /// <param name="multipartPrintParam">客户端的连续号段设置</param>
+        /// <param name="getNewNumber">true:获取新单号 false:不获取新单号</param>
+        /// <param name="expressCompanyCode">快递公司编码</param>
+        /// <param name="isReprintPrompt">true:有重打提示 false:没有重打提示</param>
+        /// <param name="isGetReprintData">true:补打 false:打单</param>
+        /// <param name="isPelviRix">代理接口打单</param>
+        /// <param name="clientIP">客户端IP</param>
+        /// <param name="printType">打印类型</param>
+        /// <param name="isReprintOrder">true:重打订单(沿用已有物流编号)</param>
+        public CommonPrintParam GetReportData(string inputNumber, int userId, List<MultipartPrintParam> multipartPrintParam, bool getNewNumber = false, string expressCompanyCode = "",
+            bool isReprintPrompt = true, bool isGetReprintData = false, bool isPelviRix = false, string clientIP = "", int printType = 0, bool isReprintOrder = false)
+        {
+            var result = new CommonPrintParam { OriginalCode = inputNumber, CommonPrints = new List<CommonPrint>() };
+            try
+            {
+                var baseParam = new GetWaybillDataNew(inputNumber, isGetReprintData).GetData(userId);
+                if (!baseParam.IsFinish)
+                {
+                    result.ErrMsg = baseParam.ErrorMsg;
+                    return result;
+                }
+                var order = baseParam.OrderMst;
+                result.OrderId = order.TransportOrderID ?? 0;
+                if (string.IsNullOrEmpty(order.ExpressCompanyCode))
+                    order.ExpressCompanyCode = GetSysLogisticsCompany(order.DomesticDeliveryID ?? 0);
+                bool hasNumber = !string.IsNullOrEmpty(order.DomesticDeliveryCode);
+                //已取过物流编号：先提示是否重打
+                if (hasNumber && !getNewNumber && !isGetReprintData && !isReprintOrder && isReprintPrompt)
+                {
+                    result.IsReprintTips = true;
+                    result.WaybillCode = order.DomesticDeliveryCode;
+                    result.ExpressCode = order.ExpressCompanyCode;
+                    return result;
+                }
+                if (!hasNumber && (isGetReprintData || isReprintOrder))
+                {
+                    result.ErrMsg = "该订单还没有物流编号，不能补打！";
+                    return result;
+                }
+                if (hasNumber && !getNewNumber)
+                {
+                    baseParam.WaybillNumber = order.DomesticDeliveryCode;
+                    baseParam.ExpressComanyCode = order.ExpressCompanyCode;
+                    baseParam.LogisticsCompany = Get<Sys_LogisticsCompany>(a => a.ShortCode == order.ExpressCompanyCode);
+                    result.WaybillType = EnumCommonWaybillType.ReprintWaybill;
+                }
+                else
+                {
+                    result.WaybillType = hasNumber ? EnumCommonWaybillType.ChangeCodeWaybill : EnumCommonWaybillType.NewWaybill;
+                    if (!string.IsNullOrEmpty(expressCompanyCode))
+                        order.ExpressCompanyCode = expressCompanyCode;
+                    var expressConfig = new GetNumberRuleNew(baseParam, userId).GetConfig(expressCompanyCode);
+                    if (expressConfig == null || expressConfig.Config == null)
+                    {
+                        result.ErrMsg = "没有找到取号配置，请联系管理员！";
+                        return result;
+                    }
+                    var config = expressConfig.Config;
+                    baseParam.ExpressComanyCode = config.ExpressCompanyCode;
+                    baseParam.LogisticsCompany = Get<Sys_LogisticsCompany>(a => a.ShortCode == config.ExpressCompanyCode);
+                    if (config.NumberTableInterface == MultipartPrintParam.MultipartNumberTableInterface)
+                    {
+                        //连续号段：按客户端设置的起始编号取号，并返回下一个编号
+                        if (multipartPrintParam == null || IsShowSetMultipartNumber(baseParam, multipartPrintParam, config.ExpressCompanyCode))
+                        {
+                            result.IsSetMultipartPrintParam = true;
+                            result.ExpressCode = config.ExpressCompanyCode;
+                            return result;
+                        }
+                        baseParam.WaybillNumber = baseParam.MultipartPrintParam.StarCode;
+                        result.WaybillNextCode = GetMultipartNextNumber(config.ExpressCompanyCode, baseParam.WaybillNumber);
+                    }
+                    else if (config.ISNoOrIntertface == "1")
+                    {
+                        //走接口取号
+                        baseParam.DeliveryConfig = Get<Sys_ThirdDeliveryInterfaceConfig>(a => a.ExpressCompanyCode == config.ExpressCompanyCode && a.DeleteUser == 0);
+                        if (baseParam.DeliveryConfig == null || baseParam.LogisticsCompany == null)
+                        {
+                            result.ErrMsg = "快递公司" + config.ExpressCompanyCode + "没有配置取号接口！";
+                            return result;
+                        }
+                        new Common.InterfaceCommon(baseParam, order, this).CommonGetNumber(config.NumberTableInterface, config.ExpressCompanyCode);
+                        baseParam.WaybillNumber = order.DomesticDeliveryCode;
+                    }
+                    else
+                    {
+                        //号段表取号
+                        baseParam.WaybillNumber = new CustomerClearanceInfo(baseParam).GetCustomerClearanceNumber(config.NumberTableInterface);
+                    }
+                    if (string.IsNullOrEmpty(baseParam.WaybillNumber))
+                    {
+                        result.ErrMsg = "快递公司" + config.ExpressCompanyCode + "取号失败，没有可用的物流编号！";
+                        return result;
+                    }
+                    order.DomesticDeliveryCode = baseParam.WaybillNumber;
+                    order.ExpressCompanyCode = config.ExpressCompanyCode;
+                    if (baseParam.LogisticsCompany != null)
+                        order.DomesticDeliveryID = baseParam.LogisticsCompany.LogisticsID;
+                    Edit<TR_TransportOrderMst>(new TR_TransportOrderMst
+                    {
+                        DomesticDeliveryCode = order.DomesticDeliveryCode,
+                        DomesticDeliveryID = order.DomesticDeliveryID,
+                        ExpressCompanyCode = order.ExpressCompanyCode,
+                        ExternalCode = order.ExternalCode,
+                        SellerCode = order.SellerCode,
+                        Destcode = order.Destcode,
+                        Origincode = order.Origincode
+                    }, a => a.TransportOrderID == order.TransportOrderID);
+                    baseParam.WriteGetNumberLog(result.WaybillType, config.ExpressCompanyCode);
+                }
+                baseParam.SenderInfo = GetWaybillDataNew.GetDeliverySenderInfo(baseParam.FromMst.UserCode, baseParam.ExpressComanyCode, baseParam.FromMst.ChannelCode);
+
+                //匹配面单模板
+                var templates = new WaybillTemplate(baseParam.FromMst.ChannelCode, baseParam.ExpressComanyCode).GetTemplateList();
+                if (templates.Count == 0)
+                {
+                    result.ErrMsg = string.Format("渠道{0}的快递公司{1}没有配置面单模板！", baseParam.FromMst.ChannelCode, baseParam.ExpressComanyCode);
+                    return result;
+                }
+                foreach (var template in templates)
+                {
+                    var templateId = template.Id;
+                    var mapping = GetList<Beyond.ViewEntity.View_WaybillTemplateConfig>(a => a.TemplateId == templateId);
+                    var ht = new MatchTemplateData(baseParam, mapping, order.TransportOrderCode).GetReportData();
+                    SetProductNameString(baseParam.FromItemInfos, baseParam.FromMst.UserCode, "productname", ht);
+                    result.CommonPrints.Add(new CommonPrint
+                    {
+                        TemplateId = template.Id ?? 0,
+                        TemplatePath = template.TemplatePath,
+                        HsTemplateMapping = ht,
+                        TemplateNumber = template.PrintsNumber ?? 1,
+                        TemplateLong = template.TemplateLong ?? 0,
+                        TemplateWidth = template.TemplateWidth ?? 0,
+                        TemplateType = template.TemplateType,
+                        TemplateExtendFiled = template.ExtendFiled
+                    });
+                }
+                Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { PrintSingleDate = DateTime.Now, PrintSingleUser = userId }, a => a.TransportOrderID == order.TransportOrderID);
+                result.WaybillCode = baseParam.WaybillNumber;
+                result.ExpressCode = baseParam.ExpressComanyCode;
+                result.ClearanceNumber = baseParam.CustomsClearance == null ? "" : baseParam.CustomsClearance.ClearanceNumber;
+                result.BoolOut = true;
+                Loger.Info(string.Format("打单：{0}，物流编号：{1}，用户：{2}，IP：{3}，打印类型：{4}，代理接口：{5}", inputNumber, result.WaybillCode, userId, clientIP, printType, isPelviRix));
+            }
+            catch (Exception ex)
+            {
+                Loger.Error("打单失败：" + inputNumber, ex);
+                result.ErrMsg = ex.Message;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 连续号段的下一个编号：号段内容加1，校验位按S10规则(权重8,6,4,2,3,5,9,7)重算，如FT123456785TW的下一个为FT12345679xTW
+        /// </summary>
+        private string GetMultipartNextNumber(string expressCompanyCode, string number)
+        {
+            string pattern;
+            if (!MultipartPrintParam.RegexConfig.TryGetValue(expressCompanyCode, out pattern))
+                return "";
+            var match = System.Text.RegularExpressions.Regex.Match(number ?? "", pattern);
+            if (!match.Success)
+                throw new Exception("起始编号" + number + "格式不正确！");
+            var content = (long.Parse(match.Groups["NumberContent"].Value) + 1).ToString().PadLeft(8, '0');
+            int[] weights = { 8, 6, 4, 2, 3, 5, 9, 7 };
+            int sum = 0;
+            for (int i = 0; i < weights.Length; i++)
+                sum += (content[i] - '0') * weights[i];
+            int check = 11 - sum % 11;
+            check = check == 10 ? 0 : check == 11 ? 5 : check;
+            return match.Groups["Prefix"].Value + content + check + match.Groups["Suffix"].Value;
+        }
+
         private void SetProductNameString(List<TR_TransportFromItem> Skus, string UserCode, string key, Hashtable ht)
         {
             // Each SKU is quoted as a SQL literal with embedded single quotes doubled, so "A'B"
@@ -423,6 +601,14 @@ where TransportFormMstID={0} and tcfsl.DeleteUser=0 and tcfsc.DeleteUser=0 and t
         {
             _channelCode = channelCode;
             _expressCompanyCode = expressCompanyCode;
+        }
+
+        /// <summary>
+        /// 渠道、快递公司下未删除的面单模板
+        /// </summary>
+        public List<DS_TemplateInfo> GetTemplateList()
+        {
+            return new BaseBLL().GetList<DS_TemplateInfo>(a => a.ChannelCode == _channelCode && a.ExpressCompanyCode == _expressCompanyCode && a.DeleteUser == 0);
         }
     }
 }
