@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="GetTrackingOrder.asmx.cs" Class="Beyond.API.API.GetTrackingOrder" %>

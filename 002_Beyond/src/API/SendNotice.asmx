@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="SendNotice.asmx.cs" Class="Beyond.API.SendNotice" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="Beyond.API.cs" Class="Beyond.API.ToBusiness.TransportBusinessAPI" %>
