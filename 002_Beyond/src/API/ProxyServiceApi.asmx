@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="ProxyServiceApi.asmx.cs" Class="Beyond.API.ProxyServiceApi" %>
