@@ -233,69 +233,6 @@ namespace Beyond.Business
         return CacheManager.GetAllLogisticsCompany().Where(a => (a.SellFlag == true && a.DeleteUser == 0) ).OrderBy(a=>a.SortOrder).Select(a => new System.Collections.DictionaryEntry((a.LogisticsID ?? 0), a.LogisticsName)).ToArray();
     }
 
-    /// <summary>
-    /// 启用、未删除的渠道；warehouseID 大于0时只取绑定了该仓库（ChannelWarehouseBind 逗号列表）的渠道
-    /// </summary>
-    private IEnumerable<Tst_TransportChannel> GetWarehouseChannels(int warehouseID)
-    {
-        return CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0 && a.StatusFlag == 1
-            && (warehouseID <= 0 || ("," + a.ChannelWarehouseBind + ",").Contains("," + warehouseID + ",")));
-    }
-
-    /// <summary>
-    /// 合箱渠道选项：仓库下的末级渠道，键为渠道代码，值为渠道名称
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetMergeListChannelsBase(int warehouseID)
-    {
-        return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel == false && !string.IsNullOrEmpty(a.ChannelCode))
-            .Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
-    }
-
-    /// <summary>
-    /// 合箱产品选项：仓库下的顶级渠道（产品），键为渠道ID，值为渠道名称
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetMergeListProductsBase(int warehouseID)
-    {
-        return GetWarehouseChannels(warehouseID).Where(a => (a.ParentChannelID ?? 0) == 0)
-            .Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
-    }
-
-    /// <summary>
-    /// 产品下的末级渠道选项，键为渠道代码，值为渠道名称
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetMergeListChannelsByProductBase(int productId)
-    {
-        return CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0 && a.StatusFlag == 1 && a.ParentChannelID == productId && a.HasChildChannel == false && !string.IsNullOrEmpty(a.ChannelCode))
-            .Select(a => new System.Collections.DictionaryEntry(a.ChannelCode, a.ChannelName)).ToArray();
-    }
-
-    /// <summary>
-    /// 出口渠道选项：仓库下的末级渠道，键为渠道ID，值为渠道名称
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetOutListChannelsBase(int warehouseID)
-    {
-        return GetWarehouseChannels(warehouseID).Where(a => a.HasChildChannel == false)
-            .Select(a => new System.Collections.DictionaryEntry(a.ChannelID ?? 0, a.ChannelName)).ToArray();
-    }
-
-    /// <summary>
-    /// 面单模板选项（未删除），键为模板ID，值为模板名称
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetDS_TemplateInfo()
-    {
-        return GetList<DS_TemplateInfo>(a => a.DeleteUser == 0)
-            .Select(a => new System.Collections.DictionaryEntry(a.Id ?? 0, a.TemplateName)).ToArray();
-    }
-
-    /// <summary>
-    /// 渠道代码下的产品代码（去重），键和值都是产品代码
-    /// </summary>
-    public System.Collections.DictionaryEntry[] GetDLLProductCodeBind(string channelCode)
-    {
-        return CacheManager.GetAllTransportChannel().Where(a => a.DeleteUser == 0 && a.ChannelCode == channelCode && !string.IsNullOrEmpty(a.ProductCode))
-            .Select(a => a.ProductCode).Distinct().Select(a => new System.Collections.DictionaryEntry(a, a)).ToArray();
-    }
-
     public static System.Collections.DictionaryEntry[] GetDLLProductCode(string channelCode)
     {
       var temp = new WarehouseHelper();
