@@ -619,6 +619,179 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 按渠道打单：校验订单（问题件、退件、未支付、地址、身份证）后，已有面单且不强制换单时只记打单时间；
+        /// 否则由 getCode 取单号并写入订单，同一事务提交，再记打单日志并返回打印数据。取号失败（单号用完）时
+        /// BagName 为取号方法给出的提示
+        /// </summary>
+        private TransportOrderEx PrintTestChannelOrder(Params param, string channelCode, Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> getCode)
+        {
+            var codes = (param.StrIn ?? "").Split('^');
+            var code = codes[0];
+            var iid = param.IntIn;
+            var tempEntity = new TransportOrderEx();
+            var fromOrder = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            TR_TransportOrderMst order = fromOrder != null
+                ? Get<TR_TransportOrderMst>(a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0)
+                : Get<TR_TransportOrderMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0);
+            if (order == null)
+            {
+                tempEntity.BagName = "没有需要操作的订单";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+            var problem = fromList.FirstOrDefault(a => a.ReturnFlag == (short)ReturnFlag.FAILURE || a.IndemnityFlag > 0);
+            if (problem != null)
+            {
+                tempEntity.BagName = $"该转单下物流编号为：{problem.OSDeliveryCode} 的货物被标为" + (problem.IndemnityFlag > 0 ? "退件单" : "问题件") + "，不能进行打单操作。";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            if (order.PayFlag != (int)PayType.Paid)
+            {
+                tempEntity.BagName = "该订单还没有支付，请稍后再进行操作！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            if (!string.IsNullOrEmpty(order.ExternalCode) && codes.Length == 1)
+            {
+                Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { PrintSingleDate = DateTime.Now, PrintSingleUser = iid }, a => a.TransportOrderID == order.TransportOrderID);
+                tempEntity.IsFinish = true;
+                tempEntity.BagName = "已经打单";
+                tempEntity.ExternalCode = order.ExternalCode;
+                return tempEntity;
+            }
+            if (codes.Length == 1 || codes.Length == 2)
+            {
+                var dtlOrder = new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID);
+                if (dtlOrder == null || string.IsNullOrEmpty(dtlOrder.City))
+                {
+                    tempEntity.BagName = order.TransportOrderCode + "|地址信息不存在;";
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+                if (string.IsNullOrEmpty(dtlOrder.IDCard) || string.IsNullOrEmpty(order.TrueName))
+                {
+                    return new TransportOrderEx() { BagName = "此单未上传身份证，不能出库，请将该单进行上架。" };
+                }
+                order.PrintSingleDate = DateTime.Now;
+                order.PrintSingleUser = iid;
+                var tsEntity = new TransactionScopeEntity();
+                try
+                {
+                    getCode(channelCode, order, tsEntity, DateTime.Now);
+                }
+                catch (Exception ex)
+                {
+                    tempEntity.BagName = ex.Message;
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+                var errMsg = "";
+                if (!new TransactionScopeHandler().Update(tsEntity, ref errMsg))
+                {
+                    tempEntity.BagName = errMsg;
+                    tempEntity.IsFinish = false;
+                    return tempEntity;
+                }
+            }
+            Add(new Log_OrderLog
+            {
+                ActionType = (int)OperateAction.Create,
+                CreateUserID = iid,
+                Descriptions = channelCode + "打单",
+                OrderCode = code,
+                RelateID = order.TransportOrderID,
+                RelateType = (short)LogRelateType.物流,
+                Remarks = "",
+                CreateTime = DateTime.Now,
+                StatusFlag = (short)RecordStatus.Normal
+            });
+            tempEntity = GetPrintZFData(code);
+            tempEntity.IsFinish = true;
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 顺丰国际单号：从 SINOGZ 单号池取一个未领用的单号
+        /// </summary>
+        private void GetSINOGZCode(string channelCode, TR_TransportOrderMst order, TransactionScopeEntity tsEntity, DateTime now)
+        {
+            var sp = Get<Tst_SINOGZCode>(a => a.IsReceive == false);
+            if (sp == null)
+            {
+                throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+            }
+            order.ExternalCode = sp.SINOGZCode;
+            order.DomesticDeliveryCode = sp.SINOGZCode;
+            tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+            var tempOrder1 = new TR_TransportFromMst();
+            tempOrder1.ChannelCode = channelCode;
+            tsEntity.EditTS(tempOrder1, a => a.TransportOrderCode == order.TransportOrderCode);
+            sp.IsReceive = true;
+            sp.ReceiveTime = now;
+            tsEntity.EditTS(sp, a => a.SINOGZID == sp.SINOGZID);
+        }
+
+        /// <summary>
+        /// 打印数据：扫描的单号可以是国外快递单号或转运单号；返回转运单及其收件明细、预报、商品，
+        /// 商品汇总为品名（首个）、件数和申报总价。跨境易/温州打单（IsKJY/IsWz）时快递类型取该渠道
+        /// </summary>
+        private TransportOrderEx GetPrintZFData(string code)
+        {
+            var result = new TransportOrderEx();
+            var fromMst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0);
+            var orderCode = fromMst != null && !string.IsNullOrEmpty(fromMst.TransportOrderCode) ? fromMst.TransportOrderCode : code;
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            if (order == null)
+            {
+                result.ErrorMessage = "没有需要操作的订单";
+                return result;
+            }
+            foreach (var p in typeof(TR_TransportOrderMst).GetProperties().Where(a => a.CanRead && a.CanWrite && a.DeclaringType == typeof(TR_TransportOrderMst)))
+                p.SetValue(result, p.GetValue(order, null), null);
+            result.OrderDtl = new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID);
+            result.FromMstList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0, null);
+            var mstIds = result.FromMstList.Select(a => a.TransportFormMstID).ToList();
+            result.FromItemList = mstIds.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, a => mstIds.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+            result.CatalogName = result.FromItemList.Select(a => a.ProductCatalogName).FirstOrDefault(a => !string.IsNullOrEmpty(a)) ?? "";
+            result.ProductNum = result.FromItemList.Sum(a => a.ProductNum ?? 0);
+            result.ProductPrice = result.FromItemList.Sum(a => (a.ProductUnitPrice ?? 0) * (a.ProductNum ?? 0));
+            result.Items = string.Join(",", result.FromItemList.Select(a => a.ProductName + "*" + (a.ProductNum ?? 0)));
+            if (result.OrderDtl != null)
+            {
+                result.AreaNamePath = result.OrderDtl.Province + result.OrderDtl.City + result.OrderDtl.District;
+                result.Address = result.OrderDtl.Address;
+            }
+            result.HasInsure = order.InsuranceCosts > 0;
+            result.PrintTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            result.ExpressTypeName = IsKJY ? "KJY" : IsWz ? "WZDG" : (result.FromMstList.Select(a => a.ChannelCode).FirstOrDefault() ?? "");
+            return result;
+        }
+
+        /// <summary>
+        /// 转运单（逗号分隔）下的申报商品：品类名、品名、数量和单价
+        /// </summary>
+        private List<Beyond.ViewEntity.TransportDetailDTOProduct> GetProductList(string codes)
+        {
+            var orderCodes = (codes ?? "").Split(',').Where(a => !string.IsNullOrEmpty(a)).ToList();
+            var msts = GetList<TR_TransportFromMst>(0, null, a => orderCodes.Contains(a.TransportOrderCode) && a.DeleteUser == 0, null);
+            var mstIds = msts.Select(a => a.TransportFormMstID).ToList();
+            if (mstIds.Count == 0)
+                return new List<Beyond.ViewEntity.TransportDetailDTOProduct>();
+            return GetList<TR_TransportFromItem>(0, null, a => mstIds.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null)
+                .Select(a => new Beyond.ViewEntity.TransportDetailDTOProduct
+                {
+                    TransportFromMstId = a.TransportFormMstID ?? 0,
+                    CatagoryName = a.ProductCatalogName,
+                    ProductName = a.ProductName,
+                    ProductNumber = a.ProductNum ?? 0,
+                    ProductPrice = (a.ProductUnitPrice ?? 0).ToString(),
+                    CurrencyId = a.CurrencyEnum ?? 0
+                }).ToList();
+        }
+
+        /// <summary>
         /// 获取测试中转单号
         /// </summary>
         /// <param name="channelCode"></param>
