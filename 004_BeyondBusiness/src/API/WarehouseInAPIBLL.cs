@@ -324,6 +324,109 @@ WITH    FromMst
         }
 
         /// <summary>
+        /// 入库轨迹：给预报（主键 mstid）写一条"包裹已到达海外仓库"的轨迹，时间取入库时间，没有时取当前时间
+        /// </summary>
+        public bool AddTrackPoLs(long mstid)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.TransportFormMstID == mstid);
+            if (mst == null)
+                return false;
+            var track = new Tst_TrackingContent
+            {
+                OrderCode = mst.OSDeliveryCode,
+                TrackingCompany = WarehouseHelper.GetWarehouseName(mst.ForeignWarehouseID ?? mst.WarehouseID ?? 0),
+                TrackingContent = "包裹已到达海外仓库",
+                TrackingDate = mst.ForeignWarehouseInTime ?? DateTime.Now,
+                TrackingTag = "",
+                CreateTime = DateTime.Now,
+                DeleteUser = 0
+            };
+            return Add(track) > 0;
+        }
+
+        /// <summary>
+        /// 打单明细：预报（国外快递单号或转运单号）及其明细、商品和转运单，是否合箱、会员类别，并判断是否提示付款
+        /// </summary>
+        public WarehouseInResponse GetFromPrintDetail(string code)
+        {
+            var response = new WarehouseInResponse();
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3)
+                ?? Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+            {
+                response.ErrMsg = "预报信息不存在";
+                return response;
+            }
+            response.trFromMst = mst;
+            response.trFromDtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID);
+            response.trFromItemList = GetList<TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID && a.DeleteUser == 0);
+            response.ChannelCode = mst.ChannelCode;
+            response.UserRemark = mst.UserRemark;
+            response.Weight = mst.Weight ?? 0;
+            response.TransportFormName = mst.TransportFormName;
+            response.IsMerge = mst.IsMerger == true;
+            var channel = mst.ProductChannelID > 0 ? CacheManager.GetTransportChannel(mst.ProductChannelID) : null;
+            response.ProductCode = channel == null ? "" : channel.ProductCode;
+            if (!string.IsNullOrEmpty(mst.TransportOrderCode))
+            {
+                response.draneNorMst = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0);
+                if (response.draneNorMst != null)
+                    response.draneNorDtl = Get<TR_TransportOrderDtl>(a => a.TransportOrderID == response.draneNorMst.TransportOrderID);
+            }
+            var user = mst.CreateUser.HasValue ? new Mem_UserMstBLL().GetEntityByUserID(mst.CreateUser.Value) : null;
+            if (user != null)
+            {
+                response.MemCategeoryID = user.MemCategeoryID ?? 0;
+                DeterminePromp(mst, response);
+            }
+            response.Sucess = true;
+            return response;
+        }
+
+        /// <summary>
+        /// 入库时按国外快递单号取预报详细：会员、单号、品名明细（品名*数量）、件数、库位、收件国家和邮编、附加服务等
+        /// </summary>
+        public Beyond.Entity.API.SingleTransportFromMst GetWarehouseInDetailByDeliveryCode(string deliveryCode)
+        {
+            var entity = new Beyond.Entity.API.SingleTransportFromMst();
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+            {
+                entity.ErrMsg = "预报信息不存在";
+                return entity;
+            }
+            var dtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID) ?? new TR_TransportFromDtl();
+            var items = GetList<TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID && a.DeleteUser == 0);
+            var user = string.IsNullOrEmpty(mst.UserCode) ? null : Get<Mem_UserMst>(a => a.UserCode == mst.UserCode);
+            var channel = mst.ProductChannelID > 0 ? CacheManager.GetTransportChannel(mst.ProductChannelID) : null;
+            entity.TransportFormMstID = mst.TransportFormMstID ?? 0;
+            entity.FeeType = mst.FeeType ?? 0;
+            entity.UserCode = mst.UserCode;
+            entity.NewUserCode = user == null ? "" : user.NewUserCode;
+            entity.DeliveryCode = mst.OSDeliveryCode;
+            entity.Code = mst.TransportOrderCode;
+            entity.ProDetail = string.Join(",", items.Select(a => a.ProductName + "*" + (a.ProductNum ?? 0)));
+            entity.CountNum = items.Sum(a => a.ProductNum ?? 0);
+            entity.GoodsAmount = items.Sum(a => (a.ProductUnitPrice ?? 0) * (a.ProductNum ?? 0));
+            entity.DomesticStoreCode = mst.ForeignStoreCode;
+            entity.OneBagMoreOrder = mst.OneBagMoreOrder == true;
+            entity.OrderForm = (short)(mst.OrderForm ?? 0);
+            entity.ZipCode = dtl.PostCode;
+            entity.Country = mst.Country;
+            entity.CountryOfDestination = dtl.CountryOfDestination;
+            entity.TrueName = dtl.TrueName;
+            entity.AddedServices = mst.AddedServices;
+            entity.FinishedAddedServices = mst.FinishedAddedServices;
+            entity.IsPhotograph = dtl.IsPhotograph == true;
+            entity.WarehouseID = mst.WarehouseID ?? 0;
+            entity.UserRemark = mst.UserRemark;
+            entity.ProductCode = channel == null ? "" : channel.ProductCode;
+            entity.TransportFormName = mst.TransportFormName;
+            entity.ReturnFlag = mst.ReturnFlag;
+            return entity;
+        }
+
+        /// <summary>
         /// 按国外快递单号入库，入库成功后给预报用户发入库邮件和短信
         /// </summary>
         private RuesltParam UpdateByDeliveryCode(WarehouseInRequest request)
