@@ -9,6 +9,9 @@ using Hqew.DMSFrame.BLL;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using Beyond.Entity.Api;
+using Beyond.Param.Common;
 using System.Xml.Serialization;
 using QUADARIO.EntityDto;
 using Beyond.Common;
@@ -110,6 +113,103 @@ namespace Beyond.Business.API
                 PushToJobManager.PushMessageBatch(new List<DispatchDataParams> { pushM2000 }, false);
             }
         }
+        /// <summary>
+        /// 合箱扫描校验：单号（可带"^"后缀）须是合箱转运单下的包裹，校验通过的包裹记为已查验（查验人1、当前时间）。
+        /// StrOut 为转运单号，IntOut 为该转运单已查验的包裹数，IntOut2 为包裹总数
+        /// </summary>
+        public RuesltParam CheckTransport(string deliveryCode)
+        {
+            var result = new RuesltParam();
+            var code = (deliveryCode ?? "").Split('^')[0];
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null)
+            {
+                result.ErrMsg = "预报信息不存在";
+                return result;
+            }
+            if (string.IsNullOrEmpty(mst.TransportOrderCode) || mst.IsMerger != true)
+            {
+                result.ErrMsg = "该包裹不是合箱订单";
+                return result;
+            }
+            var order = getTransportOrderMst(mst.TransportOrderCode);
+            if (order == null)
+            {
+                result.ErrMsg = "转运单不存在";
+                return result;
+            }
+            result.BoolOut = Edit(new TR_TransportFromMst { ForeignCheckUser = 1, ForeignCheckTime = DateTime.Now }, a => a.OSDeliveryCode == code && a.DeleteUser == 0) > 0;
+            var list = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            result.StrOut = mst.TransportOrderCode;
+            result.IntOut = list.Count(a => a.ForeignCheckUser > 0);
+            result.IntOut2 = list.Count;
+            return result;
+        }
+
+        /// <summary>
+        /// 按转运单号（或其下包裹的国外快递单号）取合箱信息：转运单及收件明细、包裹和商品
+        /// </summary>
+        public Beyond.Entity.Api.WarehouseMergerResponse GetNewTransportFromByOrderCode(string code)
+        {
+            var from = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            var orderCode = from != null && !string.IsNullOrEmpty(from.TransportOrderCode) ? from.TransportOrderCode : code;
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            if (order == null)
+                return null;
+            var response = new Beyond.Entity.Api.WarehouseMergerResponse();
+            response.draneNorMst = order;
+            response.draneNorDtl = Get<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID);
+            response.trFromMstList = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            response.trFromMst = from ?? response.trFromMstList.FirstOrDefault();
+            var ids = response.trFromMstList.Select(a => a.TransportFormMstID).ToList();
+            response.trItemList = ids.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0);
+            var channel = response.trFromMst != null && response.trFromMst.ProductChannelID > 0 ? Cache.CacheManager.GetTransportChannel(response.trFromMst.ProductChannelID) : null;
+            response.ProductCode = channel == null ? "" : channel.ProductCode;
+            response.PayFlag = order.PayFlag ?? 0;
+            response.ExpressCompanyTag = order.ExpressCompanyCode;
+            return response;
+        }
+
+        /// <summary>
+        /// 合箱完成：按 TransportOrderID（或把 OSDeliveryCode 当转运单号）更新转运单的重量、体积、单位、合箱人和时间，
+        /// 写合箱日志；成功后给会员发合箱邮件/短信。StrOut 为转运单号
+        /// </summary>
+        public RuesltParam UpdateOrderMerge(WarehouseInRequest para)
+        {
+            var result = new RuesltParam();
+            var order = para.TransportOrderID > 0 ? Get<TR_TransportOrderMst>(a => a.TransportOrderID == para.TransportOrderID && a.DeleteUser == 0) : Get<TR_TransportOrderMst>(a => a.TransportOrderCode == para.OSDeliveryCode && a.DeleteUser == 0);
+            if (order == null)
+            {
+                result.ErrMsg = "转运单不存在";
+                return result;
+            }
+            var ts = new Hqew.DMSFrame.Entity.TransactionScopeEntity();
+            var edit = new TR_TransportOrderMst
+            {
+                Weight = para.Weight,
+                Volume = para.Volume,
+                TotalWeight = para.TotalWeight > 0 ? para.TotalWeight : para.Weight,
+                LengthUnit = para.LengthUnit,
+                WeightUnit = para.WeightUnit,
+                CoboxTime = DateTime.Now,
+                CoboxUser = para.UserID
+            };
+            ts.EditTS(edit, a => a.TransportOrderID == order.TransportOrderID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = para.UserID, Descriptions = "合箱", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = "合箱完成，重量" + para.Weight + (string.IsNullOrEmpty(para.Remarks) ? "" : "，" + para.Remarks), CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            result.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            result.ErrMsg = msg;
+            result.StrOut = order.TransportOrderCode;
+            if (result.BoolOut && order.CreateUser > 0)
+            {
+                var user = Get<Mem_UserMst>(a => a.UserID == order.CreateUser);
+                var userDtl = user == null ? null : Get<Mem_UserDtl>(a => a.UserID == user.UserID);
+                if (userDtl != null)
+                    SendEmailOrMobile(user, order.TransportOrderCode, userDtl);
+            }
+            return result;
+        }
+
         /// <summary>
         /// 获取包裹可合箱数量
         /// </summary>
