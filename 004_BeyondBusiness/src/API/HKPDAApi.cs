@@ -15,5 +15,28 @@ namespace Beyond.Business.API
         public HKPDAApi()
         {
         }
+
+        /// <summary>
+        /// 提货点按提货码取订单（同 PDAHKSelfAPI）
+        /// </summary>
+        public Beyond.Entity.Api.ApiOutParam InGetFromMentioningByCode(string verCode)
+        {
+            return new PDAHKSelfAPI().InGetFromMentioningByCode(verCode);
+        }
+
+        public Beyond.Entity.Api.ApiOutParam InPackageShelves(Beyond.Param.Common.Params param)
+        {
+            return new PDAHKSelfAPI().InPackageShelves(param);
+        }
+
+        public Beyond.Entity.Api.ApiOutParam InPackageOffShelf(Beyond.Param.Common.Params param)
+        {
+            return new PDAHKSelfAPI().InPackageOffShelf(param);
+        }
+
+        public Beyond.Entity.Api.ApiOutParam InReturnGoods(Beyond.Param.Common.Params param)
+        {
+            return new PDAHKSelfAPI().InReturnGoods(param);
+        }
     }
 }

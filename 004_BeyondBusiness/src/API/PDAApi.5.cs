@@ -14,6 +14,7 @@ using Beyond.Param.Enum;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Business.TransportNew;
 
 namespace Beyond.Business.API
 {
@@ -242,6 +243,119 @@ namespace Beyond.Business.API
         {
             var edit = new Tst_TransportClaimGoods { Quantity = entity.Quantity, UpdateTime = System.DateTime.Now };
             return Edit(edit, a => a.ClaimID == entity.ClaimID) > 0 ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 创建或打开运输批次：BathID 大于0时打开该批次（须未删除、未完成、类型相同），否则在仓库和渠道（或自提点）下新建批次，
+        /// 批次号为 仓库ID-渠道ID-yyyyMMddHHmmss
+        /// </summary>
+        public Beyond.Entity.Api.TransPortBathParam GetBathInfo(string WarehouseId, string ChannelID, int userId, int BathID, int BathType)
+        {
+            var res = new Beyond.Entity.Api.TransPortBathParam();
+            int warehouseId = BeyondV3.Utility.Utils.StrToInt(WarehouseId);
+            int channelId = BeyondV3.Utility.Utils.StrToInt(ChannelID);
+            var batch = GetOpenBatch(BathID, BathType, out string error);
+            if (BathID > 0 && batch == null)
+            {
+                res.Message = error;
+                return res;
+            }
+            if (batch == null)
+            {
+                batch = new Tr_TransitWarehouseBatch
+                {
+                    BatchNo = warehouseId + "-" + channelId + "-" + System.DateTime.Now.ToString("yyyyMMddHHmmss"),
+                    StatusFlag = 0,
+                    WarehouseId = warehouseId,
+                    SelfhouseId = channelId,
+                    BatchType = BathType,
+                    CreateTime = System.DateTime.Now,
+                    CreateUser = userId,
+                    DeleteUser = 0
+                };
+                batch.Id = AddReturnID(batch);
+                if (!(batch.Id > 0))
+                {
+                    res.Message = "批次创建失败";
+                    return res;
+                }
+            }
+            var channel = Cache.CacheManager.GetTransportChannel(batch.SelfhouseId);
+            res.ChannelID = batch.SelfhouseId ?? 0;
+            res.ChannelName = channel == null ? "" : channel.ChannelName;
+            res.BathID = batch.Id ?? 0;
+            res.BathName = batch.BatchNo;
+            res.Success = true;
+            return res;
+        }
+
+        /// <summary>
+        /// 包裹签出加入批次：单号须已入库且未加入同类型的批次；成功时 responseCode 为批次内包裹数，responseMessage 为批次号
+        /// </summary>
+        public Beyond.Entity.Api.ApiOutParam SignOutPackage(int userId, int BatchID, string transportOrderCode, int CodeType, int BathType)
+        {
+            var res = new Beyond.Entity.Api.ApiOutParam();
+            var batch = GetOpenBatch(BatchID, BathType, out string error);
+            if (batch == null)
+            {
+                res.responseErrMsg = error;
+                return res;
+            }
+            var batchBLL = new Tr_TransitWarehouseBatchBLL();
+            var transport = batchBLL.GetTransportCodes(transportOrderCode);
+            if (transport == null)
+            {
+                res.responseErrMsg = "单号不存在或未入库";
+                return res;
+            }
+            var joined = Get<Tr_TransitWarehouseBatchRelation>(a => a.TransportOrderCode == transportOrderCode && a.BatchType == BathType && a.CancelStatus == 0);
+            if (joined != null)
+            {
+                res.responseErrMsg = "该单号已加入批次" + joined.BatchNo;
+                return res;
+            }
+            var relation = new Tr_TransitWarehouseBatchRelation
+            {
+                TransitWarehouseBatchId = batch.Id,
+                BatchNo = batch.BatchNo,
+                TransportOrderId = transport.TransportOrderID,
+                TransportOrderCode = transportOrderCode,
+                JoinTime = System.DateTime.Now,
+                JoinUser = userId,
+                CancelStatus = 0,
+                CodeType = CodeType,
+                BatchType = BathType
+            };
+            res.responseSuccess = Add(relation) > 0;
+            if (!res.responseSuccess)
+            {
+                res.responseErrMsg = "签出失败";
+                return res;
+            }
+            batchBLL.InsertOrderLog(userId, transportOrderCode, transport.TransportOrderID, "批次号：" + batch.BatchNo);
+            res.responseCode = batchBLL.GetPakageCount(batch.Id).ToString();
+            res.responseMessage = batch.BatchNo;
+            return res;
+        }
+
+        /// <summary>
+        /// 未删除、未完成且类型相同的批次；不符合时返回null并给出原因
+        /// </summary>
+        private Tr_TransitWarehouseBatch GetOpenBatch(int batchID, int batchType, out string error)
+        {
+            error = "";
+            var batch = new Tr_TransitWarehouseBatchBLL().GetEntity(batchID);
+            if (batch == null || batch.DeleteUser != 0 || batch.BatchType != batchType)
+            {
+                error = "批次不存在";
+                return null;
+            }
+            if (batch.StatusFlag == 1)
+            {
+                error = "批次已完成";
+                return null;
+            }
+            return batch;
         }
 
         /// <summary>

@@ -250,6 +250,219 @@ namespace Beyond.Business.API
         }
         #endregion
         /// <summary>
+        /// 自提点上架：StrIn 转运单号（或国内单号），StrIn2 库位；该转运单下的包裹都放到该库位。成功返回"OK"，失败为"N~原因"
+        /// </summary>
+        public string OnShelf(Params param)
+        {
+            return ShelveOrder(param.StrIn, param.StrIn2, param.UserID, DateTime.Now);
+        }
+
+        /// <summary>
+        /// 自提仓订单出库：IntIn 自提点（口岸），StrIn 转运单号或国内单号；清空库位，记出库人和时间
+        /// </summary>
+        public ApiOutParam WarehouseOut(Params param)
+        {
+            var res = new ApiOutParam();
+            var order = GetSelfOrder(param.StrIn);
+            if (order == null)
+            {
+                res.responseErrMsg = "订单信息不存在!";
+                return res;
+            }
+            if (param.IntIn > 0 && order.CarryPort != param.IntIn)
+            {
+                res.responseErrMsg = "该订单不属于此自提点";
+                return res;
+            }
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportOrderMst { WarehouseOutTime = DateTime.Now, WarehouseOutUser = param.UserID }, a => a.TransportOrderID == order.TransportOrderID);
+            ts.EditTS(new TR_TransportFromMst { ForeignStoreCode = "", OffChelfTime = DateTime.Now }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            ts.AddTS(SelfLog(param.UserID, order, "自提仓出库", "订单由自提仓出库"));
+            string msg = "";
+            res.responseSuccess = new TransactionScopeHandler().Update(ts, ref msg);
+            res.responseCode = order.TransportOrderCode;
+            res.responseErrMsg = res.responseSuccess ? "" : "出库失败" + msg;
+            return res;
+        }
+
+        /// <summary>
+        /// 全部自提点
+        /// </summary>
+        public List<TR_TakeSelfWhouse> GetAllTakeSelfWhouse()
+        {
+            return new TakeSelfWhouseBLL().GetAll();
+        }
+
+        /// <summary>
+        /// 启用的自提点
+        /// </summary>
+        public List<TR_TakeSelfWhouse> GetAllUsedTakeSelfWhouse()
+        {
+            return new TakeSelfWhouseBLL().GetAll().Where(a => a.StatusFlag == true).ToList();
+        }
+
+        /// <summary>
+        /// 自提点及其批次信息：打开或新建自提批次（类型1），批次内包裹数和自提点今天签出的包裹数
+        /// </summary>
+        public TakeSelfWhouseParm GetTakeSelfWhouseInfo(string WarehouseId, int carryPort, int userId, int BathID)
+        {
+            var result = new TakeSelfWhouseParm();
+            var house = Get<TR_TakeSelfWhouse>(a => a.ID == carryPort);
+            if (house == null)
+            {
+                result.Message = "自提点不存在";
+                return result;
+            }
+            var bath = new PDAApi().GetBathInfo(WarehouseId, carryPort.ToString(), userId, BathID, 1);
+            if (!bath.Success)
+            {
+                result.Message = bath.Message;
+                return result;
+            }
+            var batchBLL = new Tr_TransitWarehouseBatchBLL();
+            var today = DateTime.Today;
+            var batchIds = GetList<Tr_TransitWarehouseBatch>(a => a.SelfhouseId == carryPort && a.BatchType == 1 && a.DeleteUser == 0).Select(a => a.Id).ToList();
+            result.ID = house.ID;
+            result.Name = house.Name;
+            result.BathID = bath.BathID;
+            result.BathNo = bath.BathName;
+            result.SafetyThreshold = house.SafetyThreshold;
+            result.MaxStorageNumber = house.MaxStorageNumber;
+            result.CurrentStockNo = batchBLL.GetPakageCount(bath.BathID);
+            result.DateSignOutCount = batchIds.Count == 0 ? 0 : GetCount<Tr_TransitWarehouseBatchRelation>(a => batchIds.Contains(a.TransitWarehouseBatchId) && a.CancelStatus == 0 && a.JoinTime >= today);
+            result.Success = true;
+            return result;
+        }
+
+        /// <summary>
+        /// 自提点包裹签出加入批次（批次类型1）；holdPackage 为真时记为暂留签出
+        /// </summary>
+        public ApiOutParam SignOutPackage(int carryPort, int userId, int BatchID, string transportOrderCode, bool holdPackage)
+        {
+            var res = new PDAApi().SignOutPackage(userId, BatchID, transportOrderCode, 1, 1);
+            if (res.responseSuccess && holdPackage)
+                new Tr_TransitWarehouseBatchBLL().InsertOrderLog(userId, transportOrderCode, null, "自提点" + carryPort + "暂留包裹", "包裹暂留自提点");
+            return res;
+        }
+
+        /// <summary>
+        /// 按提货码（转运单快速检索码）取待提货订单：responseCode 为转运单号，responseMessage 为库位
+        /// </summary>
+        public ApiOutParam InGetFromMentioningByCode(string verCode)
+        {
+            var res = new ApiOutParam();
+            var order = string.IsNullOrEmpty(verCode) ? null : Get<TR_TransportOrderMst>(a => a.QuickQueryCode == verCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (order == null)
+            {
+                res.responseErrMsg = "提货码不存在";
+                return res;
+            }
+            var stores = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0).Select(a => a.ForeignStoreCode).Where(a => !string.IsNullOrEmpty(a)).Distinct();
+            res.responseSuccess = true;
+            res.responseCode = order.TransportOrderCode;
+            res.responseMessage = string.Join(",", stores);
+            return res;
+        }
+
+        /// <summary>
+        /// 提货点上架：StrIn 转运单号，StrIn2 库位，TimeStart 操作时间
+        /// </summary>
+        public ApiOutParam InPackageShelves(Params param)
+        {
+            var r = ShelveOrder(param.StrIn, param.StrIn2, param.UserID, param.TimeStart);
+            return new ApiOutParam { responseSuccess = r == "OK", responseCode = param.StrIn, responseErrMsg = r == "OK" ? "" : r.Replace("N~", "") };
+        }
+
+        /// <summary>
+        /// 提货点下架（客户提货）：StrIn 为"转运单号^库位"，StrIn2 提货码；提货码和库位须相符，下架后订单置为已提货（100）
+        /// </summary>
+        public ApiOutParam InPackageOffShelf(Params param)
+        {
+            var res = new ApiOutParam();
+            var parts = (param.StrIn ?? "").Split('^');
+            var order = GetSelfOrder(parts[0]);
+            if (order == null)
+            {
+                res.responseErrMsg = "订单信息不存在!";
+                return res;
+            }
+            if (!string.IsNullOrEmpty(param.StrIn2) && order.QuickQueryCode != param.StrIn2)
+            {
+                res.responseErrMsg = "提货码错误";
+                return res;
+            }
+            var storeCode = parts.Length > 1 ? parts[1] : "";
+            if (!string.IsNullOrEmpty(storeCode) && GetCount<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.ForeignStoreCode == storeCode) == 0)
+            {
+                res.responseErrMsg = "库位信息错误";
+                return res;
+            }
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { ForeignStoreCode = "", OffChelfTime = param.TimeStart }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            ts.EditTS(new TR_TransportOrderMst { StatusFlag = 100 }, a => a.TransportOrderID == order.TransportOrderID);
+            ts.AddTS(SelfLog(param.UserID, order, "客户已自提", "客户凭提货码提货，库位" + storeCode));
+            string msg = "";
+            res.responseSuccess = new TransactionScopeHandler().Update(ts, ref msg);
+            res.responseCode = order.TransportOrderCode;
+            res.responseErrMsg = res.responseSuccess ? "" : "提货失败" + msg;
+            return res;
+        }
+
+        /// <summary>
+        /// 提货点退货：StrIn 转运单号；清空库位，已提货的订单恢复为到达（2）
+        /// </summary>
+        public ApiOutParam InReturnGoods(Params param)
+        {
+            var res = new ApiOutParam();
+            var order = GetSelfOrder(param.StrIn);
+            if (order == null)
+            {
+                res.responseErrMsg = "订单信息不存在!";
+                return res;
+            }
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { ForeignStoreCode = "" }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            if (order.StatusFlag == 100)
+                ts.EditTS(new TR_TransportOrderMst { StatusFlag = 2 }, a => a.TransportOrderID == order.TransportOrderID);
+            ts.AddTS(SelfLog(param.UserID, order, "提货点退货", "包裹由提货点退回"));
+            string msg = "";
+            res.responseSuccess = new TransactionScopeHandler().Update(ts, ref msg);
+            res.responseCode = order.TransportOrderCode;
+            res.responseErrMsg = res.responseSuccess ? "" : "退货失败" + msg;
+            return res;
+        }
+
+        private TR_TransportOrderMst GetSelfOrder(string code)
+        {
+            if (string.IsNullOrEmpty(code))
+                return null;
+            return Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == code || a.DomesticDeliveryCode == code) && a.DeleteUser == 0 && a.StatusFlag != -3);
+        }
+
+        private string ShelveOrder(string code, string storeCode, int userId, DateTime time)
+        {
+            var order = GetSelfOrder(code);
+            if (order == null)
+                return "N~未找到订单，不能上架！";
+            if (string.IsNullOrEmpty(storeCode))
+                return "N~库位不能为空";
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { ForeignStoreCode = storeCode, ForeignShelvesUser = userId }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            var mstIds = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0).Select(a => a.TransportFormMstID).ToList();
+            if (mstIds.Count == 0)
+                return "N~未找到订单，不能上架！";
+            ts.EditTS(new TR_TransportFromDtl { DomesticShelvesTime = time, DomesticShelvesUser = userId }, a => mstIds.Contains(a.TransportFormMstID));
+            ts.AddTS(SelfLog(userId, order, "货物上架", "货物由库位" + storeCode + "上架"));
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg) ? "OK" : "N~" + msg;
+        }
+
+        private static Log_OrderLog SelfLog(int userId, TR_TransportOrderMst order, string descriptions, string remarks)
+        {
+            return new Log_OrderLog { ActionType = 1, CreateUserID = userId, Descriptions = descriptions, OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = remarks, CreateTime = DateTime.Now, StatusFlag = 1 };
+        }
+
+        /// <summary>
         /// 查询订单是否在批次里面
         /// </summary>
         /// <param name="TransportOrderCode"></param>
