@@ -1303,7 +1303,7 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromDtl (
   ForeignToWeigh DATETIME, BuyerID INT, ForeignWarehouseID INT, SenderID INT, InnerWarehouExImgUrl VARCHAR(200),
   ReturnImgUrl VARCHAR(300), DomesticShelvesUser INT, IsPhotograph TINYINT(1), ReceiptCountry VARCHAR(200),
   CountryOfDestination VARCHAR(200), IDCardId INT, IDCardType INT, INTPhoneCode VARCHAR(20),
-  DomesticShelvesLostTime DATETIME, PRIMARY KEY (TransportFromDtlID)
+  DomesticShelvesLostTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, PRIMARY KEY (TransportFromDtlID)
 );
 CREATE TABLE IF NOT EXISTS TR_TransportFromItem (
   TransportFormItemID BIGINT NOT NULL AUTO_INCREMENT, TransportFormMstID BIGINT, TradeOrderID BIGINT, OrderForm INT,
@@ -1341,7 +1341,7 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   IVRCode VARCHAR(20), CarryPort INT, IsFreePostage TINYINT(1), SalesStaff INT, DiscountValue DECIMAL(18,4),
   DiscountDescription VARCHAR(500), TaxMode VARCHAR(10), GoodLocking TINYINT(1), OSDeliveryCodePackage VARCHAR(50),
   DesignationDiscountID INT, ExpressCompanyCode VARCHAR(40), IsClaimRush TINYINT(1), ClaimStatus TINYINT(1),
-  PRIMARY KEY (TransportFormMstID)
+  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, PRIMARY KEY (TransportFormMstID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportOrderAttr (
   `Id` INT NOT NULL AUTO_INCREMENT, TransportOrderID BIGINT, TransportOrderCode VARCHAR(100), DestinationCountryId INT,
@@ -1387,7 +1387,7 @@ CREATE TABLE IF NOT EXISTS TR_TransportOrderMst (
   ExpressCompanyCode TEXT, JoinPackageTime DATETIME, JoinPackageUser INT, SortingRule TEXT, PackageNumber TEXT,
   DisposeTag TEXT, TaxMode TEXT, CustomsDeclaration TINYINT(1), TaxImport TINYINT(1), PhotographCosts DECIMAL(18,4),
   IsSortingRule TINYINT(1), IsDetain TINYINT(1), CountryOfDestination TEXT, IsClaimRush TINYINT(1),
-  ClaimStatus TINYINT(1), SellerCode TEXT, PRIMARY KEY (TransportOrderID)
+  ClaimStatus TINYINT(1), SellerCode TEXT, TakeID DECIMAL(18,0), TakeName TEXT, TakeIDNumber TEXT, PRIMARY KEY (TransportOrderID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportSplItem (
   TransportSplItemId INT NOT NULL AUTO_INCREMENT, TransportSplMstId INT, TransportFormItemID BIGINT, ProductNumber INT,

@@ -11,6 +11,7 @@ namespace Beyond.Param.Common
         public Guid GuidIn { get; set; }
         public String StrIn { get; set; }
         public String StrIn2 { get; set; }
+        public String StrIn3 { get; set; }
         public int IntIn { get; set; }
         public int IntIn2 { get; set; }
         public long LongIn { get; set; }
@@ -27,5 +28,9 @@ namespace Beyond.Param.Common
         public String IP { get; set; }
         public String AllIP { get; set; }
         public bool BoolIn { get; set; }
+        /// <summary>
+        /// 自提点ID（客户自提），0或空表示没有自提点
+        /// </summary>
+        public decimal? Take { get; set; }
     }
 }

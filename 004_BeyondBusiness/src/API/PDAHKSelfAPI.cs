@@ -290,7 +290,7 @@ namespace Beyond.Business.API
                 return "N~订单已经提货，不可重复提货";
 
             // A Take value of 0 or one that fails to convert gives no warehouse.
-            var takeHouse = param.Take.ToDecimal(0) == 0 ? null : Get<TR_TakeSelfWhouse>(param.Take.ToDecimal(0));
+            var takeHouse = (param.Take ?? 0) == 0 ? null : Get<TR_TakeSelfWhouse>(a => a.ID == (int)param.Take);
 
             var transportFormDtl = new TR_TransportFromDtl();
             transportFormDtl.ForeignCustomerOutTime = DateTime.Now;
@@ -324,7 +324,7 @@ namespace Beyond.Business.API
             // 2.
             orderMst.StatusFlag = 100;//已提货
             // TakeID stays null when Take is 0.
-            orderMst.TakeID = param.Take.ToDecimal(0) == 0 ? null : (decimal?)param.Take;
+            orderMst.TakeID = (param.Take ?? 0) == 0 ? null : (decimal?)param.Take;
 
             scopeEntity.EditTS(orderMst, new WhereClip<TR_TransportOrderMst>().And(a => a.TransportOrderID == orderMst.TransportOrderID));
             scopeEntity.EditTS(fromMst, new WhereClip<TR_TransportFromMst>().And(a => a.TransportFormMstID == fromMst.TransportFormMstID));
@@ -437,15 +437,16 @@ namespace Beyond.Business.API
                 WsClientCaller callclient = new WsClientCaller(url);
                 callclient.InvokeIgnorFaultForResultMs("SendOSBReceiveMail", new object[] { transportOrderCode, 1, 2, cn, tw, us, System.DateTime.Now }, 0);
 
+                var senderDtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == fromMst.TransportFormMstID) ?? new TR_TransportFromDtl();
                 var subscribeModel = new QUADARIO.EntityDto.SendSubscribeData()
                 {
                     TemplateTypeCode = "CORDER",
-                    City = orderMst.DepartureCode,
+                    City = orderMst.Origincode,
                     Courier = "",
-                    FromAddress = orderMst.Sender,
-                    FromMobile = orderMst.SenderTel,
-                    ToAddress = orderMst.Reciver,
-                    ToMobile = orderMst.ReciverTel1,
+                    FromAddress = senderDtl.SenderName,
+                    FromMobile = senderDtl.SenderMobile,
+                    ToAddress = orderMst.TrueName,
+                    ToMobile = orderMst.Mobile,
                     InTime = DateTime.Now,
                     Cn = String.Format("新客户下单成功！用于接单.客户下单类型：{0}", customerOrderTypeDescp),
                     Hk = String.Format("新客户下单成功！用于接单.客户下单类型：{0}", customerOrderTypeDescp),
@@ -470,7 +471,7 @@ namespace Beyond.Business.API
                 plist.Add(ddp6);
                 ResultMessage rm = PushToJobManager.PushMessageBatch(plist, false);
 
-                if (rm.ResultType == 0)
+                if (rm.Status == ResultType.Success)
                 {
                     return "OK";
                 }

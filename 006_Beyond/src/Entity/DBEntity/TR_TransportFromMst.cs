@@ -1495,6 +1495,69 @@ namespace Beyond.Entity.DBEntity {
                 }
             }
         }
+        private DateTime? _foreignShelvesTime;
+        /// <summary>
+        /// 字段说明：国外仓上架时间
+        /// 对应数据库字段名:ForeignShelvesTime
+        /// </summary>
+        [ColumnMapping(Name = "ForeignShelvesTime")]
+        public DateTime? ForeignShelvesTime
+        {
+            get { return _foreignShelvesTime; }
+            set
+            {
+                var oldValue = _foreignShelvesTime;
+                _foreignShelvesTime = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("ForeignShelvesTime", oldValue, _foreignShelvesTime);
+                    OnMappingPropertyChanged("ForeignShelvesTime", oldValue, _foreignShelvesTime);
+                }
+            }
+        }
+
+        private DateTime? _foreignCustomerOutTime;
+        /// <summary>
+        /// 字段说明：客户自提出库时间
+        /// 对应数据库字段名:ForeignCustomerOutTime
+        /// </summary>
+        [ColumnMapping(Name = "ForeignCustomerOutTime")]
+        public DateTime? ForeignCustomerOutTime
+        {
+            get { return _foreignCustomerOutTime; }
+            set
+            {
+                var oldValue = _foreignCustomerOutTime;
+                _foreignCustomerOutTime = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("ForeignCustomerOutTime", oldValue, _foreignCustomerOutTime);
+                    OnMappingPropertyChanged("ForeignCustomerOutTime", oldValue, _foreignCustomerOutTime);
+                }
+            }
+        }
+
+        private int? _foreignCustomerOutUser;
+        /// <summary>
+        /// 字段说明：客户自提出库操作人
+        /// 对应数据库字段名:ForeignCustomerOutUser
+        /// </summary>
+        [ColumnMapping(Name = "ForeignCustomerOutUser")]
+        public int? ForeignCustomerOutUser
+        {
+            get { return _foreignCustomerOutUser; }
+            set
+            {
+                var oldValue = _foreignCustomerOutUser;
+                _foreignCustomerOutUser = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("ForeignCustomerOutUser", oldValue, _foreignCustomerOutUser);
+                    OnMappingPropertyChanged("ForeignCustomerOutUser", oldValue, _foreignCustomerOutUser);
+                }
+            }
+        }
+
 		#endregion
 	}
 }

@@ -2462,6 +2462,69 @@ namespace Beyond.Entity.DBEntity
             }
         }
 
+        private decimal? _takeID;
+        /// <summary>
+        /// 字段说明：提货自提点ID（TR_TakeSelfWhouse），客户自提时记录
+        /// 对应数据库字段名:TakeID
+        /// </summary>
+        [ColumnMapping(Name = "TakeID")]
+        public decimal? TakeID
+        {
+            get { return _takeID; }
+            set
+            {
+                var oldValue = _takeID;
+                _takeID = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("TakeID", oldValue, _takeID);
+                    OnMappingPropertyChanged("TakeID", oldValue, _takeID);
+                }
+            }
+        }
+
+        private string _takeName;
+        /// <summary>
+        /// 字段说明：提货人姓名
+        /// 对应数据库字段名:TakeName
+        /// </summary>
+        [ColumnMapping(Name = "TakeName")]
+        public string TakeName
+        {
+            get { return _takeName; }
+            set
+            {
+                var oldValue = _takeName;
+                _takeName = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("TakeName", oldValue, _takeName);
+                    OnMappingPropertyChanged("TakeName", oldValue, _takeName);
+                }
+            }
+        }
+
+        private string _takeIDNumber;
+        /// <summary>
+        /// 字段说明：提货人证件号码
+        /// 对应数据库字段名:TakeIDNumber
+        /// </summary>
+        [ColumnMapping(Name = "TakeIDNumber")]
+        public string TakeIDNumber
+        {
+            get { return _takeIDNumber; }
+            set
+            {
+                var oldValue = _takeIDNumber;
+                _takeIDNumber = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("TakeIDNumber", oldValue, _takeIDNumber);
+                    OnMappingPropertyChanged("TakeIDNumber", oldValue, _takeIDNumber);
+                }
+            }
+        }
+
         #endregion
     }
     #endregion
