@@ -6,6 +6,7 @@ using Beyond.Business.TransportNew;
 using Beyond.Common;
 using Beyond.Connect;
 using Beyond.Entity.API;
+using Beyond.Entity.Api;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
 using Beyond.Param.PushDataParam;
@@ -789,6 +790,53 @@ namespace Beyond.Business.API
                     ProductPrice = (a.ProductUnitPrice ?? 0).ToString(),
                     CurrencyId = a.CurrencyEnum ?? 0
                 }).ToList();
+        }
+
+        /// <summary>
+        /// 预报详情（国外快递单号或转运单号）：预报、明细、商品和所属转运单
+        /// </summary>
+        public WarehouseInResponse GetTransportFromDetail(string code)
+        {
+            return new WarehouseInAPIBLL().GetFromPrintDetail(code);
+        }
+
+        /// <summary>
+        /// 打印转运单详情：按转运单号或国内单号取转运单、收件明细，以及单下全部预报的商品
+        /// </summary>
+        public WarehouseInResponse GetTransportOrderForPrint(string code)
+        {
+            var response = new WarehouseInResponse();
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == code || a.DomesticDeliveryCode == code) && a.DeleteUser == 0);
+            if (order == null)
+            {
+                response.ErrMsg = "转运单不存在";
+                return response;
+            }
+            response.draneNorMst = order;
+            response.draneNorDtl = new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID);
+            var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+            response.trFromMst = fromList.FirstOrDefault();
+            var ids = fromList.Select(a => a.TransportFormMstID).ToList();
+            response.trFromItemList = ids.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+            response.Weight = order.Weight ?? 0;
+            response.IsMerge = fromList.Count > 1;
+            if (response.trFromMst != null)
+            {
+                response.ChannelCode = response.trFromMst.ChannelCode;
+                response.UserRemark = response.trFromMst.UserRemark;
+                response.TransportFormName = response.trFromMst.TransportFormName;
+            }
+            response.PayFlag = order.PayFlag ?? 0;
+            response.Sucess = true;
+            return response;
+        }
+
+        /// <summary>
+        /// 按包裹跟踪号取 eBay 待核对订单
+        /// </summary>
+        public TR_EbayOrderCheck getEntityByLP(string trackingNumber)
+        {
+            return Get<TR_EbayOrderCheck>(a => a.ParcelTrackingNumber == trackingNumber);
         }
 
         /// <summary>
