@@ -424,6 +424,31 @@ namespace Beyond.Business.API
             }
         }
         /// <summary>
+        /// 自提点列表：wait 为"1"时只列有待出库包裹（已分配自提点、有中转库位、未发货）的自提点，否则列全部未删除的自提点
+        /// </summary>
+        public List<Beyond.Common.Entity.SelfInfo> GetSelfList(string wait)
+        {
+            var houses = GetList<TR_TakeSelfWhouse>(a => a.DeleteUser == 0);
+            if (wait == "1")
+            {
+                var ports = GetList<TR_TransportOrderDtl>(a => a.CarryPortUserId > 0 && a.TransitStoreCode != "" && (a.IsShipping == 0 || a.IsShipping == null))
+                    .Select(a => a.CarryPortUserId).Distinct().ToList();
+                houses = houses.Where(a => ports.Contains(a.ID)).ToList();
+            }
+            return houses.Select(a => new Beyond.Common.Entity.SelfInfo { ID = a.ID.ToString(), Name = a.Name }).ToList();
+        }
+
+        /// <summary>
+        /// 按启用状态取自提点："1"为启用，其他为停用
+        /// </summary>
+        public List<Beyond.Common.Entity.SelfInfo> GetSelfListByStatusFlag(string statusFlag)
+        {
+            bool enabled = statusFlag == "1";
+            return GetList<TR_TakeSelfWhouse>(a => a.DeleteUser == 0 && a.StatusFlag == enabled)
+                .Select(a => new Beyond.Common.Entity.SelfInfo { ID = a.ID.ToString(), Name = a.Name }).ToList();
+        }
+
+        /// <summary>
         /// 万单界面出库，进入详情
         /// </summary>
         /// <param name="para"></param>
