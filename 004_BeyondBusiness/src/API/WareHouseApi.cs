@@ -101,6 +101,46 @@ namespace Beyond.Business.API
             return resultParam;
         }
 
+        /// <summary>
+        /// 新出库总单号的前缀：仓库代码（没有时用仓库ID）加当天日期 yyMMdd，返回"Y^前缀"；未指定仓库时返回"N^原因"
+        /// </summary>
+        private string GetNewLogisticsTransferMstCode(ReturnLogisticsTransfer returnTransfer)
+        {
+            if (returnTransfer.WarehouseID < 1 && string.IsNullOrEmpty(returnTransfer.WarehouseCode))
+            {
+                return "N^PleaseChooseWarehouse|||请选择仓库";
+            }
+            string warehouse = string.IsNullOrEmpty(returnTransfer.WarehouseCode) ? returnTransfer.WarehouseID.ToString() : returnTransfer.WarehouseCode.Trim();
+            return "Y^" + warehouse + DateTime.Now.ToString("yyMMdd");
+        }
+
+        /// <summary>
+        /// 前缀加两位流水号（01-99）中第一个没有用过的出库总单号；今天的流水号用完时返回空串，不是"Y^"开头的原因原样返回
+        /// </summary>
+        private string GetNo(string prefix)
+        {
+            for (int i = 1; i < 100; i++)
+            {
+                string code = prefix + i.ToString("00");
+                if (GetCount<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == code) == 0)
+                {
+                    return code;
+                }
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// 封袋编号规则：同仓库下先取渠道和快递公司都相符的规则，再取只按渠道的规则，最后取仓库的默认规则（IsDefault 为"1"）
+        /// </summary>
+        private BagCodeRuleConfig GetBagCodeConfig(int warehouseId, string channelCode, string expressCompanyCode)
+        {
+            var list = GetList<BagCodeRuleConfig>(a => a.WarehouseId == warehouseId);
+            return list.FirstOrDefault(a => a.ChannelCode == channelCode && a.ExpressCompanyCode == expressCompanyCode)
+                ?? list.FirstOrDefault(a => a.ChannelCode == channelCode && string.IsNullOrEmpty(a.ExpressCompanyCode))
+                ?? list.FirstOrDefault(a => a.IsDefault == "1");
+        }
+
         public bool IsSingleOrder
         {
             get;

@@ -247,6 +247,127 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             return outData;
         }
 
+        /// <summary>
+        /// 在出库总单下新建袋子：inputData 依次为 0 总单ID、1 物流商ID、2 操作人、3 袋号；同一总单下袋号不能重复
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam InsertWarehouseOutPackage(object[] inputData)
+        {
+            Beyond.Param.Common.RuesltParam outData = new Beyond.Param.Common.RuesltParam();
+            int mstID = BeyondV3.Utility.Utils.StrToInt(inputData[0]);
+            string dtlCode = inputData[3] == null ? "" : inputData[3].ToString().Trim();
+            var mst = this.Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == mstID);
+            if (mst == null)
+            {
+                outData.ErrMsg = "出库总单不存在";
+                return outData;
+            }
+            if (string.IsNullOrEmpty(dtlCode))
+            {
+                outData.ErrMsg = "袋号不能为空";
+                return outData;
+            }
+            if (this.GetCount<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlCode == dtlCode && a.LogisticsTransferMstID == mstID) > 0)
+            {
+                outData.ErrMsg = "袋号已存在";
+                return outData;
+            }
+            Tst_LogisticsTransferDtl dtl = new Tst_LogisticsTransferDtl();
+            dtl.LogisticsTransferDtlCode = dtlCode;
+            dtl.LogisticsTransferMstID = mstID;
+            int logisticsID = BeyondV3.Utility.Utils.StrToInt(inputData[1]);
+            dtl.LogisticsID = logisticsID > 0 ? logisticsID : mst.LogisticsID;
+            dtl.StatusFlag = 0;
+            dtl.Weight = 0;
+            dtl.CreateTime = DateTime.Now;
+            dtl.CreateUser = BeyondV3.Utility.Utils.StrToInt(inputData[2]);
+            outData.IntOut = this.AddReturnID(dtl);
+            outData.BoolOut = outData.IntOut > 0;
+            outData.StrOut = dtlCode;
+            if (outData.BoolOut)
+                this.Edit(new Tst_LogisticsTransferMst { BagNum = (mst.BagNum ?? 0) + 1 }, a => a.LogisticsTransferMstID == mstID);
+            else
+                outData.ErrMsg = "袋子创建失败";
+            return outData;
+        }
+
+        /// <summary>
+        /// 包裹出库加入总单和袋子：单号可以是转运单号、国内单号或国外快递单号；转运单须已支付、未出库、未删除，
+        /// 总单未出库、袋子属于该总单且未封袋。转运单和其预报记入总单和袋子，记出库人和时间，袋子重量加上毛重，
+        /// 总单订单数加一，写日志和国内轨迹。IntOut 为总单订单数，StrOut 为转运单号
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam OutWarehouseByDeliveryCodeNew(Beyond.Entity.Api.ReturnLogisticsTransfer transfer, decimal grossWeight)
+        {
+            Beyond.Param.Common.RuesltParam outData = new Beyond.Param.Common.RuesltParam();
+            string code = (transfer.DeliveryCode ?? "").Trim();
+            var fromByCode = this.Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            string orderCode = fromByCode != null && !string.IsNullOrEmpty(fromByCode.TransportOrderCode) ? fromByCode.TransportOrderCode : code;
+            var order = this.Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == orderCode || a.DomesticDeliveryCode == orderCode) && a.DeleteUser == 0);
+            if (order == null)
+            {
+                outData.ErrMsg = "OrderNotExist|||订单不存在";
+                return outData;
+            }
+            if (order.PayFlag != 1)
+            {
+                outData.ErrMsg = "OrderNotPaid|||订单未支付，不能出库";
+                return outData;
+            }
+            if (order.LogisticsTransferMstID > 0)
+            {
+                outData.ErrMsg = "OrderHasOut|||订单已加入出库总单";
+                return outData;
+            }
+            var mst = this.Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == transfer.LogisticsTransferMstID);
+            if (mst == null || mst.StatusFlag >= 2)
+            {
+                outData.ErrMsg = "TransferMstNotUse|||出库总单不存在或已出库";
+                return outData;
+            }
+            var dtl = transfer.LogisticsTransferDtlID > 0 ? this.Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == transfer.LogisticsTransferDtlID) : null;
+            if (dtl != null && (dtl.LogisticsTransferMstID != mst.LogisticsTransferMstID || dtl.StatusFlag == 1))
+            {
+                outData.ErrMsg = "BagNotUse|||袋子不属于该总单或已封袋";
+                return outData;
+            }
+            var fromList = this.GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            DateTime now = DateTime.Now;
+            int? dtlID = dtl == null ? 0 : dtl.LogisticsTransferDtlID;
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            var orderEdit = new TR_TransportOrderMst { LogisticsTransferMstID = mst.LogisticsTransferMstID, LogisticsTransferDtlID = dtlID, WarehouseOutTime = now, WarehouseOutUser = transfer.OPUserID, joinToLogisticsTime = now, joinToLogisticsUser = transfer.OPUserID };
+            decimal totalWeight = BeyondV3.Utility.Utils.StrToDecimal(transfer.DestinationCode);
+            if (totalWeight > 0)
+                orderEdit.TotalWeight = totalWeight;
+            ts.EditTS(orderEdit, a => a.TransportOrderID == order.TransportOrderID);
+            ts.EditTS(new TR_TransportFromMst { LogisticsTransferMstID = mst.LogisticsTransferMstID, LogisticsTransferDtlID = dtlID }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            if (dtl != null && grossWeight > 0)
+                ts.EditTS(new Tst_LogisticsTransferDtl { Weight = (dtl.Weight ?? 0) + grossWeight }, a => a.LogisticsTransferDtlID == dtl.LogisticsTransferDtlID);
+            ts.EditTS(new Tst_LogisticsTransferMst { OrderNum = (mst.OrderNum ?? 0) + 1, FromNum = (mst.FromNum ?? 0) + fromList.Count, UpdateTime = now, UpdateUser = transfer.OPUserID }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = transfer.OPUserID, Descriptions = "订单出库", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = "加入出库总单" + mst.LogisticsTransferMstCode + (dtl == null ? "" : "，袋号" + dtl.LogisticsTransferDtlCode), CreateTime = now, StatusFlag = 1 });
+            string msg = "";
+            outData.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            if (!outData.BoolOut)
+            {
+                outData.ErrMsg = "OperationFailContactadmin|||出库失败" + msg;
+                return outData;
+            }
+            foreach (var from in fromList)
+                UpdateTR_OperateTimeStatus(from.TransportFormMstID, false);
+            InsertTst_Trackings(order, fromList);
+            outData.IntOut = (mst.OrderNum ?? 0) + 1;
+            outData.StrOut = order.TransportOrderCode;
+            return outData;
+        }
+
+        /// <summary>
+        /// PDA 端包裹出库：与 OutWarehouseByDeliveryCodeNew 相同，另外要求扫描时已指定袋子
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam OutWarehouseByDeliveryCodeNewForPda(Beyond.Entity.Api.ReturnLogisticsTransfer transfer, decimal grossWeight)
+        {
+            if (transfer.LogisticsTransferDtlID < 1)
+                return new Beyond.Param.Common.RuesltParam { BoolOut = false, ErrMsg = "PleaseChooseBag|||请先选择袋号" };
+            return OutWarehouseByDeliveryCodeNew(transfer, grossWeight);
+        }
+
         public static string ClaimUserCode { get; set; }
 
         public void validateDuplicateName(List<Sys_KeyValueCommon> cfgList, TR_TransportFromMst fromMst,
