@@ -843,5 +843,252 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
             // Unlike the DD lookups, any non-empty external code is queried.
             return DbHelper.Get<TR_TransportOrderMst>("SELECT TransportOrderID,TransportOrderCode from TR_TransportOrderMst with(nolock) where ExternalCode = @ExternalCode AND DeleteUser = 0", parameter);
         }
+    
+        #region 出库总单和袋子
+
+        /// <summary>
+        /// 封袋：袋子置为已封（StatusFlag 1），记封袋人、时间，有重量时记重量
+        /// </summary>
+        public RuesltParam CloseLogisticsTransferDtl(ReturnLogisticsTransferDtl returnDtl)
+        {
+            var dtl = returnDtl.LogisticsTransferDtlID > 0 ? Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == returnDtl.LogisticsTransferDtlID)
+                : Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlCode == returnDtl.LogisticsTransferDtlCode && a.LogisticsTransferMstID == returnDtl.LogisticsTransferMstID);
+            return SealBag(dtl, returnDtl.OPUserID, returnDtl.Weight);
+        }
+
+        /// <summary>
+        /// 完成袋子（封袋）：IntIn 袋子ID，IntIn2 操作人
+        /// </summary>
+        public RuesltParam CompleteBag(Beyond.Param.Common.Params param)
+        {
+            return SealBag(Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn), param.IntIn2, 0);
+        }
+
+        /// <summary>
+        /// 重新打开已封的袋子：IntIn 袋子ID；总单已出库时不能打开
+        /// </summary>
+        public RuesltParam AgainOpenBag(Beyond.Param.Common.Params param)
+        {
+            var result = new RuesltParam();
+            var dtl = Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn);
+            var mst = dtl == null ? null : Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == dtl.LogisticsTransferMstID);
+            if (mst == null || mst.StatusFlag >= (short)Beyond.Param.Enum.EnumStatusFlag.Delete)
+            {
+                result.ErrMsg = "BagCanNotOpen|||袋子不存在或总单已出库";
+                return result;
+            }
+            result.BoolOut = Edit(new Tst_LogisticsTransferDtl { StatusFlag = 0 }, a => a.LogisticsTransferDtlID == param.IntIn) > 0;
+            result.StrOut = dtl.LogisticsTransferDtlCode;
+            return result;
+        }
+
+        /// <summary>
+        /// 总单能否关闭：IntIn 总单ID；有未封的袋子时 BoolOut 为 false，StrOut 为这些袋号
+        /// </summary>
+        public RuesltParam CheckShutDownCode(Beyond.Param.Common.Params param)
+        {
+            var open = GetList<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferMstID == param.IntIn && (a.StatusFlag == 0 || a.StatusFlag == null)).Select(a => a.LogisticsTransferDtlCode).ToList();
+            return new RuesltParam { BoolOut = open.Count == 0, StrOut = string.Join(",", open), IntOut = open.Count, ErrMsg = open.Count == 0 ? "" : "BagNotClose|||还有未封的袋子：" + string.Join(",", open) };
+        }
+
+        /// <summary>
+        /// 关闭（出库）总单：袋子须全部封好；总单置为已出库，记出库人和时间，总单内转运单同时记出库时间
+        /// </summary>
+        public RuesltParam CloseLogisticsTransferMst(ReturnLogisticsTransfer returnTransfer)
+        {
+            var mst = returnTransfer.LogisticsTransferMstID > 0 ? Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == returnTransfer.LogisticsTransferMstID)
+                : Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == returnTransfer.LogisticsTransferMstCode);
+            if (mst == null)
+                return new RuesltParam { ErrMsg = "TransferMstNotExist|||出库总单不存在" };
+            if (mst.StatusFlag >= (short)Beyond.Param.Enum.EnumStatusFlag.Delete)
+                return new RuesltParam { ErrMsg = "TransferMstHasOut|||出库总单已出库" };
+            var check = CheckShutDownCode(new Beyond.Param.Common.Params { IntIn = mst.LogisticsTransferMstID ?? 0 });
+            if (!check.BoolOut)
+                return check;
+            var now = DateTime.Now;
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new Tst_LogisticsTransferMst { StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.PutInStorage, WarehouseOutTime = now, WarehouseOutUser = returnTransfer.OPUserID, Remarks = returnTransfer.Remarks ?? mst.Remarks, UpdateTime = now, UpdateUser = returnTransfer.OPUserID }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            ts.EditTS(new TR_TransportOrderMst { WarehouseOutTime = now, WarehouseOutUser = returnTransfer.OPUserID }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID && a.DeleteUser == 0);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = returnTransfer.OPUserID, Descriptions = "出货总单出库", OrderCode = mst.LogisticsTransferMstCode, RelateID = mst.LogisticsTransferMstID, RelateType = 2, Remarks = returnTransfer.Remarks ?? "", CreateTime = now, StatusFlag = 1 });
+            string msg = "";
+            var ok = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            return new RuesltParam { BoolOut = ok, StrOut = mst.LogisticsTransferMstCode, IntOut = mst.LogisticsTransferMstID ?? 0, ErrMsg = ok ? "" : msg };
+        }
+
+        /// <summary>
+        /// 总单完成：StrIn 总单号；已出库的总单置为完成（30）
+        /// </summary>
+        public RuesltParam UpdateLogisticsTransferMstStatus(Beyond.Param.Common.Params param)
+        {
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == param.StrIn);
+            if (mst == null)
+                return new RuesltParam { ErrMsg = "TransferMstNotExist|||出库总单不存在" };
+            if (mst.StatusFlag < (short)Beyond.Param.Enum.EnumStatusFlag.PutInStorage)
+                return new RuesltParam { ErrMsg = "TransferMstNotOut|||出库总单还没有出库" };
+            var ok = Edit(new Tst_LogisticsTransferMst { StatusFlag = (short)Beyond.Param.Enum.EnumStatusFlag.Completed, UpdateTime = DateTime.Now }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID) > 0;
+            return new RuesltParam { BoolOut = ok, StrOut = mst.LogisticsTransferMstCode };
+        }
+
+        /// <summary>
+        /// 按总单号（模糊）取出库总单
+        /// </summary>
+        public List<Tst_LogisticsTransferMst> GetLogisticsTransferMst(string str)
+        {
+            return GetList<Tst_LogisticsTransferMst>(0, null, new WhereClip<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode.Like("%" + (str ?? "") + "%")), null);
+        }
+
+        /// <summary>
+        /// 待处理的出库总单：IntIn 仓库，IntIn2 状态
+        /// </summary>
+        public List<Tst_LogisticsTransferMst> GetLogisticsTransferMstToDo(Beyond.Param.Common.Params param)
+        {
+            return GetList<Tst_LogisticsTransferMst>(a => a.VWarehouseID == param.IntIn && a.StatusFlag == param.IntIn2).OrderByDescending(a => a.LogisticsTransferMstID).ToList();
+        }
+
+        /// <summary>
+        /// 把订单（转运单号、国内单号或国外快递单号）移出出库总单：总单未出库时才可以，总单订单数减一
+        /// </summary>
+        public RuesltParam DeleteLogisticsTransferByDeliveryCode(ReturnLogisticsTransfer returnTransfer)
+        {
+            string code = (returnTransfer.DeliveryCode ?? "").Trim();
+            var from = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0);
+            string orderCode = from != null && !string.IsNullOrEmpty(from.TransportOrderCode) ? from.TransportOrderCode : code;
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == orderCode || a.DomesticDeliveryCode == orderCode) && a.DeleteUser == 0);
+            if (order == null || !(order.LogisticsTransferMstID > 0))
+                return new RuesltParam { ErrMsg = "OrderNotInTransfer|||订单不在出库总单中" };
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == order.LogisticsTransferMstID);
+            if (mst != null && mst.StatusFlag >= (short)Beyond.Param.Enum.EnumStatusFlag.Delete)
+                return new RuesltParam { ErrMsg = "TransferMstHasOut|||出库总单已出库，不能移出" };
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportOrderMst { LogisticsTransferMstID = 0, LogisticsTransferDtlID = 0, WarehouseOutTime = Beyond.Param.Common.StaticConst.DATEBEGIN, WarehouseOutUser = 0 }, a => a.TransportOrderID == order.TransportOrderID);
+            ts.EditTS(new TR_TransportFromMst { LogisticsTransferMstID = 0, LogisticsTransferDtlID = 0 }, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0);
+            if (mst != null)
+                ts.EditTS(new Tst_LogisticsTransferMst { OrderNum = Math.Max((mst.OrderNum ?? 0) - 1, 0) }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = returnTransfer.OPUserID, Descriptions = "移出出货总单", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = mst == null ? "" : "由总单" + mst.LogisticsTransferMstCode + "移出", CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            var ok = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            return new RuesltParam { BoolOut = ok, StrOut = order.TransportOrderCode, ErrMsg = ok ? "" : msg };
+        }
+
+        /// <summary>
+        /// 删除空袋子：IntIn 袋子ID，IntIn2 操作人，StrIn 总单号；袋内还有订单时不能删除
+        /// </summary>
+        public RuesltParam DeleteLogisticsTransferDtl(Beyond.Param.Common.Params param)
+        {
+            var dtl = Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn);
+            var mst = dtl == null ? null : Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == dtl.LogisticsTransferMstID);
+            if (mst == null || (!string.IsNullOrEmpty(param.StrIn) && mst.LogisticsTransferMstCode != param.StrIn))
+                return new RuesltParam { ErrMsg = "BagNotExist|||袋子不存在" };
+            if (GetCount<TR_TransportOrderMst>(a => a.LogisticsTransferDtlID == param.IntIn && a.DeleteUser == 0) > 0)
+                return new RuesltParam { ErrMsg = "BagNotEmpty|||袋子里还有订单，不能删除" };
+            var ts = new TransactionScopeEntity();
+            ts.RemoveTS<Tst_LogisticsTransferDtl>(new WhereClip<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn));
+            ts.EditTS(new Tst_LogisticsTransferMst { BagNum = Math.Max((mst.BagNum ?? 0) - 1, 0) }, a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = param.IntIn2, Descriptions = "删除袋子", OrderCode = mst.LogisticsTransferMstCode, RelateID = mst.LogisticsTransferMstID, RelateType = 2, Remarks = "删除袋号" + dtl.LogisticsTransferDtlCode, CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            var ok = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            return new RuesltParam { BoolOut = ok, StrOut = dtl.LogisticsTransferDtlCode, ErrMsg = ok ? "" : msg };
+        }
+
+        /// <summary>
+        /// 出库总单（按总单号，不是总单号时按袋号）里的转运单号
+        /// </summary>
+        public List<string> GetCarryOrderList(string carryOrderCode)
+        {
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == carryOrderCode);
+            if (mst != null)
+                return GetList<TR_TransportOrderMst>(a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID && a.DeleteUser == 0).Select(a => a.TransportOrderCode).ToList();
+            var dtl = Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlCode == carryOrderCode);
+            if (dtl == null)
+                return new List<string>();
+            return GetList<TR_TransportOrderMst>(a => a.LogisticsTransferDtlID == dtl.LogisticsTransferDtlID && a.DeleteUser == 0).Select(a => a.TransportOrderCode).ToList();
+        }
+
+        /// <summary>
+        /// 物流商的渠道代码：StrIn 物流商ID，StrOut 为渠道代码
+        /// </summary>
+        public RuesltParam GetChannelCodeById(Beyond.Param.Common.Params param)
+        {
+            int id = BeyondV3.Utility.Utils.StrToInt(param.StrIn);
+            var company = Cache.CacheManager.GetAllLogisticsCompany().FirstOrDefault(a => a.LogisticsID == id);
+            return company == null ? new RuesltParam { ErrMsg = "物流商不存在" } : new RuesltParam { BoolOut = true, StrOut = company.ChannelCode, StrOut2 = company.LogisticsName };
+        }
+
+        /// <summary>
+        /// 已扫描数量：StrIn 总单号，StrIn2 袋号；IntOut 为总单订单数，IntOut2 为袋内订单数
+        /// </summary>
+        public RuesltParam GetIsScanCount(Beyond.Param.Common.Params param)
+        {
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == param.StrIn);
+            if (mst == null)
+                return new RuesltParam { ErrMsg = "TransferMstNotExist|||出库总单不存在" };
+            var dtl = string.IsNullOrEmpty(param.StrIn2) ? null : Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlCode == param.StrIn2 && a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            return new RuesltParam
+            {
+                BoolOut = true,
+                IntOut = GetCount<TR_TransportOrderMst>(a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID && a.DeleteUser == 0),
+                IntOut2 = dtl == null ? 0 : GetCount<TR_TransportOrderMst>(a => a.LogisticsTransferDtlID == dtl.LogisticsTransferDtlID && a.DeleteUser == 0),
+                StrOut = mst.LogisticsTransferMstCode
+            };
+        }
+
+        /// <summary>
+        /// 总单下的袋子（JSON）：param 为总单号或总单ID
+        /// </summary>
+        public string GetLogisticsTransferDtl(string param)
+        {
+            int id = BeyondV3.Utility.Utils.StrToInt(param);
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == param) ?? (id > 0 ? Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == id) : null);
+            var list = mst == null ? new List<Tst_LogisticsTransferDtl>() : GetList<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID);
+            return JsonConvert.SerializeObject(list);
+        }
+
+        /// <summary>
+        /// 新建袋子：IntIn 总单ID，StrIn 指定袋号（为空时取总单号加三位流水号，在已有最大流水号上加一），UserID 操作人；
+        /// StrOut 为袋号，IntOut 为袋子ID，StrOut2 为该仓库/渠道/快递公司的袋号标签模板
+        /// </summary>
+        public RuesltParam GetMaxLogTransferDtlCode(Beyond.Param.Common.Params param)
+        {
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == param.IntIn);
+            if (mst == null)
+                return new RuesltParam { ErrMsg = "TransferMstNotExist|||出库总单不存在" };
+            string bagCode = (param.StrIn ?? "").Trim();
+            if (bagCode == "")
+            {
+                string prefix = mst.LogisticsTransferMstCode + "-";
+                int max = GetList<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferMstID == mst.LogisticsTransferMstID)
+                    .Select(a => a.LogisticsTransferDtlCode ?? "").Where(a => a.StartsWith(prefix))
+                    .Select(a => BeyondV3.Utility.Utils.StrToInt(a.Substring(prefix.Length))).DefaultIfEmpty(0).Max();
+                bagCode = prefix + (max + 1).ToString("000");
+            }
+            var result = new WarehouseWFOutBLL().InsertWarehouseOutPackage(new object[] { mst.LogisticsTransferMstID, 0, param.UserID, bagCode });
+            var config = GetBagCodeConfig(param.IntIn2, param.StrIn2, param.IP);
+            result.StrOut2 = config == null ? "NormalFlag" : config.RdlcName;
+            return result;
+        }
+
+        /// <summary>
+        /// 总单的直邮批次号：StrIn 总单号，StrOut 为批次号
+        /// </summary>
+        public RuesltParam GetBatchNumber(Beyond.Param.Common.Params param)
+        {
+            var mst = Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == param.StrIn);
+            return mst == null ? new RuesltParam { ErrMsg = "TransferMstNotExist|||出库总单不存在" } : new RuesltParam { BoolOut = true, StrOut = (mst.EmsBatchNo ?? 0).ToString(), IntOut = mst.EmsBatchNo ?? 0 };
+        }
+
+        private RuesltParam SealBag(Tst_LogisticsTransferDtl dtl, int userID, decimal weight)
+        {
+            if (dtl == null)
+                return new RuesltParam { ErrMsg = "BagNotExist|||袋子不存在" };
+            if (dtl.StatusFlag == 1)
+                return new RuesltParam { ErrMsg = "BagHasClose|||袋子已封", StrOut = dtl.LogisticsTransferDtlCode };
+            var edit = new Tst_LogisticsTransferDtl { StatusFlag = 1, CompleteTime = DateTime.Now, CompleteUser = userID };
+            if (weight > 0)
+                edit.Weight = weight;
+            var ok = Edit(edit, a => a.LogisticsTransferDtlID == dtl.LogisticsTransferDtlID) > 0;
+            return new RuesltParam { BoolOut = ok, StrOut = dtl.LogisticsTransferDtlCode, IntOut = dtl.LogisticsTransferDtlID ?? 0 };
+        }
+
+        #endregion
     }
 }

@@ -26,5 +26,20 @@ namespace Beyond.Business.API
     /// </summary>
     public class WareHouseApiEx : Hqew.DMSFrame.BLL.BaseBLL
     {
+        /// <summary>
+        /// 换单后关闭出库总单（同 WareHouseApi.CloseLogisticsTransferMst）
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam CloseLogisticsTransferMstChange(Beyond.Entity.Api.ReturnLogisticsTransfer model)
+        {
+            return new WareHouseApi().CloseLogisticsTransferMst(model);
+        }
+
+        /// <summary>
+        /// 换单后包裹出库加入总单（同 WareHouseApi.SetLogisticsTransferByDeliveryCodeAll）
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam SetLogisticsTransferByDeliveryCodeAllChange(Beyond.TaoBao.Param.TransportFromOutWHParam model)
+        {
+            return new WareHouseApi().SetLogisticsTransferByDeliveryCodeAll(model);
+        }
     }
 }
