@@ -13,6 +13,7 @@ using Beyond.Common.Helper;
 using Beyond.Param.Enum;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
+using System.Linq;
 using Lorlaria.Entity.DBEntity;
 using Beyond.Business.TransportNew;
 
@@ -356,6 +357,99 @@ namespace Beyond.Business.API
                 return null;
             }
             return batch;
+        }
+
+        /// <summary>
+        /// 渠道分拣：按 PDASelectGood 的结果（"Y,提示,格口"或"N,原因,…"）给出提示、声音（格口号）和图标
+        /// </summary>
+        public Beyond.Param.API.SortingParam PDASorting(string WarehouseID, string deliveryCode, int userId)
+        {
+            var result = new Beyond.Param.API.SortingParam();
+            if (string.IsNullOrEmpty(deliveryCode) || deliveryCode.Trim() == "")
+            {
+                result.MessageType = 2;
+                result.MessageContent = "单号不能为空";
+                result.IconType = 4;
+                return result;
+            }
+            var parts = PDASelectGood(new Beyond.Param.Common.Params { StrIn = deliveryCode.Trim(), UserID = userId }).Split(',');
+            bool ok = parts[0] == "Y";
+            result.MessageType = ok ? 1 : 2;
+            result.MessageContent = parts.Length > 1 ? parts[1] : parts[0];
+            result.SoundId = ok && parts.Length > 2 ? parts[2] : "";
+            result.IconType = ok ? 1 : 4;
+            return result;
+        }
+
+        /// <summary>
+        /// 挑货批次列表：未完成（StatusFlag 0）的批次
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult GetPickPackMstList()
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            result.Content = GetList<Tst_PickPackMst>(a => a.StatusFlag == 0).OrderByDescending(a => a.PickPackMstID).ToList();
+            result.MessageType = 1;
+            return result;
+        }
+
+        /// <summary>
+        /// 挑货扫描：包裹（国内单号或转运单号）须在该批次（和指定卡板）的挑货明细里，扫描后记为已挑；
+        /// 返回卡板下的包裹清单、挑货原因和卡板是否挑完
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult ScanningCode(int userId, string code, string batchNo, string pickPackCode)
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            var dtls = GetList<Tst_PickPackDtl>(a => a.BatchNo == batchNo && a.StatusFlag == 0);
+            if (!string.IsNullOrEmpty(pickPackCode))
+                dtls = dtls.Where(a => a.LogisticsTransferDtlCode == pickPackCode).ToList();
+            var dtlIds = dtls.Select(a => a.PickPackDtlID).ToList();
+            var detail = dtlIds.Count == 0 ? null : Get<Tst_PickPackDetail>(a => dtlIds.Contains(a.PickPackDtlID) && (a.DomesticDeliveryCode == code || a.TransportOrderCode == code) && a.PickCancel == false);
+            if (detail == null)
+            {
+                result.MessageType = 3;
+                result.Message = "该包裹不在此批次中";
+                result.Content = new ResultScanningCode { batchNo = batchNo, Color = ColorDeft, IsComplete = false };
+                return result;
+            }
+            if (detail.IsFinish != true)
+                Edit(new Tst_PickPackDetail { IsFinish = true, PickTime = System.DateTime.Now, PickUserID = userId }, a => a.PickPackDetailID == detail.PickPackDetailID);
+            var dtl = dtls.First(a => a.PickPackDtlID == detail.PickPackDtlID);
+            var items = GetList<Tst_PickPackDetail>(a => a.PickPackDtlID == dtl.PickPackDtlID && a.PickCancel == false);
+            var scan = new ResultScanningCode
+            {
+                batchNo = batchNo,
+                LogisticsTransferDtlCode = dtl.LogisticsTransferDtlCode,
+                LogisticsTransferMstCode = dtl.LogisticsTransferMstCode,
+                PackageList = items.Select(a => new PackageListItem { DeliveryCode = a.DomesticDeliveryCode, Mark = a.Remake, IsFinish = (a.IsFinish == true || a.PickPackDetailID == detail.PickPackDetailID) ? 1 : 0 }).ToList(),
+                ReasonId = (dtl.PickReasonID ?? 0).ToString(),
+                ReasonName = dtl.Remake,
+                Color = "#00FF00",
+                SoundId = "1"
+            };
+            scan.IsComplete = scan.PackageList.All(a => a.IsFinish == 1);
+            result.Content = scan;
+            result.MessageType = 1;
+            return result;
+        }
+
+        /// <summary>
+        /// 完成挑货：卡板（袋号 code）在该批次的挑货明细置为完成；批次下卡板全部完成时批次也完成
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult CompletePick(int userId, string code, string batchNo)
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            var count = Edit(new Tst_PickPackDtl { StatusFlag = 1, UpdateUser = userId, UpdateTime = System.DateTime.Now }, a => a.LogisticsTransferDtlCode == code && a.BatchNo == batchNo && a.StatusFlag == 0);
+            if (count < 1)
+            {
+                result.MessageType = 3;
+                result.Message = "该卡板不在此批次中或已完成";
+                return result;
+            }
+            if (GetCount<Tst_PickPackDtl>(a => a.BatchNo == batchNo && a.StatusFlag == 0) == 0)
+                Edit(new Tst_PickPackMst { StatusFlag = 1 }, a => a.BatchNo == batchNo);
+            result.MessageType = 1;
+            result.Content = "true";
+            return result;
         }
 
         /// <summary>
