@@ -427,6 +427,81 @@ WITH    FromMst
         }
 
         /// <summary>
+        /// 按国外快递单号取该客户在某个操作（actionName）上设置的提示内容，没有时为空串
+        /// </summary>
+        public string GetCustomPromptByDeliveryCode(string code, string actionName)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3)
+                ?? Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            return mst == null ? "" : GetCustomPromptByUserCode(mst.UserCode, actionName);
+        }
+
+        /// <summary>
+        /// 按客户编号（新旧编号都可以）取该客户在某个操作上设置的有效提示内容，多条时用"；"连接
+        /// </summary>
+        public string GetCustomPromptByUserCode(string code, string actionName)
+        {
+            if (string.IsNullOrEmpty(code))
+                return "";
+            var user = Get<Mem_UserMst>(a => a.UserCode == code || a.NewUserCode == code);
+            string userCode = user == null ? code : user.UserCode;
+            var prompts = GetList<Tst_CustomPrompt>(a => (a.CustomCode == userCode || a.CustomCode == code) && a.ActionName == actionName && a.StatusFlag == 1 && a.DeleteUser == 0);
+            return string.Join("；", prompts.Select(a => a.Prompt).Where(a => !string.IsNullOrEmpty(a)));
+        }
+
+        /// <summary>
+        /// 客户自动完成：客户编号、新编号或邮箱以输入开头的未删除客户（最多20个）
+        /// </summary>
+        public List<Mem_UserMst> GetUserInfoToAutoComplete(string matchStr)
+        {
+            if (string.IsNullOrEmpty(matchStr))
+                return new List<Mem_UserMst>();
+            return GetList<Mem_UserMst>(20, new WhereClip<Mem_UserMst>(a => (a.UserCode.Like(matchStr + "%") || a.NewUserCode.Like(matchStr + "%") || a.EMail.Like(matchStr + "%")) && a.DeleteUser == 0));
+        }
+
+        /// <summary>
+        /// 客户明细
+        /// </summary>
+        public Mem_UserDtl GetUserDtl(int userId)
+        {
+            return Get<Mem_UserDtl>(a => a.UserID == userId);
+        }
+
+        /// <summary>
+        /// 完成增值服务：预报（国外快递单号）申请了该服务（serviceId）时记入已完成服务，openboxServices 大于0时开箱服务一并完成，并写日志
+        /// </summary>
+        public bool FinishedAddedServices(string deliveryCode, int serviceId, int openboxServices, int userId)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (mst == null || serviceId < 1)
+                return false;
+            var added = (mst.AddedServices ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            var finished = (mst.FinishedAddedServices ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).ToList();
+            foreach (var id in new[] { serviceId, openboxServices }.Where(a => a > 0).Select(a => a.ToString()))
+            {
+                if (added.Contains(id) && !finished.Contains(id))
+                    finished.Add(id);
+            }
+            if (string.Join(",", finished) == (mst.FinishedAddedServices ?? ""))
+                return false;
+            var ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { FinishedAddedServices = string.Join(",", finished) }, a => a.TransportFormMstID == mst.TransportFormMstID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = userId, Descriptions = "完成增值服务", OrderCode = mst.OSDeliveryCode, RelateID = mst.TransportFormMstID, RelateType = 0, Remarks = "完成增值服务：" + WarehouseHelper.GetAddServiceName(finished.ToArray()), CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg);
+        }
+
+        /// <summary>
+        /// 账单：按国外快递单号（或转运单号）取所属转运单
+        /// </summary>
+        public TR_TransportOrderMst GetBillByDeliveryCode(string code)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0);
+            string orderCode = mst != null && !string.IsNullOrEmpty(mst.TransportOrderCode) ? mst.TransportOrderCode : code;
+            return Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+        }
+
+        /// <summary>
         /// 按国外快递单号入库，入库成功后给预报用户发入库邮件和短信
         /// </summary>
         private RuesltParam UpdateByDeliveryCode(WarehouseInRequest request)
