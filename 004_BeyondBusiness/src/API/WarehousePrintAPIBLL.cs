@@ -840,6 +840,86 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 单票下架（打单后自动下架）：单号为国外快递单号或转运单号时，该转运单下所有已上架的预报清空库位、记下架时间和下架人，
+        /// 每票写一条下架日志。有下架的返回"Y"，没有可下架的返回"N"
+        /// </summary>
+        public string DanPiaoXiaJia(string code, int userID)
+        {
+            code = (code ?? "").Split('^')[0];
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            string orderCode = mst != null && !string.IsNullOrEmpty(mst.TransportOrderCode) ? mst.TransportOrderCode : code;
+            var list = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == orderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash && a.ForeignStoreCode != "", null);
+            if (list.Count == 0 && mst != null && !string.IsNullOrEmpty(mst.ForeignStoreCode))
+                list.Add(mst);
+            if (list.Count == 0)
+                return "N";
+            var tsEntity = new TransactionScopeEntity();
+            foreach (var item in list)
+            {
+                tsEntity.EditTS(new TR_TransportFromMst { ForeignStoreCode = "", OffChelfTime = DateTime.Now }, a => a.TransportFormMstID == item.TransportFormMstID);
+                tsEntity.EditTS(new TR_TransportFromDtl { DomesticOffShelfTime = DateTime.Now, DomesticOffShelfUser = userID }, a => a.TransportFormMstID == item.TransportFormMstID);
+                tsEntity.AddTS(new Log_OrderLog
+                {
+                    ActionType = (int)OperateAction.Create,
+                    CreateUserID = userID,
+                    Descriptions = "货物下架",
+                    OrderCode = "",
+                    RelateID = item.TransportFormMstID,
+                    RelateType = (short)LogRelateType.国外仓库,
+                    Remarks = "打单后货物由库位" + item.ForeignStoreCode + "下架",
+                    CreateTime = DateTime.Now,
+                    StatusFlag = (short)RecordStatus.Normal
+                });
+            }
+            string msg = "";
+            return new TransactionScopeHandler().Update(tsEntity, ref msg) ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 国外快递单号对应的转运单：StrOut 为转运单号，StrOut2 为国内单号
+        /// </summary>
+        public RuesltParam GetDDCodeByOSDeliveryCode(string oSDeliveryCode, int userID)
+        {
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == oSDeliveryCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            if (mst == null || string.IsNullOrEmpty(mst.TransportOrderCode))
+                return new RuesltParam { BoolOut = false, ErrMsg = "没有需要操作的订单" };
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0);
+            return new RuesltParam { BoolOut = order != null, StrOut = mst.TransportOrderCode, StrOut2 = order == null ? "" : order.DomesticDeliveryCode };
+        }
+
+        /// <summary>
+        /// 发票打印数据（Tst_InvoicePrintView）：单号为转运单号或国外快递单号
+        /// </summary>
+        public Beyond.ViewEntity.Tst_InvoicePrintView GetPrintBillData(string code, int userId)
+        {
+            return Get<Beyond.ViewEntity.Tst_InvoicePrintView>(a => a.TransportOrderCode == code)
+                ?? Get<Beyond.ViewEntity.Tst_InvoicePrintView>(a => a.OSDeliveryCode == code);
+        }
+
+        /// <summary>
+        /// 打印 ZF 单号：从 ZF 单号池取未领用的单号
+        /// </summary>
+        public TransportOrderEx PrintZFOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var sp = Get<Tst_ZFCode>(a => a.IsReceive == false);
+                if (sp == null)
+                {
+                    throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+                }
+                order.ExternalCode = sp.SPCode;
+                order.DomesticDeliveryCode = sp.SPCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.EditTS(new TR_TransportFromMst { ChannelCode = channelCode }, a => a.TransportOrderCode == order.TransportOrderCode);
+                sp.IsReceive = true;
+                sp.ReceiveTime = now;
+                tsEntity.EditTS(sp, a => a.SPID == sp.SPID);
+            };
+            return PrintTestChannelOrder(param, "ZF", action);
+        }
+
+        /// <summary>
         /// 获取测试中转单号
         /// </summary>
         /// <param name="channelCode"></param>
