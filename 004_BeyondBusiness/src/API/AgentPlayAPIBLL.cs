@@ -350,6 +350,28 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 返回所有启用、未删除的商品类别
+        /// </summary>
+        public string Get_TstCatalogs()
+        {
+            var list = GetList<Tst_Catalog>(0, null, new WhereClip<Tst_Catalog>(a => a.DeleteUser == 0 && a.StatusFlag == 1), null);
+            if (list != null && list.Count > 0)
+                return JsonHelper.ObjectToJSON(list);
+            else return string.Empty;
+        }
+
+        /// <summary>
+        /// 返回仓库（虚拟地址）信息
+        /// </summary>
+        public string Get_VirtualAddress(int WarehouseID)
+        {
+            var list = GetList<Tst_VirtualAddress>(0, null, new WhereClip<Tst_VirtualAddress>(a => a.AddressID == WarehouseID), null);
+            if (list != null && list.Count > 0)
+                return JsonHelper.ObjectToJSON(list);
+            else return string.Empty;
+        }
+
+        /// <summary>
         /// 返回所有打印配置信息
         /// </summary>
         /// <returns></returns>
