@@ -220,7 +220,7 @@ namespace Beyond.Business.TransportNew
             else
                 tst_TransportFromMst.IndemnityFlag = 1;
 
-            rp.BoolOut = this.Edit<Beyond.Entity.DBEntity.Tst_TransportFromMst>(tst_TransportFromMst, new WhereClip<Beyond.Entity.DBEntity.Tst_TransportFromMst>(a => a.TransportFormMstID == param.IntIn)) > 0;
+            rp.BoolOut = this.Edit<Beyond.Entity.DBEntity.TR_TransportFromMst>(tst_TransportFromMst, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.TransportFormMstID == param.IntIn)) > 0;
             if (rp.BoolOut)
             {
                 Beyond.Entity.DBEntity.Log_OrderLog entity = new Beyond.Entity.DBEntity.Log_OrderLog();
