@@ -145,6 +145,14 @@ where ti.TransportFormMstID={0} and ti.DeleteUser=0 and tik.IsEnabled=1";
         }
 
         /// <summary>
+        /// 获取包裹某类型的全部问题件(未删除)
+        /// </summary>
+        public List<Tst_Issue> GetIssuesByKindId(long fromMstId, int iIssueKindId)
+        {
+            return GetList(new WhereClip<Tst_Issue>(w => w.TransportFormMstID == fromMstId && w.IssueKindID == iIssueKindId && w.DeleteUser == 0));
+        }
+
+        /// <summary>
         /// 获取该配送单某类型未处理(未删除)的问题件
         /// </summary>
         /// <param name="fromMstId"></param>

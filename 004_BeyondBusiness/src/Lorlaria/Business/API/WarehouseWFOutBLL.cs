@@ -1357,6 +1357,30 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         private readonly Dictionary<int, bool> _isRushProductDict = new Dictionary<int, bool>();
 
         /// <summary>
+        /// 产品渠道是否加急产品（Tst_TransportChannel.IsRushProduct），按渠道ID缓存在本实例
+        /// </summary>
+        public bool IsRushProduct(int? productChannelId)
+        {
+            int id = productChannelId ?? 0;
+            if (id < 1) return false;
+            if (!_isRushProductDict.ContainsKey(id))
+            {
+                var channel = CacheManager.GetTransportChannel(id);
+                _isRushProductDict[id] = channel != null && channel.IsRushProduct == true;
+            }
+            return _isRushProductDict[id];
+        }
+
+        /// <summary>
+        /// 后台用户名，用户不存在时为空串
+        /// </summary>
+        private string GetUserName(int userId)
+        {
+            var user = userId > 0 ? Get<Adm_User>(a => a.UserID == userId) : null;
+            return user == null ? "" : user.UserName;
+        }
+
+        /// <summary>
         ///     更新海关邮资是否先付
         /// </summary>
         /// <param name="sUserId"></param>
@@ -1765,7 +1789,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
 
                 // "/rule/validate" is appended to the configured base address, so the DomainUrl
                 // value must not end with a slash or the path gets a double slash.
-                string result = new Beyond.Common.HttpHelper().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
+                string result = new HttpHelperAgent5().HttpPostJsonResult(url + "/rule/validate", JsonConvert.SerializeObject(req));
 
                 LogMonitor.InsertTrackLog(new TrackLogInfo
                 {
