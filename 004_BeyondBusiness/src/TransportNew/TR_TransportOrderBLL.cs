@@ -676,8 +676,8 @@ namespace Beyond.Business.TransportNew
         #region 获取币值
         public decimal GetRateCommon()
         {
-            var result = base.Get<Fin_ExchangeRate>(a => a.CurrencyForm == (int)Currency.CNY
-                                                         && a.CurrencyTo == (int)Currency.USD
+            var result = base.Get<Fin_ExchangeRate>(a => a.CurrencyForm == Beyond.Param.Common.EnumCurrencyEnum.RMB
+                                                         && a.CurrencyTo == Beyond.Param.Common.EnumCurrencyEnum.USD
                                                          && a.StatusFlag == 1
                                                          && a.DeleteUser == 0);
             if (result != null)
