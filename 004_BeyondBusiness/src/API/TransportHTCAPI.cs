@@ -122,7 +122,7 @@ namespace Beyond.Business.API
                 ids += model.TransportFormMstID + ",";
                 // Each form's earlier merge is cancelled before the force merge, so every form can
                 // be combined into one box.
-                CancelMerger(model.TransportOrderCode);
+                new TransportNew.TR_TransportOrderBLL().CancelMerger(model.TransportOrderCode);
             }
             // Drops the trailing comma, e.g. "12,15," becomes "12,15".
             if (ids.Length > 0)
@@ -130,7 +130,7 @@ namespace Beyond.Business.API
             Params par = new Params();
             par.StrIn = "";
             par.StrIn2 = ids;
-            var xx = ForceMergeBox(par);
+            var xx = new TransportNew.TR_TransportOrderBLL().ForceMergeBox(par);
             return xx.BoolOut;
         }
 

@@ -61,6 +61,40 @@ namespace Beyond.Business.TransportNew
             return p;
         }
 
+        /// <summary>
+        /// 强制合箱：StrIn2 为预报ID（逗号分隔），用第一个预报生成转运单，其余预报一并挂到这张转运单上并标记为合箱，
+        /// 转运单重量为各预报重量之和。StrIn 为备注。成功时 StrOut2 为转运单号
+        /// </summary>
+        public RuesltParam ForceMergeBox(Params param)
+        {
+            var ids = (param.StrIn2 ?? "").Split(',').Select(a => BeyondV3.Utility.Utils.StrToLong(a)).Where(a => a > 0).Distinct().ToList();
+            if (ids.Count == 0)
+                return new RuesltParam { BoolOut = false, ErrMsg = "预报ID不能为空" };
+            var info = new TransportOrderParamInfo
+            {
+                transportOrderMst = new TR_TransportOrderMst { Remarks = param.StrIn ?? "" },
+                transportOrderDtl = new TR_TransportOrderDtl(),
+                transportOrderAttr = new Tr_TransportOrderAttr()
+            };
+            var p = NewTransNewOderEx(info, ids[0]);
+            if (!p.BoolOut)
+                return p;
+            var order = base.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == p.StrOut2 && a.DeleteUser == 0);
+            if (order == null)
+                return new RuesltParam { BoolOut = false, ErrMsg = "转运单生成失败" };
+            var ts = new TransactionScopeEntity();
+            var idList = ids.Select(a => (long?)a).ToList();
+            ts.EditTS(new TR_TransportFromMst { TransportOrderCode = order.TransportOrderCode, TransportOrderID = order.TransportOrderID, IsMerger = ids.Count > 1 }, a => idList.Contains(a.TransportFormMstID));
+            var weight = base.GetList<TR_TransportFromMst>(a => idList.Contains(a.TransportFormMstID)).Sum(a => a.Weight ?? 0);
+            ts.EditTS(new TR_TransportOrderMst { Weight = weight, FromMstCount = ids.Count }, a => a.TransportOrderID == order.TransportOrderID);
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = -1, Descriptions = "强制合箱", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = "预报" + param.StrIn2 + "合为一箱", CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            p.BoolOut = new TransactionScopeHandler().Update(ts, ref msg);
+            p.ErrMsg = p.BoolOut ? "" : msg;
+            p.StrOut2 = order.TransportOrderCode;
+            return p;
+        }
+
         #region CreateNewTransNewOderEx重载方法
 
         /// <summary>
