@@ -9,7 +9,6 @@ using Beyond.Param.Common;
 using Beyond.Business.Member;
 using Beyond.Param.Log;
 using Beyond.Business.Log;
-using Beyond.Business.Charging;
 using Hqew.DMSFrame.Access;
 using Beyond.Param.Charging;
 using Beyond.Common.Helper;
