@@ -840,6 +840,52 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 待加固下架列表：仓库（request.WarehouseID）内已上架、申请了加固服务（6）且还未完成的预报，可按渠道、客户编号筛选
+        /// </summary>
+        public List<Beyond.ViewEntity.Tst_TransportOffShelfReinforceView> GetOffShelfReinforceList(Beyond.Connect.OutListRequest request)
+        {
+            var where = new WhereClip<TR_TransportFromMst>(a => a.DeleteUser == 0 && a.ForeignStoreCode != "" && a.AddedServices.Like("%6%") && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            if (request.WarehouseID > 0)
+                where.And(a => a.WarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (!string.IsNullOrEmpty(request.UserCode))
+                where.And(a => a.UserCode == request.UserCode);
+            var list = GetList<TR_TransportFromMst>(0, null, where, null)
+                .Where(a => (a.AddedServices ?? "").Split(',').Contains("6") && !(a.FinishedAddedServices ?? "").Split(',').Contains("6")).ToList();
+            var ids = list.Select(a => a.TransportFormMstID).ToList();
+            var items = ids.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+            return list.Select(a => new Beyond.ViewEntity.Tst_TransportOffShelfReinforceView
+            {
+                OSDeliveryCode = a.OSDeliveryCode,
+                WarehouseID = a.WarehouseID ?? 0,
+                StoreCode = a.ForeignStoreCode,
+                OSWarehouseInTime = a.ForeignWarehouseInTime.HasValue ? a.ForeignWarehouseInTime.Value.ToString("yyyy-MM-dd HH:mm:ss") : "",
+                ChannelCode = a.ChannelCode,
+                Products = string.Join(",", items.Where(i => i.TransportFormMstID == a.TransportFormMstID).Select(i => i.ProductName + "*" + (i.ProductNum ?? 0))),
+                UserCode = a.UserCode,
+                AddedServices = a.AddedServices,
+                FinishedAddedServices = a.FinishedAddedServices
+            }).ToList();
+        }
+
+        /// <summary>
+        /// eBay 出库扫描列表（Tst_TransportOutWarehouseViewEbay）：按来源名称筛选；issueType 为1时只列有问题件的、为0时只列没有问题件的；
+        /// packType 为1时只列已上架的
+        /// </summary>
+        public List<Beyond.ViewEntity.Tst_TransportOutWarehouseViewEbay> GetEbayWarehouseScanningList(int packType, int issueType, string TransportFormName)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_TransportOutWarehouseViewEbay>(a => a.TransportFormName == TransportFormName);
+            if (issueType == 1)
+                where.And(a => a.IssueMstID > 0);
+            else if (issueType == 0)
+                where.And(a => a.IssueMstID == null || a.IssueMstID == 0);
+            if (packType == 1)
+                where.And(a => a.ForeignStoreCode != "");
+            return GetList<Beyond.ViewEntity.Tst_TransportOutWarehouseViewEbay>(0, null, where, null);
+        }
+
+        /// <summary>
         /// 单票下架（打单后自动下架）：单号为国外快递单号或转运单号时，该转运单下所有已上架的预报清空库位、记下架时间和下架人，
         /// 每票写一条下架日志。有下架的返回"Y"，没有可下架的返回"N"
         /// </summary>
