@@ -13,7 +13,9 @@ using Beyond.Common.Helper;
 using Beyond.Param.Enum;
 using Beyond.Param.Common;
 using Beyond.Entity.DBEntity;
+using System.Linq;
 using Lorlaria.Entity.DBEntity;
+using Beyond.Business.TransportNew;
 
 namespace Beyond.Business.API
 {
@@ -242,6 +244,212 @@ namespace Beyond.Business.API
         {
             var edit = new Tst_TransportClaimGoods { Quantity = entity.Quantity, UpdateTime = System.DateTime.Now };
             return Edit(edit, a => a.ClaimID == entity.ClaimID) > 0 ? "Y" : "N";
+        }
+
+        /// <summary>
+        /// 创建或打开运输批次：BathID 大于0时打开该批次（须未删除、未完成、类型相同），否则在仓库和渠道（或自提点）下新建批次，
+        /// 批次号为 仓库ID-渠道ID-yyyyMMddHHmmss
+        /// </summary>
+        public Beyond.Entity.Api.TransPortBathParam GetBathInfo(string WarehouseId, string ChannelID, int userId, int BathID, int BathType)
+        {
+            var res = new Beyond.Entity.Api.TransPortBathParam();
+            int warehouseId = BeyondV3.Utility.Utils.StrToInt(WarehouseId);
+            int channelId = BeyondV3.Utility.Utils.StrToInt(ChannelID);
+            var batch = GetOpenBatch(BathID, BathType, out string error);
+            if (BathID > 0 && batch == null)
+            {
+                res.Message = error;
+                return res;
+            }
+            if (batch == null)
+            {
+                batch = new Tr_TransitWarehouseBatch
+                {
+                    BatchNo = warehouseId + "-" + channelId + "-" + System.DateTime.Now.ToString("yyyyMMddHHmmss"),
+                    StatusFlag = 0,
+                    WarehouseId = warehouseId,
+                    SelfhouseId = channelId,
+                    BatchType = BathType,
+                    CreateTime = System.DateTime.Now,
+                    CreateUser = userId,
+                    DeleteUser = 0
+                };
+                batch.Id = AddReturnID(batch);
+                if (!(batch.Id > 0))
+                {
+                    res.Message = "批次创建失败";
+                    return res;
+                }
+            }
+            var channel = Cache.CacheManager.GetTransportChannel(batch.SelfhouseId);
+            res.ChannelID = batch.SelfhouseId ?? 0;
+            res.ChannelName = channel == null ? "" : channel.ChannelName;
+            res.BathID = batch.Id ?? 0;
+            res.BathName = batch.BatchNo;
+            res.Success = true;
+            return res;
+        }
+
+        /// <summary>
+        /// 包裹签出加入批次：单号须已入库且未加入同类型的批次；成功时 responseCode 为批次内包裹数，responseMessage 为批次号
+        /// </summary>
+        public Beyond.Entity.Api.ApiOutParam SignOutPackage(int userId, int BatchID, string transportOrderCode, int CodeType, int BathType)
+        {
+            var res = new Beyond.Entity.Api.ApiOutParam();
+            var batch = GetOpenBatch(BatchID, BathType, out string error);
+            if (batch == null)
+            {
+                res.responseErrMsg = error;
+                return res;
+            }
+            var batchBLL = new Tr_TransitWarehouseBatchBLL();
+            var transport = batchBLL.GetTransportCodes(transportOrderCode);
+            if (transport == null)
+            {
+                res.responseErrMsg = "单号不存在或未入库";
+                return res;
+            }
+            var joined = Get<Tr_TransitWarehouseBatchRelation>(a => a.TransportOrderCode == transportOrderCode && a.BatchType == BathType && a.CancelStatus == 0);
+            if (joined != null)
+            {
+                res.responseErrMsg = "该单号已加入批次" + joined.BatchNo;
+                return res;
+            }
+            var relation = new Tr_TransitWarehouseBatchRelation
+            {
+                TransitWarehouseBatchId = batch.Id,
+                BatchNo = batch.BatchNo,
+                TransportOrderId = transport.TransportOrderID,
+                TransportOrderCode = transportOrderCode,
+                JoinTime = System.DateTime.Now,
+                JoinUser = userId,
+                CancelStatus = 0,
+                CodeType = CodeType,
+                BatchType = BathType
+            };
+            res.responseSuccess = Add(relation) > 0;
+            if (!res.responseSuccess)
+            {
+                res.responseErrMsg = "签出失败";
+                return res;
+            }
+            batchBLL.InsertOrderLog(userId, transportOrderCode, transport.TransportOrderID, "批次号：" + batch.BatchNo);
+            res.responseCode = batchBLL.GetPakageCount(batch.Id).ToString();
+            res.responseMessage = batch.BatchNo;
+            return res;
+        }
+
+        /// <summary>
+        /// 未删除、未完成且类型相同的批次；不符合时返回null并给出原因
+        /// </summary>
+        private Tr_TransitWarehouseBatch GetOpenBatch(int batchID, int batchType, out string error)
+        {
+            error = "";
+            var batch = new Tr_TransitWarehouseBatchBLL().GetEntity(batchID);
+            if (batch == null || batch.DeleteUser != 0 || batch.BatchType != batchType)
+            {
+                error = "批次不存在";
+                return null;
+            }
+            if (batch.StatusFlag == 1)
+            {
+                error = "批次已完成";
+                return null;
+            }
+            return batch;
+        }
+
+        /// <summary>
+        /// 渠道分拣：按 PDASelectGood 的结果（"Y,提示,格口"或"N,原因,…"）给出提示、声音（格口号）和图标
+        /// </summary>
+        public Beyond.Param.API.SortingParam PDASorting(string WarehouseID, string deliveryCode, int userId)
+        {
+            var result = new Beyond.Param.API.SortingParam();
+            if (string.IsNullOrEmpty(deliveryCode) || deliveryCode.Trim() == "")
+            {
+                result.MessageType = 2;
+                result.MessageContent = "单号不能为空";
+                result.IconType = 4;
+                return result;
+            }
+            var parts = PDASelectGood(new Beyond.Param.Common.Params { StrIn = deliveryCode.Trim(), UserID = userId }).Split(',');
+            bool ok = parts[0] == "Y";
+            result.MessageType = ok ? 1 : 2;
+            result.MessageContent = parts.Length > 1 ? parts[1] : parts[0];
+            result.SoundId = ok && parts.Length > 2 ? parts[2] : "";
+            result.IconType = ok ? 1 : 4;
+            return result;
+        }
+
+        /// <summary>
+        /// 挑货批次列表：未完成（StatusFlag 0）的批次
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult GetPickPackMstList()
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            result.Content = GetList<Tst_PickPackMst>(a => a.StatusFlag == 0).OrderByDescending(a => a.PickPackMstID).ToList();
+            result.MessageType = 1;
+            return result;
+        }
+
+        /// <summary>
+        /// 挑货扫描：包裹（国内单号或转运单号）须在该批次（和指定卡板）的挑货明细里，扫描后记为已挑；
+        /// 返回卡板下的包裹清单、挑货原因和卡板是否挑完
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult ScanningCode(int userId, string code, string batchNo, string pickPackCode)
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            var dtls = GetList<Tst_PickPackDtl>(a => a.BatchNo == batchNo && a.StatusFlag == 0);
+            if (!string.IsNullOrEmpty(pickPackCode))
+                dtls = dtls.Where(a => a.LogisticsTransferDtlCode == pickPackCode).ToList();
+            var dtlIds = dtls.Select(a => a.PickPackDtlID).ToList();
+            var detail = dtlIds.Count == 0 ? null : Get<Tst_PickPackDetail>(a => dtlIds.Contains(a.PickPackDtlID) && (a.DomesticDeliveryCode == code || a.TransportOrderCode == code) && a.PickCancel == false);
+            if (detail == null)
+            {
+                result.MessageType = 3;
+                result.Message = "该包裹不在此批次中";
+                result.Content = new ResultScanningCode { batchNo = batchNo, Color = ColorDeft, IsComplete = false };
+                return result;
+            }
+            if (detail.IsFinish != true)
+                Edit(new Tst_PickPackDetail { IsFinish = true, PickTime = System.DateTime.Now, PickUserID = userId }, a => a.PickPackDetailID == detail.PickPackDetailID);
+            var dtl = dtls.First(a => a.PickPackDtlID == detail.PickPackDtlID);
+            var items = GetList<Tst_PickPackDetail>(a => a.PickPackDtlID == dtl.PickPackDtlID && a.PickCancel == false);
+            var scan = new ResultScanningCode
+            {
+                batchNo = batchNo,
+                LogisticsTransferDtlCode = dtl.LogisticsTransferDtlCode,
+                LogisticsTransferMstCode = dtl.LogisticsTransferMstCode,
+                PackageList = items.Select(a => new PackageListItem { DeliveryCode = a.DomesticDeliveryCode, Mark = a.Remake, IsFinish = (a.IsFinish == true || a.PickPackDetailID == detail.PickPackDetailID) ? 1 : 0 }).ToList(),
+                ReasonId = (dtl.PickReasonID ?? 0).ToString(),
+                ReasonName = dtl.Remake,
+                Color = "#00FF00",
+                SoundId = "1"
+            };
+            scan.IsComplete = scan.PackageList.All(a => a.IsFinish == 1);
+            result.Content = scan;
+            result.MessageType = 1;
+            return result;
+        }
+
+        /// <summary>
+        /// 完成挑货：卡板（袋号 code）在该批次的挑货明细置为完成；批次下卡板全部完成时批次也完成
+        /// </summary>
+        public Beyond.Param.API.SortingParamrResult CompletePick(int userId, string code, string batchNo)
+        {
+            var result = new Beyond.Param.API.SortingParamrResult();
+            var count = Edit(new Tst_PickPackDtl { StatusFlag = 1, UpdateUser = userId, UpdateTime = System.DateTime.Now }, a => a.LogisticsTransferDtlCode == code && a.BatchNo == batchNo && a.StatusFlag == 0);
+            if (count < 1)
+            {
+                result.MessageType = 3;
+                result.Message = "该卡板不在此批次中或已完成";
+                return result;
+            }
+            if (GetCount<Tst_PickPackDtl>(a => a.BatchNo == batchNo && a.StatusFlag == 0) == 0)
+                Edit(new Tst_PickPackMst { StatusFlag = 1 }, a => a.BatchNo == batchNo);
+            result.MessageType = 1;
+            result.Content = "true";
+            return result;
         }
 
         /// <summary>
