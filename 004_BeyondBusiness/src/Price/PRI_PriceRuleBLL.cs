@@ -100,11 +100,54 @@ namespace Beyond.Business.Price
         }
 
         /// <summary>
+        /// 运费试算（按收件省份所属分区：PRI_ZoneCity → PRI_ZoneDivision → 有效的 PRI_ZoneScheme，取该分区的价格值；重量换成其价格表的重量单位）
+        /// </summary>
+        public PriceFreightResult FreightCalculateByProvince(string province, decimal weight, int weightUnit)
+        {
+            DateTime now = GetDBDatetime();
+            PRI_ZoneCity zoneCity = Get<PRI_ZoneCity>(a => a.Province == province && a.DeleteUser == 0);
+            PRI_ZoneDivision division = zoneCity == null ? null : Get<PRI_ZoneDivision>(a => a.ZoneDivisionID == zoneCity.ZoneDivisionID && a.DeleteUser == 0);
+            PRI_ZoneScheme scheme = division == null ? null : Get<PRI_ZoneScheme>(a => a.ZoneID == division.ZoneID && a.Status == true && a.DeleteUser == 0 && a.BeginDateTime <= now && a.EndDateTime >= now);
+            if (scheme == null)
+            {
+                return PriceFreightResult.CreateEmpty(string.Format("省份({0})没有有效的分区方案", province));
+            }
+
+            List<PRI_PriceFreightValue> valueList = GetList<PRI_PriceFreightValue>(0, null, a => a.ZoneID == scheme.ZoneID && a.DeleteUser == 0);
+            var priceIDs = valueList.Select(a => a.PriceID ?? 0).Distinct().ToList();
+            PRI_PriceRule priceRule = GetList<PRI_PriceRule>(0, null, a => priceIDs.Contains(a.PriceID.Value) && a.PriceStatus == 1 && a.BeginDateTime <= now && a.EndDateTime >= now).FirstOrDefault();
+            if (priceRule == null)
+            {
+                return PriceFreightResult.CreateEmpty(string.Format("分区方案({0})没有有效的价格表", scheme.ZoneID));
+            }
+
+            decimal weight_New = new SystemBase.Sys_WeightUnitConverterBLL().WeightUnitConverter(weight, weightUnit, priceRule.WeightUnitID.Value);
+            decimal amount = FreightAmountCalculate(valueList.Where(a => a.PriceID == priceRule.PriceID).ToList(), weight_New);
+            if (amount < 0)
+            {
+                return PriceFreightResult.CreateEmpty(string.Format("价格表(ID为{0})分区({1})在(重量{2})的设置有问题", priceRule.PriceID.Value, scheme.ZoneID, weight_New));
+            }
+
+            PriceFreightResult result = new PriceFreightResult();
+            result.CurrencyID = priceRule.CurrencyID.Value;
+            result.Amount = amount;
+            return result;
+        }
+
+        /// <summary>
         /// 获取运费
         /// </summary>
         private decimal FreightAmountCalculate(int priceID, decimal weight)
         {
-            List<PRI_PriceFreightValue> priceFreightValueList = GetPriceFreightValueByPriceID(priceID, weight);
+            return FreightAmountCalculate(priceFreightValueBLL.GetPriceFreightValueListByPriceID(priceID), weight);
+        }
+
+        /// <summary>
+        /// 按给定的价格值列表获取运费
+        /// </summary>
+        private decimal FreightAmountCalculate(List<PRI_PriceFreightValue> allList, decimal weight)
+        {
+            List<PRI_PriceFreightValue> priceFreightValueList = GetPriceFreightValueByPriceID(allList, weight);
             if (priceFreightValueList == null || priceFreightValueList.Count < 1)
             {
                 // -1 marks that no row matched; the caller treats any negative amount as a failed
@@ -134,9 +177,8 @@ namespace Beyond.Business.Price
         /// <summary>
         /// 根据价格表编号获取价格值列表（按重量段返回）
         /// </summary>
-        private List<PRI_PriceFreightValue> GetPriceFreightValueByPriceID(int priceID, decimal weight)
+        private List<PRI_PriceFreightValue> GetPriceFreightValueByPriceID(List<PRI_PriceFreightValue> allList, decimal weight)
         {
-            List<PRI_PriceFreightValue> allList = priceFreightValueBLL.GetPriceFreightValueListByPriceID(priceID);
             List<PRI_PriceFreightValue> resultList = new List<PRI_PriceFreightValue>();
             foreach (var item in allList)
             {
