@@ -58,7 +58,9 @@ namespace Beyond.Business.TransportNew
             var fromIDs = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0, null).Select(a => a.TransportFormMstID ?? 0).ToList();
             if (fromIDs.Count == 0) return result;
             var dtls = GetList<TR_TransportFromDtl>(0, null, a => fromIDs.Contains(a.TransportFormMstID.Value) && a.InsurePriceID > 0, null);
-            decimal total = dtls.Sum(a => GetInsurePrice(a.InsurePriceID.Value));
+            var prices = GetList<PRI_InsurePriceType>(0, null, a => a.InsurePriceID > 0, null).ToDictionary(a => a.InsurePriceID.Value, a => a.InsurePrice ?? 0);
+            // 保价档不存在时按默认档(1)
+            decimal total = dtls.Sum(a => prices.ContainsKey(a.InsurePriceID.Value) ? prices[a.InsurePriceID.Value] : (prices.ContainsKey(1) ? prices[1] : 0));
             result.Money1 = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(total, EnumCurrencyEnum.USD, currency);
             return result;
         }
