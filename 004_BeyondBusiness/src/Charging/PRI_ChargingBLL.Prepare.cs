@@ -17,6 +17,14 @@ namespace Beyond.Business.Charging
         }
 
         /// <summary>
+        /// 打包单计费方法三：订单费用明细，按参数中的单号、计费时间、省份、支付方式、卡类型、活动与优惠券
+        /// </summary>
+        public ResponseCharging PackingChargingResultThree(ChargingParam param)
+        {
+            return ChargingTemporaryResult(param.OrderCode, param.ChargingTime, param.ProvinceName, param.hasRecordLog, param.PayID, param.CardTypeID, param.ActivityID, param.CouponCode ?? "");
+        }
+
+        /// <summary>
         /// 计费参数：渠道、仓库、会员(及其用户组)、重量、箱数；会员没有有效用户组时为空参数
         /// </summary>
         private ChargingParam PrepareCharingParam(int channelID, int warehouseID, int userID, decimal weight, int weightUnit, int mstCount)
