@@ -6,7 +6,6 @@ namespace Beyond.Business.API
     using Beyond.Entity.DBEntity;
     using Beyond.Param.Common;
     using Beyond.Param.Transport;
-    using Beyond.Param.Warehouse;
     using Beyond.ViewEntity;
     using Beyond.Param;
     using Hqew.DMSFrame.Access;
