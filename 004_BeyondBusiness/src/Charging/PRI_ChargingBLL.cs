@@ -202,6 +202,16 @@ namespace Beyond.Business.Charging
         }
 
         /// <summary>
+        /// 打包单计费方法三:按订单号取订单当前的计费明细(临时计费结果)
+        /// </summary>
+        /// <param name="param">参数</param>
+        /// <returns>计费结果</returns>
+        public ResponseCharging PackingChargingResultThree(ChargingParam param)
+        {
+            return ChargingTemporaryResult(param.OrderCode, param.ChargingTime, param.ProvinceName, param.hasRecordLog, param.PayID, param.CardTypeID);
+        }
+
+        /// <summary>
         /// 粗略计费工具
         /// </summary>
         /// <param name="wareHousrId"></param>

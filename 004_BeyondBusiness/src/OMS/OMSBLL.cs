@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using Hqew.DMSFrame.BLL;
 using Hqew.DMSFrame.Entity;
@@ -106,6 +107,74 @@ namespace Beyond.Business.OMS
         }
         #endregion
 
+
+        #region 下单前校验订单(仓库、渠道、地址、品类、收件人)
+
+        /// <summary>
+        /// 下单前校验订单:Token、仓库映射、渠道映射(及渠道是否绑定该仓库)、收件地址、品类映射、手机号、收件人
+        /// </summary>
+        /// <param name="param"></param>
+        /// <returns>ResponseCode 1000 校验通过,其余为不通过的原因</returns>
+        public TRAPIResposne CheckingOrders(OMSParam param)
+        {
+            TRAPIResposne result = new TRAPIResposne { ResponseCode = "1000", Message = "校验通过", Data = "" };
+            Func<string, string, TRAPIResposne> fail = (code, msg) => new TRAPIResposne { ResponseCode = code, Message = msg, Data = "" };
+
+            if (string.IsNullOrEmpty(param.Token))
+                return fail("1001", "参数不能为空[Token]");
+
+            InitializeList("");
+
+            Pla_Platform platform = PlatformList.FirstOrDefault(w => w.Token == param.Token);
+            if (platform == null)
+                return fail("1002", "参数不存在系统中[Token]");
+
+            if (string.IsNullOrEmpty(param.Warehouse))
+                return fail("1003", "参数不能为空[Warehouse]");
+            Sys_WarehouseCodeMapping warehouse = WarehouseCodeMappingList.FirstOrDefault(w => w.platformID == platform.PlatformID && w.FromCode == param.Warehouse);
+            if (warehouse == null)
+                return fail("1004", "仓库不存在[" + param.Warehouse + "]");
+
+            if (string.IsNullOrEmpty(param.Product))
+                return fail("1005", "参数不能为空[Product]");
+            ChannelMapping channelMapping = ChannelMappingList.FirstOrDefault(w => w.SRCChannelname == param.Product);
+            if (channelMapping == null)
+                return fail("1006", "渠道不存在[" + param.Product + "]");
+            Tst_TransportChannel channel = TransportChannelList.FirstOrDefault(w => w.ChannelName == channelMapping.TRChannelname && w.StatusFlag == 1);
+            if (channel == null)
+                return fail("1007", "渠道未启用[" + param.Product + "]");
+            if (!("," + channel.ChannelWarehouseBind + ",").Contains("," + warehouse.ToID + ","))
+                return fail("1008", "仓库[" + param.Warehouse + "]不支持渠道[" + param.Product + "]");
+
+            if (string.IsNullOrEmpty(param.Province))
+                return fail("1009", "参数不能为空[Province]");
+            if (string.IsNullOrEmpty(param.City))
+                return fail("1010", "参数不能为空[City]");
+            if (string.IsNullOrEmpty(param.District))
+                return fail("1011", "参数不能为空[District]");
+            if (string.IsNullOrEmpty(param.Address))
+                return fail("1012", "参数不能为空[Address]");
+
+            if (param.CategeoryArray == null || param.CategeoryArray.Length == 0)
+                return fail("1013", "参数不能为空[CategeoryArray]");
+            foreach (string categeory in param.CategeoryArray)
+            {
+                CategeoryMapping mapping = CategeoryMappingList.FirstOrDefault(w => w.IG_NAME == categeory || w.IG_ID == categeory);
+                if (mapping == null)
+                    return fail("1014", "品类不存在[" + categeory + "]");
+                if (!CatalogList.Any(w => w.CatalogID.ToString() == mapping.TR_CategeoryID))
+                    return fail("1015", "品类未启用[" + categeory + "]");
+            }
+
+            if (!IsMobilePhone(param.Mobile))
+                return fail("1016", "手机号不正确[" + param.Mobile + "]");
+            if (string.IsNullOrEmpty(param.Consignee) || !IsChineseCh(param.Consignee))
+                return fail("1017", "收件人须为中文[" + param.Consignee + "]");
+
+            return result;
+        }
+
+        #endregion
 
         #region 对方查询税单信息的接口.服务端对服务端的接口调用
 

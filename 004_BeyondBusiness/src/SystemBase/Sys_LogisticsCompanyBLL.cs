@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Hqew.DMSFrame.BLL;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Common;
@@ -63,6 +65,14 @@ namespace Beyond.Business.SystemBase
             }
             return null;
 
+        }
+
+        /// <summary>
+        /// 取未删除、状态为statusFlag的物流公司，按SortOrder排序
+        /// </summary>
+        public List<Sys_LogisticsCompany> GetLogisticsCompanyList(short statusFlag)
+        {
+            return base.GetList<Sys_LogisticsCompany>(0, null, new WhereClip<Sys_LogisticsCompany>(a => a.DeleteUser == 0 && a.StatusFlag == statusFlag)).OrderBy(a => a.SortOrder).ToList();
         }
 
         public bool Del(DelParam param)

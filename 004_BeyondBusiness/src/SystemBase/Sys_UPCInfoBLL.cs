@@ -14,6 +14,14 @@ namespace Beyond.Business.SystemBase
             var rows = GetList<Sys_UPCInfo>(0, where);
             return rows;
         }
+
+        /// <summary>
+        /// 根据UPC条码取UPC库信息(未删除)
+        /// </summary>
+        public Sys_UPCInfo GetSysUpcInfo(string upcCode)
+        {
+            return Get<Sys_UPCInfo>(new WhereClip<Sys_UPCInfo>(a => a.UPCCode == upcCode && a.DeleteUser == 0));
+        }
         #endregion
     }
 }

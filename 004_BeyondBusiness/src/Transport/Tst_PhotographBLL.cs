@@ -111,5 +111,13 @@ namespace Beyond.Business.Transport
             }
         }
 
+        /// <summary>
+        /// 包裹(TransportFormMstID)未删除的图片
+        /// </summary>
+        public System.Collections.Generic.List<Tst_Photograph> GetImageInfoByMstId(long mstId)
+        {
+            return GetList<Tst_Photograph>(0, null, new WhereClip<Tst_Photograph>(a => a.TransportFormMstID == mstId && a.DeleteUser == 0));
+        }
+
     }
 }

@@ -83,5 +83,16 @@ namespace Beyond.Business.Transport
         {
             return Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(warehouseID, true);
         }
+
+        /// <summary>
+        /// 取状态为statusFlag(如"1"启用)的未删除仓库，按SortOrder排序
+        /// </summary>
+        public System.Collections.Generic.List<Tst_VirtualAddress> GetWarehouseList(string statusFlag)
+        {
+            short flag = Convert.ToInt16(statusFlag);
+            var list = GetList<Tst_VirtualAddress>(0, null, new WhereClip<Tst_VirtualAddress>(a => a.StatusFlag == flag && a.DeleteUser == 0));
+            list.Sort((x, y) => (x.SortOrder ?? 0).CompareTo(y.SortOrder ?? 0));
+            return list;
+        }
     }
 }
