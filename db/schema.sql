@@ -1143,6 +1143,7 @@ CREATE TABLE IF NOT EXISTS TR_OperateTime (
   IsRepeat INT, CreateUser INT, UserCode VARCHAR(50), RepeatTime DATETIME, OperateStatus INT, SpitTime DATETIME,
   MergeTime DATETIME, BaggingTime DATETIME, IsAbnormals INT, AbnormalsTime DATETIME, WarehouseID INT, CountryID INT,
   ProductChannelID INT, ChannelCode TEXT, TakeOffTime DATETIME, LandTime DATETIME, CompletedTime DATETIME, IsClaim INT,
+  DestinationStorageTime DATETIME, DestinationInventoryTime DATETIME, DistributionTime DATETIME,
   PRIMARY KEY (`ID`)
 );
 CREATE TABLE IF NOT EXISTS Tr_OptionalExpress (
@@ -1979,6 +1980,21 @@ CREATE TABLE IF NOT EXISTS Tr_TransportFromExtend_CC (`Id` INT NOT NULL AUTO_INC
 CREATE TABLE IF NOT EXISTS Tst_ChangeFaceSheetConfig (`Id` INT NOT NULL AUTO_INCREMENT, ProductCode VARCHAR(50), ChannelCode VARCHAR(50), DomesticCode VARCHAR(50), TemplateCode VARCHAR(50), DeleteUser INT DEFAULT 0, PRIMARY KEY (`Id`));
 CREATE TABLE IF NOT EXISTS Tst_ChangeFaceSheetList (`Id` INT NOT NULL AUTO_INCREMENT, TransportFormMstID INT, ProductCode VARCHAR(50), ChannelCode VARCHAR(50), DomesticCode VARCHAR(50), `Status` INT, DeleteUser INT DEFAULT 0, PRIMARY KEY (`Id`));
 CREATE TABLE IF NOT EXISTS Tst_IssueProcessingDtl (`Id` INT NOT NULL AUTO_INCREMENT, TransportFormMstID INT, ProcessingOrder VARCHAR(500), ReturnName VARCHAR(100), ReturnPhone VARCHAR(50), ReturnState VARCHAR(100), ReturnCity VARCHAR(100), ReturnDistrict VARCHAR(100), ReturnAddress VARCHAR(500), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (`Id`));
+CREATE TABLE IF NOT EXISTS TR_Dispatch (
+  ID INT NOT NULL AUTO_INCREMENT, RelateID BIGINT, RelateType INT, DispatchStatus INT, Remarks VARCHAR(500), CreateTime DATETIME, CreateUser INT, PRIMARY KEY (ID)
+);
+CREATE TABLE IF NOT EXISTS TR_TransportChannelLock (
+  AnyCode VARCHAR(500) NOT NULL, CreateUser INT, WarehouseID INT, TransportOrderCode VARCHAR(500), CreateDate DATETIME, PRIMARY KEY (AnyCode)
+);
+CREATE TABLE IF NOT EXISTS TR_UserAirpakInterfaceMessage (
+  Id INT NOT NULL AUTO_INCREMENT, OrderId BIGINT, UserId INT, TrackingNo VARCHAR(500), OrderCode VARCHAR(500), CmdType INT, Parameter VARCHAR(500), AdapterCode VARCHAR(500), ApiUrl VARCHAR(500), Status INT, CreateTime DATETIME, PRIMARY KEY (Id)
+);
+CREATE TABLE IF NOT EXISTS Tr_TransportOrder (
+  TransportOrderID BIGINT NOT NULL AUTO_INCREMENT, TransportOrderCode VARCHAR(500), PRIMARY KEY (TransportOrderID)
+);
+CREATE TABLE IF NOT EXISTS Tst_TransportOutUSAWarehouse (
+  TransportOutUSAWarehouseID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(500), DeleteUser INT, PRIMARY KEY (TransportOutUSAWarehouseID)
+);
 CREATE TABLE IF NOT EXISTS Tst_LogisticsCenter (ObjectID INT NOT NULL AUTO_INCREMENT, ObjectName VARCHAR(100), PRIMARY KEY (ObjectID));
 CREATE TABLE IF NOT EXISTS Tst_Prescription_Form (`Id` INT NOT NULL AUTO_INCREMENT, OSDeliveryCode VARCHAR(50), Url VARCHAR(500), DeleteUser INT DEFAULT 0, PRIMARY KEY (`Id`));
 CREATE TABLE IF NOT EXISTS Whr_Area (AreaID INT NOT NULL AUTO_INCREMENT, AreaCode VARCHAR(50), WarehouseID INT, PRIMARY KEY (AreaID));

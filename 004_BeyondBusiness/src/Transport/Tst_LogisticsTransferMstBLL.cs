@@ -337,23 +337,6 @@ WHERE LogisticsTransferMstCode=@LogisticsTransferMstCode";
             
         }
 
-        /// <summary>
-        /// 根据固单号集获取配送单集合
-        /// </summary>
-        private List<TR_TransportFromMst> GetTransportFromMstList(List<string> transportOrderCodeList)
-        {
-            return GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(p => transportOrderCodeList.Contains(p.TransportOrderCode) && p.DeleteUser == 0));
-        }
-
-        /// <summary>
-        /// 根据配送单ID集获取报关单集合
-        /// </summary>
-        private List<TR_TransportFromItem> GetTransportFromItemList(List<long> fromMstIDList)
-        {
-            List<long?> ids = fromMstIDList.Select(p => (long?)p).ToList();
-            return GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(p => ids.Contains(p.TransportFormMstID) && p.DeleteUser == 0));
-        }
-
         #region 获取固单报关单集合
         /// <summary>
         /// 获取固单报关单集合 
@@ -448,5 +431,27 @@ WHERE LogisticsTransferMstCode=@LogisticsTransferMstCode";
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// 根据转运单号取得未删除的预报单
+        /// </summary>
+        /// <param name="transportOrderCodeList">转运单号集合</param>
+        /// <returns></returns>
+        private List<TR_TransportFromMst> GetTransportFromMstList(List<string> transportOrderCodeList)
+        {
+            if (transportOrderCodeList == null || transportOrderCodeList.Count < 1) return new List<TR_TransportFromMst>();
+            return GetList<TR_TransportFromMst>(0, null, a => transportOrderCodeList.Contains(a.TransportOrderCode) && a.DeleteUser == 0);
+        }
+
+        /// <summary>
+        /// 根据预报单ID取得报关商品明细
+        /// </summary>
+        /// <param name="transportFormMstIDList">预报单ID集合</param>
+        /// <returns></returns>
+        private List<TR_TransportFromItem> GetTransportFromItemList(List<long> transportFormMstIDList)
+        {
+            if (transportFormMstIDList == null || transportFormMstIDList.Count < 1) return new List<TR_TransportFromItem>();
+            return GetList<TR_TransportFromItem>(0, null, a => transportFormMstIDList.Contains(a.TransportFormMstID.Value));
+        }
     }
 }
