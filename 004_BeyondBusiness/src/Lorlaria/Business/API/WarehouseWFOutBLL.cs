@@ -1346,6 +1346,30 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
         private readonly Dictionary<int, bool> _isRushProductDict = new Dictionary<int, bool>();
 
         /// <summary>
+        /// 产品渠道是否加急产品（Tst_TransportChannel.IsRushProduct），按渠道ID缓存在本实例
+        /// </summary>
+        public bool IsRushProduct(int? productChannelId)
+        {
+            int id = productChannelId ?? 0;
+            if (id < 1) return false;
+            if (!_isRushProductDict.ContainsKey(id))
+            {
+                var channel = CacheManager.GetTransportChannel(id);
+                _isRushProductDict[id] = channel != null && channel.IsRushProduct == true;
+            }
+            return _isRushProductDict[id];
+        }
+
+        /// <summary>
+        /// 后台用户名，用户不存在时为空串
+        /// </summary>
+        private string GetUserName(int userId)
+        {
+            var user = userId > 0 ? Get<Adm_User>(a => a.UserID == userId) : null;
+            return user == null ? "" : user.UserName;
+        }
+
+        /// <summary>
         ///     更新海关邮资是否先付
         /// </summary>
         /// <param name="sUserId"></param>
