@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Beyond.Business.TransportNew;
 using Beyond.Entity.API;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.BLL;
@@ -25,7 +24,7 @@ namespace Beyond.Business.API
                 result.ErrMsg = "转运单不存在";
                 return result;
             }
-            var dtl = new TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID) ?? new TR_TransportOrderDtl();
+            var dtl = Get<TR_TransportOrderDtl>(new WhereClip<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID)) ?? new TR_TransportOrderDtl();
             var fromList = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
             var ids = fromList.Select(a => a.TransportFormMstID).ToList();
             var items = ids.Count == 0 ? new List<TR_TransportFromItem>() : GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0));

@@ -56,7 +56,6 @@ namespace Beyond.Business.CommonBll
 
                         var orderCodes = orders.Select(a => a.TransportOrderCode).ToList();
                         var fromList = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => orderCodes.Contains(a.TransportOrderCode) && a.DeleteUser == 0 && a.StatusFlag != -3));
-                        var orderBLL = new TransportNew.TR_TransportOrderBLL();
                         foreach (var order in orders)
                         {
                                 decimal weight = order.Weight ?? 0;
@@ -66,7 +65,7 @@ namespace Beyond.Business.CommonBll
                                         result.ErrMsg = string.Format("转运单{0}重量{1}超出日邮报价", order.TransportOrderCode, weight);
                                         return result;
                                 }
-                                var dtl = orderBLL.GetDtlEntityByOrderId(order.TransportOrderID) ?? new TR_TransportOrderDtl();
+                                var dtl = Get<TR_TransportOrderDtl>(new WhereClip<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID)) ?? new TR_TransportOrderDtl();
                                 result.EPostJpOrderDatas.Add(new EPostJpOrderData
                                 {
                                         DomesticDeliveryCode = order.DomesticDeliveryCode,

@@ -66,14 +66,6 @@ namespace Beyond.Business.Transport
         }
 
         /// <summary>
-        /// 仓库（虚拟地址，走缓存）
-        /// </summary>
-        public Tst_VirtualAddress GetWarehouse(int warehouseID)
-        {
-            return Beyond.Business.Cache.CacheManager.GetAllVirtualAddress(warehouseID);
-        }
-
-        /// <summary>
         /// 根据地址ID获取虚拟地址(仓库)
         /// </summary>
         /// <param name="ID"></param>
