@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="FPXCallback.ashx.cs" Class="Beyond.API.CallbackUrl.FPXCallback" %>

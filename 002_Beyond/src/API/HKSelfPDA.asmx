@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="HKSelfPDA.asmx.cs" Class="Beyond.API.HKSelfPDA" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="PDASorting.asmx.cs" Class="Beyond.API.PDASorting" %>

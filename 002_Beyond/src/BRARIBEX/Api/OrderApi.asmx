@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="OrderApi.asmx.cs" Class="BRARIBEX.Api.OrderApiV1" %>
