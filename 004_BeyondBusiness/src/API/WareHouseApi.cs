@@ -946,6 +946,14 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         }
 
         /// <summary>
+        /// PDA加载交接单主表：IntIn 目的站，IntIn2 状态
+        /// </summary>
+        public List<Tst_LogisticsTransferMst> GetLogisticsTransferMstForPda(Beyond.Param.Common.Params param)
+        {
+            return GetList<Tst_LogisticsTransferMst>(a => a.VWarehouseID == param.IntIn && a.StatusFlag == param.IntIn2).OrderByDescending(a => a.LogisticsTransferMstID).ToList();
+        }
+
+        /// <summary>
         /// 把订单（转运单号、国内单号或国外快递单号）移出出库总单：总单未出库时才可以，总单订单数减一
         /// </summary>
         public RuesltParam DeleteLogisticsTransferByDeliveryCode(ReturnLogisticsTransfer returnTransfer)

@@ -45,6 +45,22 @@ namespace Beyond.Business.TransportNew
             // Only app settings with IsEnable true are returned.
             return GetList<Sys_AppConfigSeting>(0, null, new WhereClip<Sys_AppConfigSeting>(p => p.IsEnable == true), null);
         }
+
+        /// <summary>
+        /// 通用面单模板（未删除）
+        /// </summary>
+        public List<DS_TemplateInfo> GetCommonWaybillTemplate()
+        {
+            return GetList<DS_TemplateInfo>(0, null, new WhereClip<DS_TemplateInfo>(a => a.DeleteUser == 0), null);
+        }
+
+        /// <summary>
+        /// 仓库、产品渠道的增值服务设置（完成状态的）
+        /// </summary>
+        public List<Sys_FinishedAddedServicesSetting> CheckSys_FinishedAddedServicesSetting(int warehouseID, int channelID, string channelCode)
+        {
+            return GetList<Sys_FinishedAddedServicesSetting>(0, null, new WhereClip<Sys_FinishedAddedServicesSetting>(a => a.WareHouseId == warehouseID && a.ProductID == channelID && a.ChannelCode == channelCode && a.DeleteUser == 0), null);
+        }
         #endregion
         #region 对外接口
 
@@ -162,6 +178,14 @@ namespace Beyond.Business.TransportNew
         public TR_TransportFromMst GetTransportFromMstCheck(string deliverCode)
         {
             return Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == deliverCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+        }
+
+        /// <summary>
+        /// 通过物流单号查询未检验的预报（userId 为查询人，不参与过滤）
+        /// </summary>
+        public TR_TransportFromMst GetTransportInfoByDeliveryCode(string code, int userId)
+        {
+            return Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3 && (a.ForeignCheckUser == null || a.ForeignCheckUser == 0)));
         }
 
         /// <summary>

@@ -655,6 +655,41 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        #region 修改订单运单、原运编号
+        /// <summary>
+        /// 修改订单运单、原运编号：写入快递公司与物流编号，清关号有值时改清关属性；printCode 有值时记打印编号，isPrint 为真时记打单人与时间；原运编号与面单类型记入日志
+        /// </summary>
+        public bool UpdatePrintInfo(long orderId, int userId, string expressCode, string waybillCode, string originalCode, int waybillType, string clearanceNumber, string printCode, bool isPrint)
+        {
+            var order = base.Get<TR_TransportOrderMst>(a => a.TransportOrderID == orderId);
+            if (order == null)
+                return false;
+            var edit = new TR_TransportOrderMst { DomesticDeliveryCode = waybillCode, ExpressCompanyCode = expressCode };
+            var company = base.Get<Sys_LogisticsCompany>(a => a.ShortCode == expressCode);
+            if (company != null)
+                edit.DomesticDeliveryID = company.LogisticsID;
+            if (!string.IsNullOrEmpty(printCode))
+                edit.PrintCode = printCode;
+            if (isPrint)
+            {
+                edit.PrintSingleDate = DateTime.Now;
+                edit.PrintSingleUser = userId;
+            }
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(edit, a => a.TransportOrderID == orderId);
+            if (!string.IsNullOrEmpty(clearanceNumber))
+                trans.EditTS(new Tr_CustomsClearanceAttr { ClearanceNumber = clearanceNumber }, a => a.TransportOrderID == orderId && a.DeleteUser == 0);
+            trans.AddTS(new Log_OrderLog
+            {
+                ActionType = 1, CreateUserID = userId, Descriptions = "修改打单信息：" + EnumCommonWaybillType.GetDesc(waybillType), OrderCode = order.TransportOrderCode,
+                RelateID = order.TransportOrderID, RelateType = 1, CreateTime = DateTime.Now, StatusFlag = 1,
+                Remarks = "物流编号由" + order.DomesticDeliveryCode + "更改为" + waybillCode + "，快递公司：" + expressCode + "，原运编号：" + originalCode
+            });
+            string errMsg = string.Empty;
+            return new TransactionScopeHandler().Update(trans, out errMsg);
+        }
+        #endregion
+
         #region 插入转运单操作日志
         /// <summary>
         /// 插入转运单操作日志

@@ -649,7 +649,7 @@ namespace Beyond.TaoBao.API
             }
             try
             {
-                PrintOutLabel printOutLabel = new WarehouseWFOutBLL().GetPrintOutLabel(sLogisticsTransferDtlCode, WarehouseID);
+                PrintOutLabel printOutLabel = new WarehouseWFOutBLL().GetPrintOutLabel(sLogisticsTransferDtlCode);
                 result.StrOut = TrJsonHelper.ToJson(printOutLabel, true, false);
                 result.ErrMsg = "";
                 result.BoolOut = true;

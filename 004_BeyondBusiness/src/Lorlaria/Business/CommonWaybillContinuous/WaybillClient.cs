@@ -13,6 +13,14 @@ namespace Lorlaria.Business.CommonWaybillContinuous
     public class WaybillClient : BaseBLL
     {
         /// <summary>
+        /// 获取套打数据：按客户端的连续号段设置取打印数据
+        /// </summary>
+        public CommonPrintParam GetReportData(string inputNumber, int userId, List<MultipartPrintParam> multipartPrintParam)
+        {
+            return new Beyond.Business.CommonWaybill.WaybillClient().GetReportData(inputNumber, userId, multipartPrintParam);
+        }
+
+        /// <summary>
         /// 是否有存在展示分布号的数据，存在则自动根据分布号打印
         /// </summary>
         /// <param name="baseParam"></param>
