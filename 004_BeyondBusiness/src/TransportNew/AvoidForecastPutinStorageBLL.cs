@@ -51,6 +51,104 @@ namespace Beyond.Business.TransportNew
             return result;
         }
 
+        /// <summary>
+        /// 免预报入库选项：按会员编号(可限定来源站点，逗号分隔)取会员，StrOut 为国家列表JSON，StrOut2 为仓库可用产品(键渠道ID,值名称)JSON，IntOut 为会员ID
+        /// </summary>
+        public RuesltParam GetCountryAndProductByUserCode(int wareHoseId, string userCode, string fromSiteCodes)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            userCode = userCode.Trim();
+            var user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == userCode && a.DeleteUser == 0));
+            if (user == null || (!string.IsNullOrEmpty(fromSiteCodes) && !fromSiteCodes.Split(',').Contains(user.FromSiteCode)))
+            {
+                result.ErrMsg = "会员不存在!";
+                return result;
+            }
+            var countries = GetList<Sys_Country>(0, null, new WhereClip<Sys_Country>(a => a.DeleteUser == 0)).OrderBy(a => a.OrderIndex).ToList();
+            result.IntOut = user.UserID ?? 0;
+            result.StrOut = JsonConvert.SerializeObject(countries);
+            result.StrOut2 = JsonConvert.SerializeObject(new WarehouseHelper().GetMergeListProductsBase(wareHoseId));
+            result.ErrMsg = "";
+            result.BoolOut = true;
+            return result;
+        }
+
+        /// <summary>
+        /// 免预报入库：按仓库录入的包裹信息直接生成已入库(StatusFlag 2)的预报主表、明细和商品(新的UPC商品一并登记)，再登记问题件。
+        /// operationId 为操作人ID，remark 记入入库日志。成功时 IntOut 为新预报主键，StrOut 为OS单号
+        /// </summary>
+        public RuesltParam AvoidForecastWarehousing(TR_TransportFromMst mstEntity, List<TransportFormCheckSaveUPCParam> upcList, List<Tst_Issue> issueList, string operationId, string remark)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            int userId;
+            if (mstEntity == null || string.IsNullOrEmpty(mstEntity.OSDeliveryCode) || string.IsNullOrEmpty(mstEntity.UserCode) || !int.TryParse(operationId, out userId))
+            {
+                result.ErrMsg = "参数错误";
+                return result;
+            }
+            string code = mstEntity.OSDeliveryCode.Trim(), userCode = mstEntity.UserCode.Trim();
+            if (GetCount<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3) > 0)
+            {
+                result.ErrMsg = "该单号已有预报,请走预报入库!";
+                return result;
+            }
+            var user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == userCode && a.DeleteUser == 0));
+            if (user == null)
+            {
+                result.ErrMsg = "会员不存在!";
+                return result;
+            }
+            mstEntity.OSDeliveryCode = code;
+            mstEntity.UserCode = userCode;
+            mstEntity.CreateUser = user.UserID;
+            mstEntity.ForeignWarehouseID = mstEntity.ForeignWarehouseID ?? mstEntity.WarehouseID;
+            mstEntity.ForeignWarehouseInTime = DateTime.Now;
+            mstEntity.ForeignWarehouseInUser = userId;
+            mstEntity.StatusFlag = 2;
+            mstEntity.ReturnFlag = mstEntity.ReturnFlag ?? 0;
+            mstEntity.IndemnityFlag = mstEntity.IndemnityFlag ?? 0;
+            mstEntity.DeleteUser = 0;
+            mstEntity.CreateTime = DateTime.Now;
+            int mstID = AddReturnID(mstEntity);
+            if (mstID < 1)
+            {
+                result.ErrMsg = "预报主表插入失败";
+                return result;
+            }
+            var ts = new Hqew.DMSFrame.Entity.TransactionScopeEntity();
+            ts.AddTS(new TR_TransportFromDtl { TransportFormMstID = mstID, CreateTime = DateTime.Now });
+            foreach (var upc in upcList ?? new List<TransportFormCheckSaveUPCParam>())
+            {
+                if (upc.fromItem != null)
+                {
+                    upc.fromItem.TransportFormMstID = mstID;
+                    ts.AddTS(upc.fromItem);
+                }
+                if (upc.isAdd && upc.productInfo != null)
+                    ts.AddTS(upc.productInfo);
+            }
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = userId, Descriptions = "免预报入库", OrderCode = code, RelateID = mstID, RelateType = 0, Remarks = remark ?? "", CreateTime = DateTime.Now, StatusFlag = 1 });
+            string msg = "";
+            if (!new TransactionScopeHandler().Update(ts, ref msg))
+            {
+                Edit(new TR_TransportFromMst { DeleteUser = 1 }, a => a.TransportFormMstID == mstID);
+                result.ErrMsg = msg;
+                return result;
+            }
+            if (issueList != null && issueList.Count > 0)
+            {
+                var issueResult = InsertIssue(code, mstID, userId, issueList);
+                if (!issueResult.BoolOut)
+                {
+                    result.ErrMsg = "入库成功,问题件登记失败:" + issueResult.ErrMsg;
+                }
+            }
+            result.IntOut = mstID;
+            result.StrOut = code;
+            result.BoolOut = true;
+            return result;
+        }
+
         #region 验证自提预报件重量（国家材积）
      
         /// <summary>

@@ -61,6 +61,74 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        #region 拆箱预览与执行
+        /// <summary>
+        /// 拆箱预览：待分箱(拆箱模式SPL)的箱子与客人为它预报的分箱包裹(SourceTransportFromMstID 指向箱子)及各包裹的物品。
+        /// 每项 Key 为分箱包裹，Value 为其物品；箱子不存在或没有分箱包裹时抛出异常(调用方把消息返回)
+        /// </summary>
+        public List<KeyValuePair<TR_TransportFromMst, List<TR_TransportFromItem>>> GetSplitBox(string sDeliverCode, int operationId)
+        {
+            var box = GetSplitBoxMst(sDeliverCode);
+            long boxId = box.TransportFormMstID ?? 0;
+            var children = GetSplitChildren(boxId);
+            return children.Select(c =>
+            {
+                long cid = c.TransportFormMstID ?? 0;
+                return new KeyValuePair<TR_TransportFromMst, List<TR_TransportFromItem>>(c,
+                    GetList<TR_TransportFromItem>(0, null, new WhereClip<TR_TransportFromItem>(a => a.TransportFormMstID == cid && a.DeleteUser == 0)));
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 执行拆箱：箱子须为待分箱(StatusFlag 2)；各分箱包裹按箱子的仓库、库位入库(StatusFlag 2，入库人为操作人)，
+        /// 箱子本身置为取消(StatusFlag -3)，并写拆箱日志，同一事务提交
+        /// </summary>
+        public RuesltParam ExecuteSplitBox(string sDeliverCode, int operationId)
+        {
+            var result = new RuesltParam { BoolOut = false };
+            var box = GetSplitBoxMst(sDeliverCode);
+            if (box.StatusFlag != 2)
+            {
+                result.ErrMsg = "箱子不是待分箱状态!";
+                return result;
+            }
+            long boxId = box.TransportFormMstID ?? 0;
+            var children = GetSplitChildren(boxId);
+            var ts = new TransactionScopeEntity();
+            foreach (var child in children)
+            {
+                long cid = child.TransportFormMstID ?? 0;
+                ts.EditTS(new TR_TransportFromMst
+                {
+                    StatusFlag = 2, WarehouseID = box.WarehouseID, ForeignWarehouseID = box.ForeignWarehouseID, ForeignStoreCode = box.ForeignStoreCode,
+                    ForeignWarehouseInTime = DateTime.Now, ForeignWarehouseInUser = operationId
+                }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == cid));
+                ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = operationId, Descriptions = "拆箱入库", OrderCode = child.OSDeliveryCode, RelateID = cid, RelateType = 0, Remarks = "由箱子" + box.OSDeliveryCode + "拆出", StatusFlag = 1, CreateTime = DateTime.Now });
+            }
+            ts.EditTS(new TR_TransportFromMst { StatusFlag = -3 }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == boxId));
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = operationId, Descriptions = "拆箱完成", OrderCode = box.OSDeliveryCode, RelateID = boxId, RelateType = 0, Remarks = "拆出" + children.Count + "个包裹", StatusFlag = 1, CreateTime = DateTime.Now });
+            string msg = "";
+            result.BoolOut = new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(ts, ref msg);
+            result.ErrMsg = result.BoolOut ? "" : msg;
+            return result;
+        }
+
+        private TR_TransportFromMst GetSplitBoxMst(string code)
+        {
+            code = code.Trim();
+            var box = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3 && a.WarehouseOperateMode == "SPL"));
+            if (box == null) throw new Exception("拆箱订单信息不存在!");
+            return box;
+        }
+
+        private List<TR_TransportFromMst> GetSplitChildren(long boxId)
+        {
+            var children = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.SourceTransportFromMstID == boxId && a.DeleteUser == 0 && a.StatusFlag != -3));
+            if (children.Count < 1) throw new Exception("该箱子没有分箱预报!");
+            return children;
+        }
+        #endregion
+
         #region 仓库分箱查看审核单据
         /// <summary>
         /// 仓库分箱查看审核单据信息

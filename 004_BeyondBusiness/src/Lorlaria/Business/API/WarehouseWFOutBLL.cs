@@ -1575,6 +1575,67 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
 
         }
        
+        /// <summary>
+        /// 快件仓扫描出入库：HawbCode 为国外单号或转运单号。有缴税单(Tst_TransitOtherCostsMst，金额大于0)且未支付的包裹入库留仓，
+        /// 无税或已缴税的直接出库(ASV_Waybill 状态)。Status：0 出库，1 入库待缴税，2 包裹不存在，3 已出库，4 未加固
+        /// </summary>
+        public PutinstorageResult_View PutInAndOutStorage(Beyond.Param.Response.Common.OutstorageCondition condition)
+        {
+            var result = new PutinstorageResult_View();
+            string code = (condition.HawbCode ?? "").Trim();
+            int userId = condition.User_ID;
+            var byCode = this.Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
+            string orderCode = byCode != null && !string.IsNullOrEmpty(byCode.TransportOrderCode) ? byCode.TransportOrderCode : code;
+            var orderMst = this.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            if (orderMst == null)
+            {
+                result.Status = 2;
+                result.ReutrnMsg = "包裹不存在或未生成转运单";
+                return result;
+            }
+            var fromMsts = GetList<TR_TransportFromMst>(0, null, new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            if (CheckJiaGuService(fromMsts, result))
+            {
+                result.Status = 4;
+                return result;
+            }
+            int sortingRule;
+            result.SortingRule = int.TryParse((orderMst.SortingRule ?? "").Split(',')[0], out sortingRule) ? sortingRule : 1;
+            var tax = this.Get<Tst_TransitOtherCostsMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            result.Taxable = tax != null && tax.OrderAmount > 0;
+            result.Payed = result.Taxable && tax.PayFlag == 2;
+            var waybill = this.Get<ASV_Waybill>(a => a.TO_Code == orderCode);
+            if (waybill != null && waybill.WBS_ID >= (int)WaybillStatus.HasBeenStockOut)
+            {
+                result.Status = 3;
+                result.ReutrnMsg = "包裹已出库";
+                return result;
+            }
+            if (waybill == null)
+            {
+                int companyId;
+                waybill = new ASV_Waybill { TO_Code = orderCode, WB_ServerHawb = code, WBS_ID = (int)WaybillStatus.HasBeenStockIn, WB_StoredCode = "", Wb_CreateTime = DateTime.Now, SC_ID = int.TryParse(condition.CompanyID, out companyId) ? companyId : 0 };
+                this.Add(waybill);
+            }
+            long orderId = orderMst.TransportOrderID ?? 0;
+            if (!result.Taxable || result.Payed)
+            {
+                UpdateWaybillStatus(waybill, WaybillStatus.HasBeenStockOut);
+                AddOrderLog(orderCode, orderId, "快件仓扫描出库", userId.ToString());
+                result.Status = 0;
+                result.ReutrnMsg = "出库成功";
+                result.Sound = "出库";
+                return result;
+            }
+            if (waybill.WBS_ID < (int)WaybillStatus.HasBeenStockIn)
+                UpdateWaybillStatus(waybill, WaybillStatus.HasBeenStockIn);
+            AddOrderLog(orderCode, orderId, "快件仓扫描入库,待缴税", userId.ToString());
+            result.Status = 1;
+            result.ReutrnMsg = "包裹未缴税,入库留仓";
+            result.Sound = "入库";
+            return result;
+        }
+
          /// <summary>
         /// 加固服务入库检验
         /// </summary>
