@@ -917,6 +917,15 @@ namespace Beyond.Business.TransportNew
         }
 
         /// <summary>
+        /// 合作方(代理)上传预报：在预报参数的副本上保存，调用方的单号等不被保存过程改写
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam SaveTransportFromClone(Beyond.Entity.Transport.TransportParam param)
+        {
+            Beyond.Entity.Transport.TransportParam clone = Newtonsoft.Json.JsonConvert.DeserializeObject<Beyond.Entity.Transport.TransportParam>(Newtonsoft.Json.JsonConvert.SerializeObject(param));
+            return SaveTransportFrom(clone);
+        }
+
+        /// <summary>
         /// 根据外部单号或转运单号查询预报单
         /// </summary>
         public Beyond.Entity.DBEntity.TR_TransportFromMst GetFromMstEntityByDeliveryCode(string deliveryCode)
