@@ -336,6 +336,63 @@ namespace Beyond.Business.API
 
 
         /// <summary>
+        /// 查询代理商上传的预报单：按客户编号找到代理，再按简码、国内物流单号、运输订单号、创建时间段筛选
+        /// </summary>
+        public string Post_GetTransportFrom(AgentRequestParam param)
+        {
+            RuesltParam result = new RuesltParam();
+            Mem_UserMst user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == param.UserCode && a.DeleteUser == 0));
+            if (user == null)
+            {
+                result.ErrMsg = "User does not exist";//用户不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            WhereClip<TR_TransportFromMst> where = new WhereClip<TR_TransportFromMst>(a => a.CreateUser == user.UserID && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (!string.IsNullOrEmpty(param.ExternalCode)) where.And(a => a.ExternalCode == param.ExternalCode);
+            if (!string.IsNullOrEmpty(param.TransportOrderCode)) where.And(a => a.TransportOrderCode == param.TransportOrderCode);
+            if (!string.IsNullOrEmpty(param.DomesticDeliveryCode))
+            {
+                TR_TransportOrderMst orderMst = Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == param.DomesticDeliveryCode));
+                long orderId = orderMst == null ? 0 : orderMst.TransportOrderID.Value;
+                where.And(a => a.TransportOrderID == orderId);
+            }
+            DateTime time;
+            if (DateTime.TryParse(param.BeginTime, out time)) where.And(a => a.CreateTime >= time);
+            DateTime endTime;
+            if (DateTime.TryParse(param.EndTime, out endTime)) where.And(a => a.CreateTime <= endTime);
+            List<TR_TransportFromMst> list = GetList<TR_TransportFromMst>(0, null, where);
+            result.BoolOut = true;
+            result.IntOut = list.Count;
+            result.StrOut = JsonHelper.ObjectToJSON(list);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
+        /// 查询提单信息：代理(客户编号)的出库总单，可按总单号(运输订单号)与创建时间段筛选
+        /// </summary>
+        public string Post_GetLogistics(AgentRequestParam param)
+        {
+            RuesltParam result = new RuesltParam();
+            Mem_UserMst user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == param.UserCode && a.DeleteUser == 0));
+            if (user == null)
+            {
+                result.ErrMsg = "User does not exist";//用户不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            WhereClip<Tst_LogisticsTransferMst> where = new WhereClip<Tst_LogisticsTransferMst>(a => a.AgentUserID == user.UserID);
+            if (!string.IsNullOrEmpty(param.TransportOrderCode)) where.And(a => a.LogisticsTransferMstCode == param.TransportOrderCode);
+            DateTime time;
+            if (DateTime.TryParse(param.BeginTime, out time)) where.And(a => a.CreateTime >= time);
+            DateTime endTime;
+            if (DateTime.TryParse(param.EndTime, out endTime)) where.And(a => a.CreateTime <= endTime);
+            List<Tst_LogisticsTransferMst> list = GetList<Tst_LogisticsTransferMst>(0, null, where);
+            result.BoolOut = true;
+            result.IntOut = list.Count;
+            result.StrOut = JsonHelper.ObjectToJSON(list);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
         /// 根据自身仓库获取配送方式
         /// </summary>
         /// <param name="WarehouseID">仓库ID</param>
