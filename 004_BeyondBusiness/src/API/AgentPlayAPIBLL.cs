@@ -336,6 +336,42 @@ namespace Beyond.Business.API
 
 
         /// <summary>
+        /// 打单：代理的预报单(客户简码)按取号时定下的渠道(QIYINGHM)打印运单
+        /// </summary>
+        public string Input_PrintExpressCode(string ExternalCode)
+        {
+            RuesltParam result = new RuesltParam();
+            var fromMst = this.Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.ExternalCode == ExternalCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            if (fromMst == null)
+            {
+                result.ErrMsg = "Order does not exist";//订单不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            var order = new WarehousePrintAPIBLL().PrintQIYINGHMOrder(new Params { StrIn = fromMst.OSDeliveryCode, IntIn = fromMst.CreateUser ?? 0 });
+            result.BoolOut = order.IsFinish == true;
+            result.ErrMsg = result.BoolOut ? null : order.BagName;
+            result.StrOut = JsonHelper.ObjectToJSON(order);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
+        /// 创建出库总单：按代理给的仓库、物流服务、目的地新建总单并记下代理用户
+        /// </summary>
+        public string Input_CreateLogistics(AgentRequestParam_Logistics param)
+        {
+            RuesltParam result = new WareHouseApi().CreateLogisticsTransferMst(new Beyond.Entity.Api.ReturnLogisticsTransfer
+            {
+                WarehouseID = param.WarehouseID, WarehouseCode = param.WarehouseCode, DeliveryID = param.DeliveryID, DeliveryCode = param.DeliveryCode,
+                DestinationPort = param.DestinationCode, DestinationCode = param.DestinationCode, OPUserID = param.UserId
+            });
+            if (result.BoolOut && result.IntOut > 0)
+            {
+                Edit<Tst_LogisticsTransferMst>(new Tst_LogisticsTransferMst { AgentUserID = param.UserId }, new WhereClip<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == result.IntOut));
+            }
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
         /// 查询代理商上传的预报单：按客户编号找到代理，再按简码、国内物流单号、运输订单号、创建时间段筛选
         /// </summary>
         public string Post_GetTransportFrom(AgentRequestParam param)
