@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="AgentPlayAPI.asmx.cs" Class="Beyond.API.AgentPlayAPI" %>

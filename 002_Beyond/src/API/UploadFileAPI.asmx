@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="UploadFileAPI.cs" Class="Beyond.API.UploadFileAPI" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="WareHouseAPIV1.asmx.cs" Class="Beyond.TaoBao.API.WareHouseAPIV1" %>
