@@ -1,0 +1,58 @@
+using Beyond.API.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J38: tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff).</summary>
+    public class OmsTariffTests
+    {
+        private static string Token()
+        {
+            string token = Rows.Code("TK");
+            new PDAApi().Add(new Pla_Platform { Token = token, DeleteUser = 0 });
+            return token;
+        }
+
+        private static TR_TransportOrderMst TaxedOrder(bool taxable)
+        {
+            var order = Rows.Order();
+            var api = new PDAApi();
+            api.Add(new ASV_Tariff { TF_ServerHawb = order.DomesticDeliveryCode, TF_Taxable = taxable });
+            string bill = Rows.Code("TX");
+            api.Add(new Tst_TransitOtherCostsMst { TransportOrderCode = order.TransportOrderCode, OrderCode = bill, OrderAmount = 86.4m, DeleteUser = 0 });
+            api.Add(new Tst_TransitOtherCostsDtl { OrderCode = bill, FormalitiesFee = 12.5m, DeleteUser = 0 });
+            return order;
+        }
+
+        [Fact]
+        public void GetTariff_returns_the_tax_bill_of_a_parcel_by_its_forecast_code()
+        {
+            var order = TaxedOrder(true);
+            var parcel = Rows.Forecast(orderCode: order.TransportOrderCode);
+            var answer = new OMSChecking().GetTariff(Token(), parcel.OSDeliveryCode);
+            Assert.Equal("2000", answer.ResponseCode);
+            Assert.True(answer.TariffDetails.IsTariff);
+            Assert.Equal(86.4m, answer.TariffDetails.Amount);
+            Assert.Equal(12.5m, answer.TariffDetails.CustomsCharges);
+            Assert.Equal("CNY", answer.TariffDetails.Currency);
+        }
+
+        [Fact]
+        public void GetTariff_checks_the_token_the_order_and_whether_the_parcel_is_taxable()
+        {
+            var api = new OMSChecking();
+            string token = Token();
+            Assert.Equal("2001", api.GetTariff("", "X").ResponseCode);
+            Assert.Equal("2002", api.GetTariff(Rows.Code("TK"), "X").ResponseCode);
+            Assert.Equal("2004", api.GetTariff(token, Rows.Code("NO")).ResponseCode);
+            Assert.Equal("2005", api.GetTariff(token, Rows.Forecast().OSDeliveryCode).ResponseCode);
+            Assert.Equal("2006", api.GetTariff(token, Rows.Order().TransportOrderCode).ResponseCode);
+            var free = api.GetTariff(token, TaxedOrder(false).TransportOrderCode);
+            Assert.Equal("2000", free.ResponseCode);
+            Assert.False(free.TariffDetails.IsTariff);
+            Assert.Equal(0m, free.TariffDetails.Amount);
+        }
+    }
+}

@@ -1,0 +1,52 @@
+using Beyond.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J03: PDA off-shelf with checks (HKPDAAPI to PDAApi.OffShelf, OffShelfandCheckAPI, CheckPayFlag).</summary>
+    public class PdaOffShelfTests
+    {
+        private const string Key = PdaShelvingTests.HkKey;
+        private static readonly string Uid = PdaShelvingTests.Uid;
+
+        [Fact]
+        public void OffShelfAPI_empties_the_bin_and_logs_it()
+        {
+            var mst = Rows.Forecast("C03");
+            Assert.Equal("Y", new HKPDAAPI().OffShelfAPI(mst.OSDeliveryCode, "C03", Key, Uid));
+            var row = Rows.Reload(mst);
+            Assert.Equal("", row.ForeignStoreCode);
+            Assert.NotNull(row.OffChelfTime);
+            Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Descriptions == "货物下架"));
+        }
+
+        [Fact]
+        public void OffShelfAPI_checks_the_scanned_bin_and_refuses_unshelved_and_unknown_codes()
+        {
+            var mst = Rows.Forecast("D01");
+            var api = new HKPDAAPI();
+            Assert.Equal("扫描的库位信息错误，该货物应在D01库位", api.OffShelfAPI(mst.OSDeliveryCode, "D02", Key, Uid));
+            Assert.Equal("D01", Rows.Reload(mst).ForeignStoreCode);
+            Assert.Equal("订单没有上架，不能下架。", api.OffShelfAPI(Rows.Forecast().OSDeliveryCode, "", Key, Uid));
+            Assert.Equal("订单号码不存在", api.OffShelfAPI(Rows.Code("NO"), "", Key, Uid));
+        }
+
+        [Fact]
+        public void OffShelfandCheckAPI_needs_a_paid_order_that_the_parcel_belongs_to()
+        {
+            var paid = Rows.Order(1);
+            var unpaid = Rows.Order(0);
+            var mine = Rows.Forecast("E01", paid.TransportOrderCode);
+            var other = Rows.Forecast("E01", unpaid.TransportOrderCode);
+            var api = new HKPDAAPI();
+            Assert.Equal("Y", api.CheckPayFlagAPI(paid.TransportOrderCode, Key));
+            Assert.Equal("N", api.CheckPayFlagAPI(unpaid.TransportOrderCode, Key));
+            Assert.Equal("该转运单未支付", api.OffShelfandCheckAPI(unpaid.DomesticDeliveryCode, other.OSDeliveryCode, Key, Uid));
+            Assert.Equal("包裹" + other.OSDeliveryCode + "不属于转运单" + paid.TransportOrderCode, api.OffShelfandCheckAPI(paid.DomesticDeliveryCode, other.OSDeliveryCode, Key, Uid));
+            Assert.Equal("Y", api.OffShelfandCheckAPI(paid.DomesticDeliveryCode, mine.OSDeliveryCode, Key, Uid));
+            Assert.Equal("", Rows.Reload(mine).ForeignStoreCode);
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Beyond.Tests
+{
+    /// <summary>Rows the tests need, written through the program's own ORM, with codes unique per run.</summary>
+    internal static class Rows
+    {
+        public static string Code(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(); }
+
+        /// <summary>A received forecast (StatusFlag 1) with its detail row.</summary>
+        public static TR_TransportFromMst Forecast(string storeCode = null, string orderCode = "", short status = 1)
+        {
+            var mst = new TR_TransportFromMst { OSDeliveryCode = Code("OS"), TransportOrderCode = orderCode, ForeignStoreCode = storeCode, StatusFlag = status, Weight = 1.5m, DeleteUser = 0, HKWarehouseInUser = 0 };
+            mst.TransportFormMstID = new PDAApi().AddReturnID(mst);
+            new PDAApi().Add(new TR_TransportFromDtl { TransportFormMstID = mst.TransportFormMstID });
+            return mst;
+        }
+
+        public static TR_TransportOrderMst Order(short payFlag = 1)
+        {
+            var order = new TR_TransportOrderMst { TransportOrderCode = Code("TR"), DomesticDeliveryCode = Code("SF"), PayFlag = payFlag, Weight = 2m, StatusFlag = 1, DeleteUser = 0 };
+            order.TransportOrderID = new PDAApi().AddReturnID(order);
+            return order;
+        }
+
+        public static TR_TransportFromMst Reload(TR_TransportFromMst mst)
+        {
+            long? id = mst.TransportFormMstID;
+            return new PDAApi().Get<TR_TransportFromMst>(a => a.TransportFormMstID == id);
+        }
+    }
+}

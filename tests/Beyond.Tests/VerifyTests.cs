@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+using Beyond.API;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J42: ID-card check of verify.aspx (act=IDcard to VerifyManager.GetAPIXIDcardData).</summary>
+    public class VerifyTests
+    {
+        private static JObject IdCard(string cardNo, string key = "YOUR_APIX_KEY")
+        {
+            return JObject.Parse(Http.Run(new verify(), "/API/verify.aspx", "act=IDcard&cardNo=" + cardNo, new Dictionary<string, string> { { "apix-key", key } }));
+        }
+
+        [Fact]
+        public void IDcard_accepts_a_card_number_with_a_right_check_digit()
+        {
+            var answer = IdCard("11010519491231002X");
+            Assert.Equal(0, (int)answer["error_code"]);
+            Assert.Equal("success", (string)answer["message"]);
+        }
+
+        [Fact]
+        public void IDcard_refuses_a_wrong_key_a_malformed_number_and_a_wrong_check_digit()
+        {
+            Assert.Equal("身份认证失败", (string)IdCard("11010519491231002X", "other")["message"]);
+            Assert.Equal("身份证格式错误", (string)IdCard("1101051949")["message"]);
+            Assert.Equal(-3, (int)IdCard("110105194912310021")["error_code"]);
+        }
+    }
+}
