@@ -1,10 +1,13 @@
 using Beyond.API;
+using Beyond.API.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J43: cache administration of BaseApi (Addtest, GetCacheKeyAll, ClealAllCache to BaseApil).</summary>
+    /// <summary>J43: cache administration of BaseApi (Addtest, GetCacheKeyAll, ClealAllCache to BaseApil) and of OMSChecking.ClearChache.</summary>
     public class CacheAdminTests
     {
         private static JToken Call(System.Action<BaseApi> method)
@@ -21,6 +24,17 @@ namespace Beyond.Tests
             Assert.NotEmpty(keys["value"]);
             Assert.Equal(200, (int)Call(a => a.ClealAllCache())["Code"]);
             Assert.Empty(Call(a => a.GetCacheKeyAll())["value"]);
+        }
+
+        [Fact]
+        public void ClearChache_needs_a_known_platform_token()
+        {
+            string token = Rows.Code("TK");
+            new PDAApi().Add(new Pla_Platform { Token = token, DeleteUser = 0 });
+            var api = new OMSChecking();
+            Assert.Equal("参数不能为空[Token]", api.ClearChache("", ""));
+            Assert.Equal("参数不存在系统中[Token]", api.ClearChache(Rows.Code("TK"), ""));
+            Assert.Equal("全部清理缓存清理成功", api.ClearChache(token, ""));
         }
     }
 }

@@ -27,17 +27,19 @@ namespace Beyond.Tests
             ConfigSystem.SetValue(null, OwnConfig);
         }
 
-        public static string Run(string path, string query, Action<HttpContext> call, IDictionary<string, string> headers = null)
+        public static string Run(string path, string query, Action<HttpContext> call, IDictionary<string, string> headers = null, IDictionary<string, string> form = null)
         {
             var body = new StringWriter();
             var context = new HttpContext(new HttpRequest("", "http://127.0.0.1" + path, query), new HttpResponse(body));
-            ConfigSystem.SetValue(null, OwnConfig);
             foreach (var h in headers ?? new Dictionary<string, string>())
                 Add(context.Request.Headers, h.Key, h.Value);
+            foreach (var f in form ?? new Dictionary<string, string>())
+                Add(context.Request.Form, f.Key, f.Value);
+            ConfigSystem.SetValue(null, OwnConfig);
             HttpContext.Current = context;
             try { call(context); }
             catch (ThreadAbortException) { Thread.ResetAbort(); }
-            finally { HttpContext.Current = null; }
+            finally { HttpContext.Current = null; ConfigSystem.SetValue(null, OwnConfig); }
             return body.ToString();
         }
 
@@ -47,7 +49,7 @@ namespace Beyond.Tests
         }
 
         /// <summary>Runs a code-behind page's Page_Load (the pages have no markup to render).</summary>
-        public static string Run(System.Web.UI.Page page, string path, string query, IDictionary<string, string> headers = null)
+        public static string Run(System.Web.UI.Page page, string path, string query, IDictionary<string, string> headers = null, IDictionary<string, string> form = null)
         {
             const BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
             return Run(path, query, c =>
@@ -55,10 +57,10 @@ namespace Beyond.Tests
                 typeof(System.Web.UI.Page).GetMethod("SetContext", any).Invoke(page, new object[] { c });
                 try { page.GetType().GetMethod("Page_Load", any).Invoke(page, new object[] { page, EventArgs.Empty }); }
                 catch (TargetInvocationException e) { throw e.InnerException; }
-            }, headers);
+            }, headers, form);
         }
 
-        // The request built here has no client, so its read-only header collection is filled as a client would.
+        // The request built here has no client, so its read-only header and form collections are filled as a client would.
         private static void Add(NameValueCollection collection, string name, string value)
         {
             var type = typeof(NameObjectCollectionBase);

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J38: tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff).</summary>
+    /// <summary>J38: OMS tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff) and the ID-card gate of CheckingOrders.</summary>
     public class OmsTariffTests
     {
         private static string Token()
@@ -53,6 +53,14 @@ namespace Beyond.Tests
             Assert.Equal("2000", free.ResponseCode);
             Assert.False(free.TariffDetails.IsTariff);
             Assert.Equal(0m, free.TariffDetails.Amount);
+        }
+
+        [Fact]
+        public void CheckingOrders_refuses_an_id_card_number_of_a_wrong_form_before_any_check()
+        {
+            var answer = new OMSChecking().CheckingOrders(Token(), "W", "P", "", "", "", "", new string[0], "", "", "", "1101051949");
+            Assert.Equal("1023", answer.ResponseCode);
+            Assert.Equal("身份证不合法", answer.Message);
         }
     }
 }
