@@ -18,7 +18,7 @@ namespace Beyond.Tests
         private static readonly object OwnConfig;
         static Http()
         {
-            OwnConfig = ConfigSystem.GetValue(null);
+            OwnConfig = Activator.CreateInstance(ConfigSystem.DeclaringType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true);
             AppDomain.CurrentDomain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             AppDomain.CurrentDomain.SetData(".appVPath", "/");
             new HttpContext(new HttpRequest("", "http://127.0.0.1/", ""), new HttpResponse(new StringWriter()));
