@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J01: staff login through PassportApi, its BLL reached by ExecuteBLL, against the database; the report client's ReportPassport.aspx.</summary>
+    /// <summary>J01: staff login through PassportApi, its BLL reached by ExecuteBLL, against the database; the desktop client's PassportApiv1.1.aspx (rights) and the report client's ReportPassport.aspx.</summary>
     public class PassportTests
     {
         private const string Key = "WH-LOCAL-KEY";
@@ -66,6 +66,26 @@ namespace Beyond.Tests
             var homeless = NewUser("pw");
             bll.Edit(new Adm_User { HasReport = true }, a => a.UserID == homeless.UserID);
             Assert.Equal("用户未关联仓库", (string)ReportLogin(homeless.UserName, MD5Helper.MD5("pw"))["ErrMsg"]);
+        }
+
+        [Fact]
+        public void PassportApiV11_answers_the_asked_rights_from_the_user_and_the_user_groups()
+        {
+            var bll = new Adm_UserBLL();
+            var user = NewUser("pw");
+            bll.Edit(new Adm_User { VWarehouseID = 4 }, a => a.UserID == user.UserID);
+            string own = Rows.Code("R"), viaGroup = Rows.Code("R"), none = Rows.Code("R");
+            int ownId = bll.AddReturnID(new Adm_Rights { RightName = own, RightDisplayName = "Own", DeleteUser = 0 });
+            int groupRightId = bll.AddReturnID(new Adm_Rights { RightName = viaGroup, RightDisplayName = "Group", DeleteUser = 0 });
+            bll.Add(new Adm_Rights { RightName = none, RightDisplayName = "None", DeleteUser = 0 });
+            int groupId = bll.AddReturnID(new Adm_Group { GroupName = "g", DeleteUser = 0 });
+            bll.Add(new Adm_UserRight { UserID = user.UserID, RightID = ownId });
+            bll.Add(new Adm_UserGroup { UserID = user.UserID, GroupID = groupId });
+            bll.Add(new Adm_GroupRight { GroupID = groupId, RightID = groupRightId });
+            var form = new Dictionary<string, string> { { "apiKey", Key }, { "userName", user.UserName }, { "password", "pw" }, { "ip", "127.0.0.1" }, { "userRight", own + "," + viaGroup + "|" + none } };
+            var answer = JObject.Parse(Http.Run(new PassportApiV11(), "/API/PassportApiv1.1.aspx", "", null, form));
+            Assert.Equal("", (string)answer["ErrMsg"]);
+            Assert.Equal(own + "-Own-1|" + viaGroup + "-Group-1|" + none + "-None-0|", (string)answer["UserRight"]);
         }
     }
 }
