@@ -1,11 +1,12 @@
 using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
+using BeyondV3.Utility;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J03: PDA off-shelf with checks (HKPDAAPI to PDAApi.OffShelf, OffShelfandCheckAPI, CheckPayFlag).</summary>
+    /// <summary>J03: PDA off-shelf with checks (HKPDAAPI to PDAApi.OffShelf, OffShelfandCheckAPI, CheckPayFlag; TRPDAAPIV1 wait-off list to TaoBaoPDAApi).</summary>
     public class PdaOffShelfTests
     {
         private const string Key = PdaShelvingTests.HkKey;
@@ -47,6 +48,28 @@ namespace Beyond.Tests
             Assert.Equal("包裹" + other.OSDeliveryCode + "不属于转运单" + paid.TransportOrderCode, api.OffShelfandCheckAPI(paid.DomesticDeliveryCode, other.OSDeliveryCode, Key, Uid));
             Assert.Equal("Y", api.OffShelfandCheckAPI(paid.DomesticDeliveryCode, mine.OSDeliveryCode, Key, Uid));
             Assert.Equal("", Rows.Reload(mine).ForeignStoreCode);
+        }
+
+        [Fact]
+        public void WaitOffList_claims_shelved_parcels_of_paid_orders_for_one_picker_until_he_leaves()
+        {
+            const string Ks = "SZPDA-LOCAL-KEY";
+            int picker = new System.Random().Next(100000, 900000);
+            string uid = new EncryptCore().Encrypt(picker.ToString(), Ks, Ks), other = new EncryptCore().Encrypt((picker + 1).ToString(), Ks, Ks);
+            var api = new TRPDAAPIV1();
+            var paid = Rows.Order(1);
+            var unpaid = Rows.Order(0);
+            var mine = Rows.Forecast("W01", paid.TransportOrderCode);
+            var waiting = Rows.Forecast("W02", unpaid.TransportOrderCode);
+            new PDAApi().Edit(new TR_TransportFromMst { TransportOrderID = paid.TransportOrderID }, a => a.TransportFormMstID == mine.TransportFormMstID);
+            new PDAApi().Edit(new TR_TransportFromMst { TransportOrderID = unpaid.TransportOrderID }, a => a.TransportFormMstID == waiting.TransportFormMstID);
+            string list = api.GetWaitOffList(uid, Ks);
+            Assert.Contains(paid.TransportOrderCode + "|" + mine.OSDeliveryCode + "|W01", list);
+            Assert.DoesNotContain(waiting.OSDeliveryCode, list);
+            Assert.Equal(picker, Rows.Reload(mine).OffReadUserID);
+            Assert.DoesNotContain(mine.OSDeliveryCode, api.GetWaitOffList(other, Ks));
+            Assert.Equal("Y~", api.LeaveOffList(uid, Ks));
+            Assert.Equal(0, Rows.Reload(mine).OffReadUserID);
         }
     }
 }
