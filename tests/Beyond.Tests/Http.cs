@@ -16,6 +16,10 @@ namespace Beyond.Tests
         // App.config, as the site keeps its Web.config, and give System.Web (cache, pages) the test folder as site root.
         private static readonly FieldInfo ConfigSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
         private static readonly object OwnConfig;
+        // Runs as the test assembly loads, before any test touches System.Web (ExecuteBLL asks HttpRuntime for the bin folder).
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Init() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Http).TypeHandle); }
+
         static Http()
         {
             OwnConfig = Activator.CreateInstance(ConfigSystem.DeclaringType.Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true);
@@ -68,4 +72,11 @@ namespace Beyond.Tests
             type.GetMethod("BaseAdd", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(collection, new object[] { name, new ArrayList { value } });
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's marker for a module initializer, which net48 does not ship.</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

@@ -1,0 +1,51 @@
+using Beyond.API.ToBusiness;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J35: a partner's forecast (TransportBusinessAPI.SaveTransportFrom to TransportBusinessAPIBLL.SaveTransportFromForAPI).</summary>
+    public class ForecastIntakeTests
+    {
+        private static JObject Save(string apiKey, string userCode, string code, int warehouseId, string channel, decimal price = 12.5m)
+        {
+            var json = JsonConvert.SerializeObject(new
+            {
+                apiKey,
+                FromInfo = new { UserCode = userCode, OSDeliveryCode = code, WarehouseID = warehouseId, ChannelCode = channel },
+                FromEXlInfo = new { },
+                FromItem = new[] { new { ProductCatalogName = "Toys", ProductName = "Robot", ProductUnitPrice = price, ProductNum = 2 } }
+            });
+            return JObject.Parse(new TransportBusinessAPI().SaveTransportFrom(json));
+        }
+
+        [Fact]
+        public void SaveTransportFrom_files_a_forecast_with_its_items_for_a_member_whose_password_is_the_key()
+        {
+            var api = new PDAApi();
+            var member = new Mem_UserMst { UserCode = Rows.Code("B"), Password = Rows.Code("K"), StatusFlag = 1, DeleteUser = 0 };
+            member.UserID = api.AddReturnID(member);
+            int house = api.AddReturnID(new Tst_VirtualAddress { StatusFlag = 1, DeleteUser = 0 });
+            string channel = Rows.Code("");
+            api.Add(new Tst_TransportChannel { ChannelCode = channel, StatusFlag = 1, HasChildChannel = false, HasUploadIDCard = false, DeleteUser = 0 });
+            string code = Rows.Code("1Z");
+
+            var answer = Save(member.Password, member.UserCode, code, house, channel);
+            Assert.True((bool)answer["BoolOut"], (string)answer["StrOut"]);
+            Assert.Equal("预报编号[" + code + "]，创建成功", (string)answer["StrOut"]);
+            var mst = api.Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
+            Assert.Equal(member.UserID, mst.CreateUser);
+            Assert.Equal(1, mst.OrderForm);
+            Assert.Equal("Robot", api.Get<TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID).ProductName);
+            Assert.NotNull(api.Get<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID));
+
+            Assert.Equal("快递单号[" + code + "]已存在", (string)Save(member.Password, member.UserCode, code, house, channel)["StrOut"]);
+            Assert.Equal("非法的用户", (string)Save("wrong", member.UserCode, Rows.Code("1Z"), house, channel)["StrOut"]);
+            Assert.Contains("缺少货物单价", (string)Save(member.Password, member.UserCode, Rows.Code("1Z"), house, channel, 0m)["StrOut"]);
+            Assert.Equal("请选择正确的海外仓库", (string)Save(member.Password, member.UserCode, Rows.Code("1Z"), house + 100000, channel)["StrOut"]);
+        }
+    }
+}
