@@ -47,9 +47,9 @@ namespace Beyond.Tests
             return body.ToString();
         }
 
-        public static string Run(IHttpHandler handler, string path, string query, IDictionary<string, string> headers = null)
+        public static string Run(IHttpHandler handler, string path, string query, IDictionary<string, string> headers = null, IDictionary<string, string> form = null)
         {
-            return Run(path, query, handler.ProcessRequest, headers);
+            return Run(path, query, handler.ProcessRequest, headers, form);
         }
 
         /// <summary>Runs a code-behind page's Page_Load (the pages have no markup to render).</summary>
