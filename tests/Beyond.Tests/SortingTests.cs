@@ -1,0 +1,25 @@
+using Beyond.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting).</summary>
+    public class SortingTests
+    {
+        [Fact]
+        public void PackageNewSorting_answers_the_channel_of_a_shelved_forecast_and_clears_its_bin()
+        {
+            var mst = Rows.Forecast("C03");
+            new PDAApi().Edit(new TR_TransportFromMst { ChannelCode = "HKPOST", ProductChannelID = 12, CarryPort = 3 }, a => a.TransportFormMstID == mst.TransportFormMstID);
+            var answer = JObject.Parse(Http.Run("/API/PDASorting.asmx", "", c => new PDASorting().PackageNewSorting("HKPDA-LOCAL-KEY", mst.OSDeliveryCode)));
+            Assert.Equal("HKPOST", (string)answer["Message"]);
+            Assert.Equal(12, (int)answer["ProductID"]);
+            Assert.Equal(3, (int)answer["CarPortsID"]);
+            Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
+            Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Descriptions == "LED分拣清库位"));
+        }
+    }
+}
