@@ -1,0 +1,28 @@
+using System.Linq;
+using Beyond.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J09: outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag).</summary>
+    public class BagVerifyTests
+    {
+        [Fact]
+        public void GetTransportOrders_lists_the_parcels_of_a_bag_not_yet_shipped()
+        {
+            var api = new PDAApi();
+            int mstId = api.AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = Rows.Code("LT"), StatusFlag = 1 });
+            string bag = Rows.Code("BAG");
+            int dtlId = api.AddReturnID(new Tst_LogisticsTransferDtl { LogisticsTransferDtlCode = bag, LogisticsTransferMstID = mstId, StatusFlag = 1 });
+            var first = Rows.Forecast();
+            var second = Rows.Forecast();
+            api.Edit(new TR_TransportFromMst { LogisticsTransferDtlID = dtlId, IsMerger = false }, a => a.TransportFormMstID == first.TransportFormMstID || a.TransportFormMstID == second.TransportFormMstID);
+            var answer = JObject.Parse(new PDAAPIV1().GetTransportOrders("SZPDA-LOCAL-KEY", bag));
+            Assert.True((bool)answer["BoolOut"]);
+            Assert.Equal(new[] { first.OSDeliveryCode, second.OSDeliveryCode }.OrderBy(c => c), ((string)answer["StrOut"]).Split(',').OrderBy(c => c));
+        }
+    }
+}
