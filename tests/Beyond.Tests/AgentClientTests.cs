@@ -3,7 +3,6 @@ using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Business.Common;
 using Beyond.Entity.DBEntity;
-using BeyondV3.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
