@@ -336,6 +336,99 @@ namespace Beyond.Business.API
 
 
         /// <summary>
+        /// 打单：代理的预报单(客户简码)按取号时定下的渠道(QIYINGHM)打印运单
+        /// </summary>
+        public string Input_PrintExpressCode(string ExternalCode)
+        {
+            RuesltParam result = new RuesltParam();
+            var fromMst = this.Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.ExternalCode == ExternalCode && a.DeleteUser == 0 && a.StatusFlag != -3));
+            if (fromMst == null)
+            {
+                result.ErrMsg = "Order does not exist";//订单不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            var order = new WarehousePrintAPIBLL().PrintQIYINGHMOrder(new Params { StrIn = fromMst.OSDeliveryCode, IntIn = fromMst.CreateUser ?? 0 });
+            result.BoolOut = order.IsFinish == true;
+            result.ErrMsg = result.BoolOut ? null : order.BagName;
+            result.StrOut = JsonHelper.ObjectToJSON(order);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
+        /// 创建出库总单：按代理给的仓库、物流服务、目的地新建总单并记下代理用户
+        /// </summary>
+        public string Input_CreateLogistics(AgentRequestParam_Logistics param)
+        {
+            RuesltParam result = new WareHouseApi().CreateLogisticsTransferMst(new Beyond.Entity.Api.ReturnLogisticsTransfer
+            {
+                WarehouseID = param.WarehouseID, WarehouseCode = param.WarehouseCode, DeliveryID = param.DeliveryID, DeliveryCode = param.DeliveryCode,
+                DestinationPort = param.DestinationCode, DestinationCode = param.DestinationCode, OPUserID = param.UserId
+            });
+            if (result.BoolOut && result.IntOut > 0)
+            {
+                Edit<Tst_LogisticsTransferMst>(new Tst_LogisticsTransferMst { AgentUserID = param.UserId }, new WhereClip<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == result.IntOut));
+            }
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
+        /// 查询代理商上传的预报单：按客户编号找到代理，再按简码、国内物流单号、运输订单号、创建时间段筛选
+        /// </summary>
+        public string Post_GetTransportFrom(AgentRequestParam param)
+        {
+            RuesltParam result = new RuesltParam();
+            Mem_UserMst user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == param.UserCode && a.DeleteUser == 0));
+            if (user == null)
+            {
+                result.ErrMsg = "User does not exist";//用户不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            WhereClip<TR_TransportFromMst> where = new WhereClip<TR_TransportFromMst>(a => a.CreateUser == user.UserID && a.DeleteUser == 0 && a.StatusFlag != -3);
+            if (!string.IsNullOrEmpty(param.ExternalCode)) where.And(a => a.ExternalCode == param.ExternalCode);
+            if (!string.IsNullOrEmpty(param.TransportOrderCode)) where.And(a => a.TransportOrderCode == param.TransportOrderCode);
+            if (!string.IsNullOrEmpty(param.DomesticDeliveryCode))
+            {
+                TR_TransportOrderMst orderMst = Get<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.DomesticDeliveryCode == param.DomesticDeliveryCode));
+                long orderId = orderMst == null ? 0 : orderMst.TransportOrderID.Value;
+                where.And(a => a.TransportOrderID == orderId);
+            }
+            DateTime time;
+            if (DateTime.TryParse(param.BeginTime, out time)) where.And(a => a.CreateTime >= time);
+            DateTime endTime;
+            if (DateTime.TryParse(param.EndTime, out endTime)) where.And(a => a.CreateTime <= endTime);
+            List<TR_TransportFromMst> list = GetList<TR_TransportFromMst>(0, null, where);
+            result.BoolOut = true;
+            result.IntOut = list.Count;
+            result.StrOut = JsonHelper.ObjectToJSON(list);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
+        /// 查询提单信息：代理(客户编号)的出库总单，可按总单号(运输订单号)与创建时间段筛选
+        /// </summary>
+        public string Post_GetLogistics(AgentRequestParam param)
+        {
+            RuesltParam result = new RuesltParam();
+            Mem_UserMst user = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserCode == param.UserCode && a.DeleteUser == 0));
+            if (user == null)
+            {
+                result.ErrMsg = "User does not exist";//用户不存在
+                return JsonHelper.ObjectToJSON(result);
+            }
+            WhereClip<Tst_LogisticsTransferMst> where = new WhereClip<Tst_LogisticsTransferMst>(a => a.AgentUserID == user.UserID);
+            if (!string.IsNullOrEmpty(param.TransportOrderCode)) where.And(a => a.LogisticsTransferMstCode == param.TransportOrderCode);
+            DateTime time;
+            if (DateTime.TryParse(param.BeginTime, out time)) where.And(a => a.CreateTime >= time);
+            DateTime endTime;
+            if (DateTime.TryParse(param.EndTime, out endTime)) where.And(a => a.CreateTime <= endTime);
+            List<Tst_LogisticsTransferMst> list = GetList<Tst_LogisticsTransferMst>(0, null, where);
+            result.BoolOut = true;
+            result.IntOut = list.Count;
+            result.StrOut = JsonHelper.ObjectToJSON(list);
+            return JsonHelper.ObjectToJSON(result);
+        }
+
+        /// <summary>
         /// 根据自身仓库获取配送方式
         /// </summary>
         /// <param name="WarehouseID">仓库ID</param>
