@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="PRIChargingAPI.asmx.cs" Class="Beyond.API.PRIChargingAPI" %>
