@@ -1,0 +1,25 @@
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J12: inbound receiving — whether a domestic courier number is already taken by a live order.</summary>
+    public class InboundTests
+    {
+        [Fact]
+        public void ExistsDomesticDeliveryCode_sees_live_orders_only()
+        {
+            var api = new WareHouseAPIV1();
+            var order = Rows.Order();
+            string code = Rows.Code("SF");
+            Assert.Equal("\"False\"", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", code));
+            new PDAApi().Edit(new TR_TransportOrderMst { DomesticDeliveryCode = code }, (TR_TransportOrderMst a) => a.TransportOrderID == order.TransportOrderID);
+            Assert.Equal("\"True\"", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", code));
+            new PDAApi().Edit(new TR_TransportOrderMst { DeleteUser = 1 }, (TR_TransportOrderMst a) => a.TransportOrderID == order.TransportOrderID);
+            Assert.Equal("\"False\"", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", code));
+            Assert.Equal("参数不能为空", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", ""));
+        }
+    }
+}
