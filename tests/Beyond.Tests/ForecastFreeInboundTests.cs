@@ -1,0 +1,28 @@
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J13: inbound without a forecast (WareHouseAPIV1.AvoidForecastWarehousing to AvoidForecastPutinStorageBLL).</summary>
+    public class ForecastFreeInboundTests
+    {
+        [Fact]
+        public void AvoidForecastWarehousing_books_a_received_forecast_for_the_member_once()
+        {
+            var member = new Mem_UserMst { UserCode = Rows.Code("F"), StatusFlag = 1, DeleteUser = 0 };
+            member.UserID = new PDAApi().AddReturnID(member);
+            string code = Rows.Code("OS");
+            var json = "{\"Item1\":{\"OSDeliveryCode\":\"" + code + "\",\"UserCode\":\"" + member.UserCode + "\",\"WarehouseID\":4,\"Weight\":1.5},\"Item4\":\"7\",\"Item5\":\"no forecast\"}";
+            var answer = JObject.Parse(new WareHouseAPIV1().AvoidForecastWarehousing("WH-LOCAL-KEY", json));
+            Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            var mst = new PDAApi().Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
+            Assert.Equal((short)2, mst.StatusFlag);
+            Assert.Equal(member.UserID, mst.CreateUser);
+            Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Remarks == "no forecast"));
+            Assert.Equal("该单号已有预报,请走预报入库!", (string)JObject.Parse(new WareHouseAPIV1().AvoidForecastWarehousing("WH-LOCAL-KEY", json))["ErrMsg"]);
+        }
+    }
+}
