@@ -1,0 +1,28 @@
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList).</summary>
+    public class ReturnedListTests
+    {
+        [Fact]
+        public void GetReturnedList_lists_the_paid_returns_of_the_member()
+        {
+            string member = Rows.Code("U");
+            var order = Rows.Order();
+            var parcel = Rows.Forecast(orderCode: order.TransportOrderCode);
+            new PDAApi().Edit(new TR_TransportFromMst { UserCode = member }, (TR_TransportFromMst a) => a.TransportFormMstID == parcel.TransportFormMstID);
+            string newCode = Rows.Code("OS");
+            new PDAApi().Add(new Tr_ReturnedOrderRecord { TransportOrderCode = order.TransportOrderCode, NewOSDeliveryCode = newCode, PayFlag = 1, DeleteUser = 0 });
+            new PDAApi().Add(new Tr_ReturnedOrderRecord { TransportOrderCode = order.TransportOrderCode, NewOSDeliveryCode = Rows.Code("OS"), PayFlag = 0, DeleteUser = 0 });
+            var list = JArray.Parse(new WareHouseAPIV1().GetReturnedList("WH-LOCAL-KEY", "{\"UserCode\":\"" + member + "\"}"));
+            Assert.Single(list);
+            Assert.Equal(newCode, (string)list[0]["NewOSDeliveryCode"]);
+            Assert.Equal(parcel.OSDeliveryCode, (string)list[0]["OSDeliveryCode"]);
+        }
+    }
+}
