@@ -1,0 +1,25 @@
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J32: the client's UI language (WareHouseAPIV1.GetLanguageConfigs to SysLanguageConfigBLL.GetLanguageConfigs).</summary>
+    public class LanguageConfigTests
+    {
+        [Fact]
+        public void GetLanguageConfigs_gives_the_texts_of_the_app_in_the_asked_language()
+        {
+            string app = Rows.Code("APP");
+            new PDAApi().Add(new Sys_LanguageConfig { AppCode = app, ParentCode = "Main", ElementCode = "btnSave", ContentChinese = "保存", ContentEnglish = "Save", DeleteUser = 0 });
+            new PDAApi().Add(new Sys_LanguageConfig { AppCode = app, ParentCode = "Main", ElementCode = "btnOld", ContentChinese = "旧", DeleteUser = 0 });
+            var english = JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "en-US"));
+            Assert.Single(english);
+            Assert.Equal("btnSave", (string)english[0]["ElementCode"]);
+            Assert.Equal("Save", (string)english[0]["ContentInfo"]);
+            Assert.Equal(2, JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "zh-CN")).Count);
+        }
+    }
+}
