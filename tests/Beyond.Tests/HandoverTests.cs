@@ -1,0 +1,28 @@
+using System;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using BeyondV3.Utility;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL).</summary>
+    public class HandoverTests
+    {
+        [Fact]
+        public void CreateLogisticsTransferMst_opens_the_day_s_next_master_bill_for_a_signed_in_user()
+        {
+            string house = Rows.Code("W");
+            string uid = new EncryptCore().Encrypt("7", "WH-LOCAL-KEY", "WH-LOCAL-KEY");
+            var json = "{\"StrOPUserID\":\"" + uid + "\",\"WarehouseID\":4,\"WarehouseCode\":\"" + house + "\",\"DestinationPort\":\"HKG\"}";
+            var answer = JObject.Parse(new WareHouseAPIV1().CreateLogisticsTransferMst("WH-LOCAL-KEY", json));
+            Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            string code = house + DateTime.Now.ToString("yyMMdd") + "01";
+            Assert.Equal(code, (string)answer["StrOut"]);
+            Assert.Equal(7, new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == code).CreateUser);
+            Assert.Equal("请登录后再操作", (string)JObject.Parse(new WareHouseAPIV1().CreateLogisticsTransferMst("WH-LOCAL-KEY", json.Replace(uid, "bad")))["ErrMsg"]);
+        }
+    }
+}
