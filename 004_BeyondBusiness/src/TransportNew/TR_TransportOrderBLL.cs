@@ -611,6 +611,58 @@ namespace Beyond.Business.TransportNew
         }
         #endregion
 
+        #region 获取、修正订单重量信息
+        /// <summary>
+        /// 获取订单重量信息：StrIn 转运单号；DecimalOut 重量，IntOut 重量单位
+        /// </summary>
+        public RuesltParam GetWeight(Params param)
+        {
+            var order = base.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            if (order == null)
+                return new RuesltParam { BoolOut = false, ErrMsg = "转运单不存在" };
+            return new RuesltParam { BoolOut = true, StrOut = order.TransportOrderCode, DecimalOut = order.Weight ?? 0, IntOut = order.WeightUnit ?? 0 };
+        }
+
+        /// <summary>
+        /// 修正订单重量信息：StrIn 转运单号，Money1 重量(订单的重量单位)，IntIn 操作人
+        /// </summary>
+        public RuesltParam ResetWeight(Params param)
+        {
+            var order = base.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            if (order == null)
+                return new RuesltParam { BoolOut = false, ErrMsg = "转运单不存在" };
+            return ResetWeight(order, param.Money1, param.IntIn);
+        }
+
+        /// <summary>
+        /// 修正订单重量信息,支持磅：IntIn2 为称重的重量单位，重量换算成订单的重量单位后写入
+        /// </summary>
+        public RuesltParam ResetWeightClone(Params param)
+        {
+            var order = base.Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            if (order == null)
+                return new RuesltParam { BoolOut = false, ErrMsg = "转运单不存在" };
+            decimal weight = new Beyond.Business.SystemBase.Sys_WeightUnitConverterBLL().WeightUnitConverter(param.Money1, param.IntIn2, order.WeightUnit ?? param.IntIn2);
+            if (weight < 0)
+                return new RuesltParam { BoolOut = false, ErrMsg = "没有配置重量单位的换算" };
+            return ResetWeight(order, weight, param.IntIn);
+        }
+
+        private RuesltParam ResetWeight(TR_TransportOrderMst order, decimal weight, int userID)
+        {
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(new TR_TransportOrderMst { Weight = weight, TotalWeight = weight }, a => a.TransportOrderID == order.TransportOrderID);
+            trans.AddTS(new Log_OrderLog
+            {
+                ActionType = 0, CreateUserID = userID, Descriptions = "修正重量", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID,
+                RelateType = 1, CreateTime = DateTime.Now, StatusFlag = 1, Remarks = "运单重量由" + order.Weight + "更改为" + weight
+            });
+            string errMsg = string.Empty;
+            bool ok = new TransactionScopeHandler().Update(trans, out errMsg);
+            return new RuesltParam { BoolOut = ok, ErrMsg = errMsg, DecimalOut = weight, IntOut = order.WeightUnit ?? 0 };
+        }
+        #endregion
+
         #region 修改国内物流单号
         /// <summary>
         /// 修改国内物流单号
