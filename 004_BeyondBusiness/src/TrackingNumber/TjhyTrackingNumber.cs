@@ -15,7 +15,7 @@ namespace Beyond.Business.TrackingNumber
 {
     public class TjhyTrackingNumber
     {
-        private const string Url = "http://emspool.example/api/emspool?number={0}";
+        private static readonly string Url = System.Configuration.ConfigurationManager.AppSettings["EmsPoolUrl"];
 
         private readonly int _number;
         private readonly int _userId;
@@ -30,7 +30,7 @@ namespace Beyond.Business.TrackingNumber
         {
             // Rejects a requested batch size outside 1 to 100 before any request is made to the
             // supplier.
-            if (_number < 1 && _number > 100)
+            if (_number < 1 || _number > 100)
             {
                 throw new Exception("获取的数量必须介于1-100之间。");
             }

@@ -1,0 +1,68 @@
+using System;
+using System.Linq;
+using Beyond.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
+using Beyond.TaoBao.API;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace Beyond.Tests
+{
+    /// <summary>J37: numbers for partners (ProxyServiceApi.GetExpressCompanyCode to AgentApiGetNumber and the carrier's number service) and the EMS number pool (WareHouseAPIV1.GetTrackingNumber to TjhyTrackingNumber).</summary>
+    public class ProxyServiceTests
+    {
+        private const string Request = "{\"OrderCode\":\"{0}\",\"SenderInfo\":{\"SenderName\":\"S\",\"SenderProvince\":\"Tokyo\",\"SenderCity\":\"Tokyo\"},"
+            + "\"ReceiveInfo\":{\"ReceiveName\":\"R\",\"ReceiveMobile\":\"138\",\"ReceiveProvince\":\"Guangdong\",\"ReceiveCity\":\"Shenzhen\",\"ReceiveDistrict\":\"Futian\",\"ReceiveAddress\":\"Road 1\"},"
+            + "\"ProductInfos\":[{\"ProductName\":\"Tea\",\"ProductCount\":1,\"ProductPrice\":10}],\"AddedServices\":[]}";
+
+        private static string Token()
+        {
+            var api = new PDAApi();
+            string token = Rows.Code("TK");
+            int platform = (int)api.AddReturnID(new Pla_Platform { Token = token, Key = "K", DeleteUser = 0 });
+            api.Add(new Mem_UserMst { UserCode = Rows.Code("P"), PlatformID = platform, DeleteUser = 0 });
+            return token;
+        }
+
+        private static JObject Number(string token, string key, string order = "TR")
+        {
+            return JObject.Parse(new ProxyServiceApi().GetExpressCompanyCode("SF", Request.Replace("{0}", order), "", token, key));
+        }
+
+        [Fact]
+        public void GetExpressCompanyCode_gets_an_SF_number_and_label_for_a_partner()
+        {
+            new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "SF", GetDeliveryCodeUrl = "http://127.0.0.1:8099/sf", DeleteUser = 0 });
+            string order = Rows.Code("TR");
+            var answer = Number(Token(), "K", order);
+            Assert.True((bool)answer["BoolOut"]);
+            var number = JObject.Parse((string)answer["StrOut"]);
+            Assert.True((bool)number["IsSuccess"]);
+            Assert.Equal(order, (string)number["OrderCode"]);
+            Assert.NotEmpty((string)number["TrackingNumer"]);
+            Assert.Equal(new[] { "1", "4" }, new PDAApi().GetList<Log_TransportFromForAPI>(a => a.TransportOrderCode == order && a.APIMethod == "GetExpressCompanyCode").Select(a => a.ReturnStatus).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void GetExpressCompanyCode_needs_a_known_token_and_its_key()
+        {
+            Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认TOKEN和密钥正确！", (string)Number("", "")["StrOut"]);
+            Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认TOKEN正确！", (string)Number(Rows.Code("TK"), "K")["StrOut"]);
+            Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认密钥正确！", (string)Number(Token(), "X")["StrOut"]);
+        }
+
+        [Fact]
+        public void GetTrackingNumber_puts_a_batch_of_1_to_100_EMS_numbers_into_the_pool()
+        {
+            int user = new Random().Next(100000, 999999);
+            var wh = new WareHouseAPIV1();
+            Assert.Equal("获取的数量必须介于1-100之间。", (string)JObject.Parse(wh.GetTrackingNumber("WH-LOCAL-KEY", 101, user))["StrOut"]);
+            Assert.Null(JObject.Parse(wh.GetTrackingNumber("WH-LOCAL-KEY", 3, user))["StrOut"]);
+            var codes = new PDAApi().GetList<DS_CodeLib>(a => a.CreateUser == user && a.CodeType == "TJHY");
+            Assert.Equal(3, codes.Count);
+            Assert.Equal(3, codes.Select(c => c.Code).Distinct().Count());
+            Assert.All(codes, c => Assert.False(c.IsUse.Value));
+        }
+    }
+}
