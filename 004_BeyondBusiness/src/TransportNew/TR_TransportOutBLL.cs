@@ -33,6 +33,30 @@ namespace Beyond.Business.TransportNew
 
         #region 邮政平邮 二期
         /// <summary>
+        /// 平邮导出明细，批次下每个转运单一行
+        /// </summary>
+        /// <param name="logisticsTransferMstID"></param>
+        public List<string> ExportSpeedpost(int logisticsTransferMstID)
+        {
+            var orders = GetList<TR_TransportOrderMst>(a => a.LogisticsTransferMstID == logisticsTransferMstID && a.DeleteUser == 0);
+            if (orders == null || orders.Count < 1) return null;
+            // A comma inside a value becomes a space, so every record keeps the same field count.
+            Func<string, string> text = v => (v ?? "").Replace(",", " ").Trim();
+            List<string> list = new List<string>();
+            foreach (var order in orders)
+            {
+                var dtl = Get<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID) ?? new TR_TransportOrderDtl();
+                // The detail record is "D", then comma-separated fields in the order of SpeedPostItemDetail:
+                // item number (the order's delivery code), reference (the order code), weight right-aligned
+                // in seven characters like the trailer count, so 2 is written as "   2.00", destination
+                // country, and the consignee's name, street, city, postal code and mobile.
+                list.Add("D" + string.Join(",", text(order.DomesticDeliveryCode), text(order.TransportOrderCode), string.Format("{0,7}", (order.Weight ?? 0).ToString("0.00")),
+                    text(order.Country), text(order.TrueName), text(dtl.Address), text(dtl.City), text(dtl.PostCode), text(order.Mobile)));
+            }
+            return list;
+        }
+
+        /// <summary>
         /// 平邮导出，并加密
         /// </summary>
         /// <param name="sLogisticsTransferMstID"></param>

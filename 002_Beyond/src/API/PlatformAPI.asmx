@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="PlatformAPI.asmx.cs" Class="Beyond.API.PlatformAPI" %>
