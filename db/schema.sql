@@ -189,6 +189,11 @@ CREATE TABLE IF NOT EXISTS BusinessBatchNumRuleConfig (
   CreateUser INT, CreateDate DATETIME, UpdateUser INT, UpeateDate DATETIME, DeleteUser INT DEFAULT 0, DeleteDate DATETIME,
   PRIMARY KEY (`Id`)
 );
+CREATE TABLE IF NOT EXISTS Catalog (
+  `Id` INT NOT NULL AUTO_INCREMENT, LogisticsTransferMstID INT, TransportFormMstCode TEXT, TransportFormMstCodes TEXT,
+  ExternalCode VARCHAR(50), LogisticsOpportunityID INT, LogisticsOpportunityName VARCHAR(50), AttachUrl LONGTEXT,
+  TransferStatus INT, PRIMARY KEY (`Id`)
+);
 CREATE TABLE IF NOT EXISTS CategeoryMapping (
   Catemapping_ID INT NOT NULL AUTO_INCREMENT, IG_ID VARCHAR(20), IG_NAME VARCHAR(500), TR_CategeoryID VARCHAR(20),
   TR_CategeoryName VARCHAR(500), PRIMARY KEY (Catemapping_ID)
@@ -1028,7 +1033,7 @@ CREATE TABLE IF NOT EXISTS TR_AgentNumberSingleConfig (
   FromTableOrInterface VARCHAR(200), Remark VARCHAR(50), CreateUser INT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
   ISEnable TINYINT(1), ISNoOrIntertface VARCHAR(1), IsDefault INT, MemCategeory INT, ChannelCode VARCHAR(10),
   WeightRangeMin DECIMAL(18,4), GetClearanceNumberType VARCHAR(50), ClearanceCompanyCode VARCHAR(50),
-  ClearanceNumFromTableOrInterface VARCHAR(50), PRIMARY KEY (`ID`)
+  ClearanceNumFromTableOrInterface VARCHAR(50), FromType INT, ConfigInfoName VARCHAR(50), PRIMARY KEY (`ID`)
 );
 CREATE TABLE IF NOT EXISTS Tr_AliSkuConfig (
   `Id` INT NOT NULL AUTO_INCREMENT, SkuId TEXT, CategoryName TEXT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
@@ -1346,7 +1351,9 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   IVRCode VARCHAR(20), CarryPort INT, IsFreePostage TINYINT(1), SalesStaff INT, DiscountValue DECIMAL(18,4),
   DiscountDescription VARCHAR(500), TaxMode VARCHAR(10), GoodLocking TINYINT(1), OSDeliveryCodePackage VARCHAR(50),
   DesignationDiscountID INT, ExpressCompanyCode VARCHAR(40), IsClaimRush TINYINT(1), ClaimStatus TINYINT(1),
-  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, PRIMARY KEY (TransportFormMstID)
+  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, SettlementMode INT,
+  LogisticOrderCreateTime DATETIME, PackageState INT, LogisticsCompanyFrom VARCHAR(20), LogisticsCompanyName VARCHAR(50),
+  PRIMARY KEY (TransportFormMstID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportOrderAttr (
   `Id` INT NOT NULL AUTO_INCREMENT, TransportOrderID BIGINT, TransportOrderCode VARCHAR(100), DestinationCountryId INT,
@@ -1392,7 +1399,8 @@ CREATE TABLE IF NOT EXISTS TR_TransportOrderMst (
   ExpressCompanyCode TEXT, JoinPackageTime DATETIME, JoinPackageUser INT, SortingRule TEXT, PackageNumber TEXT,
   DisposeTag TEXT, TaxMode TEXT, CustomsDeclaration TINYINT(1), TaxImport TINYINT(1), PhotographCosts DECIMAL(18,4),
   IsSortingRule TINYINT(1), IsDetain TINYINT(1), CountryOfDestination TEXT, IsClaimRush TINYINT(1),
-  ClaimStatus TINYINT(1), SellerCode TEXT, TakeID DECIMAL(18,0), TakeName TEXT, TakeIDNumber TEXT, PRIMARY KEY (TransportOrderID)
+  ClaimStatus TINYINT(1), SellerCode TEXT, TakeID DECIMAL(18,0), TakeName TEXT, TakeIDNumber TEXT, SettlementMode INT,
+  LogisticsCompanyFrom VARCHAR(20), PRIMARY KEY (TransportOrderID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportSplItem (
   TransportSplItemId INT NOT NULL AUTO_INCREMENT, TransportSplMstId INT, TransportFormItemID BIGINT, ProductNumber INT,
@@ -2385,3 +2393,5 @@ INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, Interf
  (4, 'SZEMS', 'China EMS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/ems?method={0}', 'http://127.0.0.1:8099/ems/single', NULL, NULL, NULL, 'EMS', NULL, 0),
  (5, 'Pelican', 'Pelican', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/pelican', NULL, NULL, NULL, NULL, 'ZPT', NULL, 0),
  (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0);
+INSERT IGNORE INTO TR_AgentNumberSingleConfig (`ID`, ExpressCompanyCode, ISEnable, FromType, ConfigInfoName, Remark) VALUES
+ (1, 'SP', 0, 23, 'SinPost', 'SingPost forecast: Config/SinPost.config');

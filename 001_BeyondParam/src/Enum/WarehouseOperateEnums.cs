@@ -140,6 +140,14 @@ namespace Beyond.Param.Enum
     }
 
     /// <summary>
+    /// 结算模式(TR_TransportOrderMst/TR_TransportFromMst.SettlementMode)：新邮预报只取 HQ_ICS 的单
+    /// </summary>
+    public enum JC_SettlementMode
+    {
+        HQ_ICS = 1,
+    }
+
+    /// <summary>
     /// TR_UserAirpakInterfaceMessage.CmdType
     /// </summary>
     public enum EnumCmdType

@@ -31,7 +31,7 @@ namespace Beyond.Business.SinPost
             // gets nothing back.
             PushToJobManager.AsynExecute(() => {
                 //获取分拨单
-                var transportFromMsts = GetList<TR_TransportFromMst>(p => p.TransportFormMstCode == transportOrderCode).ToList();
+                var transportFromMsts = GetList<TR_TransportFromMst>(p => p.TransportOrderCode == transportOrderCode).ToList();
 
                 ///获取物流配置
                 var config = GetList<TR_AgentNumberSingleConfig>(c => c.FromType == (int)WLLogisticsCompany.SinPostOffice).FirstOrDefault();
@@ -52,7 +52,7 @@ namespace Beyond.Business.SinPost
                             return new WorkResult(result);
                         }
 
-                        var transportOrderDtl = GetList<TR_TransportOrderDtl>(p => p.TransportOrderMstID == transportOrderMst.TransportOrderMstID).FirstOrDefault();
+                        var transportOrderDtl = GetList<TR_TransportOrderDtl>(p => p.TransportOrderID == transportOrderMst.TransportOrderID).FirstOrDefault();
 
 
                         if (transportOrderDtl != null)
@@ -75,37 +75,37 @@ namespace Beyond.Business.SinPost
                             var items = GetList<TR_TransportFromItem>(t => t.TransportFormMstID == item.TransportFormMstID);
                             SinPostParam sinPostParam = new SinPostParam()
                             {
-                                TransportOrderCode = item.TransportFormMstCode,
-                                Address = transportOrderDtl.ReceiptAddress.Replace("\r", "").Replace("\n", "")
+                                TransportOrderCode = item.TransportOrderCode,
+                                Address = transportOrderDtl.Address.Replace("\r", "").Replace("\n", "")
                                 ,
-                                Name = transportOrderDtl.Receipter
+                                Name = transportOrderMst.TrueName
 
                                 ,
-                                Postcode = transportOrderDtl.ReceiptPostCode
+                                Postcode = transportOrderDtl.PostCode
 
                                 ,
-                                Mobile = transportOrderDtl.ReceiptPhone
+                                Mobile = transportOrderDtl.Phone
                                 ,
-                                Country = country.CodeEn
+                                Country = country.CountryCode
                                 ,
-                                TotalPrice = (decimal)transportFromMsts.Sum(a => a.Amount),
+                                TotalPrice = (decimal)transportFromMsts.Sum(a => a.ProductPriceEXR),
 
-                                TotalWeight = (decimal)transportFromMsts.Sum(a => (decimal)a.Weights),
+                                TotalWeight = (decimal)transportFromMsts.Sum(a => (decimal)a.Weight),
                                 Currency = "USD",
                                 Products = new List<SinPostProductParam>() {
                                     new SinPostProductParam()
                                     {
-                                        OrderNumber = item.TransportFormMstCode,
+                                        OrderNumber = item.TransportOrderCode,
                                         ProductName = "商品货款等价",//订单详情中的描述
                                          Quantity = 1.ToString()//quantity
                                         ,
-                                        Weight =(decimal)transportFromMsts.Sum(a => (decimal)a.Weights)
+                                        Weight =(decimal)transportFromMsts.Sum(a => (decimal)a.Weight)
                                         ,
                                         CountryOfOrigin = "CN"
                                         ,
                                         Currency = "USD"
                                         ,
-                                        TotalPrice = (decimal)transportFromMsts.Sum(a => a.Amount)
+                                        TotalPrice = (decimal)transportFromMsts.Sum(a => a.ProductPriceEXR)
 
 
                                     }
@@ -293,7 +293,7 @@ namespace Beyond.Business.SinPost
                 {
                     //获取所有的物料信息
 
-                    List<TR_TransportOrderMst> transportOrderMsts = GetList<TR_TransportOrderMst>(p => p.LogisticsTransferMstCode == logisticsTransferMstCode).ToList();
+                    List<TR_TransportOrderMst> transportOrderMsts = GetList<TR_TransportOrderMst>(p => p.LogisticsTransferMstID == logisticsTransferMstID).ToList();
 
                     // Only the first distinct external code group is used; other codes on the same
                     // transfer are ignored.
@@ -301,7 +301,7 @@ namespace Beyond.Business.SinPost
 
                     if (transportOrderMst != null && !string.IsNullOrEmpty(transportOrderMst.Key) && !transportOrderMst.Key.Contains("|"))
                     {
-                        TR_TransportFromMst transportFromMst = Get<TR_TransportFromMst>(p => p.TransportFormMstCode == entity.TransportFormMstCode);
+                        TR_TransportFromMst transportFromMst = Get<TR_TransportFromMst>(p => p.TransportOrderCode == entity.TransportFormMstCode);
 
                         if (transportFromMst != null)
                         {

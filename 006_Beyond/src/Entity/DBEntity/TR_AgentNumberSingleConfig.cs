@@ -548,6 +548,46 @@ namespace Beyond.Entity.DBEntity
             }
         }
 
+        /// <summary>
+        /// 获取或设置 物流公司(WLLogisticsCompany)(Column)
+        /// </summary>
+        [ColumnMapping(Name = "FromType")]
+        public Int32? FromType
+        {
+            get { return _fromType; }
+            set
+            {
+                var originalValue = _fromType;
+                _fromType = value;
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("FromType", originalValue, _fromType);
+                    OnMappingPropertyChanged("FromType", originalValue, _fromType);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口配置文件名(ConfigHelper)(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ConfigInfoName")]
+        public String ConfigInfoName
+        {
+            get { return _configInfoName; }
+            set
+            {
+                var originalValue = _configInfoName;
+                _configInfoName = value.SubStr(50);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ConfigInfoName", originalValue, _configInfoName);
+                    OnMappingPropertyChanged("ConfigInfoName", originalValue, _configInfoName);
+                }
+
+            }
+        }
+
         #region ====成员变量====
 
         //编号
@@ -624,6 +664,12 @@ namespace Beyond.Entity.DBEntity
 
         //取报关号的表和接口
         private String _clearanceNumFromTableOrInterface;
+
+        //物流公司
+        private Int32? _fromType;
+
+        //接口配置文件名
+        private String _configInfoName;
 
         #endregion ====成员变量====
     }

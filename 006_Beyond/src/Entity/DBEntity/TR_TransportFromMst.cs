@@ -1558,6 +1558,111 @@ namespace Beyond.Entity.DBEntity {
             }
         }
 
+        private int? _settlementMode;
+        /// <summary>
+        /// 字段说明：结算模式(JC_SettlementMode)
+        /// 对应数据库字段名:SettlementMode
+        /// </summary>
+        [ColumnMapping(Name = "SettlementMode")]
+        public int? SettlementMode
+        {
+            get { return _settlementMode; }
+            set
+            {
+                var oldValue = _settlementMode;
+                _settlementMode = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("SettlementMode", oldValue, _settlementMode);
+                    OnMappingPropertyChanged("SettlementMode", oldValue, _settlementMode);
+                }
+            }
+        }
+
+        private DateTime? _logisticOrderCreateTime;
+        /// <summary>
+        /// 字段说明：向物流下单日期
+        /// 对应数据库字段名:LogisticOrderCreateTime
+        /// </summary>
+        [ColumnMapping(Name = "LogisticOrderCreateTime")]
+        public DateTime? LogisticOrderCreateTime
+        {
+            get { return _logisticOrderCreateTime; }
+            set
+            {
+                var oldValue = _logisticOrderCreateTime;
+                _logisticOrderCreateTime = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("LogisticOrderCreateTime", oldValue, _logisticOrderCreateTime);
+                    OnMappingPropertyChanged("LogisticOrderCreateTime", oldValue, _logisticOrderCreateTime);
+                }
+            }
+        }
+
+        private int? _packageState;
+        /// <summary>
+        /// 字段说明：物流下单状态(Logistics_PackageState)
+        /// 对应数据库字段名:PackageState
+        /// </summary>
+        [ColumnMapping(Name = "PackageState")]
+        public int? PackageState
+        {
+            get { return _packageState; }
+            set
+            {
+                var oldValue = _packageState;
+                _packageState = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("PackageState", oldValue, _packageState);
+                    OnMappingPropertyChanged("PackageState", oldValue, _packageState);
+                }
+            }
+        }
+
+        private string _logisticsCompanyFrom;
+        /// <summary>
+        /// 字段说明：下单物流公司(WLLogisticsCompany)
+        /// 对应数据库字段名:LogisticsCompanyFrom
+        /// </summary>
+        [ColumnMapping(Name = "LogisticsCompanyFrom")]
+        public string LogisticsCompanyFrom
+        {
+            get { return _logisticsCompanyFrom; }
+            set
+            {
+                var oldValue = _logisticsCompanyFrom;
+                _logisticsCompanyFrom = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("LogisticsCompanyFrom", oldValue, _logisticsCompanyFrom);
+                    OnMappingPropertyChanged("LogisticsCompanyFrom", oldValue, _logisticsCompanyFrom);
+                }
+            }
+        }
+
+        private string _logisticsCompanyName;
+        /// <summary>
+        /// 字段说明：下单物流公司名称
+        /// 对应数据库字段名:LogisticsCompanyName
+        /// </summary>
+        [ColumnMapping(Name = "LogisticsCompanyName")]
+        public string LogisticsCompanyName
+        {
+            get { return _logisticsCompanyName; }
+            set
+            {
+                var oldValue = _logisticsCompanyName;
+                _logisticsCompanyName = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("LogisticsCompanyName", oldValue, _logisticsCompanyName);
+                    OnMappingPropertyChanged("LogisticsCompanyName", oldValue, _logisticsCompanyName);
+                }
+            }
+        }
+
 		#endregion
 	}
 }

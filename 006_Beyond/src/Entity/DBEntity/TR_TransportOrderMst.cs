@@ -2525,6 +2525,48 @@ namespace Beyond.Entity.DBEntity
             }
         }
 
+        private int? _settlementMode;
+        /// <summary>
+        /// 字段说明：结算模式(JC_SettlementMode)
+        /// 对应数据库字段名:SettlementMode
+        /// </summary>
+        [ColumnMapping(Name = "SettlementMode")]
+        public int? SettlementMode
+        {
+            get { return _settlementMode; }
+            set
+            {
+                var oldValue = _settlementMode;
+                _settlementMode = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("SettlementMode", oldValue, _settlementMode);
+                    OnMappingPropertyChanged("SettlementMode", oldValue, _settlementMode);
+                }
+            }
+        }
+
+        private string _logisticsCompanyFrom;
+        /// <summary>
+        /// 字段说明：下单物流公司(WLLogisticsCompany)
+        /// 对应数据库字段名:LogisticsCompanyFrom
+        /// </summary>
+        [ColumnMapping(Name = "LogisticsCompanyFrom")]
+        public string LogisticsCompanyFrom
+        {
+            get { return _logisticsCompanyFrom; }
+            set
+            {
+                var oldValue = _logisticsCompanyFrom;
+                _logisticsCompanyFrom = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("LogisticsCompanyFrom", oldValue, _logisticsCompanyFrom);
+                    OnMappingPropertyChanged("LogisticsCompanyFrom", oldValue, _logisticsCompanyFrom);
+                }
+            }
+        }
+
         #endregion
     }
     #endregion
