@@ -1346,7 +1346,8 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   IVRCode VARCHAR(20), CarryPort INT, IsFreePostage TINYINT(1), SalesStaff INT, DiscountValue DECIMAL(18,4),
   DiscountDescription VARCHAR(500), TaxMode VARCHAR(10), GoodLocking TINYINT(1), OSDeliveryCodePackage VARCHAR(50),
   DesignationDiscountID INT, ExpressCompanyCode VARCHAR(40), IsClaimRush TINYINT(1), ClaimStatus TINYINT(1),
-  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, PRIMARY KEY (TransportFormMstID)
+  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, ShippingTypeFlag INT,
+  PRIMARY KEY (TransportFormMstID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportOrderAttr (
   `Id` INT NOT NULL AUTO_INCREMENT, TransportOrderID BIGINT, TransportOrderCode VARCHAR(100), DestinationCountryId INT,
@@ -1993,7 +1994,22 @@ CREATE TABLE IF NOT EXISTS Tr_TransportOrder (
   TransportOrderID BIGINT NOT NULL AUTO_INCREMENT, TransportOrderCode VARCHAR(500), PRIMARY KEY (TransportOrderID)
 );
 CREATE TABLE IF NOT EXISTS Tst_TransportOutUSAWarehouse (
-  TransportOutUSAWarehouseID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(500), DeleteUser INT, PRIMARY KEY (TransportOutUSAWarehouseID)
+  TransportOutUSAWarehouseID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(500), DeleteUser INT, DeliveryCode BIGINT, PRIMARY KEY (TransportOutUSAWarehouseID)
+);
+CREATE TABLE IF NOT EXISTS TR_TOrderTSRules (
+  TOrderTSRulesID BIGINT NOT NULL AUTO_INCREMENT, RulesType VARCHAR(20), TransportToID INT, TransportFormMstID BIGINT,
+  CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (TOrderTSRulesID)
+);
+CREATE TABLE IF NOT EXISTS Tn_UnionPayPackage (
+  UnionPayPackageID INT NOT NULL AUTO_INCREMENT, TransportOrderCode VARCHAR(50), PRIMARY KEY (UnionPayPackageID)
+);
+CREATE TABLE IF NOT EXISTS Tst_AirlineReconciliation (
+  AirlineReconciliationID INT NOT NULL AUTO_INCREMENT, DeliveryCodes TEXT, `Type` INT, IsValidFlag INT,
+  PRIMARY KEY (AirlineReconciliationID)
+);
+CREATE TABLE IF NOT EXISTS Tst_WarehousingMain (
+  WarehousingMainID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(50), WarehousingMainFlag INT, DeleteFlag INT DEFAULT 0,
+  VWarehouseID INT, FinishUser INT, FinishTime DATETIME, PRIMARY KEY (WarehousingMainID)
 );
 CREATE TABLE IF NOT EXISTS Tst_LogisticsCenter (ObjectID INT NOT NULL AUTO_INCREMENT, ObjectName VARCHAR(100), PRIMARY KEY (ObjectID));
 CREATE TABLE IF NOT EXISTS Tst_Prescription_Form (`Id` INT NOT NULL AUTO_INCREMENT, OSDeliveryCode VARCHAR(50), Url VARCHAR(500), DeleteUser INT DEFAULT 0, PRIMARY KEY (`Id`));

@@ -4,8 +4,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Configuration;
 using System.Linq.Expressions;
+using System.Net;
+using System.Text;
 using System.Web;
+using System.Xml;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.DAL;
 using Hqew.DMSFrame.Entity;
@@ -138,6 +142,12 @@ namespace Hqew.DMSFrame.BLL
             return _dal.Count(new WhereClip<T>(predicate));
         }
 
+        /// <summary>True when at least one row matches.</summary>
+        public bool GetExists<T>(WhereClip<T> where) where T : IEntity, new()
+        {
+            return GetCount(where) > 0;
+        }
+
         #endregion
 
         #region Add / Edit / Delete
@@ -205,6 +215,23 @@ namespace Hqew.DMSFrame.BLL
         }
 
         #endregion
+
+        /// <summary>
+        /// Posts xml (form field "xml") to method of the web service asmx under the appSetting
+        /// BusinessServiceUrl; the XML text the method returns, as a document.
+        /// </summary>
+        public XmlDocument GetBusinessXML(string asmx, string method, string xml)
+        {
+            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                XmlDocument reply = new XmlDocument();
+                reply.LoadXml(client.UploadString(ConfigurationManager.AppSettings["BusinessServiceUrl"] + asmx + "/" + method, "xml=" + HttpUtility.UrlEncode(xml)));
+                XmlDocument document = new XmlDocument();
+                document.LoadXml(reply.DocumentElement.InnerText);
+                return document;
+            }
+        }
 
         /// <summary>The database server's current time.</summary>
         public DateTime GetDBDatetime()

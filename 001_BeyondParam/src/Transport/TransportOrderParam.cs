@@ -44,6 +44,22 @@ namespace Beyond.Param.Transport
         /// 转运单列表
         /// </summary>
         public List<TR_TransportOrderMst> draneNorMstList { get; set; }
+        /// <summary>
+        /// 大于0时只取ID为intTOrderTSRules的那条出库记录
+        /// </summary>
+        public int cSWInstute { get; set; }
+        /// <summary>
+        /// 出库记录ID
+        /// </summary>
+        public int intTOrderTSRules { get; set; }
+        /// <summary>
+        /// 交货单号取号的目的地ID
+        /// </summary>
+        public int cTransporttoid { get; set; }
+        /// <summary>
+        /// 交货单号
+        /// </summary>
+        public string strDeliveryCode { get; set; }
         #endregion
     }
 }

@@ -71,7 +71,7 @@ namespace Beyond.Business.API
             {
                 // Only the first matching form is read, and its master ID is then used for the
                 // whole store-code set.
-                TrView_TransportFromAll all2 = base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportFromAll>(0, 10, out int num3, new WhereClip<TrView_TransportFromAll>(o => set.Contains(o.StoreCode)), null, true).FirstOrDefault<TrView_TransportFromAll>();
+                TrView_TransportFromAll all2 = base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportFromAll>(0, 10, out int num3, new WhereClip<TrView_TransportFromAll>(o => set.Contains(o.ForeignStoreCode)), null, true).FirstOrDefault<TrView_TransportFromAll>();
                 if ((all2 != null) && all2.TransportFormMstID.HasValue)
                 {
                     // Creates a new delivery code before the outbound rows are bound to it. If the
@@ -89,7 +89,7 @@ namespace Beyond.Business.API
         /// </summary>
         public RuesltParam OutUSAWarehouseWF(TransportOrderParam param)
         {
-            return new RuesltParam { StringOut = new Beyond.Business.LogisticsTransfer.LogisticsTransferForBRARIBEXApiBLL().GetWfRend(param.strDeliveryCode), BoolOut = true }
+            return new RuesltParam { StrOut = new BRARIBEXApiBLL().UpdateByDeliveryCodeHTCAPI(param.strDeliveryCode), BoolOut = true }
             ;
         }
     }
@@ -133,12 +133,12 @@ namespace Beyond.Business.API
 
         public bool MergeTransport(TransportFormParam param)
         {
-            ClassMergeArgs args = new ClassMergeArgs {
-                iUserID = param.UserID,
-                sTransportIDs = param.TransportFormMstIDs
+            Params args = new Params {
+                UserID = param.UserID,
+                StrIn2 = param.TransportFormMstIDs
             };
             // The local merge runs first. The remote result does not undo it.
-            ModelMergeTransport.TransportMerge(args);
+            new TransportNew.TR_TransportOrderBLL().ForceMergeBox(args);
             XmlDocument document = base.GetBusinessXML("PkgMerge.asmx", "Merge", CommonClass.GetPostXml(CommonClass.packsystem_M, param));
             // Success only when the "Business" node text is exactly "1". If that node is absent,
             // SelectSingleNode returns null and the read throws.
@@ -147,10 +147,10 @@ namespace Beyond.Business.API
 
         public bool CheckSingleBox(TransportFormParam param)
         {
-            TransportFormBLL bll = new TransportFormBLL();
+            var bll = new TransportNew.TR_TransportFromBLL();
             // Both conditions must hold under the same parent ID: a child with ShippingTypeFlag 4
             // and a non-null ID, and a child with ShippingTypeFlag 1.
-            return (bll.GetExists(new WhereClip<TR_TransportFromMst>(x => ((x.DNTransportFormMstID == param.TransportFormMstID) && x.TransportFormMstID.HasValue) && (x.ShippingTypeFlag == 4))) && bll.GetExists(new WhereClip<TR_TransportFromMst>(x => (x.DNTransportFormMstID == param.TransportFormMstID) && (x.ShippingTypeFlag == 1))));
+            return (bll.GetExists(new WhereClip<TR_TransportFromMst>(x => ((x.SourceTransportFromMstID == param.TransportFormMstID) && x.TransportFormMstID.HasValue) && (x.ShippingTypeFlag == 4))) && bll.GetExists(new WhereClip<TR_TransportFromMst>(x => (x.SourceTransportFromMstID == param.TransportFormMstID) && (x.ShippingTypeFlag == 1))));
         }
 
         /// <summary>
@@ -164,9 +164,9 @@ namespace Beyond.Business.API
             new Tst_TransportClaimBLL().DataExportClaim(new Params { IntIn = param.IntIn });
             // Maps the warehouse ID in IntIn2 to its store code. If no warehouse matches, the
             // query value is null and no main record is found.
-            var query = (from o in new VWarehouseBLL().GetEntityList(null)
-                         where o.VWarehouseID == param.IntIn2
-                         select o.StoreCode).FirstOrDefault();
+            var query = (from o in new Tst_VirtualAddressBLL().GetList<Tst_VirtualAddress>()
+                         where o.AddressID == param.IntIn2
+                         select o.WarehouseCode).FirstOrDefault();
             Tst_WarehousingMain entity = tstwarehousingmainbll.GetEntity(new WhereClip<Tst_WarehousingMain>(o => ((o.WarehousingMainFlag == 1) && (o.DeleteFlag != 1)) && (o.StoreCode == query)));
             // Throws if no open, undeleted main record exists for the store. The record is saved
             // only when Finish returns true.

@@ -72,5 +72,22 @@ namespace Beyond.Business.Transport
             string strRes = "";
             return ss.Update(ts, ref strRes);
         }
+
+        /// <summary>
+        /// 导出认领数据:认领单(IntIn)量得的重量、体积写到同单号的预报单及其明细上,同一事务提交;
+        /// 认领单或预报单不存在时返回false
+        /// </summary>
+        public bool DataExportClaim(Params param)
+        {
+            Tst_TransportClaim claim = GetEntity(param.IntIn);
+            if (claim == null) return false;
+            TR_TransportFromMst mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == claim.DeliveryCode && a.DeleteUser == 0);
+            if (mst == null) return false;
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            ts.EditTS(new TR_TransportFromMst { Weight = claim.Weight }, a => a.TransportFormMstID == mst.TransportFormMstID);
+            ts.EditTS(new TR_TransportFromDtl { Volume = claim.Volume, LengthUnit = claim.LengthUnit, WeightUnit = claim.WeightUnit, TotalWeight = claim.TotalWeight }, a => a.TransportFormMstID == mst.TransportFormMstID);
+            string msg = "";
+            return new TransactionScopeHandler().Update(ts, ref msg);
+        }
     }
 }

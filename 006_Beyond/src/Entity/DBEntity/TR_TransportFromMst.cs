@@ -1558,6 +1558,27 @@ namespace Beyond.Entity.DBEntity {
             }
         }
 
+        private int? _shippingTypeFlag;
+        /// <summary>
+        /// 字段说明：分箱包裹的发货类型
+        /// 对应数据库字段名:ShippingTypeFlag
+        /// </summary>
+        [ColumnMapping(Name = "ShippingTypeFlag")]
+        public int? ShippingTypeFlag
+        {
+            get { return _shippingTypeFlag; }
+            set
+            {
+                var oldValue = _shippingTypeFlag;
+                _shippingTypeFlag = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("ShippingTypeFlag", oldValue, _shippingTypeFlag);
+                    OnMappingPropertyChanged("ShippingTypeFlag", oldValue, _shippingTypeFlag);
+                }
+            }
+        }
+
 		#endregion
 	}
 }

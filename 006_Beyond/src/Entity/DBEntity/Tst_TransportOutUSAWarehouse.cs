@@ -14,6 +14,7 @@ namespace Beyond.Entity.DBEntity
         private int? _transportOutUSAWarehouseID;
         private string _storeCode;
         private int? _deleteUser;
+        private long? _deliveryCode;
 
         /// <summary>
         /// ID
@@ -67,6 +68,25 @@ namespace Beyond.Entity.DBEntity
                 {
                     OnPropertyChanged("DeleteUser", oldValue, _deleteUser);
                     OnMappingPropertyChanged("DeleteUser", oldValue, _deleteUser);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 绑定的交货单号(TR_TOrderTSRules.TOrderTSRulesID)
+        /// </summary>
+        [ColumnMapping(Name = "DeliveryCode")]
+        public long? DeliveryCode
+        {
+            get { return _deliveryCode; }
+            set
+            {
+                var oldValue = _deliveryCode;
+                _deliveryCode = value;
+                if (value == null || !value.Equals(oldValue))
+                {
+                    OnPropertyChanged("DeliveryCode", oldValue, _deliveryCode);
+                    OnMappingPropertyChanged("DeliveryCode", oldValue, _deliveryCode);
                 }
             }
         }
