@@ -1659,6 +1659,10 @@ namespace Beyond.Entity.DBEntity {
                 {
                     OnPropertyChanged("LogisticsCompanyName", oldValue, _logisticsCompanyName);
                     OnMappingPropertyChanged("LogisticsCompanyName", oldValue, _logisticsCompanyName);
+                }
+            }
+        }
+
         private int? _shippingTypeFlag;
         /// <summary>
         /// 字段说明：分箱包裹的发货类型
