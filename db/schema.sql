@@ -2301,7 +2301,7 @@ CREATE OR REPLACE PROCEDURE sp_WarehouseOutList(IN WarehouseID INT, IN ChannelCo
   SELECT o.TransportOrderCode, f.OSDeliveryCode AS DeliveryCode, od.ForeignStoreCode AS StoreCode, f.ChannelCode, o.TrueName, f.CatalogNameEXR, f.ForeignWarehouseInTime AS OSWarehouseInTime,
          o.Mobile, c.ProductCode, f.UserCode, DATE_FORMAT(o.PayTime, '%Y-%m-%d %H:%i:%s') AS PayDate,
          (SELECT GROUP_CONCAT(i.ProductName) FROM TR_TransportFromItem i WHERE i.TransportFormMstID = f.TransportFormMstID AND i.DeleteUser = 0) AS Products,
-         f.AddedServices, f.FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
+         IFNULL(f.AddedServices, '') AS AddedServices, IFNULL(f.FinishedAddedServices, '') AS FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
          (SELECT COUNT(1) FROM Tst_Photograph g WHERE g.TransportFormMstID = f.TransportFormMstID AND g.DeleteUser = 0) AS Photograph,
          od.IDCard, IFNULL(cs.ExpressCompanyCode, o.ExpressCompanyCode) AS ExpressCompanyCode, IF(cs.ID IS NULL, 0, 1) AS IsCustomerDelivery,
          od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime

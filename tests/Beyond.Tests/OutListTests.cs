@@ -16,7 +16,7 @@ namespace Beyond.Tests
             var order = Rows.Order();
             new PDAApi().Add(new TR_TransportOrderDtl { TransportOrderID = order.TransportOrderID, City = "Taipei" });
             var parcel = Rows.Forecast(orderCode: order.TransportOrderCode);
-            new PDAApi().Edit(new TR_TransportFromMst { UserCode = member, AddedServices = "6", FinishedAddedServices = "" }, (TR_TransportFromMst a) => a.TransportFormMstID == parcel.TransportFormMstID);
+            new PDAApi().Edit(new TR_TransportFromMst { UserCode = member, AddedServices = "6" }, (TR_TransportFromMst a) => a.TransportFormMstID == parcel.TransportFormMstID);
             var list = JArray.Parse(new WareHouseAPIV1().GetExWarehouseScanningList2("WH-LOCAL-KEY", "{\"UserCode\":\"" + member + "\"}"));
             Assert.Single(list);
             Assert.Equal(parcel.OSDeliveryCode, (string)list[0]["TransportOrderCode"]);
