@@ -2304,13 +2304,13 @@ CREATE OR REPLACE PROCEDURE sp_WarehouseOutList(IN WarehouseID INT, IN ChannelCo
          IFNULL(f.AddedServices, '') AS AddedServices, IFNULL(f.FinishedAddedServices, '') AS FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
          (SELECT COUNT(1) FROM Tst_Photograph g WHERE g.TransportFormMstID = f.TransportFormMstID AND g.DeleteUser = 0) AS Photograph,
          od.IDCard, IFNULL(cs.ExpressCompanyCode, o.ExpressCompanyCode) AS ExpressCompanyCode, IF(cs.ID IS NULL, 0, 1) AS IsCustomerDelivery,
-         od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime
+         od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime, o.PayFlag
     FROM TR_TransportOrderMst o
     JOIN TR_TransportOrderDtl od ON od.TransportOrderID = o.TransportOrderID
     JOIN TR_TransportFromMst f ON f.TransportOrderCode = o.TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
     LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
     LEFT JOIN TR_CustomerSpecifyDelivery cs ON cs.ID = (SELECT MAX(x.ID) FROM TR_CustomerSpecifyDelivery x WHERE x.Usercode = f.UserCode AND x.WarehouseID = o.WarehouseID AND x.DeleteUser = 0)
-   WHERE o.DeleteUser = 0 AND o.PayFlag = 1 AND o.WarehouseOutTime IS NULL
+   WHERE o.DeleteUser = 0 AND o.PayFlag = 2 AND o.WarehouseOutTime IS NULL
      AND (IFNULL(WarehouseID, 0) <= 0 OR o.WarehouseID = WarehouseID)
      AND (IFNULL(ChannelCode, '') = '' OR f.ChannelCode = ChannelCode)
      AND (IFNULL(ProductCode, '') = '' OR c.ProductCode = ProductCode)

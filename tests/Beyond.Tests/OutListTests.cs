@@ -22,6 +22,7 @@ namespace Beyond.Tests
             Assert.Equal(parcel.OSDeliveryCode, (string)list[0]["TransportOrderCode"]);
             Assert.Equal("Taipei", (string)list[0]["City"]);
             Assert.Equal("加固", (string)list[0]["AddedServices"]);
+            Assert.Equal("已支付", (string)list[0]["IsPay"]);
         }
     }
 }

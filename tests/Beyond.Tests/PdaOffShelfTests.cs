@@ -37,7 +37,7 @@ namespace Beyond.Tests
         [Fact]
         public void OffShelfandCheckAPI_needs_a_paid_order_that_the_parcel_belongs_to()
         {
-            var paid = Rows.Order(1);
+            var paid = Rows.Order(2);
             var unpaid = Rows.Order(0);
             var mine = Rows.Forecast("E01", paid.TransportOrderCode);
             var other = Rows.Forecast("E01", unpaid.TransportOrderCode);
@@ -57,7 +57,7 @@ namespace Beyond.Tests
             int picker = new System.Random().Next(100000, 900000);
             string uid = new EncryptCore().Encrypt(picker.ToString(), Ks, Ks), other = new EncryptCore().Encrypt((picker + 1).ToString(), Ks, Ks);
             var api = new TRPDAAPIV1();
-            var paid = Rows.Order(1);
+            var paid = Rows.Order(2);
             var unpaid = Rows.Order(0);
             var mine = Rows.Forecast("W01", paid.TransportOrderCode);
             var waiting = Rows.Forecast("W02", unpaid.TransportOrderCode);

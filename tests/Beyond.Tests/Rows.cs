@@ -20,7 +20,7 @@ namespace Beyond.Tests
             return mst;
         }
 
-        public static TR_TransportOrderMst Order(short payFlag = 1)
+        public static TR_TransportOrderMst Order(short payFlag = 2)
         {
             var order = new TR_TransportOrderMst { TransportOrderCode = Code("TR"), DomesticDeliveryCode = Code("SF"), PayFlag = payFlag, Weight = 2m, StatusFlag = 1, DeleteUser = 0 };
             order.TransportOrderID = new PDAApi().AddReturnID(order);

@@ -104,7 +104,7 @@ namespace Beyond.Business.API
             var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == param.StrIn || a.DomesticDeliveryCode == param.StrIn) && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
-            if (order.PayFlag != 1)
+            if (order.PayFlag != 2)
                 return "该转运单未支付";
             param.StrIn = order.TransportOrderCode;
             return TransportFromOffShelfandCheckAPI(param);
@@ -160,7 +160,7 @@ namespace Beyond.Business.API
             var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
-            return order.PayFlag == 1 ? "Y" : "N";
+            return order.PayFlag == 2 ? "Y" : "N";
         }
 
         /// <summary>

@@ -365,7 +365,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 outData.ErrMsg = "OrderNotExist|||订单不存在";
                 return outData;
             }
-            if (order.PayFlag != 1)
+            if (order.PayFlag != 2)
             {
                 outData.ErrMsg = "OrderNotPaid|||订单未支付，不能出库";
                 return outData;
