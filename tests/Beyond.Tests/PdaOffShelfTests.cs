@@ -21,6 +21,11 @@ namespace Beyond.Tests
             Assert.Equal("", row.ForeignStoreCode);
             Assert.NotNull(row.OffChelfTime);
             Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Descriptions == "货物下架"));
+            var box = Rows.Order();
+            var box1 = Rows.Forecast("C03", box.TransportOrderCode);
+            var box2 = Rows.Forecast("C03", box.TransportOrderCode);
+            Assert.Equal("Y", new HKPDAAPI().OffShelfAPI(box.TransportOrderCode, "C03", Key, Uid));
+            Assert.All(new[] { box1, box2 }, p => Assert.Equal("", Rows.Reload(p).ForeignStoreCode));
         }
 
         [Fact]

@@ -65,10 +65,10 @@ namespace Beyond.Business.API
         /// </summary>
         public string OffShelf(Beyond.Param.Common.Params param)
         {
-            var mst = GetShelfFromMst(param.StrIn);
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn && a.DeleteUser == 0 && a.StatusFlag != -3);
             if (mst != null)
                 return OffShelfFromMst(mst, param.StrIn2, param.UserID);
-            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == param.StrIn || a.DomesticDeliveryCode == param.StrIn) && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
             var list = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
