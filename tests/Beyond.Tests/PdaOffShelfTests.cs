@@ -21,6 +21,11 @@ namespace Beyond.Tests
             Assert.Equal("", row.ForeignStoreCode);
             Assert.NotNull(row.OffChelfTime);
             Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Descriptions == "货物下架"));
+            var box = Rows.Order();
+            var box1 = Rows.Forecast("C03", box.TransportOrderCode);
+            var box2 = Rows.Forecast("C03", box.TransportOrderCode);
+            Assert.Equal("Y", new HKPDAAPI().OffShelfAPI(box.TransportOrderCode, "C03", Key, Uid));
+            Assert.All(new[] { box1, box2 }, p => Assert.Equal("", Rows.Reload(p).ForeignStoreCode));
         }
 
         [Fact]
@@ -37,7 +42,7 @@ namespace Beyond.Tests
         [Fact]
         public void OffShelfandCheckAPI_needs_a_paid_order_that_the_parcel_belongs_to()
         {
-            var paid = Rows.Order(1);
+            var paid = Rows.Order(2);
             var unpaid = Rows.Order(0);
             var mine = Rows.Forecast("E01", paid.TransportOrderCode);
             var other = Rows.Forecast("E01", unpaid.TransportOrderCode);
@@ -57,7 +62,7 @@ namespace Beyond.Tests
             int picker = new System.Random().Next(100000, 900000);
             string uid = new EncryptCore().Encrypt(picker.ToString(), Ks, Ks), other = new EncryptCore().Encrypt((picker + 1).ToString(), Ks, Ks);
             var api = new TRPDAAPIV1();
-            var paid = Rows.Order(1);
+            var paid = Rows.Order(2);
             var unpaid = Rows.Order(0);
             var mine = Rows.Forecast("W01", paid.TransportOrderCode);
             var waiting = Rows.Forecast("W02", unpaid.TransportOrderCode);
