@@ -832,14 +832,6 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
-        /// 按包裹跟踪号取 eBay 待核对订单
-        /// </summary>
-        public TR_EbayOrderCheck getEntityByLP(string trackingNumber)
-        {
-            return Get<TR_EbayOrderCheck>(a => a.ParcelTrackingNumber == trackingNumber);
-        }
-
-        /// <summary>
         /// 待加固下架列表：仓库（request.WarehouseID）内已上架、申请了加固服务（6）且还未完成的预报，可按渠道、客户编号筛选
         /// </summary>
         public List<Beyond.ViewEntity.Tst_TransportOffShelfReinforceView> GetOffShelfReinforceList(Beyond.Connect.OutListRequest request)

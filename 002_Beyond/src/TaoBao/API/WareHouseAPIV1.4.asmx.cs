@@ -42,8 +42,8 @@ namespace Beyond.TaoBao.API
                 var dmsResult = ExecuteBLL.Execute(new DMSParam()
                 {
                     AssemblyName = "Beyond.Business.dll",
-                    ClassName = "Beyond.Business.API.WarehousePrintAPIBLL",
-                    MethodName = "getEntityByLP",
+                    ClassName = "Beyond.Business.TransportNew.TR_EbayBLL",
+                    MethodName = "GetEntityByLP",
                     Param = TrackingNumber
                 });
 
