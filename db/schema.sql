@@ -2377,7 +2377,8 @@ INSERT IGNORE INTO Sys_KeyValueCommon (`Id`, KType, `Key`, `Value`, Remark, Dele
  (9, 'PushSGWarehouse', 'PushSGWarehousePrintURL', 'http://127.0.0.1:8099/sg/warehouse/print', 'SG warehouse sync', 0),
  (10, 'PushSGWarehouse', 'PushSGWarehouseOutURL', 'http://127.0.0.1:8099/sg/warehouse/out', 'SG warehouse sync', 0),
  (11, 'JingDong', 'SendFail', 'http://127.0.0.1:8099/jd/sendfail', 'JD in-process push 2.2', 0),
- (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0);
+ (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0),
+ (13, 'AcsHkgNoA', 'trunkUrl', 'http://127.0.0.1:8099/acs/trunk', 'ACS HK warehouse trunk data push', 0);
 INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, InterfaceName, AccountId, `Password`, KeyCode, Token, GetDeliveryCodeUrl, GetDeliverySingleUrl, PayType, PayTypeName, PayAccount, ExpressCompanyCode, CallbackKey, DeleteUser) VALUES
  (1, 'SF', 'SF Express', 'local', 'local', 'local-key', 'local-token', 'http://127.0.0.1:8099/sf', NULL, NULL, NULL, NULL, 'SF', NULL, 0),
  (2, 'Yundaex', 'YunDa', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yunda', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
