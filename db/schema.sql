@@ -582,7 +582,7 @@ CREATE TABLE IF NOT EXISTS Mem_UserMst (
   GradeID INT, ShortName VARCHAR(200), FullName VARCHAR(200), NewUserCode VARCHAR(10),
   CountryOfDestinationCode VARCHAR(10), LogonMode TEXT, SettlementMode VARCHAR(20), EarnestMoney DECIMAL(18,4),
   PricingModel VARCHAR(20), SecondCatagory VARCHAR(20), FromSiteCode VARCHAR(100), FeePayer TEXT,
-  IsSBQuickTurn TINYINT(1), PRIMARY KEY (UserID)
+  IsSBQuickTurn TINYINT(1), ChildUserOrderRight INT, ChildUserLogisticsRelationMemberID INT, PRIMARY KEY (UserID)
 );
 CREATE TABLE IF NOT EXISTS Mem_UserPointDetail (
   PointID BIGINT NOT NULL AUTO_INCREMENT, UserID INT, UserGUID CHAR(36), RuleID INT, Points INT, CurrentPoints INT,
@@ -1028,7 +1028,8 @@ CREATE TABLE IF NOT EXISTS TR_AgentNumberSingleConfig (
   FromTableOrInterface VARCHAR(200), Remark VARCHAR(50), CreateUser INT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
   ISEnable TINYINT(1), ISNoOrIntertface VARCHAR(1), IsDefault INT, MemCategeory INT, ChannelCode VARCHAR(10),
   WeightRangeMin DECIMAL(18,4), GetClearanceNumberType VARCHAR(50), ClearanceCompanyCode VARCHAR(50),
-  ClearanceNumFromTableOrInterface VARCHAR(50), PRIMARY KEY (`ID`)
+  ClearanceNumFromTableOrInterface VARCHAR(50), ClientID VARCHAR(50), ClientSecret VARCHAR(100), ApiUrl VARCHAR(200),
+  PRIMARY KEY (`ID`)
 );
 CREATE TABLE IF NOT EXISTS Tr_AliSkuConfig (
   `Id` INT NOT NULL AUTO_INCREMENT, SkuId TEXT, CategoryName TEXT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
@@ -2384,4 +2385,8 @@ INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, Interf
  (3, 'YundaGJ', 'YunDa International', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yundagj', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
  (4, 'SZEMS', 'China EMS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/ems?method={0}', 'http://127.0.0.1:8099/ems/single', NULL, NULL, NULL, 'EMS', NULL, 0),
  (5, 'Pelican', 'Pelican', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/pelican', NULL, NULL, NULL, NULL, 'ZPT', NULL, 0),
- (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0);
+ (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0),
+ (7, 'GSS', 'GSS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/gss', NULL, NULL, NULL, NULL, 'GSS', NULL, 0);
+INSERT IGNORE INTO Sys_LogisticsCompany (LogisticsID, LogisticsName, LogisticsCode, StatusFlag, DeleteUser) VALUES
+ (10, '跨境易', 'KJY', 1, 0),
+ (27, '威时沛运', 'WZDG', 1, 0);

@@ -1,7 +1,7 @@
 // Stand-in for the carriers' number and label services: the common label service (JSON with orderNo, answered
 // as TrackingResponse: SfNewClient, ChinaEmsClient, CommonClient, Pelican, the report-label and cancel URLs of
 // Sys_KeyValueCommon), the SF express SOAP service (SFAccessBLL), YunDa's XML form interface (YunDaClient,
-// YunDaGuoJiClient) and the EMS number pool (TjhyTrackingNumber).
+// YunDaGuoJiClient), the EMS number pool (TjhyTrackingNumber), the GSS gateway and 4PX's delivery API (FPXChannelAPI).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,13 +27,18 @@ namespace OutsideServices
         /// {result, msg, data{referenceNumber, trackingNumber, fileInfos[{fileUrl}], bigPen, …}, errors}. A request that
         /// already carries its trackingNumber (shipment.create) keeps it.
         /// </summary>
-        public static void LabelService(Call call)
+        public static void LabelService(Call call) { LabelService(call, "1", "0"); }
+
+        /// <summary>/gss: the GSS gateway, the label service's answer with result "success" or "false".</summary>
+        public static void Gss(Call call) { LabelService(call, "success", "false"); }
+
+        static void LabelService(Call call, string ok, string fail)
         {
             var order = call.Json();
             string orderNo = Program.Value(order, "orderNo", "referenceNo", "customerOrderNo");
             if (orderNo.Length == 0)
             {
-                call.ReplyJson(new { result = "0", msg = "orderNo is required", data = (object)null, errors = new[] { new { errorCode = "1001", errorMsg = "orderNo is required" } } });
+                call.ReplyJson(new { result = fail, msg = "orderNo is required", data = (object)null, errors = new[] { new { errorCode = "1001", errorMsg = "orderNo is required" } } });
                 return;
             }
             string carrier = Program.Value(order, "customChannelCode", "channelCode");
@@ -44,7 +49,7 @@ namespace OutsideServices
             string origincode = Program.Digits(Program.Value(order, "shipperStateOrProvince") + Program.Value(order, "shipperCity"), 3);
             call.ReplyJson(new
             {
-                result = "1",
+                result = ok,
                 msg = "",
                 data = new
                 {
@@ -59,6 +64,26 @@ namespace OutsideServices
                 },
                 errors = new object[0]
             });
+        }
+
+        /// <summary>
+        /// /fpx/login, /fpx/code (a code as plain text for client_id), /fpx/token ({access_token} for the code),
+        /// /fpx/delivery?access_token&amp;sign…: a package submit or update ({pkgList}) answered {flag "success", code, message, dataMap}.
+        /// </summary>
+        public static void Fpx(Call call)
+        {
+            var fields = call.Fields();
+            switch (call.Path.TrimEnd('/').Split('/').Last().ToLowerInvariant())
+            {
+                case "login": call.Reply("ok", "text/plain; charset=utf-8"); break;
+                case "code": call.Reply(string.IsNullOrEmpty(fields["client_id"]) ? "" : "C" + Program.Digits(fields["client_id"], 10), "text/plain; charset=utf-8"); break;
+                case "token": call.ReplyJson(new { access_token = string.IsNullOrEmpty(fields["code"]) ? null : "T" + Program.Digits(fields["code"], 16), expires_in = 7200, refresh_token = "" }); break;
+                default:
+                    var body = call.Json();
+                    bool ok = !string.IsNullOrEmpty(fields["access_token"]) && !string.IsNullOrEmpty(fields["sign"]) && body.ContainsKey("pkgList");
+                    call.ReplyJson(new { flag = ok ? "success" : "failure", code = ok ? "0" : "-1", message = ok ? "" : "access_token, sign and pkgList are required", dataMap = ok ? body : null });
+                    break;
+            }
         }
 
         /// <summary>/number/cancel: cancels the number of an order (orderNo or trackingNumber); {result "1"} or {result "0", errors}.</summary>

@@ -27,6 +27,17 @@ namespace Beyond.Tests
             return order;
         }
 
+        /// <summary>A paid order with its address and ID card, and one parcel of it (owner ownerId) on the given channel.</summary>
+        public static TR_TransportFromMst PaidParcel(string channel, int ownerId = 0)
+        {
+            var order = Order(2);
+            new PDAApi().Edit(new TR_TransportOrderMst { TrueName = "张三", Mobile = "13800000000" }, (TR_TransportOrderMst a) => a.TransportOrderID == order.TransportOrderID);
+            new PDAApi().Add(new TR_TransportOrderDtl { TransportOrderID = order.TransportOrderID, Province = "上海", City = "上海", District = "浦东", Address = "世纪大道1号", IDCard = "110101199001011234" });
+            var mst = Forecast(null, order.TransportOrderCode);
+            new PDAApi().Edit(new TR_TransportFromMst { ChannelCode = channel, UserCode = "U1", CreateUser = ownerId, TransportOrderID = order.TransportOrderID }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            return Reload(mst);
+        }
+
         public static TR_TransportFromMst Reload(TR_TransportFromMst mst)
         {
             long? id = mst.TransportFormMstID;

@@ -624,7 +624,7 @@ namespace Beyond.Business.API
         /// 否则由 getCode 取单号并写入订单，同一事务提交，再记打单日志并返回打印数据。取号失败（单号用完）时
         /// BagName 为取号方法给出的提示
         /// </summary>
-        private TransportOrderEx PrintTestChannelOrder(Params param, string channelCode, Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> getCode)
+        internal TransportOrderEx PrintTestChannelOrder(Params param, string channelCode, Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> getCode)
         {
             var codes = (param.StrIn ?? "").Split('^');
             var code = codes[0];

@@ -74,6 +74,8 @@ namespace Beyond.Entity.DBEntity
         private string _fromSiteCode;
         private string _feePayer;
         private bool? _isSBQuickTurn;
+        private int? _childUserOrderRight;
+        private int? _childUserLogisticsRelationMemberID;
         /// <summary>
         /// UserID is auto-incremented by the database, so a new record normally leaves it null
         /// until it is inserted.
@@ -900,6 +902,38 @@ namespace Beyond.Entity.DBEntity
                 if (value != null && value.Equals(oldValue)) return;
                 OnPropertyChanged("IsSBQuickTurn", oldValue, _isSBQuickTurn);
                 OnMappingPropertyChanged("IsSBQuickTurn", oldValue, _isSBQuickTurn);
+            }
+        }
+        /// <summary>
+        /// 子账号订单权限：1 只看主账号的单，2 主账号和自己的单
+        /// </summary>
+        [ColumnMapping(Name = "ChildUserOrderRight")]
+        public int? ChildUserOrderRight
+        {
+            get { return _childUserOrderRight; }
+            set
+            {
+                var oldValue = _childUserOrderRight;
+                _childUserOrderRight = value;
+                if (value != null && value.Equals(oldValue)) return;
+                OnPropertyChanged("ChildUserOrderRight", oldValue, _childUserOrderRight);
+                OnMappingPropertyChanged("ChildUserOrderRight", oldValue, _childUserOrderRight);
+            }
+        }
+        /// <summary>
+        /// 子账号所属主账号的会员ID
+        /// </summary>
+        [ColumnMapping(Name = "ChildUserLogisticsRelationMemberID")]
+        public int? ChildUserLogisticsRelationMemberID
+        {
+            get { return _childUserLogisticsRelationMemberID; }
+            set
+            {
+                var oldValue = _childUserLogisticsRelationMemberID;
+                _childUserLogisticsRelationMemberID = value;
+                if (value != null && value.Equals(oldValue)) return;
+                OnPropertyChanged("ChildUserLogisticsRelationMemberID", oldValue, _childUserLogisticsRelationMemberID);
+                OnMappingPropertyChanged("ChildUserLogisticsRelationMemberID", oldValue, _childUserLogisticsRelationMemberID);
             }
         }
         #endregion Model

@@ -548,6 +548,66 @@ namespace Beyond.Entity.DBEntity
             }
         }
 
+        /// <summary>
+        /// 获取或设置 接口客户端ID(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ClientID")]
+        public String ClientID
+        {
+            get { return _clientID; }
+            set
+            {
+                var originalValue = _clientID;
+                _clientID = value.SubStr(50);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ClientID", originalValue, _clientID);
+                    OnMappingPropertyChanged("ClientID", originalValue, _clientID);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口客户端密钥(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ClientSecret")]
+        public String ClientSecret
+        {
+            get { return _clientSecret; }
+            set
+            {
+                var originalValue = _clientSecret;
+                _clientSecret = value.SubStr(100);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ClientSecret", originalValue, _clientSecret);
+                    OnMappingPropertyChanged("ClientSecret", originalValue, _clientSecret);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口地址(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ApiUrl")]
+        public String ApiUrl
+        {
+            get { return _apiUrl; }
+            set
+            {
+                var originalValue = _apiUrl;
+                _apiUrl = value.SubStr(200);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ApiUrl", originalValue, _apiUrl);
+                    OnMappingPropertyChanged("ApiUrl", originalValue, _apiUrl);
+                }
+
+            }
+        }
+
         #region ====成员变量====
 
         //编号
@@ -624,6 +684,11 @@ namespace Beyond.Entity.DBEntity
 
         //取报关号的表和接口
         private String _clearanceNumFromTableOrInterface;
+
+        //接口客户端ID、密钥、地址
+        private String _clientID;
+        private String _clientSecret;
+        private String _apiUrl;
 
         #endregion ====成员变量====
     }

@@ -1558,6 +1558,11 @@ namespace Beyond.Entity.DBEntity {
             }
         }
 
+        /// <summary>
+        /// 该预报所属的转运单(非字段，调用方按需填入)
+        /// </summary>
+        public System.Collections.Generic.List<TR_TransportOrderMst> transortOrderMsts { get; set; }
+
 		#endregion
 	}
 }
