@@ -47,8 +47,9 @@ start_outside() {
 }
 
 start_site() {
-  fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=False \
-    >"$RUN/fastcgi.log" 2>&1 &
+  # From the site root, where the setting ConfigPath (Config/) finds the XML config files.
+  (cd "$SITE" && exec fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=False \
+    >"$RUN/fastcgi.log" 2>&1) &
   echo $! >"$RUN/fastcgi.pid"
   cat >"$RUN/nginx.conf" <<CONF
 worker_processes 1;
