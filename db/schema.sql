@@ -189,6 +189,11 @@ CREATE TABLE IF NOT EXISTS BusinessBatchNumRuleConfig (
   CreateUser INT, CreateDate DATETIME, UpdateUser INT, UpeateDate DATETIME, DeleteUser INT DEFAULT 0, DeleteDate DATETIME,
   PRIMARY KEY (`Id`)
 );
+CREATE TABLE IF NOT EXISTS Catalog (
+  `Id` INT NOT NULL AUTO_INCREMENT, LogisticsTransferMstID INT, TransportFormMstCode TEXT, TransportFormMstCodes TEXT,
+  ExternalCode VARCHAR(50), LogisticsOpportunityID INT, LogisticsOpportunityName VARCHAR(50), AttachUrl LONGTEXT,
+  TransferStatus INT, PRIMARY KEY (`Id`)
+);
 CREATE TABLE IF NOT EXISTS CategeoryMapping (
   Catemapping_ID INT NOT NULL AUTO_INCREMENT, IG_ID VARCHAR(20), IG_NAME VARCHAR(500), TR_CategeoryID VARCHAR(20),
   TR_CategeoryName VARCHAR(500), PRIMARY KEY (Catemapping_ID)
@@ -582,7 +587,7 @@ CREATE TABLE IF NOT EXISTS Mem_UserMst (
   GradeID INT, ShortName VARCHAR(200), FullName VARCHAR(200), NewUserCode VARCHAR(10),
   CountryOfDestinationCode VARCHAR(10), LogonMode TEXT, SettlementMode VARCHAR(20), EarnestMoney DECIMAL(18,4),
   PricingModel VARCHAR(20), SecondCatagory VARCHAR(20), FromSiteCode VARCHAR(100), FeePayer TEXT,
-  IsSBQuickTurn TINYINT(1), PRIMARY KEY (UserID)
+  IsSBQuickTurn TINYINT(1), ChildUserOrderRight INT, ChildUserLogisticsRelationMemberID INT, PRIMARY KEY (UserID)
 );
 CREATE TABLE IF NOT EXISTS Mem_UserPointDetail (
   PointID BIGINT NOT NULL AUTO_INCREMENT, UserID INT, UserGUID CHAR(36), RuleID INT, Points INT, CurrentPoints INT,
@@ -1028,7 +1033,8 @@ CREATE TABLE IF NOT EXISTS TR_AgentNumberSingleConfig (
   FromTableOrInterface VARCHAR(200), Remark VARCHAR(50), CreateUser INT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
   ISEnable TINYINT(1), ISNoOrIntertface VARCHAR(1), IsDefault INT, MemCategeory INT, ChannelCode VARCHAR(10),
   WeightRangeMin DECIMAL(18,4), GetClearanceNumberType VARCHAR(50), ClearanceCompanyCode VARCHAR(50),
-  ClearanceNumFromTableOrInterface VARCHAR(50), PRIMARY KEY (`ID`)
+  ClearanceNumFromTableOrInterface VARCHAR(50), FromType INT, ConfigInfoName VARCHAR(50), ClientID VARCHAR(50),
+  ClientSecret VARCHAR(100), ApiUrl VARCHAR(200), PRIMARY KEY (`ID`)
 );
 CREATE TABLE IF NOT EXISTS Tr_AliSkuConfig (
   `Id` INT NOT NULL AUTO_INCREMENT, SkuId TEXT, CategoryName TEXT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP,
@@ -1346,7 +1352,9 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   IVRCode VARCHAR(20), CarryPort INT, IsFreePostage TINYINT(1), SalesStaff INT, DiscountValue DECIMAL(18,4),
   DiscountDescription VARCHAR(500), TaxMode VARCHAR(10), GoodLocking TINYINT(1), OSDeliveryCodePackage VARCHAR(50),
   DesignationDiscountID INT, ExpressCompanyCode VARCHAR(40), IsClaimRush TINYINT(1), ClaimStatus TINYINT(1),
-  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, PRIMARY KEY (TransportFormMstID)
+  ForeignShelvesTime DATETIME, ForeignCustomerOutTime DATETIME, ForeignCustomerOutUser INT, SettlementMode INT,
+  LogisticOrderCreateTime DATETIME, PackageState INT, LogisticsCompanyFrom VARCHAR(20), LogisticsCompanyName VARCHAR(50), ShippingTypeFlag INT,
+  PRIMARY KEY (TransportFormMstID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportOrderAttr (
   `Id` INT NOT NULL AUTO_INCREMENT, TransportOrderID BIGINT, TransportOrderCode VARCHAR(100), DestinationCountryId INT,
@@ -1392,7 +1400,8 @@ CREATE TABLE IF NOT EXISTS TR_TransportOrderMst (
   ExpressCompanyCode TEXT, JoinPackageTime DATETIME, JoinPackageUser INT, SortingRule TEXT, PackageNumber TEXT,
   DisposeTag TEXT, TaxMode TEXT, CustomsDeclaration TINYINT(1), TaxImport TINYINT(1), PhotographCosts DECIMAL(18,4),
   IsSortingRule TINYINT(1), IsDetain TINYINT(1), CountryOfDestination TEXT, IsClaimRush TINYINT(1),
-  ClaimStatus TINYINT(1), SellerCode TEXT, TakeID DECIMAL(18,0), TakeName TEXT, TakeIDNumber TEXT, PRIMARY KEY (TransportOrderID)
+  ClaimStatus TINYINT(1), SellerCode TEXT, TakeID DECIMAL(18,0), TakeName TEXT, TakeIDNumber TEXT, SettlementMode INT,
+  LogisticsCompanyFrom VARCHAR(20), PRIMARY KEY (TransportOrderID)
 );
 CREATE TABLE IF NOT EXISTS Tr_TransportSplItem (
   TransportSplItemId INT NOT NULL AUTO_INCREMENT, TransportSplMstId INT, TransportFormItemID BIGINT, ProductNumber INT,
@@ -1993,7 +2002,22 @@ CREATE TABLE IF NOT EXISTS Tr_TransportOrder (
   TransportOrderID BIGINT NOT NULL AUTO_INCREMENT, TransportOrderCode VARCHAR(500), PRIMARY KEY (TransportOrderID)
 );
 CREATE TABLE IF NOT EXISTS Tst_TransportOutUSAWarehouse (
-  TransportOutUSAWarehouseID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(500), DeleteUser INT, PRIMARY KEY (TransportOutUSAWarehouseID)
+  TransportOutUSAWarehouseID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(500), DeleteUser INT, DeliveryCode BIGINT, PRIMARY KEY (TransportOutUSAWarehouseID)
+);
+CREATE TABLE IF NOT EXISTS TR_TOrderTSRules (
+  TOrderTSRulesID BIGINT NOT NULL AUTO_INCREMENT, RulesType VARCHAR(20), TransportToID INT, TransportFormMstID BIGINT,
+  CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, PRIMARY KEY (TOrderTSRulesID)
+);
+CREATE TABLE IF NOT EXISTS Tn_UnionPayPackage (
+  UnionPayPackageID INT NOT NULL AUTO_INCREMENT, TransportOrderCode VARCHAR(50), PRIMARY KEY (UnionPayPackageID)
+);
+CREATE TABLE IF NOT EXISTS Tst_AirlineReconciliation (
+  AirlineReconciliationID INT NOT NULL AUTO_INCREMENT, DeliveryCodes TEXT, `Type` INT, IsValidFlag INT,
+  PRIMARY KEY (AirlineReconciliationID)
+);
+CREATE TABLE IF NOT EXISTS Tst_WarehousingMain (
+  WarehousingMainID INT NOT NULL AUTO_INCREMENT, StoreCode VARCHAR(50), WarehousingMainFlag INT, DeleteFlag INT DEFAULT 0,
+  VWarehouseID INT, FinishUser INT, FinishTime DATETIME, PRIMARY KEY (WarehousingMainID)
 );
 CREATE TABLE IF NOT EXISTS Tst_LogisticsCenter (ObjectID INT NOT NULL AUTO_INCREMENT, ObjectName VARCHAR(100), PRIMARY KEY (ObjectID));
 CREATE TABLE IF NOT EXISTS Tst_Prescription_Form (`Id` INT NOT NULL AUTO_INCREMENT, OSDeliveryCode VARCHAR(50), Url VARCHAR(500), DeleteUser INT DEFAULT 0, PRIMARY KEY (`Id`));
@@ -2301,16 +2325,16 @@ CREATE OR REPLACE PROCEDURE sp_WarehouseOutList(IN WarehouseID INT, IN ChannelCo
   SELECT o.TransportOrderCode, f.OSDeliveryCode AS DeliveryCode, od.ForeignStoreCode AS StoreCode, f.ChannelCode, o.TrueName, f.CatalogNameEXR, f.ForeignWarehouseInTime AS OSWarehouseInTime,
          o.Mobile, c.ProductCode, f.UserCode, DATE_FORMAT(o.PayTime, '%Y-%m-%d %H:%i:%s') AS PayDate,
          (SELECT GROUP_CONCAT(i.ProductName) FROM TR_TransportFromItem i WHERE i.TransportFormMstID = f.TransportFormMstID AND i.DeleteUser = 0) AS Products,
-         f.AddedServices, f.FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
+         IFNULL(f.AddedServices, '') AS AddedServices, IFNULL(f.FinishedAddedServices, '') AS FinishedAddedServices, IFNULL(f.IsMerger, 0) AS IsMerger,
          (SELECT COUNT(1) FROM Tst_Photograph g WHERE g.TransportFormMstID = f.TransportFormMstID AND g.DeleteUser = 0) AS Photograph,
          od.IDCard, IFNULL(cs.ExpressCompanyCode, o.ExpressCompanyCode) AS ExpressCompanyCode, IF(cs.ID IS NULL, 0, 1) AS IsCustomerDelivery,
-         od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime
+         od.City, od.Address, f.ForeignWarehouseInTime AS WarehouseInTime, o.PayFlag
     FROM TR_TransportOrderMst o
     JOIN TR_TransportOrderDtl od ON od.TransportOrderID = o.TransportOrderID
     JOIN TR_TransportFromMst f ON f.TransportOrderCode = o.TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
     LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
     LEFT JOIN TR_CustomerSpecifyDelivery cs ON cs.ID = (SELECT MAX(x.ID) FROM TR_CustomerSpecifyDelivery x WHERE x.Usercode = f.UserCode AND x.WarehouseID = o.WarehouseID AND x.DeleteUser = 0)
-   WHERE o.DeleteUser = 0 AND o.PayFlag = 1 AND o.WarehouseOutTime IS NULL
+   WHERE o.DeleteUser = 0 AND o.PayFlag = 2 AND o.WarehouseOutTime IS NULL
      AND (IFNULL(WarehouseID, 0) <= 0 OR o.WarehouseID = WarehouseID)
      AND (IFNULL(ChannelCode, '') = '' OR f.ChannelCode = ChannelCode)
      AND (IFNULL(ProductCode, '') = '' OR c.ProductCode = ProductCode)
@@ -2377,11 +2401,18 @@ INSERT IGNORE INTO Sys_KeyValueCommon (`Id`, KType, `Key`, `Value`, Remark, Dele
  (9, 'PushSGWarehouse', 'PushSGWarehousePrintURL', 'http://127.0.0.1:8099/sg/warehouse/print', 'SG warehouse sync', 0),
  (10, 'PushSGWarehouse', 'PushSGWarehouseOutURL', 'http://127.0.0.1:8099/sg/warehouse/out', 'SG warehouse sync', 0),
  (11, 'JingDong', 'SendFail', 'http://127.0.0.1:8099/jd/sendfail', 'JD in-process push 2.2', 0),
- (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0);
+ (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0),
+ (13, 'AcsHkgNoA', 'trunkUrl', 'http://127.0.0.1:8099/acs/trunk', 'ACS HK warehouse trunk data push', 0);
 INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, InterfaceName, AccountId, `Password`, KeyCode, Token, GetDeliveryCodeUrl, GetDeliverySingleUrl, PayType, PayTypeName, PayAccount, ExpressCompanyCode, CallbackKey, DeleteUser) VALUES
  (1, 'SF', 'SF Express', 'local', 'local', 'local-key', 'local-token', 'http://127.0.0.1:8099/sf', NULL, NULL, NULL, NULL, 'SF', NULL, 0),
  (2, 'Yundaex', 'YunDa', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yunda', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
  (3, 'YundaGJ', 'YunDa International', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yundagj', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
  (4, 'SZEMS', 'China EMS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/ems?method={0}', 'http://127.0.0.1:8099/ems/single', NULL, NULL, NULL, 'EMS', NULL, 0),
  (5, 'Pelican', 'Pelican', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/pelican', NULL, NULL, NULL, NULL, 'ZPT', NULL, 0),
- (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0);
+ (6, 'FPX', '4PX', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/fpx', NULL, NULL, NULL, NULL, '4PX', 'local-callback-key', 0),
+ (7, 'GSS', 'GSS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/gss', NULL, NULL, NULL, NULL, 'GSS', NULL, 0);
+INSERT IGNORE INTO Sys_LogisticsCompany (LogisticsID, LogisticsName, LogisticsCode, StatusFlag, DeleteUser) VALUES
+ (10, '跨境易', 'KJY', 1, 0),
+ (27, '威时沛运', 'WZDG', 1, 0);
+INSERT IGNORE INTO TR_AgentNumberSingleConfig (`ID`, ExpressCompanyCode, ISEnable, FromType, ConfigInfoName, Remark) VALUES
+ (1, 'SP', 0, 23, 'SinPost', 'SingPost forecast: Config/SinPost.config');

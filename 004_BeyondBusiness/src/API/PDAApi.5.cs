@@ -65,10 +65,10 @@ namespace Beyond.Business.API
         /// </summary>
         public string OffShelf(Beyond.Param.Common.Params param)
         {
-            var mst = GetShelfFromMst(param.StrIn);
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == param.StrIn && a.DeleteUser == 0 && a.StatusFlag != -3);
             if (mst != null)
                 return OffShelfFromMst(mst, param.StrIn2, param.UserID);
-            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrIn && a.DeleteUser == 0);
+            var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == param.StrIn || a.DomesticDeliveryCode == param.StrIn) && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
             var list = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
@@ -104,7 +104,7 @@ namespace Beyond.Business.API
             var order = Get<TR_TransportOrderMst>(a => (a.TransportOrderCode == param.StrIn || a.DomesticDeliveryCode == param.StrIn) && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
-            if (order.PayFlag != 1)
+            if (order.PayFlag != 2)
                 return "该转运单未支付";
             param.StrIn = order.TransportOrderCode;
             return TransportFromOffShelfandCheckAPI(param);
@@ -160,7 +160,7 @@ namespace Beyond.Business.API
             var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == transportOrderCode && a.DeleteUser == 0);
             if (order == null)
                 return "订单号码不存在";
-            return order.PayFlag == 1 ? "Y" : "N";
+            return order.PayFlag == 2 ? "Y" : "N";
         }
 
         /// <summary>

@@ -624,7 +624,7 @@ namespace Beyond.Business.API
         /// 否则由 getCode 取单号并写入订单，同一事务提交，再记打单日志并返回打印数据。取号失败（单号用完）时
         /// BagName 为取号方法给出的提示
         /// </summary>
-        private TransportOrderEx PrintTestChannelOrder(Params param, string channelCode, Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> getCode)
+        internal TransportOrderEx PrintTestChannelOrder(Params param, string channelCode, Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> getCode)
         {
             var codes = (param.StrIn ?? "").Split('^');
             var code = codes[0];
@@ -829,14 +829,6 @@ namespace Beyond.Business.API
             response.PayFlag = order.PayFlag ?? 0;
             response.Sucess = true;
             return response;
-        }
-
-        /// <summary>
-        /// 按包裹跟踪号取 eBay 待核对订单
-        /// </summary>
-        public TR_EbayOrderCheck getEntityByLP(string trackingNumber)
-        {
-            return Get<TR_EbayOrderCheck>(a => a.ParcelTrackingNumber == trackingNumber);
         }
 
         /// <summary>

@@ -548,6 +548,106 @@ namespace Beyond.Entity.DBEntity
             }
         }
 
+        /// <summary>
+        /// 获取或设置 物流公司(WLLogisticsCompany)(Column)
+        /// </summary>
+        [ColumnMapping(Name = "FromType")]
+        public Int32? FromType
+        {
+            get { return _fromType; }
+            set
+            {
+                var originalValue = _fromType;
+                _fromType = value;
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("FromType", originalValue, _fromType);
+                    OnMappingPropertyChanged("FromType", originalValue, _fromType);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口配置文件名(ConfigHelper)(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ConfigInfoName")]
+        public String ConfigInfoName
+        {
+            get { return _configInfoName; }
+            set
+            {
+                var originalValue = _configInfoName;
+                _configInfoName = value.SubStr(50);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ConfigInfoName", originalValue, _configInfoName);
+                    OnMappingPropertyChanged("ConfigInfoName", originalValue, _configInfoName);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口客户端ID(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ClientID")]
+        public String ClientID
+        {
+            get { return _clientID; }
+            set
+            {
+                var originalValue = _clientID;
+                _clientID = value.SubStr(50);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ClientID", originalValue, _clientID);
+                    OnMappingPropertyChanged("ClientID", originalValue, _clientID);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口客户端密钥(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ClientSecret")]
+        public String ClientSecret
+        {
+            get { return _clientSecret; }
+            set
+            {
+                var originalValue = _clientSecret;
+                _clientSecret = value.SubStr(100);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ClientSecret", originalValue, _clientSecret);
+                    OnMappingPropertyChanged("ClientSecret", originalValue, _clientSecret);
+                }
+
+            }
+        }
+
+        /// <summary>
+        /// 获取或设置 接口地址(Column)
+        /// </summary>
+        [ColumnMapping(Name = "ApiUrl")]
+        public String ApiUrl
+        {
+            get { return _apiUrl; }
+            set
+            {
+                var originalValue = _apiUrl;
+                _apiUrl = value.SubStr(200);
+                if (value == null || !value.Equals(originalValue))
+                {
+                    OnPropertyChanged("ApiUrl", originalValue, _apiUrl);
+                    OnMappingPropertyChanged("ApiUrl", originalValue, _apiUrl);
+                }
+
+            }
+        }
+
         #region ====成员变量====
 
         //编号
@@ -624,6 +724,17 @@ namespace Beyond.Entity.DBEntity
 
         //取报关号的表和接口
         private String _clearanceNumFromTableOrInterface;
+
+        //物流公司
+        private Int32? _fromType;
+
+        //接口配置文件名
+        private String _configInfoName;
+
+        //接口客户端ID、密钥、地址
+        private String _clientID;
+        private String _clientSecret;
+        private String _apiUrl;
 
         #endregion ====成员变量====
     }
