@@ -3,7 +3,7 @@
 # fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src),
 # and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099.
 #   bash start.sh        build, start everything, return once the site answers
-#   bash start.sh db     start the database and the outside services' stand-in only (used by the tests)
+#   bash start.sh db     start only the database (used by the tests)
 #   bash start.sh stop   stop what this script started
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
@@ -42,10 +42,8 @@ start_db() {
 }
 
 start_outside() {
-  if [ -f "$RUN/outside.pid" ] && kill -0 "$(cat "$RUN/outside.pid")" 2>/dev/null; then return; fi
   mono "$ROOT/stubs/OutsideServices/bin/Debug/net48/OutsideServices.exe" >"$RUN/outside.log" 2>&1 &
   echo $! >"$RUN/outside.pid"
-  for _ in $(seq 30); do curl -s -o /dev/null http://127.0.0.1:8099/ && return; sleep 0.5; done
 }
 
 start_site() {
@@ -84,7 +82,7 @@ CONF
 
 case "${1:-all}" in
   stop) stop ;;
-  db) start_db; start_outside ;;
+  db) start_db ;;
   all)
     dotnet build "$ROOT/Beyond.sln" -nologo -v q
     start_db

@@ -12,6 +12,9 @@ namespace Beyond.Tests
     /// <summary>J37: numbers for partners (ProxyServiceApi.GetExpressCompanyCode to AgentApiGetNumber and the carrier's number service) and the EMS number pool (WareHouseAPIV1.GetTrackingNumber to TjhyTrackingNumber).</summary>
     public class ProxyServiceTests
     {
+        // The carriers' number service and the EMS pool are the outside services' stand-in, which CarrierLabelTests starts in this process.
+        static ProxyServiceTests() { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(CarrierLabelTests).TypeHandle); }
+
         private const string Request = "{\"OrderCode\":\"{0}\",\"SenderInfo\":{\"SenderName\":\"S\",\"SenderProvince\":\"Tokyo\",\"SenderCity\":\"Tokyo\"},"
             + "\"ReceiveInfo\":{\"ReceiveName\":\"R\",\"ReceiveMobile\":\"138\",\"ReceiveProvince\":\"Guangdong\",\"ReceiveCity\":\"Shenzhen\",\"ReceiveDistrict\":\"Futian\",\"ReceiveAddress\":\"Road 1\"},"
             + "\"ProductInfos\":[{\"ProductName\":\"Tea\",\"ProductCount\":1,\"ProductPrice\":10}],\"AddedServices\":[]}";
