@@ -1,3 +1,4 @@
+using System.Linq;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using Beyond.TaoBao.API;
@@ -20,6 +21,18 @@ namespace Beyond.Tests
             Assert.Equal("btnSave", (string)english[0]["ElementCode"]);
             Assert.Equal("Save", (string)english[0]["ContentInfo"]);
             Assert.Equal(2, JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "zh-CN")).Count);
+        }
+
+        [Fact]
+        public void SaveLanguageConfig_adds_new_texts_and_updates_those_with_an_id()
+        {
+            string app = Rows.Code("APP");
+            new PDAApi().Add(new Sys_LanguageConfig { AppCode = app, ParentCode = "Main", ElementCode = "btnOld", ContentEnglish = "Old", DeleteUser = 0 });
+            int? id = new PDAApi().Get<Sys_LanguageConfig>(a => a.AppCode == app).ConfigID;
+            string saved = new WareHouseAPIV1().SaveLanguageConfig("WH-LOCAL-KEY", "[{\"ConfigID\":" + id + ",\"ContentEnglish\":\"Renewed\"},{\"AppCode\":\"" + app + "\",\"ParentCode\":\"Main\",\"ElementCode\":\"btnNew\",\"ContentEnglish\":\"New\"}]");
+            Assert.True((bool)JObject.Parse(saved)["BoolOut"]);
+            var english = JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "en-US"));
+            Assert.Equal(new[] { "New", "Renewed" }, english.Select(a => (string)a["ContentInfo"]).OrderBy(a => a));
         }
     }
 }

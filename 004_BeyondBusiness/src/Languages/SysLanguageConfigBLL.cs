@@ -4,17 +4,27 @@ using Hqew.DMSFrame.Entity.ExpressionClips;
 
 namespace Beyond.Business.Languages
 {
-    /// <summary>
-    /// SaveLanguageConfig has an empty body, so a call changes nothing.
-    /// </summary>
     public class SysLanguageConfigBLL : Hqew.DMSFrame.BLL.BaseBLL
     {
         /// <summary>
         /// 保存语种配置
         /// </summary>
         /// <param name="configs"></param>
-        public void SaveLanguageConfig(List<Sys_LanguageConfig> configs)
-        { 
+        public Beyond.Param.Common.RuesltParam SaveLanguageConfig(List<Sys_LanguageConfig> configs)
+        {
+            // A text with a ConfigID is updated in place; one without is added to the app.
+            foreach (var config in configs)
+            {
+                if (config.ConfigID > 0)
+                    Edit(config, a => a.ConfigID == config.ConfigID);
+                else
+                {
+                    config.DeleteUser = 0;
+                    config.CreateTime = System.DateTime.Now;
+                    Add(config);
+                }
+            }
+            return new Beyond.Param.Common.RuesltParam { BoolOut = true };
         }
 
         /// <summary>
