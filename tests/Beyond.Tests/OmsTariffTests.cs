@@ -37,6 +37,7 @@ namespace Beyond.Tests
             Assert.Equal(86.4m, answer.TariffDetails.Amount);
             Assert.Equal(12.5m, answer.TariffDetails.CustomsCharges);
             Assert.Equal("CNY", answer.TariffDetails.Currency);
+            Assert.Contains(new PDAApi().GetList<Log_TransportFromForAPI>(a => a.APIMethod == "GetTariff"), a => a.ReturnParam.Contains(parcel.OSDeliveryCode) && a.ReturnStatus == "True" && a.ClassName == "Beyond.TaoBao.API.TransportFromForAPI");
         }
 
         [Fact]

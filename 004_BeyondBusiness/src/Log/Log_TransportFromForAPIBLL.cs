@@ -1,12 +1,13 @@
+using System;
 using System.Collections.Generic;
 using Beyond.Entity.DBEntity;
 using Hqew.DMSFrame.Parameter;
+using Newtonsoft.Json;
 
 namespace Beyond.Business.Log
 {
     /// <summary>
-    /// Every member here is a no-op: Insert always reports success, the other inserts do nothing,
-    /// and the list is always empty.
+    /// The API call log (Log_TransportFromForAPI); GetListByRelateID always gives an empty list.
     /// </summary>
     public class Log_TransportFromForAPIBLL : Hqew.DMSFrame.BLL.BaseBLL
     {
@@ -28,20 +29,32 @@ namespace Beyond.Business.Log
 
         public Beyond.Param.Common.RuesltParam Insert(Log_TransportFromForAPI entity)
         {
-            // Reports success without storing anything.
-            return new Beyond.Param.Common.RuesltParam() { BoolOut = true };
+            if (string.IsNullOrEmpty(entity.ClassName)) entity.ClassName = ClassName;
+            if (entity.CallDateTime == null) entity.CallDateTime = DateTime.Now;
+            return new Beyond.Param.Common.RuesltParam() { BoolOut = Add(entity) > 0 };
         }
 
         public void InsertExceptionLog(string apiMethod, string request, string respose, bool statusFlag)
         {
+            Insert(new Log_TransportFromForAPI { APIMethod = apiMethod, ReturnParam = request, ReturnValue = respose, ReturnStatus = statusFlag.ToString() });
         }
 
         public void InsertByCalledBRARIBEXInterface(string url, string code, string apiMethod, string request, string respose, bool statusFlag)
         {
+            Insert(new Log_TransportFromForAPI { ClassName = url, OSDeliveryCode = code, APIMethod = apiMethod, ReturnParam = request, ReturnValue = respose, ReturnStatus = statusFlag.ToString() });
         }
 
         public void Insert(Hqew.DMSFrame.Parameter.IResult result, string code, string APIMethod, string ReturnParam)
         {
+            Insert(new Log_TransportFromForAPI
+            {
+                OSDeliveryCode = code,
+                APIMethod = APIMethod,
+                ReturnParam = ReturnParam,
+                ReturnStatus = (result.Complete == DMSComplete.Success).ToString(),
+                ReturnValue = result.Result == null ? null : JsonConvert.SerializeObject(result.Result),
+                ErrMsg = result.DebugMsg
+            });
         }
 
         /// <summary>
