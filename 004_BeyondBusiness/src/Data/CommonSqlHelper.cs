@@ -12,10 +12,10 @@ namespace Beyond.Business.Data
     public static class CommonSqlHelper
     {
         /// <summary>
-        /// Every helper in this class uses this fixed connection string rather than table
-        /// configuration.
+        /// Every helper in this class uses the main database's connection string (DefaultValue)
+        /// rather than table configuration.
         /// </summary>
-        private static string _connectionString = "Integrated Security=False;server=" + System.Configuration.ConfigurationManager.AppSettings["CommonSqlServer"] + ";database=Beyond.Tr;User ID=test;Password=YOUR_PASSWORD;Connect Timeout=30";
+        private static string _connectionString = System.Configuration.ConfigurationManager.ConnectionStrings["DefaultValue"].ConnectionString;
         /// <summary>
         /// 执行SQL语句查询
         /// </summary>
