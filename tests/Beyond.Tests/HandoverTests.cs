@@ -24,5 +24,15 @@ namespace Beyond.Tests
             Assert.Equal(7, new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == code).CreateUser);
             Assert.Equal("请登录后再操作", (string)JObject.Parse(new WareHouseAPIV1().CreateLogisticsTransferMst("WH-LOCAL-KEY", json.Replace(uid, "bad")))["ErrMsg"]);
         }
+
+        [Fact]
+        public void CompleteBag_seals_the_bag_with_the_weight_the_client_weighed()
+        {
+            int bag = new PDAApi().AddReturnID(new Tst_LogisticsTransferDtl { LogisticsTransferDtlCode = Rows.Code("BAG"), StatusFlag = 0 });
+            Assert.True((bool)JObject.Parse(new WareHouseAPIV1().CompleteBag("WH-LOCAL-KEY", bag, 7, 12.5m, 4))["BoolOut"]);
+            var sealedBag = new PDAApi().Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == bag);
+            Assert.Equal((short)1, sealedBag.StatusFlag);
+            Assert.Equal(12.5m, sealedBag.Weight);
+        }
     }
 }

@@ -857,11 +857,11 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         }
 
         /// <summary>
-        /// 完成袋子（封袋）：IntIn 袋子ID，IntIn2 操作人
+        /// 完成袋子（封袋）：IntIn 袋子ID，IntIn2 操作人，Money1 袋重
         /// </summary>
         public RuesltParam CompleteBag(Beyond.Param.Common.Params param)
         {
-            return SealBag(Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn), param.IntIn2, 0);
+            return SealBag(Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == param.IntIn), param.IntIn2, param.Money1);
         }
 
         /// <summary>
