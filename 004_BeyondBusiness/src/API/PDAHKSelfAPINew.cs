@@ -298,7 +298,7 @@ namespace Beyond.Business.API
         /// </summary>
         public List<TR_TakeSelfWhouse> GetAllUsedTakeSelfWhouse()
         {
-            return new TakeSelfWhouseBLL().GetAll().Where(a => a.StatusFlag == true).ToList();
+            return GetAllTakeSelfWhouse();
         }
 
         /// <summary>

@@ -946,11 +946,11 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
         }
 
         /// <summary>
-        /// PDA加载交接单主表：IntIn 目的站，IntIn2 状态
+        /// PDA加载交接单主表：同待处理的出库总单（IntIn 仓库，IntIn2 状态）
         /// </summary>
         public List<Tst_LogisticsTransferMst> GetLogisticsTransferMstForPda(Beyond.Param.Common.Params param)
         {
-            return GetList<Tst_LogisticsTransferMst>(a => a.VWarehouseID == param.IntIn && a.StatusFlag == param.IntIn2).OrderByDescending(a => a.LogisticsTransferMstID).ToList();
+            return GetLogisticsTransferMstToDo(param);
         }
 
         /// <summary>
@@ -1070,8 +1070,7 @@ SELECT TOP 1 LogisticsTransferDtlID FROM Tst_LogisticsTransferDtl WITH ( NOLOCK 
                 bagCode = prefix + (max + 1).ToString("000");
             }
             var result = new WarehouseWFOutBLL().InsertWarehouseOutPackage(new object[] { mst.LogisticsTransferMstID, 0, param.UserID, bagCode });
-            var config = GetBagCodeConfig(param.IntIn2, param.StrIn2, param.IP);
-            result.StrOut2 = config == null ? "NormalFlag" : config.RdlcName;
+            result.StrOut2 = GetBagCodeRuleConfig(param).StrOut2;
             return result;
         }
 

@@ -630,8 +630,7 @@ namespace Beyond.Business.Charging
         /// </summary>
         public List<PRI_PriceRule> GetEffectivePriceRuleList(int channelID, int warehouseID, int groupID, DateTime chargingTime, int destinationCountryID)
         {
-            return GetList<PRI_PriceRule>(0, null, a => a.ChannelID == channelID && a.WarehouseID == warehouseID && a.GroupID == groupID
-                && a.PriceStatus == 1 && a.BeginDateTime <= chargingTime && a.EndDateTime >= chargingTime)
+            return new Price.PRI_PriceRuleBLL().GetEffectivePriceRuleList(channelID, warehouseID, groupID, chargingTime)
                 .Where(a => destinationCountryID <= 0 || a.CountryOfDestinationId == destinationCountryID).ToList();
         }
 

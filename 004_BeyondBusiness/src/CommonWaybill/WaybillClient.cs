@@ -221,14 +221,7 @@ namespace Beyond.Business.CommonWaybill
             var match = System.Text.RegularExpressions.Regex.Match(number ?? "", pattern);
             if (!match.Success)
                 throw new Exception("起始编号" + number + "格式不正确！");
-            var content = (long.Parse(match.Groups["NumberContent"].Value) + 1).ToString().PadLeft(8, '0');
-            int[] weights = { 8, 6, 4, 2, 3, 5, 9, 7 };
-            int sum = 0;
-            for (int i = 0; i < weights.Length; i++)
-                sum += (content[i] - '0') * weights[i];
-            int check = 11 - sum % 11;
-            check = check == 10 ? 0 : check == 11 ? 5 : check;
-            return match.Groups["Prefix"].Value + content + check + match.Groups["Suffix"].Value;
+            return new Beyond.Business.Common.EmsTrackingNumber().GetNextTrackingNumber(number, pattern);
         }
 
         private void SetProductNameString(List<TR_TransportFromItem> Skus, string UserCode, string key, Hashtable ht)

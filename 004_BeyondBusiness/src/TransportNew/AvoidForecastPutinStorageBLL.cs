@@ -27,8 +27,7 @@ namespace Beyond.Business.TransportNew
         public Sys_UPCInfo GetSysUpcInfo(string upcCode)
         {
             if (string.IsNullOrEmpty(upcCode)) return null;
-            upcCode = upcCode.Trim();
-            return Get<Sys_UPCInfo>(new WhereClip<Sys_UPCInfo>(a => a.UPCCode == upcCode && a.DeleteUser == 0));
+            return new SystemBase.Sys_UPCInfoBLL().GetSysUpcInfo(upcCode.Trim());
         }
 
         /// <summary>

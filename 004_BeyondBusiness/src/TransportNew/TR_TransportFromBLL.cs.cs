@@ -930,7 +930,7 @@ namespace Beyond.Business.TransportNew
         /// </summary>
         public Beyond.Entity.DBEntity.TR_TransportFromMst GetFromMstEntityByDeliveryCode(string deliveryCode)
         {
-            return Get<Beyond.Entity.DBEntity.TR_TransportFromMst>(null, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => (a.OSDeliveryCode == deliveryCode || a.TransportOrderCode == deliveryCode) && a.StatusFlag != -3 && a.DeleteUser == 0));
+            return new Transport.Tst_LogisticsTransferTraceBLL().GetFromMstModel(deliveryCode);
         }
 
         public Beyond.Param.Common.RuesltParam SaveTransportFromEbay(Beyond.Entity.Transport.TransportParam param)
