@@ -22,7 +22,8 @@ namespace BeyondV3.Utility
             _url = url;
         }
 
-        private XmlDocument Wsdl
+        /// <summary>The service's WSDL, loaded on first use.</summary>
+        public XmlDocument Wsdl
         {
             get
             {

@@ -11,7 +11,7 @@ namespace Beyond.WsCaller
     /// </summary>
     public static class WsCaller
     {
-        private static readonly Dictionary<string, XmlDocument> WsdlCache = new Dictionary<string, XmlDocument>();
+        private static readonly Dictionary<string, WebServiceAgentHelper> Agents = new Dictionary<string, WebServiceAgentHelper>();
 
         /// <summary>
         /// 调用Web服务的方法
@@ -22,24 +22,15 @@ namespace Beyond.WsCaller
         /// <returns>方法返回值,没有返回值时为null</returns>
         public static object InvokeWebService(string url, string methodName, object[] args)
         {
-            object result = new WebServiceAgentHelper(url).Invoke(methodName, args ?? new object[0]);
-            if (result == null) return null;
-            return ConvertResult(GetWsdl(url), methodName, result.ToString());
-        }
-
-        private static XmlDocument GetWsdl(string url)
-        {
-            lock (WsdlCache)
+            WebServiceAgentHelper agent;
+            lock (Agents)
             {
-                XmlDocument doc;
-                if (!WsdlCache.TryGetValue(url, out doc))
-                {
-                    doc = new XmlDocument();
-                    doc.Load(url + "?WSDL");
-                    WsdlCache[url] = doc;
-                }
-                return doc;
+                if (!Agents.TryGetValue(url, out agent))
+                    Agents[url] = agent = new WebServiceAgentHelper(url);
             }
+            object result = agent.Invoke(methodName, args ?? new object[0]);
+            if (result == null) return null;
+            return ConvertResult(agent.Wsdl, methodName, result.ToString());
         }
 
         private static object ConvertResult(XmlDocument wsdl, string methodName, string text)
