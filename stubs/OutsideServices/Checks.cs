@@ -5,10 +5,9 @@
 // GyPushConfig/PushUrl, RiskValidateBis/PushToDowJonesUrl), and the DingTalk to-do gateway (AppSettings url4px_todo).
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Globalization;
 using System.Linq;
-using System.Text;
+using Microsoft.International.Converters.TraditionalChineseToSimplifiedConverter;
 
 namespace OutsideServices
 {
@@ -32,22 +31,9 @@ namespace OutsideServices
                 call.ReplyJson(new { error_code = "54000", error_msg = "PARAM_FROM_TO_OR_Q_EMPTY" });
                 return;
             }
-            string dst = to == "cht" ? OpenCC(q, "s2t.json") : to == "zh" || to == "ch" ? OpenCC(q, "t2s.json") : q;
+            string dst = to == "cht" ? ChineseConverter.Convert(q, ChineseConversionDirection.SimplifiedToTraditional)
+                : to == "zh" || to == "ch" ? ChineseConverter.Convert(q, ChineseConversionDirection.TraditionalToSimplified) : q;
             call.ReplyJson(new { from = query["from"] ?? "auto", to, trans_result = new[] { new { src = q, dst } } });
-        }
-
-        static string OpenCC(string text, string config)
-        {
-            var info = new ProcessStartInfo("opencc", "-c " + config) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, StandardOutputEncoding = Encoding.UTF8 };
-            using (var process = Process.Start(info))
-            {
-                var input = new System.IO.StreamWriter(process.StandardInput.BaseStream, new UTF8Encoding(false));
-                input.Write(text);
-                input.Close();
-                string converted = process.StandardOutput.ReadToEnd();
-                process.WaitForExit();
-                return converted;
-            }
         }
 
         /// <summary>
