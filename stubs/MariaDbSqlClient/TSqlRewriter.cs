@@ -25,6 +25,29 @@ namespace MariaDbSqlClient
         private static readonly Regex Exec = new Regex(@"^\s*EXEC(?:UTE)?\s+([\w.`]+)\s*(.*?)[\s;]*$", IS);
         private static readonly Regex BatchWord = new Regex(@"\G(DECLARE|IF|ELSE|BEGIN|END|CASE|SELECT|UPDATE|INSERT|DELETE)\b", I);
 
+        // The plain rewrites, applied in this order (built once: every command goes through them).
+        private static readonly KeyValuePair<Regex, string>[] Plain =
+        {
+            Rule(@"^\s*;", "", RegexOptions.None),                                  // ";WITH x AS (..)"
+            Rule(@"\s*\bWITH\s*\(\s*NOLOCK\s*\)", "", I),
+            Rule(@"\[dbo\]\.|\bdbo\.", "", I),
+            Rule(@"\[([^\]\u0001]+)\]", "`$1`", RegexOptions.None),
+            Rule(@"\bGETDATE\s*\(\s*\)", "NOW()", I),
+            Rule(@"\bISNULL\s*\(", "IFNULL(", I),
+            Rule(@"\bORDER\s+BY\s+NEWID\s*\(\s*\)", "ORDER BY RAND()", I),
+            Rule(@"\bNEWID\s*\(\s*\)", "UUID()", I),
+            Rule(@"(\bCAST\s*\([^()]*?\bAS\s+)N?VARCHAR\b", "$1CHAR", I),
+            // A count of distinct values in a derived table that refers to the outer query (MariaDB
+            // allows no outer reference there): counted directly, NULL when there is none, as sum(1) gives.
+            Rule(@"\(\s*SELECT\s+SUM\(\s*1\s*\)\s+FROM\s*\(\s*SELECT\s+DISTINCT\s+([\w.`]+)\s+FROM\s+([^()]*?)\)\s*(?:AS\s+)?\w+\s*\)",
+                "(SELECT NULLIF(COUNT(DISTINCT $1), 0) FROM $2)", IS)
+        };
+
+        private static KeyValuePair<Regex, string> Rule(string pattern, string replacement, RegexOptions options)
+        {
+            return new KeyValuePair<Regex, string>(new Regex(pattern, options), replacement);
+        }
+
         private static readonly Dictionary<string, string> DateParts = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "year", "YEAR" }, { "month", "MONTH" }, { "week", "WEEK" }, { "day", "DAY" }, { "hour", "HOUR" }, { "minute", "MINUTE" }, { "second", "SECOND" }
@@ -38,19 +61,7 @@ namespace MariaDbSqlClient
             // String literals are set aside so that nothing below touches their content.
             string s = Literal.Replace(sql, m => { literals.Add(m.Value); return "\u0001" + (literals.Count - 1) + "\u0001"; });
 
-            s = Regex.Replace(s, @"^\s*;", "");                                   // ";WITH x AS (..)"
-            s = Regex.Replace(s, @"\s*\bWITH\s*\(\s*NOLOCK\s*\)", "", I);
-            s = Regex.Replace(s, @"\[dbo\]\.|\bdbo\.", "", I);
-            s = Regex.Replace(s, @"\[([^\]\u0001]+)\]", "`$1`");
-            s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "NOW()", I);
-            s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
-            s = Regex.Replace(s, @"\bORDER\s+BY\s+NEWID\s*\(\s*\)", "ORDER BY RAND()", I);
-            s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", "UUID()", I);
-            s = Regex.Replace(s, @"(\bCAST\s*\([^()]*?\bAS\s+)N?VARCHAR\b", "$1CHAR", I);
-            // A count of distinct values in a derived table that refers to the outer query (MariaDB
-            // allows no outer reference there): counted directly, NULL when there is none, as sum(1) gives.
-            s = Regex.Replace(s, @"\(\s*SELECT\s+SUM\(\s*1\s*\)\s+FROM\s*\(\s*SELECT\s+DISTINCT\s+([\w.`]+)\s+FROM\s+([^()]*?)\)\s*(?:AS\s+)?\w+\s*\)",
-                "(SELECT NULLIF(COUNT(DISTINCT $1), 0) FROM $2)", IS);
+            foreach (var rule in Plain) s = rule.Key.Replace(s, rule.Value);
             s = RewriteCalls(s, "DATEADD", a => a.Count == 3 && DateParts.ContainsKey(a[0].Trim())
                 ? "DATE_ADD(" + a[2].Trim() + ", INTERVAL " + a[1].Trim() + " " + DateParts[a[0].Trim()] + ")" : null);
             s = RewriteCalls(s, "CONVERT", a => a.Count == 3 && (a[2].Trim() == "20" || a[2].Trim() == "120")
