@@ -4,6 +4,7 @@
 // same name (or ColumnMapping name) and run as CALL. OUT/INOUT values are copied back. A DataTable
 // value (table-valued parameter on SQL Server) is passed as JSON text.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -81,6 +82,21 @@ namespace Hqew.DMSFrame.Access
             }
         }
 
+        // The declared parameters (name, mode) of each procedure, read from the database once.
+        private static readonly ConcurrentDictionary<string, List<KeyValuePair<string, string>>> Declared = new ConcurrentDictionary<string, List<KeyValuePair<string, string>>>();
+
+        private static List<KeyValuePair<string, string>> Parameters(MySqlConnection conn, string name)
+        {
+            var declared = new List<KeyValuePair<string, string>>();
+            using (var meta = new MySqlCommand("SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @name AND ROUTINE_TYPE = 'PROCEDURE' AND ORDINAL_POSITION > 0 ORDER BY ORDINAL_POSITION", conn))
+            {
+                meta.Parameters.AddWithValue("@name", name);
+                using (var reader = meta.ExecuteReader())
+                    while (reader.Read()) declared.Add(new KeyValuePair<string, string>(reader.GetString(0), reader.GetString(1)));
+            }
+            return declared;
+        }
+
         private static TResult Run<TResult>(BaseEntity param, Func<MySqlCommand, List<MySqlParameter>, TResult> run)
         {
             var type = param.GetType();
@@ -88,13 +104,7 @@ namespace Hqew.DMSFrame.Access
             var map = EntityMap.Of(type);
             using (var conn = GeneralDAL.Open())
             {
-                var declared = new List<KeyValuePair<string, string>>();
-                using (var meta = new MySqlCommand("SELECT PARAMETER_NAME, PARAMETER_MODE FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA = DATABASE() AND SPECIFIC_NAME = @name AND ROUTINE_TYPE = 'PROCEDURE' AND ORDINAL_POSITION > 0 ORDER BY ORDINAL_POSITION", conn))
-                {
-                    meta.Parameters.AddWithValue("@name", name);
-                    using (var reader = meta.ExecuteReader())
-                        while (reader.Read()) declared.Add(new KeyValuePair<string, string>(reader.GetString(0), reader.GetString(1)));
-                }
+                var declared = Declared.GetOrAdd(name, n => Parameters(conn, n));
                 using (var cmd = new MySqlCommand(name, conn) { CommandType = CommandType.StoredProcedure })
                 {
                     var outs = new List<MySqlParameter>();
