@@ -48,7 +48,7 @@ namespace Hqew.DMSFrame.DAL
         internal int Count<T>(WhereClip<T> where)
         {
             var part = new SqlPart();
-            part.Sql = "SELECT COUNT(*) FROM " + From(EntityMap.Of(typeof(T)), where, part) + Where(where, part);
+            part.Sql = "SELECT COUNT(*) FROM " + From(EntityMap.Of(typeof(T)), where) + Where(where, part);
             return Convert.ToInt32(Scalar(part));
         }
 
@@ -126,7 +126,7 @@ namespace Hqew.DMSFrame.DAL
             if (cols.Count == 0) return null;
             var part = new SqlPart();
             var set = string.Join(", ", cols.Select(c => SqlTranslator.Quote(map.Table) + "." + SqlTranslator.Quote(c.Name) + " = " + SqlTranslator.AddArg(part.Args, c.Property.GetValue(entity))));
-            part.Sql = "UPDATE " + From(map, where, part) + " SET " + set + Where(where, part);
+            part.Sql = "UPDATE " + From(map, where) + " SET " + set + Where(where, part);
             return part;
         }
 
@@ -134,7 +134,7 @@ namespace Hqew.DMSFrame.DAL
         {
             var map = EntityMap.Of(typeof(T));
             var part = new SqlPart();
-            part.Sql = "DELETE " + SqlTranslator.Quote(map.Table) + " FROM " + From(map, where, part) + Where(where, part);
+            part.Sql = "DELETE " + SqlTranslator.Quote(map.Table) + " FROM " + From(map, where) + Where(where, part);
             return part;
         }
 
@@ -144,7 +144,7 @@ namespace Hqew.DMSFrame.DAL
             var part = new SqlPart();
             var joined = where != null && where.Joins.Count > 0;
             var cols = columns != null && columns.Columns.Count > 0 ? string.Join(", ", columns.Columns) : SqlTranslator.Quote(map.Table) + ".*";
-            var sql = "SELECT " + (joined ? "DISTINCT " : "") + cols + " FROM " + From(map, where, part) + Where(where, part);
+            var sql = "SELECT " + (joined ? "DISTINCT " : "") + cols + " FROM " + From(map, where) + Where(where, part);
             var order = orderBy != null && orderBy.Items.Count > 0 ? string.Join(", ", orderBy.Items) : map.DefaultOrderBy;
             if (!string.IsNullOrWhiteSpace(order))
             {
@@ -158,7 +158,7 @@ namespace Hqew.DMSFrame.DAL
             return part;
         }
 
-        private static string From<T>(EntityMap map, WhereClip<T> where, SqlPart part)
+        private static string From<T>(EntityMap map, WhereClip<T> where)
         {
             var from = SqlTranslator.Quote(map.Table);
             if (where == null) return from;

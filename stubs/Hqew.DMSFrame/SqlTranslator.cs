@@ -216,7 +216,6 @@ namespace Hqew.DMSFrame.Entity.ExpressionClips
                     if (call.Method.Name == "Trim" && call.Arguments.Count == 0) return "TRIM(" + Value(call.Object) + ")";
                     if (call.Method.Name == "ToLower" && call.Arguments.Count == 0) return "LOWER(" + Value(call.Object) + ")";
                     if (call.Method.Name == "ToUpper" && call.Arguments.Count == 0) return "UPPER(" + Value(call.Object) + ")";
-                    if (e.Type == typeof(bool)) return "(" + Bool(e) + ")";
                     break;
             }
             if (e.Type == typeof(bool) || e.Type == typeof(bool?)) return "(" + Bool(e) + ")";
