@@ -29,8 +29,7 @@ namespace Beyond.Tests
         [Fact]
         public void ClearChache_needs_a_known_platform_token()
         {
-            string token = Rows.Code("TK");
-            new PDAApi().Add(new Pla_Platform { Token = token, DeleteUser = 0 });
+            string token = Rows.Platform();
             var api = new OMSChecking();
             Assert.Equal("参数不能为空[Token]", api.ClearChache("", ""));
             Assert.Equal("参数不存在系统中[Token]", api.ClearChache(Rows.Code("TK"), ""));

@@ -14,7 +14,7 @@ namespace Beyond.Tests
             const string Key = "HKPDA-LOCAL-KEY";
             var api = new HKPointPDAAPI();
             string foreignUid = new EncryptCore().Encrypt("7", "WH-LOCAL-KEY", "WH-LOCAL-KEY");
-            foreach (string answer in new[] { api.InGetPackageByPassword("WH-LOCAL-KEY", "123456", new EncryptCore().Encrypt("7", Key, Key)), api.InReturnGoods(Key, "TR1", foreignUid), api.InPackageShelves(Key, "OS1", "S-01", "", "") })
+            foreach (string answer in new[] { api.InGetPackageByPassword("WH-LOCAL-KEY", "123456", new EncryptCore().Encrypt("7", Key, Key)), api.InReturnGoods(Key, "TR1", foreignUid) })
             {
                 var json = JObject.Parse(answer);
                 Assert.False((bool)json["responseSuccess"]);

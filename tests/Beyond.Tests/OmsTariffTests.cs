@@ -8,13 +8,6 @@ namespace Beyond.Tests
     /// <summary>J38: OMS tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff) and the ID-card gate of CheckingOrders.</summary>
     public class OmsTariffTests
     {
-        private static string Token()
-        {
-            string token = Rows.Code("TK");
-            new PDAApi().Add(new Pla_Platform { Token = token, DeleteUser = 0 });
-            return token;
-        }
-
         private static TR_TransportOrderMst TaxedOrder(bool taxable)
         {
             var order = Rows.Order();
@@ -31,7 +24,7 @@ namespace Beyond.Tests
         {
             var order = TaxedOrder(true);
             var parcel = Rows.Forecast(orderCode: order.TransportOrderCode);
-            var answer = new OMSChecking().GetTariff(Token(), parcel.OSDeliveryCode);
+            var answer = new OMSChecking().GetTariff(Rows.Platform(), parcel.OSDeliveryCode);
             Assert.Equal("2000", answer.ResponseCode);
             Assert.True(answer.TariffDetails.IsTariff);
             Assert.Equal(86.4m, answer.TariffDetails.Amount);
@@ -44,7 +37,7 @@ namespace Beyond.Tests
         public void GetTariff_checks_the_token_the_order_and_whether_the_parcel_is_taxable()
         {
             var api = new OMSChecking();
-            string token = Token();
+            string token = Rows.Platform();
             Assert.Equal("2001", api.GetTariff("", "X").ResponseCode);
             Assert.Equal("2002", api.GetTariff(Rows.Code("TK"), "X").ResponseCode);
             Assert.Equal("2004", api.GetTariff(token, Rows.Code("NO")).ResponseCode);
@@ -59,7 +52,7 @@ namespace Beyond.Tests
         [Fact]
         public void CheckingOrders_refuses_an_id_card_number_of_a_wrong_form_before_any_check()
         {
-            var answer = new OMSChecking().CheckingOrders(Token(), "W", "P", "", "", "", "", new string[0], "", "", "", "1101051949");
+            var answer = new OMSChecking().CheckingOrders(Rows.Platform(), "W", "P", "", "", "", "", new string[0], "", "", "", "1101051949");
             Assert.Equal("1023", answer.ResponseCode);
             Assert.Equal("身份证不合法", answer.Message);
         }

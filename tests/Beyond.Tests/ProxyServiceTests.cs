@@ -19,15 +19,6 @@ namespace Beyond.Tests
             + "\"ReceiveInfo\":{\"ReceiveName\":\"R\",\"ReceiveMobile\":\"138\",\"ReceiveProvince\":\"Guangdong\",\"ReceiveCity\":\"Shenzhen\",\"ReceiveDistrict\":\"Futian\",\"ReceiveAddress\":\"Road 1\"},"
             + "\"ProductInfos\":[{\"ProductName\":\"Tea\",\"ProductCount\":1,\"ProductPrice\":10}],\"AddedServices\":[]}";
 
-        private static string Token()
-        {
-            var api = new PDAApi();
-            string token = Rows.Code("TK");
-            int platform = (int)api.AddReturnID(new Pla_Platform { Token = token, Key = "K", DeleteUser = 0 });
-            api.Add(new Mem_UserMst { UserCode = Rows.Code("P"), PlatformID = platform, DeleteUser = 0 });
-            return token;
-        }
-
         private static JObject Number(string token, string key, string order = "TR")
         {
             return JObject.Parse(new ProxyServiceApi().GetExpressCompanyCode("SF", Request.Replace("{0}", order), "", token, key));
@@ -38,7 +29,7 @@ namespace Beyond.Tests
         {
             new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "SF", GetDeliveryCodeUrl = "http://127.0.0.1:8099/sf", DeleteUser = 0 });
             string order = Rows.Code("TR");
-            var answer = Number(Token(), "K", order);
+            var answer = Number(Rows.Platform("K"), "K", order);
             Assert.True((bool)answer["BoolOut"]);
             var number = JObject.Parse((string)answer["StrOut"]);
             Assert.True((bool)number["IsSuccess"]);
@@ -52,7 +43,7 @@ namespace Beyond.Tests
         {
             Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认TOKEN和密钥正确！", (string)Number("", "")["StrOut"]);
             Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认TOKEN正确！", (string)Number(Rows.Code("TK"), "K")["StrOut"]);
-            Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认密钥正确！", (string)Number(Token(), "X")["StrOut"]);
+            Assert.Equal("获取单号发生错误，错误信息为非法请求！请确认密钥正确！", (string)Number(Rows.Platform("K"), "X")["StrOut"]);
         }
 
         [Fact]

@@ -11,6 +11,16 @@ namespace Beyond.Tests
     {
         public static string Code(string prefix) { return prefix + Guid.NewGuid().ToString("N").Substring(0, 10).ToUpper(); }
 
+        /// <summary>A partner platform (Pla_Platform) with one member on it; returns its token.</summary>
+        public static string Platform(string key = null)
+        {
+            var api = new PDAApi();
+            string token = Code("TK");
+            int platform = api.AddReturnID(new Pla_Platform { Token = token, Key = key, DeleteUser = 0 });
+            api.Add(new Mem_UserMst { UserCode = Code("P"), PlatformID = platform, DeleteUser = 0 });
+            return token;
+        }
+
         /// <summary>A received forecast (StatusFlag 1) with its detail row.</summary>
         public static TR_TransportFromMst Forecast(string storeCode = null, string orderCode = "", short status = 1)
         {

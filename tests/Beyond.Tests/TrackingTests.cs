@@ -9,15 +9,6 @@ namespace Beyond.Tests
     /// <summary>J33: platform tracking (GetTrackingOrder.GetTrackingOrders to TrackingAPI.GetTrackingOrdersOne, the token found by CommonBLL's T-SQL).</summary>
     public class TrackingTests
     {
-        private static string PlatformToken()
-        {
-            var api = new PDAApi();
-            string token = Rows.Code("TK");
-            int platformId = api.AddReturnID(new Pla_Platform { Token = token, DeleteUser = 0 });
-            api.Add(new Mem_UserMst { UserCode = Rows.Code("P"), PlatformID = platformId, DeleteUser = 0 });
-            return token;
-        }
-
         [Fact]
         public void GetTrackingOrders_lists_the_order_events_newest_first_by_its_domestic_waybill()
         {
@@ -25,7 +16,7 @@ namespace Beyond.Tests
             var api = new PDAApi();
             api.Add(new Tst_TrackingContent { OrderCode = order.TransportOrderCode, TrackingDate = new DateTime(2026, 3, 1, 8, 0, 0), TrackingContent = "In HK warehouse", TrackingTag = "IN", DeleteUser = 0 });
             api.Add(new Tst_TrackingContent { OrderCode = order.TransportOrderCode, TrackingDate = new DateTime(2026, 3, 2, 9, 30, 0), TrackingContent = "Left HK", TrackingTag = "OUT", TrackingCompany = "HK", DeleteUser = 0 });
-            var answer = new GetTrackingOrder().GetTrackingOrders(PlatformToken(), " " + order.DomesticDeliveryCode + " ");
+            var answer = new GetTrackingOrder().GetTrackingOrders(Rows.Platform(), " " + order.DomesticDeliveryCode + " ");
             Assert.Equal(2, answer.Data.TrackingList.Count);
             Assert.Equal("Left HK", answer.Data.TrackingList[0].TrackingContent);
             Assert.Equal("2026-03-02 09:30:00", answer.Data.TrackingList[0].OccurDatetime);
@@ -40,7 +31,7 @@ namespace Beyond.Tests
             Assert.Equal("130101", api.GetTrackingOrders("", "X").ResponseCode);
             Assert.Equal("130102", api.GetTrackingOrders("T", "").ResponseCode);
             Assert.Equal("非法请求！请确认TOKEN正确！", api.GetTrackingOrders(Rows.Code("TK") + "'", "X").Message);
-            Assert.Equal("未查询到相关物流轨迹", api.GetTrackingOrders(PlatformToken(), Rows.Code("NO")).Message);
+            Assert.Equal("未查询到相关物流轨迹", api.GetTrackingOrders(Rows.Platform(), Rows.Code("NO")).Message);
         }
     }
 }
