@@ -69,8 +69,15 @@ namespace Beyond.Business.SystemBase
         /// <returns></returns>
         public decimal GetWeightUnitConverterValue(int fromWeightUnit, int toWeightUnit)
         {
+            // Each pair is read once per instance and kept in weightUnitConverterData.
+            Dictionary<int, decimal> toValues;
+            decimal value;
+            if (weightUnitConverterData.TryGetValue(fromWeightUnit, out toValues) && toValues.TryGetValue(toWeightUnit, out value))
+                return value;
             var converter = Get<Sys_WeightUnitConverter>(a => a.FromUnitID == fromWeightUnit && a.ToUnitID == toWeightUnit);
-            return converter == null ? 0 : (converter.ToValue ?? 0);
+            if (toValues == null)
+                weightUnitConverterData[fromWeightUnit] = toValues = new Dictionary<int, decimal>();
+            return toValues[toWeightUnit] = converter == null ? 0 : (converter.ToValue ?? 0);
         }
     }
 }
