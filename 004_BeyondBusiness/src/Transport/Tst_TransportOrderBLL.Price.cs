@@ -39,17 +39,7 @@ namespace Beyond.Business.Transport
         public decimal GetServicePrice(List<Tst_TransportFromMst> fromList)
         {
             if (fromList == null || fromList.Count == 0) return 0;
-            Dictionary<int, decimal> costs = new Tst_AddedServicesBLL().GetAddedServices().Where(a => a.ServiceID.HasValue).ToDictionary(a => a.ServiceID.Value, a => a.Costs ?? 0);
-            decimal total = 0;
-            foreach (var from in fromList)
-            {
-                foreach (var id in (from.AddedServices ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
-                {
-                    int serviceID;
-                    if (int.TryParse(id.Trim(), out serviceID) && costs.ContainsKey(serviceID)) total += costs[serviceID];
-                }
-            }
-            return total;
+            return new Tst_AddedServicesBLL().GetServicesCosts(fromList.Select(a => a.AddedServices));
         }
 
         /// <summary>

@@ -36,16 +36,7 @@ namespace Beyond.Business.TransportNew
         public decimal GetServicePrice(List<TR_TransportFromMst> fromList, int currency)
         {
             if (fromList == null || fromList.Count == 0) return 0;
-            Dictionary<int, decimal> costs = new Transport.Tst_AddedServicesBLL().GetAddedServices().Where(a => a.ServiceID.HasValue).ToDictionary(a => a.ServiceID.Value, a => a.Costs ?? 0);
-            decimal total = 0;
-            foreach (var from in fromList)
-            {
-                foreach (var id in (from.AddedServices ?? "").Split(new[] { ',' }, System.StringSplitOptions.RemoveEmptyEntries))
-                {
-                    int serviceID;
-                    if (int.TryParse(id.Trim(), out serviceID) && costs.ContainsKey(serviceID)) total += costs[serviceID];
-                }
-            }
+            decimal total = new Transport.Tst_AddedServicesBLL().GetServicesCosts(fromList.Select(a => a.AddedServices));
             return new Fin_ExchangeRateBLL().MoneyCurrencyConverter(total, EnumCurrencyEnum.USD, currency);
         }
 
