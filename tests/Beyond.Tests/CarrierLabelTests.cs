@@ -12,7 +12,7 @@ namespace Beyond.Tests
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
         static CarrierLabelTests()
         {
-            new System.Threading.Thread(() => { try { OutsideServices.Program.Main(new string[0]); } catch (System.Net.HttpListenerException) { } }) { IsBackground = true }.Start();
+            new System.Threading.Thread(() => { try { OutsideServices.Program.Main(new string[0]); } catch (System.Net.HttpListenerException) { } catch (System.Net.Sockets.SocketException) { } }) { IsBackground = true }.Start();
             for (int i = 0; i < 50; i++)
             {
                 try { new System.Net.Sockets.TcpClient("127.0.0.1", 8099).Close(); break; }
