@@ -355,6 +355,158 @@ namespace Beyond.Business.API
 
         }
 
+        /// <summary>
+        /// 出库扫描列表（旧系统，Tst_TransportOutUSAWarehouseView）：按仓库、渠道、产品、客户编号筛选；
+        /// 合箱的列转运单号（每单一行），单票的列快递单号
+        /// </summary>
+        public List<OutListResponse> GetExWarehouseScanningList(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_TransportOutUSAWarehouseView>(a => a.DeleteUser == 0);
+            if (request.WarehouseID > 0)
+                where.And(a => a.VWarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (!string.IsNullOrEmpty(request.ProductCode))
+                where.And(a => a.ProductCode == request.ProductCode);
+            if (!string.IsNullOrEmpty(request.UserCode))
+                where.And(a => a.UserCode == request.UserCode);
+            return GetList<Beyond.ViewEntity.Tst_TransportOutUSAWarehouseView>(0, null, where, null).Select(a => new OutListResponse
+            {
+                IsPay = a.PayFlag == (short)PayType.Paid ? "已支付" : "未支付",
+                TransportOrderCode = a.IsMerger ? a.TransportOrderCode : a.DeliveryCode,
+                TransportOrderID = a.TransportOrderID,
+                DeliveryCode = a.DeliveryCode,
+                StoreCode = a.StoreCode,
+                ChannelCode = a.ChannelCode,
+                CatalogName = a.CatalogNameEXR,
+                PayDate = a.PayDate,
+                ExpressCompanyCode = a.ExpressCompanyCode,
+                UserCode = a.UserCode,
+                Products = a.Products,
+                AddedServices = ReturnAddedServices(a.AddedServices ?? "", a.FinishedAddedServices ?? "", a.Photograph),
+                TrueName = a.TrueName,
+                WarehouseInTime = a.OSWarehouseInTime
+            }).GroupBy(a => a.TransportOrderCode).Select(a => a.First()).ToList();
+        }
+
+        /// <summary>
+        /// 盖尔转单装架列表（Tst_TransportOutGerWarehouseView）：按仓库、渠道、产品和付款时间筛选
+        /// </summary>
+        public List<Beyond.ViewEntity.Tst_TransportOutGerWarehouseView> GetGerWarehouseScanningList(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_TransportOutGerWarehouseView>();
+            if (request.WarehouseID > 0)
+                where.And(a => a.VWarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (!string.IsNullOrEmpty(request.ProductCode))
+                where.And(a => a.ProductCode == request.ProductCode);
+            if (request.isPayTime && request.BeginPayTime.HasValue)
+                where.And(a => a.PayTime >= request.BeginPayTime);
+            if (request.isPayTime && request.EndPayTime.HasValue)
+                where.And(a => a.PayTime <= request.EndPayTime);
+            return GetList<Beyond.ViewEntity.Tst_TransportOutGerWarehouseView>(0, null, where, null);
+        }
+
+        /// <summary>
+        /// 出仓关单列表（Tst_TransportWaitOutView）：按仓库、渠道筛选
+        /// </summary>
+        public List<OutListResponse> GetTransportWaitOutView(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_TransportWaitOutView>();
+            if (request.WarehouseID > 0)
+                where.And(a => a.VWarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            return GetList<Beyond.ViewEntity.Tst_TransportWaitOutView>(0, null, where, null).Select(a => new OutListResponse
+            {
+                TransportOrderCode = a.TransportOrderCode,
+                DeliveryCode = a.DeliveryCode,
+                StoreCode = a.StoreCode,
+                ChannelCode = a.ChannelCode
+            }).ToList();
+        }
+
+        /// <summary>
+        /// EUB 非关单列表（Tst_TransportEView）：按仓库、渠道筛选
+        /// </summary>
+        public List<Beyond.ViewEntity.Tst_TransportEView> GetTransportEOut(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_TransportEView>();
+            if (request.WarehouseID > 0)
+                where.And(a => a.VWarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            return GetList<Beyond.ViewEntity.Tst_TransportEView>(0, null, where, null);
+        }
+
+        /// <summary>
+        /// 待出库列表（Tst_WaitingOutWarehouseView）：按仓库、渠道、产品、客户编号筛选
+        /// </summary>
+        public List<OutListResponse> GetWaitingOutWarehouseView(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_WaitingOutWarehouseView>(a => a.DeleteUser == 0);
+            if (request.WarehouseID > 0)
+                where.And(a => a.VWarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (!string.IsNullOrEmpty(request.ProductCode))
+                where.And(a => a.ProductCode == request.ProductCode);
+            if (!string.IsNullOrEmpty(request.UserCode))
+                where.And(a => a.UserCode == request.UserCode);
+            return GetList<Beyond.ViewEntity.Tst_WaitingOutWarehouseView>(0, null, where, null).Select(a => new OutListResponse
+            {
+                IsPay = a.PayFlag == (short)PayType.Paid ? "已支付" : "未支付",
+                TransportOrderCode = a.TransportOrderCode,
+                DeliveryCode = a.DeliveryCode,
+                StoreCode = a.StoreCode,
+                ChannelCode = a.ChannelCode,
+                CatalogName = a.CatalogNameEXR,
+                Number = (int)(a.Number ?? 0),
+                PayDate = a.PayDate,
+                ExpressCompanyCode = a.ExpressCompanyCode,
+                UserCode = a.UserCode,
+                TrueName = a.TrueName,
+                WarehouseInTime = a.OSWarehouseInTime
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 五千件待出库列表（Tst_FiveWaitingOutWarehouseView，库位为 FiveStorage）：按渠道、产品、客户编号筛选
+        /// </summary>
+        public List<OutListResponse> GetFiveWaitingOutWarehouseView(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.Tst_FiveWaitingOutWarehouseView>(a => a.DeleteUser == 0);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (!string.IsNullOrEmpty(request.ProductCode))
+                where.And(a => a.ProductCode == request.ProductCode);
+            if (!string.IsNullOrEmpty(request.UserCode))
+                where.And(a => a.UserCode == request.UserCode);
+            return GetList<Beyond.ViewEntity.Tst_FiveWaitingOutWarehouseView>(0, null, where, null).Select(a => new OutListResponse
+            {
+                IsPay = a.PayFlag == (short)PayType.Paid ? "已支付" : "未支付",
+                TransportOrderCode = a.TransportOrderCode,
+                DeliveryCode = a.DeliveryCode,
+                StoreCode = a.FiveStorage,
+                ChannelCode = a.ChannelCode,
+                CatalogName = a.CatalogNameEXR,
+                Number = (int)(a.Number ?? 0),
+                PayDate = a.PayDate,
+                UserCode = a.UserCode,
+                TrueName = a.TrueName,
+                WarehouseInTime = a.OSWarehouseInTime
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 五千件仓待拉取列表（TrView_FiveWarehousePull）：已上架且已生成转运单的包裹
+        /// </summary>
+        public List<Beyond.ViewEntity.TrView_FiveWarehousePull> GetFiveTransportPull(OutListRequest request)
+        {
+            return GetList<Beyond.ViewEntity.TrView_FiveWarehousePull>(0, null, a => a.StoredCode != "" && a.TransportOrderCode != "", null);
+        }
+
 
         /// <summary>
         /// 打印跨境易
