@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J19: consolidation — checking the parcels of a merged order (WareHouseAPIV1.CheckTransport to WarehouseMergeAPIBLL, by ExecuteBLL).</summary>
+    /// <summary>J19: consolidation — checking the parcels of a merged order (WareHouseAPIV1.CheckTransport to WarehouseMergeAPIBLL, by ExecuteBLL) and the list of parcels waiting to be merged (GetMergerOperationList to WarehousePrintAPIBLL).</summary>
     public class MergeCheckTests
     {
         [Fact]
@@ -24,6 +24,20 @@ namespace Beyond.Tests
             Assert.Equal(order.TransportOrderCode, (string)answer["StrOut"]);
             Assert.Equal(2, (int?)answer["IntOut2"] ?? -1);
             Assert.Null(Rows.Reload(second).ForeignCheckUser);
+        }
+
+        [Fact]
+        public void GetMergerOperationList_lists_the_merge_parcels_waiting_in_the_warehouse_for_the_chosen_channel()
+        {
+            string channel = Rows.Code("M").Substring(0, 10);
+            var order = Rows.Order();
+            var waiting = Rows.Forecast("B-02", order.TransportOrderCode, 2);
+            Rows.Forecast(null, order.TransportOrderCode, 10);
+            new PDAApi().Edit(new TR_TransportFromMst { IsMerger = true, ChannelCode = channel, WarehouseID = 4 }, (TR_TransportFromMst a) => a.TransportOrderCode == order.TransportOrderCode);
+            var list = JArray.Parse(new WareHouseAPIV1().GetMergerOperationList("WH-LOCAL-KEY", "{\"WarehouseID\":4,\"ChannelCode\":\"" + channel + "\"}"));
+            Assert.Equal(waiting.OSDeliveryCode, (string)Assert.Single(list)["DeliveryCode"]);
+            Assert.Equal(order.TransportOrderCode, (string)list[0]["TransportOrderCode"]);
+            Assert.Equal("B-02", (string)list[0]["StoreCode"]);
         }
     }
 }

@@ -507,6 +507,36 @@ namespace Beyond.Business.API
             return GetList<Beyond.ViewEntity.TrView_FiveWarehousePull>(0, null, a => a.StoredCode != "" && a.TransportOrderCode != "", null);
         }
 
+        /// <summary>
+        /// 合箱作业列表（TrView_TransportMstOrder）：待合箱（StatusFlag 2）的合箱包裹，每包裹一行，可按仓库、渠道、产品、目的国、转运单号筛选
+        /// </summary>
+        public List<OutListResponse> GetMergerOperationList(OutListRequest request)
+        {
+            var where = new WhereClip<Beyond.ViewEntity.TrView_TransportMstOrder>(a => a.DeleteUser == 0 && a.IsMerger == true && a.StatusFlag1 == 2);
+            if (request.WarehouseID > 0)
+                where.And(a => a.WarehouseID == request.WarehouseID);
+            if (!string.IsNullOrEmpty(request.ChannelCode))
+                where.And(a => a.ChannelCode == request.ChannelCode);
+            if (request.ProuductId > 0)
+                where.And(a => a.ProductChannelID == request.ProuductId);
+            if (!string.IsNullOrEmpty(request.DestCountry) && request.DestCountry != "All")
+                where.And(a => a.CountryOfDestination == request.DestCountry);
+            if (!string.IsNullOrEmpty(request.StrTransportOrderID))
+                where.And(a => a.TransportOrderCode == request.StrTransportOrderID);
+            return GetList<Beyond.ViewEntity.TrView_TransportMstOrder>(0, null, where, null).Select(a => new OutListResponse
+            {
+                TransportOrderCode = a.TransportOrderCode,
+                TransportOrderID = a.TransportOrderID,
+                DeliveryCode = a.OSDeliveryCode,
+                StoreCode = a.ForeignStoreCode,
+                ChannelCode = a.ChannelCode,
+                CatalogName = a.CatalogNameEXR,
+                Weight = a.Weight1 ?? 0,
+                WarehouseInTime = a.ForeignWarehouseInTime,
+                DestCountry = a.CountryOfDestination
+            }).ToList();
+        }
+
 
         /// <summary>
         /// 打印跨境易
