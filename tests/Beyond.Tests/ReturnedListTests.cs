@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList).</summary>
+    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList) and the cancelling of a parcel (CancelOrder, by ExecuteBLL).</summary>
     public class ReturnedListTests
     {
         [Fact]
@@ -23,6 +23,16 @@ namespace Beyond.Tests
             Assert.Single(list);
             Assert.Equal(newCode, (string)list[0]["NewOSDeliveryCode"]);
             Assert.Equal(parcel.OSDeliveryCode, (string)list[0]["OSDeliveryCode"]);
+        }
+
+        [Fact]
+        public void CancelOrder_marks_the_parcel_of_the_tracking_number_cancelled_and_logs_it()
+        {
+            var parcel = Rows.Forecast();
+            var answer = JObject.Parse(new WareHouseAPIV1().CancelOrder("WH-LOCAL-KEY", "{\"TrackNo\":\"" + parcel.OSDeliveryCode + "\"}"));
+            Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            Assert.Equal((short)-15, Rows.Reload(parcel).StatusFlag);
+            Assert.Equal("取消包裹", new PDAApi().Get<Log_OrderLog>(a => a.RelateID == parcel.TransportFormMstID && a.OrderCode == parcel.OSDeliveryCode).Descriptions);
         }
     }
 }

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J29: urge delivery — staff settle the asked urges (WareHouseAPIV1.UpdateUrgeOrder to WarehousePrintAPIBLL.UpdateUrgeOrder, by ExecuteBLL).</summary>
+    /// <summary>J29: urge delivery — staff list the asked urges (GetUrgeDelivery) and settle them (WareHouseAPIV1.UpdateUrgeOrder to WarehousePrintAPIBLL.UpdateUrgeOrder), by ExecuteBLL.</summary>
     public class UrgeDeliveryTests
     {
         [Fact]
@@ -21,6 +21,17 @@ namespace Beyond.Tests
             Assert.Equal(2, done.UrgeStatus);
             Assert.Equal(7, done.UpdateUser);
             Assert.Equal(0, new PDAApi().Get<Tst_UrgeDeliver>(a => a.ID == other).UrgeStatus);
+        }
+
+        [Fact]
+        public void GetUrgeDelivery_pages_the_urges_of_the_parcel_in_the_asked_state()
+        {
+            var mst = Rows.Forecast();
+            long open = new PDAApi().AddReturnID(new Tst_UrgeDeliver { TransportFormMstID = mst.TransportFormMstID, UrgeStatus = 0 });
+            new PDAApi().AddReturnID(new Tst_UrgeDeliver { TransportFormMstID = mst.TransportFormMstID, UrgeStatus = 2 });
+            var page = JObject.Parse(new WareHouseAPIV1().GetUrgeDelivery("WH-LOCAL-KEY", "{\"OSDeliveryCode\":\"" + mst.OSDeliveryCode + "\",\"UrgeState\":0,\"PageSize\":10,\"PageIndex\":1}"));
+            Assert.Equal(1, (int)page["TotalCount"]);
+            Assert.Equal(open, (long)Assert.Single((JArray)page["ResultList"])["UrgeID"]);
         }
     }
 }

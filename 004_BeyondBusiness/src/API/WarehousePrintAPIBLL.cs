@@ -1604,6 +1604,64 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 取消包裹：物流号（国外快递单号）对应的预报标为用户取消（StatusFlag -15），并写一条取消日志
+        /// </summary>
+        public RuesltParam CancelOrder(CancelOrderReq request)
+        {
+            var result = new RuesltParam();
+            string code = (request.TrackNo ?? "").Trim();
+            var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
+            if (mst == null)
+            {
+                result.ErrMsg = "预报信息不存在";
+                return result;
+            }
+            var tsEntity = new TransactionScopeEntity();
+            tsEntity.EditTS(new TR_TransportFromMst { StatusFlag = (short)EnumTransportFromFlagTR.Cancel }, a => a.TransportFormMstID == mst.TransportFormMstID);
+            tsEntity.AddTS(new Log_OrderLog
+            {
+                ActionType = (int)OperateAction.Create,
+                CreateUserID = Session.UserID,
+                Descriptions = "取消包裹",
+                OrderCode = mst.OSDeliveryCode,
+                RelateID = mst.TransportFormMstID,
+                RelateType = (short)LogRelateType.国外仓库,
+                Remarks = "仓库取消包裹",
+                CreateTime = DateTime.Now,
+                StatusFlag = (short)RecordStatus.Normal
+            });
+            string msg = "";
+            result.BoolOut = new TransactionScopeHandler().Update(tsEntity, ref msg);
+            result.ErrMsg = msg;
+            return result;
+        }
+
+        /// <summary>
+        /// 催件列表（TrView_UrgeDeliverView）：按国外快递单号、转运单号、仓库、包裹状态、目的国、催件状态和时间段筛选，分页
+        /// </summary>
+        public ConditionResult<Beyond.Entity.ViewEntity.TransportNew.TrView_UrgeDeliverView> GetUrgeDelivery(UrgeDeliveryRequest request)
+        {
+            var where = new WhereClip<Beyond.Entity.ViewEntity.TransportNew.TrView_UrgeDeliverView>();
+            if (!string.IsNullOrEmpty(request.OSDeliveryCode))
+                where.And(a => a.OSDeliveryCode == request.OSDeliveryCode);
+            if (!string.IsNullOrEmpty(request.TransportOrderCode))
+                where.And(a => a.TransportOrderCode == request.TransportOrderCode);
+            if (request.WarehouseID.HasValue)
+                where.And(a => a.WarehouseID == request.WarehouseID);
+            if (request.StateFlag.HasValue)
+                where.And(a => a.StatusFlag == request.StateFlag);
+            if (request.CountryID.HasValue)
+                where.And(a => a.CountryID == request.CountryID);
+            if (request.UrgeState.HasValue)
+                where.And(a => a.UrgeStatus == request.UrgeState);
+            if (request.StartTime.HasValue)
+                where.And(a => a.CreateTime >= request.StartTime);
+            if (request.EndTime.HasValue)
+                where.And(a => a.CreateTime <= request.EndTime);
+            return GetList<Beyond.Entity.ViewEntity.TransportNew.TrView_UrgeDeliverView>(null, where, null, request.PageSize, request.PageIndex, request.TotalCount);
+        }
+
+        /// <summary>
         /// 异常问题件订单列表
         /// </summary>
         /// <param name="request"></param>
