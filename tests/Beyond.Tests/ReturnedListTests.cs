@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList).</summary>
+    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList); the return carrier call written back to the order (UpdateTransportOrderApi).</summary>
     public class ReturnedListTests
     {
         [Fact]
@@ -23,6 +23,20 @@ namespace Beyond.Tests
             Assert.Single(list);
             Assert.Equal(newCode, (string)list[0]["NewOSDeliveryCode"]);
             Assert.Equal(parcel.OSDeliveryCode, (string)list[0]["OSDeliveryCode"]);
+        }
+
+        [Fact]
+        public void UpdateTransportOrderApi_writes_the_carrier_call_to_the_order_and_logs_its_outcome()
+        {
+            var order = Rows.Order();
+            var answer = JObject.Parse(new WareHouseAPIV1().UpdateTransportOrderApi("WH-LOCAL-KEY", order.TransportOrderCode, 10, "NJE2OrderSystemWebService", false, "超时", 5));
+            Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            long? id = order.TransportOrderID;
+            var row = new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == id);
+            Assert.Equal(10, row.ApiFlag);
+            Assert.Equal("NJE2OrderSystemWebService", row.ApiName);
+            Assert.Equal((short)5, row.StatusFlag);
+            Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == id && a.Remarks == "NJE2OrderSystemWebService失败：超时"));
         }
     }
 }

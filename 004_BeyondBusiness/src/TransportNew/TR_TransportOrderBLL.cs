@@ -1019,5 +1019,31 @@ WHERE omst.TransportOrderCode IN (SELECT value FROM dbo.F_Split(@TransportOrderC
             if (transportOrderID == null || transportOrderID <= 0) return null;
             return Get<TR_TransportOrderDtl>(new WhereClip<TR_TransportOrderDtl>(a => a.TransportOrderID == transportOrderID));
         }
+
+        /// <summary>
+        /// 变更物流单号：StrIn 转运单号，StrIn2 新物流单号，IntIn 操作人；换单由 PDAApi.ChangeOrder 完成(记新单号、换单人与时间并写日志)
+        /// </summary>
+        public RuesltParam ChangeTransportOrder(Params param)
+        {
+            string msg = new Beyond.Business.API.PDAApi().ChangeOrder(new Params { StrIn = param.StrIn, StrIn2 = param.StrIn2, UserID = param.IntIn });
+            return new RuesltParam { BoolOut = msg == "Y", StrOut = param.StrIn2, ErrMsg = msg == "Y" ? "" : msg };
+        }
+
+        /// <summary>
+        /// 退仓快递单更新：StrOut 转运单号，StrOut2 事务名称(ApiName)，IntOut 事务ID(ApiFlag)，IntOut2 转运单状态，
+        /// BoolOut/ErrMsg 快递接口是否成功及其错误信息(记入订单日志)
+        /// </summary>
+        public RuesltParam UpdateTransportOrderApi(RuesltParam param)
+        {
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == param.StrOut && a.DeleteUser == 0);
+            if (order == null)
+                return new RuesltParam { ErrMsg = "转运单不存在" };
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(new TR_TransportOrderMst { ApiFlag = param.IntOut, ApiName = param.StrOut2, StatusFlag = (short)param.IntOut2 }, a => a.TransportOrderID == order.TransportOrderID);
+            trans.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = 0, Descriptions = "退仓快递单更新", OrderCode = order.TransportOrderCode, RelateID = order.TransportOrderID, RelateType = 1, Remarks = param.StrOut2 + (param.BoolOut ? "成功" : "失败：" + param.ErrMsg), CreateTime = DateTime.Now, StatusFlag = 1 });
+            string errMsg = string.Empty;
+            bool ok = new TransactionScopeHandler().Update(trans, out errMsg);
+            return new RuesltParam { BoolOut = ok, StrOut = order.TransportOrderCode, ErrMsg = errMsg };
+        }
     }
 }
