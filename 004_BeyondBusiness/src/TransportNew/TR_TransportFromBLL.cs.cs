@@ -1235,5 +1235,40 @@ namespace Beyond.Business.TransportNew
             if (string.IsNullOrEmpty(shortCode)) return null;
             return CacheManager.GetCountryArea(true).FirstOrDefault(a => string.Equals(a.ShortCode, shortCode.Trim(), StringComparison.OrdinalIgnoreCase));
         }
+
+        /// <summary>
+        /// 核对预报：StrIn 物流单号，IntIn 操作人；记核对人与核对时间并写日志
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam UpdateTransportFromMst(Beyond.Param.Common.Params param)
+        {
+            return EditFromMst(param.StrIn, param.IntIn, new TR_TransportFromMst { ForeignCheckUser = param.IntIn, ForeignCheckTime = DateTime.Now }, "核对预报", "");
+        }
+
+        /// <summary>
+        /// 添加物品照片(根据物流单号)：StrIn 物流单号，StrIn2 照片文件名，IntIn 操作人；照片记入预报的 ReceiptItemPicture
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam UpdateTWX_TransportFromMstImg(Beyond.Param.Common.Params param)
+        {
+            return EditFromMst(param.StrIn, param.IntIn, new TR_TransportFromMst { ReceiptItemPicture = param.StrIn2 }, "物品照片", param.StrIn2);
+        }
+
+        private Beyond.Param.Common.RuesltParam EditFromMst(string deliveryCode, int userID, TR_TransportFromMst edit, string desc, string remarks)
+        {
+            Beyond.Param.Common.RuesltParam rp = new Beyond.Param.Common.RuesltParam();
+            TR_TransportFromMst mst = GetFromMstEntityByDeliveryCode(deliveryCode);
+            if (mst == null)
+            {
+                rp.ErrMsg = "预报信息不存在";
+                return rp;
+            }
+            TransactionScopeEntity ts = new TransactionScopeEntity();
+            ts.EditTS(edit, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
+            ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = userID, Descriptions = desc, OrderCode = mst.OSDeliveryCode, RelateID = mst.TransportFormMstID, RelateType = 0, Remarks = remarks, CreateTime = DateTime.Now, StatusFlag = 1 });
+            string errorMsg = "";
+            rp.BoolOut = new TransactionScopeHandler().Update(ts, ref errorMsg);
+            rp.ErrMsg = errorMsg;
+            rp.StrOut = mst.OSDeliveryCode;
+            return rp;
+        }
     }
 }
