@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL).</summary>
+    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL) and undoing it (RevocationOrder).</summary>
     public class HandoverTests
     {
         [Fact]
@@ -33,6 +33,22 @@ namespace Beyond.Tests
             var sealedBag = new PDAApi().Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == bag);
             Assert.Equal((short)1, sealedBag.StatusFlag);
             Assert.Equal(12.5m, sealedBag.Weight);
+        }
+
+        [Fact]
+        public void RevocationOrder_takes_the_order_and_its_parcels_back_out_of_the_master_bill()
+        {
+            int mst = new PDAApi().AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = Rows.Code("M"), StatusFlag = 0, OrderNum = 1 });
+            var order = Rows.Order();
+            var parcel = Rows.Forecast(orderCode: order.TransportOrderCode);
+            new PDAApi().Edit(new TR_TransportOrderMst { LogisticsTransferMstID = mst, LogisticsTransferDtlID = 5 }, (TR_TransportOrderMst a) => a.TransportOrderID == order.TransportOrderID);
+            new PDAApi().Edit(new TR_TransportFromMst { LogisticsTransferMstID = mst, LogisticsTransferDtlID = 5 }, (TR_TransportFromMst a) => a.TransportFormMstID == parcel.TransportFormMstID);
+            var answer = JObject.Parse(new WareHouseAPIV1().RevocationOrder("WH-LOCAL-KEY", order.TransportOrderCode, 7));
+            Assert.True((bool)answer["BoolOut"], (string)answer["StrOut"]);
+            Assert.Equal(0, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == order.TransportOrderID).LogisticsTransferMstID);
+            Assert.Equal(0, Rows.Reload(parcel).LogisticsTransferDtlID);
+            Assert.Equal(0, new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == mst).OrderNum);
+            Assert.StartsWith("OrderNotInTransfer|||", (string)JObject.Parse(new WareHouseAPIV1().RevocationOrder("WH-LOCAL-KEY", order.TransportOrderCode, 7))["StrOut"]);
         }
     }
 }

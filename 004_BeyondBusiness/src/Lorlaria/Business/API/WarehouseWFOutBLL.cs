@@ -1957,5 +1957,17 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             var user = new Beyond.Business.Admin.Adm_UserBLL().GetEntity(userID);
             return user == null ? "" : user.UserName;
         }
+
+        /// <summary>
+        /// 结单撤销：StrIn 转运单号(或国内单号、国外快递单号)，UserID 操作人；撤销订单出库交接，
+        /// 由 WareHouseApi.DeleteLogisticsTransferByDeliveryCode 把订单移出出库总单和袋子。失败时 StrOut 同 ErrMsg
+        /// </summary>
+        public Beyond.Param.Common.RuesltParam RevocationOrder(Beyond.Param.Common.Params param)
+        {
+            var rp = new WareHouseApi().DeleteLogisticsTransferByDeliveryCode(new Beyond.Entity.Api.ReturnLogisticsTransfer { DeliveryCode = param.StrIn, OPUserID = param.UserID });
+            if (!rp.BoolOut)
+                rp.StrOut = rp.ErrMsg;
+            return rp;
+        }
     }
 }
