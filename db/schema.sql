@@ -1578,7 +1578,12 @@ CREATE TABLE IF NOT EXISTS Tst_LogisticsTrack (
 CREATE TABLE IF NOT EXISTS Tst_LogisticsTransferDtl (
   LogisticsTransferDtlID INT NOT NULL AUTO_INCREMENT, LogisticsTransferDtlCode TEXT, LogisticsTransferMstID INT,
   LogisticsID INT, StatusFlag SMALLINT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, CreateUser INT,
-  CompleteTime DATETIME, CompleteUser INT, Weight DECIMAL(18,4), PRIMARY KEY (LogisticsTransferDtlID)
+  CompleteTime DATETIME, CompleteUser INT, Weight DECIMAL(18,4), LogisticsTransferBoardID INT, PRIMARY KEY (LogisticsTransferDtlID)
+);
+CREATE TABLE IF NOT EXISTS Tst_LogisticsTransferBoard (
+  LogisticsTransferBoardID INT NOT NULL AUTO_INCREMENT, LogisticsTransferBoardCode VARCHAR(50), WarehouseID INT,
+  StatusFlag SMALLINT, Weight DECIMAL(18,4), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, CreateUser INT,
+  CompleteTime DATETIME, CompleteUser INT, PRIMARY KEY (LogisticsTransferBoardID)
 );
 CREATE TABLE IF NOT EXISTS Tst_LogisticsTransferMst (
   LogisticsTransferMstID INT NOT NULL AUTO_INCREMENT, LogisticsTransferMstCode VARCHAR(50), VWarehouseID INT,

@@ -1,4 +1,5 @@
 using System;
+using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using Beyond.TaoBao.API;
@@ -8,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL) and undoing it (RevocationOrder).</summary>
+    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), undoing it (RevocationOrder) and the PDA's boards (TRPDAAPIV1 to TaoBaoPDAApi).</summary>
     public class HandoverTests
     {
         [Fact]
@@ -49,6 +50,29 @@ namespace Beyond.Tests
             Assert.Equal(0, Rows.Reload(parcel).LogisticsTransferDtlID);
             Assert.Equal(0, new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstID == mst).OrderNum);
             Assert.StartsWith("OrderNotInTransfer|||", (string)JObject.Parse(new WareHouseAPIV1().RevocationOrder("WH-LOCAL-KEY", order.TransportOrderCode, 7))["StrOut"]);
+        }
+
+        [Fact]
+        public void TransferBoard_is_created_loaded_with_bags_weighed_and_closed_from_the_PDA()
+        {
+            const string Ks = "SZPDA-LOCAL-KEY";
+            string uid = new EncryptCore().Encrypt("7", Ks, Ks);
+            var pda = new TRPDAAPIV1();
+            string[] created = pda.CreateTransferBoard(uid, 4, Ks).Split('~');
+            Assert.Equal("Y", created[0]);
+            int board = int.Parse(created[1]);
+            string bag = Rows.Code("BAG");
+            int bagId = new PDAApi().AddReturnID(new Tst_LogisticsTransferDtl { LogisticsTransferDtlCode = bag, StatusFlag = 1 });
+            Assert.Equal("Y~", pda.RelateTransferBoard(uid, board, bag, Ks));
+            Assert.Equal(board, new PDAApi().Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == bagId).LogisticsTransferBoardID);
+            Assert.Equal("Y", pda.SetLogisticsTransferBoardWeight(uid, created[2], "35.5", Ks));
+            Assert.Equal("Y~", pda.CloseTransferBoard(uid, board, Ks));
+            var row = new PDAApi().Get<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardID == board);
+            Assert.Equal(created[2], row.LogisticsTransferBoardCode);
+            Assert.Equal(35.5m, row.Weight);
+            Assert.Equal((short)1, row.StatusFlag);
+            Assert.Equal(7, row.CompleteUser);
+            Assert.Equal("N~分拨单不存在或已关闭", pda.RelateTransferBoard(uid, board, bag, Ks));
         }
     }
 }

@@ -32,6 +32,7 @@ namespace Beyond.Entity.DBEntity
 		private DateTime? _completeTime;
 		private int? _completeUser;
 		private decimal? _weight;
+		private int? _logisticsTransferBoardID;
 		#endregion
 		#region Properties
 		/// <summary>
@@ -204,6 +205,24 @@ namespace Beyond.Entity.DBEntity
 				// The weight is stored as given, with no cut. Setting the same decimal again
 				// raises nothing, while null always raises both events.
 				if (value == null || value.Equals(oldValue)==false){ base.OnPropertyChanged( "Weight", oldValue, this._weight ); base.OnMappingPropertyChanged( "Weight", oldValue, this._weight ); }
+			}
+		}
+
+		/// <summary>
+		/// 分拨单(板)ID
+		/// </summary>
+		[ColumnMapping( Name = "LogisticsTransferBoardID" )]
+		public int? LogisticsTransferBoardID
+		{
+			get
+			{
+				return this._logisticsTransferBoardID;
+			}
+			set
+			{
+				 var oldValue = this._logisticsTransferBoardID;
+				this._logisticsTransferBoardID = value;
+				if (value == null || value.Equals(oldValue)==false){ base.OnPropertyChanged( "LogisticsTransferBoardID", oldValue, this._logisticsTransferBoardID ); base.OnMappingPropertyChanged( "LogisticsTransferBoardID", oldValue, this._logisticsTransferBoardID ); }
 			}
 		}
 		#endregion

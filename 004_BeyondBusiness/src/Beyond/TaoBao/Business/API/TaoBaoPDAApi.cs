@@ -143,5 +143,73 @@ namespace Beyond.TaoBao.Business.API
                 StatusFlag = 1
             };
         }
+
+        /// <summary>
+        /// 新建分拨单(板)：IntIn 仓库，UserID 操作人；板号为 "BD" 加仓库、当天日期 yyMMdd 与三位流水号；IntOut 为板ID，StrOut 为板号
+        /// </summary>
+        public RuesltParam CreateTransferBoard(Params param)
+        {
+            string prefix = "BD" + param.IntIn + DateTime.Now.ToString("yyMMdd");
+            int serial = GetCount<Tst_LogisticsTransferBoard>(new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardCode.Like(prefix + "%"))) + 1;
+            Tst_LogisticsTransferBoard board = new Tst_LogisticsTransferBoard { LogisticsTransferBoardCode = prefix + serial.ToString("000"), WarehouseID = param.IntIn, StatusFlag = 0, Weight = 0, CreateTime = DateTime.Now, CreateUser = param.UserID };
+            int id = AddReturnID(board);
+            if (id < 1)
+                return new RuesltParam { ErrMsg = "分拨单生成失败" };
+            Add(NewBoardLog(id, board.LogisticsTransferBoardCode, param.UserID, "分拨单生成", ""));
+            return new RuesltParam { BoolOut = true, IntOut = id, StrOut = board.LogisticsTransferBoardCode };
+        }
+
+        /// <summary>
+        /// 出货袋装板：IntIn 板ID，StrIn 袋号，UserID 操作人；板须未关闭
+        /// </summary>
+        public RuesltParam RelateTransferBoard(Params param)
+        {
+            Tst_LogisticsTransferBoard board = Get<Tst_LogisticsTransferBoard>(new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardID == param.IntIn));
+            if (board == null || board.StatusFlag == 1)
+                return new RuesltParam { ErrMsg = "分拨单不存在或已关闭" };
+            Tst_LogisticsTransferDtl dtl = Get<Tst_LogisticsTransferDtl>(new WhereClip<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlCode == param.StrIn));
+            if (dtl == null)
+                return new RuesltParam { ErrMsg = "袋号" + param.StrIn + "不存在" };
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(new Tst_LogisticsTransferDtl { LogisticsTransferBoardID = board.LogisticsTransferBoardID }, new WhereClip<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == dtl.LogisticsTransferDtlID));
+            trans.AddTS(NewBoardLog(board.LogisticsTransferBoardID, board.LogisticsTransferBoardCode, param.UserID, "出货袋装板", "袋号" + param.StrIn));
+            string msg = "";
+            return new RuesltParam { BoolOut = new TransactionScopeHandler().Update(trans, ref msg), ErrMsg = msg, StrOut = board.LogisticsTransferBoardCode };
+        }
+
+        /// <summary>
+        /// 关闭分拨单：IntIn 板ID，UserID 操作人；记关闭人与时间
+        /// </summary>
+        public RuesltParam CloseTransferBoard(Params param)
+        {
+            Tst_LogisticsTransferBoard board = Get<Tst_LogisticsTransferBoard>(new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardID == param.IntIn));
+            if (board == null || board.StatusFlag == 1)
+                return new RuesltParam { ErrMsg = "分拨单不存在或已关闭" };
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(new Tst_LogisticsTransferBoard { StatusFlag = 1, CompleteTime = DateTime.Now, CompleteUser = param.UserID }, new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardID == board.LogisticsTransferBoardID));
+            trans.AddTS(NewBoardLog(board.LogisticsTransferBoardID, board.LogisticsTransferBoardCode, param.UserID, "分拨单关闭", ""));
+            string msg = "";
+            return new RuesltParam { BoolOut = new TransactionScopeHandler().Update(trans, ref msg), ErrMsg = msg, StrOut = board.LogisticsTransferBoardCode };
+        }
+
+        /// <summary>
+        /// 分拨单称重：StrIn 板号，Money1 重量，UserID 操作人；成功返回 "Y"，否则 "N~原因"
+        /// </summary>
+        public string SetLogisticsTransferBoardWeight(Params param)
+        {
+            Tst_LogisticsTransferBoard board = Get<Tst_LogisticsTransferBoard>(new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardCode == param.StrIn));
+            if (board == null)
+                return "N~分拨单" + param.StrIn + "不存在";
+            TransactionScopeEntity trans = new TransactionScopeEntity();
+            trans.EditTS(new Tst_LogisticsTransferBoard { Weight = param.Money1 }, new WhereClip<Tst_LogisticsTransferBoard>(a => a.LogisticsTransferBoardID == board.LogisticsTransferBoardID));
+            trans.AddTS(NewBoardLog(board.LogisticsTransferBoardID, board.LogisticsTransferBoardCode, param.UserID, "分拨单称重", "重量" + param.Money1));
+            string msg = "";
+            return new TransactionScopeHandler().Update(trans, ref msg) ? "Y" : "N~" + msg;
+        }
+
+        private static Log_OrderLog NewBoardLog(int? boardID, string boardCode, int userID, string desc, string remarks)
+        {
+            return new Log_OrderLog { ActionType = 1, CreateUserID = userID, Descriptions = desc, OrderCode = boardCode, RelateID = boardID, RelateType = (short)Beyond.Param.Enum.EnumLogRelateTypeFlag.LogisticsTransferBoard, Remarks = remarks, CreateTime = DateTime.Now, StatusFlag = 1 };
+        }
     }
 }
