@@ -62,5 +62,18 @@ namespace Beyond.Tests
             Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
             Assert.Equal(mst.TransportOrderCode, (string)json["ExternalCode"]);
         }
+
+        [Fact]
+        public void PrintFPXOrder_answers_every_label_of_a_row_beyond_the_two_connections_per_host()
+        {
+            for (int i = 1; i <= 3; i++)
+            {
+                var mst = Rows.PaidParcel("FPX");
+                string result = null;
+                var print = System.Threading.Tasks.Task.Run(() => Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7)));
+                Assert.True(print.Wait(20000), "label " + i + " got no answer from 4PX");
+                Assert.True((bool)JObject.Parse(result)["IsFinish"], result);
+            }
+        }
     }
 }

@@ -88,20 +88,20 @@ namespace Beyond.Business.Common
             reqStream.Write(bs, 0, bs.Length);
             reqStream.Close();
 
-            HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
-            Stream myResponseStream = webResponse.GetResponseStream();
-
             string retString = "";
 
             string line = "";
 
-            StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8"));
-
-            while ((line = myStreamReader.ReadLine()) != null)
+            using (HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse())
+            using (Stream myResponseStream = webResponse.GetResponseStream())
+            using (StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8")))
             {
-                // A CRLF is appended after every line, including the last, so the text gains a
-                // trailing line break.
-                retString = retString + line + "\r\n";
+                while ((line = myStreamReader.ReadLine()) != null)
+                {
+                    // A CRLF is appended after every line, including the last, so the text gains a
+                    // trailing line break.
+                    retString = retString + line + "\r\n";
+                }
             }
 
             return retString;
@@ -364,18 +364,18 @@ namespace Beyond.Business.Common
             reqStream.Write(bs, 0, bs.Length);
             reqStream.Close();
 
-            HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
-            Stream myResponseStream = webResponse.GetResponseStream();
-
             string retString = "";
 
             string line = "";
 
-            StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8"));
-
-            while ((line = myStreamReader.ReadLine()) != null)
+            using (HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse())
+            using (Stream myResponseStream = webResponse.GetResponseStream())
+            using (StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.GetEncoding("utf-8")))
             {
-                retString = retString + line + "\r\n";
+                while ((line = myStreamReader.ReadLine()) != null)
+                {
+                    retString = retString + line + "\r\n";
+                }
             }
 
             return retString;
