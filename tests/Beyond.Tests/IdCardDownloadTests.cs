@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J23: ID-card downloads for customs (WareHouseAPIV1.GetDownLoadIdCardInfoByCode to TR_TransportOrderBLL.GetDownLoadIdCardInfo).</summary>
+    /// <summary>J23: ID-card downloads for customs (WareHouseAPIV1.GetDownLoadIdCardInfoByCode to TR_TransportOrderBLL.GetDownLoadIdCardInfo) and the bill of a parcel (GetBillByDeliveryCode to WarehouseInAPIBLL).</summary>
     public class IdCardDownloadTests
     {
         [Fact]
@@ -22,6 +22,16 @@ namespace Beyond.Tests
             var card = list[0]["TransportOrderCode"].ToString() == first.TransportOrderCode ? list[0] : list[1];
             Assert.Equal("110101199001011234", (string)card["IDCard"]);
             Assert.Equal(first.DomesticDeliveryCode, (string)card["DomesticDeliveryCode"]);
+        }
+
+        [Fact]
+        public void GetBillByDeliveryCode_answers_the_order_of_the_scanned_parcel()
+        {
+            var order = Rows.Order();
+            var mst = Rows.Forecast(null, order.TransportOrderCode);
+            var bill = JObject.Parse(new WareHouseAPIV1().GetBillByDeliveryCode("WH-LOCAL-KEY", mst.OSDeliveryCode));
+            Assert.Equal(order.TransportOrderID, (int)bill["TransportOrderID"]);
+            Assert.Equal(order.DomesticDeliveryCode, (string)bill["DomesticDeliveryCode"]);
         }
     }
 }

@@ -583,8 +583,8 @@ namespace Beyond.TaoBao.API
             {
                 return "参数不能为空";
             }
-            new WarehouseInAPIBLL().GetBillByDeliveryCode(param);
-            return TrJsonHelper.ToJson("");
+            var obj = new WarehouseInAPIBLL().GetBillByDeliveryCode(param);
+            return TrJsonHelper.ToJson(obj);
         }
         #endregion
         #region 获取换单不换号数据
