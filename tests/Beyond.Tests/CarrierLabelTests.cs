@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX, GetBEXPrintData to TR_TransportOrderExBLL).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -74,6 +74,16 @@ namespace Beyond.Tests
                 Assert.True(print.Wait(20000), "label " + i + " got no answer from 4PX");
                 Assert.True((bool)JObject.Parse(result)["IsFinish"], result);
             }
+        }
+
+        [Fact]
+        public void GetBEXPrintData_answers_the_print_data_of_the_order()
+        {
+            var mst = Rows.PaidParcel("BEX");
+            var json = JObject.Parse(new WareHouseAPIV1().GetBEXPrintData("WH-LOCAL-KEY", mst.TransportOrderCode, 7));
+            Assert.Equal(mst.TransportOrderCode, (string)json["TransportOrderCode"]);
+            Assert.Equal("张三", (string)json["TrueName"]);
+            Assert.Equal("世纪大道1号", (string)json["Address"]);
         }
     }
 }

@@ -261,17 +261,12 @@ namespace Beyond.TaoBao.API
             }
             var retResult = new TransportOrderEx();
 
-            var retParam = new Beyond.Param.Common.Params()
-            {
-                StrIn = orderCode,
-                IntIn = userId
-            };
             var dp = new DMSParam();
             dp.AssemblyName = "Beyond.Business.dll";
             dp.ClassName = "Lorlaria.Business.Transport.TR_TransportOrderExBLL";
             dp.MethodName = "GetPrintData";
 
-            dp.Param = retParam;
+            dp.Param = orderCode;
             var ir = ExecuteBLL.Execute(dp);
             if (ir.Complete == DMSComplete.Success && ir.Result != null)
             {
