@@ -85,5 +85,21 @@ namespace Beyond.Tests
             Assert.Equal("张三", (string)json["TrueName"]);
             Assert.Equal("世纪大道1号", (string)json["Address"]);
         }
+
+        [Fact]
+        public void PrintFPXOrder_takes_the_parcel_off_its_bin_only_once_the_order_is_printed()
+        {
+            var mst = Rows.PaidParcel("FPX");
+            new PDAApi().Edit(new TR_TransportFromMst { ForeignStoreCode = "A-01-01" }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            new PDAApi().Edit(new TR_TransportOrderMst { PayFlag = 1 }, (TR_TransportOrderMst a) => a.TransportOrderCode == mst.TransportOrderCode);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.False((bool)JObject.Parse(result)["IsFinish"]);
+            Assert.Equal("A-01-01", Rows.Reload(mst).ForeignStoreCode);
+            new PDAApi().Edit(new TR_TransportOrderMst { PayFlag = 2 }, (TR_TransportOrderMst a) => a.TransportOrderCode == mst.TransportOrderCode);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.True((bool)JObject.Parse(result)["IsFinish"]);
+            Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
+        }
     }
 }

@@ -878,17 +878,18 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
-        /// 单票下架（打单后自动下架）：单号为国外快递单号或转运单号时，该转运单下所有已上架的预报清空库位、记下架时间和下架人，
-        /// 每票写一条下架日志。有下架的返回"Y"，没有可下架的返回"N"
+        /// 单票下架（打单后自动下架）：单号为国外快递单号或转运单号时，转运单已打单（有外部单号）才将其下所有已上架的预报清空库位、
+        /// 记下架时间和下架人，每票写一条下架日志。有下架的返回"Y"，未打单或没有可下架的返回"N"
         /// </summary>
         public string DanPiaoXiaJia(string code, int userID)
         {
             code = (code ?? "").Split('^')[0];
             var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash);
             string orderCode = mst != null && !string.IsNullOrEmpty(mst.TransportOrderCode) ? mst.TransportOrderCode : code;
+            var order = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == orderCode && a.DeleteUser == 0);
+            if (order == null || string.IsNullOrEmpty(order.ExternalCode))
+                return "N";
             var list = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == orderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash && a.ForeignStoreCode != "", null);
-            if (list.Count == 0 && mst != null && !string.IsNullOrEmpty(mst.ForeignStoreCode))
-                list.Add(mst);
             if (list.Count == 0)
                 return "N";
             var tsEntity = new TransactionScopeEntity();
