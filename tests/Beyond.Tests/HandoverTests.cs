@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL).</summary>
+    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), scanning parcels in and the day's count (GetOutCount over TrView_OutStoreCount).</summary>
     public class HandoverTests
     {
         [Fact]
@@ -33,6 +33,20 @@ namespace Beyond.Tests
             var sealedBag = new PDAApi().Get<Tst_LogisticsTransferDtl>(a => a.LogisticsTransferDtlID == bag);
             Assert.Equal((short)1, sealedBag.StatusFlag);
             Assert.Equal(12.5m, sealedBag.Weight);
+        }
+
+        [Fact]
+        public void GetOutCount_counts_the_day_s_handovers_of_the_warehouse_and_of_the_user()
+        {
+            int house = new Random().Next(1000000, int.MaxValue);
+            int mst = new PDAApi().AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = Rows.Code("LT"), VWarehouseID = house, StatusFlag = 0 });
+            foreach (int user in new[] { 7, 7, 8 })
+            {
+                var json = "{\"LogisticsTransferMstID\":" + mst + ",\"OPUserID\":" + user + ",\"WarehouseId\":" + house + ",\"DeliveryCode\":\"" + Rows.PaidParcel("FPX").OSDeliveryCode + "\"}";
+                var answer = JObject.Parse(new WareHouseAPIV1().SetLogisticsTransferByDeliveryCodeAll("WH-LOCAL-KEY", json));
+                Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            }
+            Assert.Equal("3-2", new WareHouseAPIV1().GetOutCount("WH-LOCAL-KEY", 7, house));
         }
     }
 }
