@@ -10,7 +10,7 @@ namespace Beyond.Tests
     public class MergeCheckTests
     {
         [Fact]
-        public void CheckTransport_ticks_the_parcel_and_counts_the_checked_ones_of_the_order()
+        public void CheckTransport_ticks_the_parcel_for_the_scanning_user_and_counts_the_checked_ones_of_the_order()
         {
             var order = Rows.Order();
             order.TransportOrderCode = Rows.Code("DD");
@@ -23,6 +23,7 @@ namespace Beyond.Tests
             Assert.Equal(1, (int?)answer["IntOut"] ?? -1);
             Assert.Equal(order.TransportOrderCode, (string)answer["StrOut"]);
             Assert.Equal(2, (int?)answer["IntOut2"] ?? -1);
+            Assert.Equal(7, Rows.Reload(first).ForeignCheckUser);
             Assert.Null(Rows.Reload(second).ForeignCheckUser);
         }
     }

@@ -114,13 +114,13 @@ namespace Beyond.Business.API
             }
         }
         /// <summary>
-        /// 合箱扫描校验：单号（可带"^"后缀）须是合箱转运单下的包裹，校验通过的包裹记为已查验（查验人1、当前时间）。
+        /// 合箱扫描校验：单号 StrIn（可带"^"后缀）须是合箱转运单下的包裹，校验通过的包裹记为已查验（查验人为扫描人 IntIn、当前时间）。
         /// StrOut 为转运单号，IntOut 为该转运单已查验的包裹数，IntOut2 为包裹总数
         /// </summary>
-        public RuesltParam CheckTransport(string deliveryCode)
+        public RuesltParam CheckTransport(Params param)
         {
             var result = new RuesltParam();
-            var code = (deliveryCode ?? "").Split('^')[0];
+            var code = (param.StrIn ?? "").Split('^')[0];
             var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
             if (mst == null)
             {
@@ -138,7 +138,7 @@ namespace Beyond.Business.API
                 result.ErrMsg = "转运单不存在";
                 return result;
             }
-            result.BoolOut = Edit(new TR_TransportFromMst { ForeignCheckUser = 1, ForeignCheckTime = DateTime.Now }, a => a.OSDeliveryCode == code && a.DeleteUser == 0) > 0;
+            result.BoolOut = Edit(new TR_TransportFromMst { ForeignCheckUser = param.IntIn, ForeignCheckTime = DateTime.Now }, a => a.OSDeliveryCode == code && a.DeleteUser == 0) > 0;
             var list = GetList<TR_TransportFromMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
             result.StrOut = mst.TransportOrderCode;
             result.IntOut = list.Count(a => a.ForeignCheckUser > 0);

@@ -233,7 +233,7 @@ namespace Beyond.TaoBao.API
             param.AssemblyName = "Beyond.Business.dll";
             param.ClassName = "Beyond.Business.API.WarehouseMergeAPIBLL";
             param.MethodName = "CheckTransport";
-            param.Param = deliveryCode;
+            param.Param = new Beyond.Param.Common.Params { StrIn = deliveryCode, IntIn = userId };
 
             IResult dmsResult = ExecuteBLL.Execute(param);
             if (dmsResult.Complete == DMSComplete.Sucess &&
