@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX, GetBEXPrintData to TR_TransportOrderExBLL).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -61,6 +61,45 @@ namespace Beyond.Tests
             var json = JObject.Parse(result);
             Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
             Assert.Equal(mst.TransportOrderCode, (string)json["ExternalCode"]);
+        }
+
+        [Fact]
+        public void PrintFPXOrder_answers_every_label_of_a_row_beyond_the_two_connections_per_host()
+        {
+            for (int i = 1; i <= 3; i++)
+            {
+                var mst = Rows.PaidParcel("FPX");
+                string result = null;
+                var print = System.Threading.Tasks.Task.Run(() => Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7)));
+                Assert.True(print.Wait(20000), "label " + i + " got no answer from 4PX");
+                Assert.True((bool)JObject.Parse(result)["IsFinish"], result);
+            }
+        }
+
+        [Fact]
+        public void GetBEXPrintData_answers_the_print_data_of_the_order()
+        {
+            var mst = Rows.PaidParcel("BEX");
+            var json = JObject.Parse(new WareHouseAPIV1().GetBEXPrintData("WH-LOCAL-KEY", mst.TransportOrderCode, 7));
+            Assert.Equal(mst.TransportOrderCode, (string)json["TransportOrderCode"]);
+            Assert.Equal("张三", (string)json["TrueName"]);
+            Assert.Equal("世纪大道1号", (string)json["Address"]);
+        }
+
+        [Fact]
+        public void PrintFPXOrder_takes_the_parcel_off_its_bin_only_once_the_order_is_printed()
+        {
+            var mst = Rows.PaidParcel("FPX");
+            new PDAApi().Edit(new TR_TransportFromMst { ForeignStoreCode = "A-01-01" }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            new PDAApi().Edit(new TR_TransportOrderMst { PayFlag = 1 }, (TR_TransportOrderMst a) => a.TransportOrderCode == mst.TransportOrderCode);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.False((bool)JObject.Parse(result)["IsFinish"]);
+            Assert.Equal("A-01-01", Rows.Reload(mst).ForeignStoreCode);
+            new PDAApi().Edit(new TR_TransportOrderMst { PayFlag = 2 }, (TR_TransportOrderMst a) => a.TransportOrderCode == mst.TransportOrderCode);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintFPXOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.True((bool)JObject.Parse(result)["IsFinish"]);
+            Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
         }
     }
 }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), undoing it (RevocationOrder) and the PDA's boards (TRPDAAPIV1 to TaoBaoPDAApi).</summary>
+    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), scanning parcels in and the day's count (GetOutCount over TrView_OutStoreCount), undoing it (RevocationOrder) and the PDA's boards (TRPDAAPIV1 to TaoBaoPDAApi).</summary>
     public class HandoverTests
     {
         [Fact]
@@ -73,6 +73,20 @@ namespace Beyond.Tests
             Assert.Equal((short)1, row.StatusFlag);
             Assert.Equal(7, row.CompleteUser);
             Assert.Equal("N~分拨单不存在或已关闭", pda.RelateTransferBoard(uid, board, bag, Ks));
+        }
+
+        [Fact]
+        public void GetOutCount_counts_the_day_s_handovers_of_the_warehouse_and_of_the_user()
+        {
+            int house = new Random().Next(1000000, int.MaxValue);
+            int mst = new PDAApi().AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = Rows.Code("LT"), VWarehouseID = house, StatusFlag = 0 });
+            foreach (int user in new[] { 7, 7, 8 })
+            {
+                var json = "{\"LogisticsTransferMstID\":" + mst + ",\"OPUserID\":" + user + ",\"WarehouseId\":" + house + ",\"DeliveryCode\":\"" + Rows.PaidParcel("FPX").OSDeliveryCode + "\"}";
+                var answer = JObject.Parse(new WareHouseAPIV1().SetLogisticsTransferByDeliveryCodeAll("WH-LOCAL-KEY", json));
+                Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            }
+            Assert.Equal("3-2", new WareHouseAPIV1().GetOutCount("WH-LOCAL-KEY", 7, house));
         }
     }
 }
