@@ -1144,7 +1144,7 @@ CREATE TABLE IF NOT EXISTS Tr_MessageQueue (
   CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, UpdateTime DATETIME, PRIMARY KEY (LogID)
 );
 CREATE TABLE IF NOT EXISTS TR_OperateTime (
-  `ID` BIGINT NOT NULL, TransportMstID BIGINT, CollectionTime DATETIME, WarehousingTime DATETIME, PaymentTime DATETIME,
+  `ID` BIGINT NOT NULL AUTO_INCREMENT, TransportMstID BIGINT, CollectionTime DATETIME, WarehousingTime DATETIME, PaymentTime DATETIME,
   CheckTime DATETIME, ListingTime DATETIME, OffShelfTime DATETIME, DeliveryTime DATETIME, UpdateTime DATETIME,
   IsRepeat INT, CreateUser INT, UserCode VARCHAR(50), RepeatTime DATETIME, OperateStatus INT, SpitTime DATETIME,
   MergeTime DATETIME, BaggingTime DATETIME, IsAbnormals INT, AbnormalsTime DATETIME, WarehouseID INT, CountryID INT,

@@ -2,6 +2,7 @@ using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using BeyondV3.Utility;
+using Lorlaria.Entity.DBEntity;
 using Xunit;
 
 namespace Beyond.Tests
@@ -26,6 +27,17 @@ namespace Beyond.Tests
             var box2 = Rows.Forecast("C03", box.TransportOrderCode);
             Assert.Equal("Y", new HKPDAAPI().OffShelfAPI(box.TransportOrderCode, "C03", Key, Uid));
             Assert.All(new[] { box1, box2 }, p => Assert.Equal("", Rows.Reload(p).ForeignStoreCode));
+        }
+
+        [Fact]
+        public void Shelving_and_off_shelf_keep_their_times_in_the_parcels_operate_time_row()
+        {
+            var mst = Rows.Forecast();
+            Assert.Equal("Y", new HKPDAAPI().ChangeWarehouseAPI(mst.OSDeliveryCode, "F01", Key, Uid, 0));
+            Assert.Equal("Y", new HKPDAAPI().OffShelfAPI(mst.OSDeliveryCode, "F01", Key, Uid));
+            var time = Assert.Single(new PDAApi().GetList<TR_OperateTime>(a => a.TransportMstID == mst.TransportFormMstID));
+            Assert.NotNull(time.ListingTime);
+            Assert.NotNull(time.OffShelfTime);
         }
 
         [Fact]

@@ -43,10 +43,9 @@ namespace Beyond.Business.Transport
                 // Revoking warehousing with no stored collection time moves the warehousing time
                 // into the collection time.
                 if (!current.CollectionTime.HasValue && entity.OperateStatus == (int)OperateStatusEnum.RevokeWarehousing) entity.CollectionTime = entity.WarehousingTime;
-                // Nothing is saved after these checks; the method only adjusts the entity and
-                // returns.
                 if (entity.ListingTime.HasValue && current.ListingTime.HasValue && entity.OperateStatus == (int)OperateStatusEnum.RevokeListing) return;
             }
+            if (current == null) Add(entity); else Edit(entity, where);
         }
         /// <summary>
         /// 物流单操作时间
