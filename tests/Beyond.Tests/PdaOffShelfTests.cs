@@ -75,7 +75,7 @@ namespace Beyond.Tests
             string uid = new EncryptCore().Encrypt(picker.ToString(), Ks, Ks), other = new EncryptCore().Encrypt((picker + 1).ToString(), Ks, Ks);
             var api = new TRPDAAPIV1();
             var paid = Rows.Order(2);
-            var unpaid = Rows.Order(0);
+            var unpaid = Rows.Order(1);
             var mine = Rows.Forecast("W01", paid.TransportOrderCode);
             var waiting = Rows.Forecast("W02", unpaid.TransportOrderCode);
             new PDAApi().Edit(new TR_TransportFromMst { TransportOrderID = paid.TransportOrderID }, a => a.TransportFormMstID == mine.TransportFormMstID);

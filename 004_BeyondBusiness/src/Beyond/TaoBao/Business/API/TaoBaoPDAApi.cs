@@ -87,7 +87,7 @@ namespace Beyond.TaoBao.Business.API
             foreach (TR_TransportFromMst mst in msts)
             {
                 if (!paid.ContainsKey(mst.TransportOrderCode))
-                    paid[mst.TransportOrderCode] = GetCount<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.PayFlag > 0)) > 0;
+                    paid[mst.TransportOrderCode] = GetCount<TR_TransportOrderMst>(new WhereClip<TR_TransportOrderMst>(a => a.TransportOrderCode == mst.TransportOrderCode && a.PayFlag == 2)) > 0;
                 if (!paid[mst.TransportOrderCode]) continue;
                 Edit(new TR_TransportFromMst { OffReadUserID = userID, OffReadTime = DateTime.Now }, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
                 list.Add(mst.TransportOrderCode + "|" + mst.OSDeliveryCode + "|" + mst.ForeignStoreCode);
