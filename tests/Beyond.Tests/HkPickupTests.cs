@@ -1,4 +1,6 @@
 using Beyond.API;
+using Beyond.Business.API;
+using Beyond.Entity.DBEntity;
 using BeyondV3.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -20,6 +22,22 @@ namespace Beyond.Tests
                 Assert.False((bool)json["responseSuccess"]);
                 Assert.Equal("请升级最新版，密钥不正确", (string)json["responseErrMsg"]);
             }
+        }
+
+        [Fact]
+        public void InPackageOffShelf_releases_a_parcel_only_against_its_pickup_code()
+        {
+            const string Key = "HKPDA-LOCAL-KEY";
+            var order = Rows.Order();
+            new PDAApi().Edit(new TR_TransportOrderMst { QuickQueryCode = "654321" }, a => a.TransportOrderID == order.TransportOrderID);
+            string uid = new EncryptCore().Encrypt("7", Key, Key);
+            var empty = JObject.Parse(new HKPointPDAAPI().InPackageOffShelf(Key, order.TransportOrderCode, "", "", "", uid));
+            Assert.False((bool)empty["responseSuccess"]);
+            Assert.Equal("提货码错误", (string)empty["responseErrMsg"]);
+            long? id = order.TransportOrderID;
+            Assert.Equal((short)1, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == id).StatusFlag);
+            Assert.True((bool)JObject.Parse(new HKPointPDAAPI().InPackageOffShelf(Key, order.TransportOrderCode, "", "654321", "", uid))["responseSuccess"]);
+            Assert.Equal((short)100, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == id).StatusFlag);
         }
     }
 }

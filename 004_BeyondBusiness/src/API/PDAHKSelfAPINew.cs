@@ -386,7 +386,7 @@ namespace Beyond.Business.API
                 res.responseErrMsg = "订单信息不存在!";
                 return res;
             }
-            if (!string.IsNullOrEmpty(param.StrIn2) && order.QuickQueryCode != param.StrIn2)
+            if (order.QuickQueryCode != param.StrIn2)
             {
                 res.responseErrMsg = "提货码错误";
                 return res;
