@@ -23,5 +23,17 @@ namespace Beyond.Tests
             Assert.Equal(5, row.WarehouseId);
             Assert.Equal(7, row.PutonShelvesUser);
         }
+
+        [Fact]
+        public void InPackageShelves_records_the_shelver_that_the_uid_names()
+        {
+            var order = Rows.Order();
+            var mst = Rows.Forecast(orderCode: order.TransportOrderCode);
+            var answer = JObject.Parse(new HKSelfPDA().InPackageShelves(Key, order.TransportOrderCode, "S-02", "", new EncryptCore().Encrypt("7", Key, Key)));
+            Assert.True((bool)answer["responseSuccess"], (string)answer["responseErrMsg"]);
+            var row = Rows.Reload(mst);
+            Assert.Equal("S-02", row.ForeignStoreCode);
+            Assert.Equal(7, row.ForeignShelvesUser);
+        }
     }
 }

@@ -510,6 +510,7 @@ namespace Beyond.API
             }
             else
             {
+                userID = DecryptUserID(strUserID, apiKey);
                 outParam.responseSuccess = true;
             }
 
