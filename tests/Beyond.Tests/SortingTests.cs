@@ -1,12 +1,14 @@
 using Beyond.API;
+using Beyond.Business.Admin;
 using Beyond.Business.API;
+using Beyond.Business.Common;
 using Beyond.Entity.DBEntity;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting).</summary>
+    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting) and PDA sorting (PDASorting.PDAPackageSorting to PDAApi.PDASorting).</summary>
     public class SortingTests
     {
         [Fact]
@@ -20,6 +22,18 @@ namespace Beyond.Tests
             Assert.Equal(3, (int)answer["CarPortsID"]);
             Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
             Assert.NotNull(new PDAApi().Get<Log_OrderLog>(a => a.RelateID == mst.TransportFormMstID && a.Descriptions == "LED分拣清库位"));
+        }
+
+        [Fact]
+        public void PDAPackageSorting_lets_in_a_user_logged_in_through_the_sorting_service()
+        {
+            var user = new Adm_User { UserName = Rows.Code("srt"), Password = MD5Helper.MD5("pw"), TrueName = "Sorter", DeleteUser = 0 };
+            new Adm_UserBLL().Add(user);
+            string uid = (string)JObject.Parse(Http.Run("/API/PDASorting.asmx", "", c => new PDASorting().AdminLoginAPI(user.UserName, "pw", "127.0.0.1")))["UserID"];
+            var mst = Rows.Forecast();
+            var answer = JObject.Parse(Http.Run("/API/PDASorting.asmx", "", c => new PDASorting().PDAPackageSorting(uid, "HKPDA-LOCAL-SORTING-KEY", "1", mst.OSDeliveryCode)));
+            Assert.Equal(1, (int)answer["MessageType"]);
+            Assert.Equal("产品代码：空", (string)answer["MessageContent"]);
         }
     }
 }
