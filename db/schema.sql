@@ -2247,7 +2247,8 @@ BEGIN
     LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
     LEFT JOIN Mem_UserMst u ON u.UserCode = f.UserCode
    WHERE (f.OSDeliveryCode = DeliveryCode OR f.ShipperOrderNo = DeliveryCode) AND f.DeleteUser = 0 AND f.StatusFlag <> -3
-   ORDER BY f.TransportFormMstID DESC LIMIT 1), '') AS Result;
+   ORDER BY f.TransportFormMstID DESC LIMIT 1),
+    CONCAT_WS(',', 0, 0, 0, 0, '', '', 0, IFNULL((SELECT MAX(k.TransportClaimID) FROM Tst_TransportClaim k WHERE k.DeliveryCode = DeliveryCode AND k.DeleteUser = 0), 0), '', 0, 0, 0, '', '')) AS Result;
 END//
 
 CREATE OR REPLACE PROCEDURE Proc_GetSelfDetailList(IN CarryPort INT)

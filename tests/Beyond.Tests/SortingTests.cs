@@ -3,12 +3,13 @@ using Beyond.Business.Admin;
 using Beyond.Business.API;
 using Beyond.Business.Common;
 using Beyond.Entity.DBEntity;
+using BeyondV3.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting) and PDA sorting (PDASorting.PDAPackageSorting to PDAApi.PDASorting).</summary>
+    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting) and PDA sorting (PDASorting.PDAPackageSorting and PDAAPIV1.PDASelectGoods to PDAApi.PDASelectGood).</summary>
     public class SortingTests
     {
         [Fact]
@@ -34,6 +35,16 @@ namespace Beyond.Tests
             var answer = JObject.Parse(Http.Run("/API/PDASorting.asmx", "", c => new PDASorting().PDAPackageSorting(uid, "HKPDA-LOCAL-SORTING-KEY", "1", mst.OSDeliveryCode)));
             Assert.Equal(1, (int)answer["MessageType"]);
             Assert.Equal("产品代码：空", (string)answer["MessageContent"]);
+        }
+
+        [Fact]
+        public void PDASelectGoods_tells_a_code_without_forecast_from_one_that_awaits_a_claim()
+        {
+            const string Ks = "SZPDA-LOCAL-KEY";
+            string uid = new EncryptCore().Encrypt("7", Ks, Ks), claimed = Rows.Code("CL");
+            Assert.Equal("Y,无预报,0", new PDAAPIV1().PDASelectGoods(Rows.Code("NO"), Ks, uid));
+            new PDAApi().Add(new Tst_TransportClaim { DeliveryCode = claimed, DeleteUser = 0 });
+            Assert.Equal("Y,待认领,0", new PDAAPIV1().PDASelectGoods(claimed, Ks, uid));
         }
     }
 }
