@@ -1345,7 +1345,7 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   CanvassOrderID INT, CanvassTime DATETIME, OneBagMoreOrder TINYINT(1), HasBatteryOper TINYINT(1), FirstReturn TINYINT(1),
   ServerUserID INT, OffReadTime DATETIME, OffReadUserID INT, AgentCompanyID INT, ForeignWarehouseID INT,
   AddedServices VARCHAR(10), ChannelCode VARCHAR(10), HKWarehouseInTime DATETIME, HKWarehouseInUser INT,
-  IsMerger TINYINT(1), OtherChannel VARCHAR(20), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, bllPass INT,
+  IsMerger TINYINT(1) DEFAULT 0, OtherChannel VARCHAR(20), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, bllPass INT,
   OffChelfTime DATETIME, FinishedAddedServices VARCHAR(10), IsQuick TINYINT(1), ProductChannelID INT,
   ShipperOrderNo VARCHAR(50), WarehouseOperateMode VARCHAR(3), AttachParam VARCHAR(200), ReceiptItemPicture VARCHAR(200),
   SourceTransportFromMstID BIGINT, PlatformID INT, OpenBoxUser INT, OpenBoxTime DATETIME, IsQuickTurn TINYINT(1),

@@ -10,17 +10,24 @@ namespace Beyond.Tests
     /// <summary>J09: outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag).</summary>
     public class BagVerifyTests
     {
-        [Fact]
-        public void GetTransportOrders_lists_the_parcels_of_a_bag_not_yet_shipped()
+        /// <summary>A bag of an outbound bill not yet shipped, holding the given parcels; returns the bag code.</summary>
+        private static string Bag(params TR_TransportFromMst[] parcels)
         {
             var api = new PDAApi();
             int mstId = api.AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = Rows.Code("LT"), StatusFlag = 1 });
             string bag = Rows.Code("BAG");
             int dtlId = api.AddReturnID(new Tst_LogisticsTransferDtl { LogisticsTransferDtlCode = bag, LogisticsTransferMstID = mstId, StatusFlag = 1 });
+            foreach (var parcel in parcels)
+                api.Edit(new TR_TransportFromMst { LogisticsTransferDtlID = dtlId }, a => a.TransportFormMstID == parcel.TransportFormMstID);
+            return bag;
+        }
+
+        [Fact]
+        public void GetTransportOrders_lists_the_parcels_of_a_bag_not_yet_shipped_their_merge_flag_left_at_its_default()
+        {
             var first = Rows.Forecast();
             var second = Rows.Forecast();
-            api.Edit(new TR_TransportFromMst { LogisticsTransferDtlID = dtlId, IsMerger = false }, a => a.TransportFormMstID == first.TransportFormMstID || a.TransportFormMstID == second.TransportFormMstID);
-            var answer = JObject.Parse(new PDAAPIV1().GetTransportOrders("SZPDA-LOCAL-KEY", bag));
+            var answer = JObject.Parse(new PDAAPIV1().GetTransportOrders("SZPDA-LOCAL-KEY", Bag(first, second)));
             Assert.True((bool)answer["BoolOut"]);
             Assert.Equal(new[] { first.OSDeliveryCode, second.OSDeliveryCode }.OrderBy(c => c), ((string)answer["StrOut"]).Split(',').OrderBy(c => c));
         }
