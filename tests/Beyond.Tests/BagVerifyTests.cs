@@ -31,5 +31,14 @@ namespace Beyond.Tests
             Assert.True((bool)answer["BoolOut"]);
             Assert.Equal(new[] { first.OSDeliveryCode, second.OSDeliveryCode }.OrderBy(c => c), ((string)answer["StrOut"]).Split(',').OrderBy(c => c));
         }
+
+        [Fact]
+        public void GetTransportOrders_lists_a_parcel_with_two_item_lines_once()
+        {
+            var mst = Rows.Forecast();
+            new PDAApi().Add(new TR_TransportFromDtl { TransportFormMstID = mst.TransportFormMstID });
+            var answer = JObject.Parse(new PDAAPIV1().GetTransportOrders("SZPDA-LOCAL-KEY", Bag(mst)));
+            Assert.Equal(mst.OSDeliveryCode, (string)answer["StrOut"]);
+        }
     }
 }
