@@ -152,7 +152,7 @@ namespace Hqew.DMSFrame.BLL
 
         #region Add / Edit / Delete
 
-        /// <summary>Inserts the columns set on the entity; returns the affected rows.</summary>
+        /// <summary>Inserts the columns set on the entity; returns the new identity key where the table has one, else the affected rows.</summary>
         public int Add<T>(T entity) where T : IEntity, new()
         {
             return _dal.Insert(entity, false);

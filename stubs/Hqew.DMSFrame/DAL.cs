@@ -62,15 +62,15 @@ namespace Hqew.DMSFrame.DAL
             return Convert.ToDateTime(Scalar(new SqlPart { Sql = "SELECT NOW()" }));
         }
 
-        /// <summary>Inserts; returns the affected rows, or with returnId the generated key (0 on failure).</summary>
+        /// <summary>Inserts; returns the generated key where the table has one, else the affected rows (with returnId the entity's key; 0 on failure).</summary>
         internal int Insert<T>(T entity, bool returnId)
         {
             using (var conn = Open())
             using (var cmd = Command(conn, InsertSql(entity), null))
             {
                 var rows = cmd.ExecuteNonQuery();
-                if (!returnId) return rows;
-                return rows > 0 && cmd.LastInsertedId > 0 ? (int)cmd.LastInsertedId : rows > 0 ? KeyValue(entity) : 0;
+                if (rows > 0 && cmd.LastInsertedId > 0) return (int)cmd.LastInsertedId;
+                return returnId && rows > 0 ? KeyValue(entity) : rows;
             }
         }
 

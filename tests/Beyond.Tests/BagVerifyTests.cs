@@ -2,12 +2,13 @@ using System.Linq;
 using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
+using BeyondV3.Utility;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J09: outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag).</summary>
+    /// <summary>J09: outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag; SavePackageVerify).</summary>
     public class BagVerifyTests
     {
         /// <summary>A bag of an outbound bill not yet shipped, holding the given parcels; returns the bag code.</summary>
@@ -39,6 +40,19 @@ namespace Beyond.Tests
             new PDAApi().Add(new TR_TransportFromDtl { TransportFormMstID = mst.TransportFormMstID });
             var answer = JObject.Parse(new PDAAPIV1().GetTransportOrders("SZPDA-LOCAL-KEY", Bag(mst)));
             Assert.Equal(mst.OSDeliveryCode, (string)answer["StrOut"]);
+        }
+
+        [Fact]
+        public void SavePackageVerify_files_the_orders_of_a_new_bag_under_its_own_verification()
+        {
+            const string Ks = "SZPDA-LOCAL-KEY";
+            string bag = Rows.Code("BAG");
+            var order = Rows.Order();
+            var answer = JObject.Parse(new PDAAPIV1().SavePackageVerify(Ks, bag, 1, order.TransportOrderCode, new EncryptCore().Encrypt("7", Ks, Ks)));
+            Assert.True((bool)answer["BoolOut"], (string)answer["StrOut"]);
+            var api = new PDAApi();
+            var verify = api.Get<Tr_PackageVerify>(a => a.PackageNo == bag);
+            Assert.Equal(verify.Id, api.Get<Tr_PackageVerifyDetail>(a => a.TransportOrderCode == order.TransportOrderCode).PackageVerifyId);
         }
     }
 }
