@@ -33,11 +33,16 @@ namespace Beyond.Tests
         }
 
         [Fact]
-        public void AdminLogin_refuses_a_wrong_password_and_a_wrong_key()
+        public void AdminLogin_and_the_PDA_logins_tell_a_wrong_password_and_refuse_a_wrong_key()
         {
             var user = NewUser("pw");
-            var answer = JObject.Parse(new PassportApiV1().AdminLogin(Key, user.UserName, "other", "127.0.0.1"));
-            Assert.Equal("0", (string)answer["UserID"]);
+            foreach (string wrong in new[] { new PassportApiV1().AdminLogin(Key, user.UserName, "other", "127.0.0.1"), new HKSelfPDA().AdminLoginAPI(user.UserName, "other", "127.0.0.1"),
+                new PDAAPIV1().AdminLoginAPI(user.UserName, "other", "127.0.0.1"), new HKPDAAPI().AdminLoginAPI(user.UserName, "other", "127.0.0.1") })
+            {
+                var answer = JObject.Parse(wrong);
+                Assert.Equal("0", (string)answer["UserID"]);
+                Assert.Equal("用户不存在或者密码错误", (string)answer["ErrMsg"]);
+            }
             Assert.Equal("请升级最新版，密匙不正确", new PassportApiV1().AdminLogin("old-key", user.UserName, "pw", "127.0.0.1"));
         }
 

@@ -194,7 +194,7 @@ namespace Beyond.API
             loginParam.Ip = ip;
             DMSParam dmsParam = new DMSParam { AssemblyName = "Beyond.Business.dll", ClassName = "Beyond.Business.Admin.Adm_UserBLL", MethodName = "Login", Param = loginParam };
             IResult iResutl = ExecuteBLL.Execute(dmsParam);
-            if (iResutl.Complete == DMSComplete.Success && iResutl.Result != null)
+            if (iResutl.Complete == DMSComplete.Success)
             {
                 Beyond.Entity.DBEntity.Adm_User user = (Beyond.Entity.DBEntity.Adm_User)iResutl.Result;
                 if (user == null)

@@ -52,7 +52,7 @@ namespace Beyond.API
                 Param = param
             });
 
-            if (result.Complete == DMSComplete.Success && result.Result != null)
+            if (result.Complete == DMSComplete.Success)
             {
                 Adm_User user = (Adm_User)result.Result;
 

@@ -677,7 +677,7 @@ namespace Beyond.API
                 Param = param
             }
                 );
-            if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success && result.Result != null)
+            if (result.Complete == Hqew.DMSFrame.Parameter.DMSComplete.Success)
             {
                 Beyond.Entity.DBEntity.Adm_User user = (Beyond.Entity.DBEntity.Adm_User)result.Result;
                 if (user == null)

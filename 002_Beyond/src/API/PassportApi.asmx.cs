@@ -59,7 +59,7 @@ namespace Beyond.API
                 MethodName = "Login",
                 Param = param
             });
-            if (result.Complete == DMSComplete.Success && result.Result != null)
+            if (result.Complete == DMSComplete.Success)
             {
                 Adm_User user = result.Result as Adm_User;
                 if (user == null)
