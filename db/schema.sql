@@ -1144,7 +1144,7 @@ CREATE TABLE IF NOT EXISTS Tr_MessageQueue (
   CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, UpdateTime DATETIME, PRIMARY KEY (LogID)
 );
 CREATE TABLE IF NOT EXISTS TR_OperateTime (
-  `ID` BIGINT NOT NULL, TransportMstID BIGINT, CollectionTime DATETIME, WarehousingTime DATETIME, PaymentTime DATETIME,
+  `ID` BIGINT NOT NULL AUTO_INCREMENT, TransportMstID BIGINT, CollectionTime DATETIME, WarehousingTime DATETIME, PaymentTime DATETIME,
   CheckTime DATETIME, ListingTime DATETIME, OffShelfTime DATETIME, DeliveryTime DATETIME, UpdateTime DATETIME,
   IsRepeat INT, CreateUser INT, UserCode VARCHAR(50), RepeatTime DATETIME, OperateStatus INT, SpitTime DATETIME,
   MergeTime DATETIME, BaggingTime DATETIME, IsAbnormals INT, AbnormalsTime DATETIME, WarehouseID INT, CountryID INT,
@@ -1345,7 +1345,7 @@ CREATE TABLE IF NOT EXISTS TR_TransportFromMst (
   CanvassOrderID INT, CanvassTime DATETIME, OneBagMoreOrder TINYINT(1), HasBatteryOper TINYINT(1), FirstReturn TINYINT(1),
   ServerUserID INT, OffReadTime DATETIME, OffReadUserID INT, AgentCompanyID INT, ForeignWarehouseID INT,
   AddedServices VARCHAR(10), ChannelCode VARCHAR(10), HKWarehouseInTime DATETIME, HKWarehouseInUser INT,
-  IsMerger TINYINT(1), OtherChannel VARCHAR(20), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, bllPass INT,
+  IsMerger TINYINT(1) DEFAULT 0, OtherChannel VARCHAR(20), CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, bllPass INT,
   OffChelfTime DATETIME, FinishedAddedServices VARCHAR(10), IsQuick TINYINT(1), ProductChannelID INT,
   ShipperOrderNo VARCHAR(50), WarehouseOperateMode VARCHAR(3), AttachParam VARCHAR(200), ReceiptItemPicture VARCHAR(200),
   SourceTransportFromMstID BIGINT, PlatformID INT, OpenBoxUser INT, OpenBoxTime DATETIME, IsQuickTurn TINYINT(1),
@@ -2120,7 +2120,7 @@ CREATE OR REPLACE VIEW TRView_EbayDataSourceGoods AS SELECT e.EID, e.ContainerNu
 CREATE OR REPLACE VIEW View_GetOutList AS SELECT o.TransportOrderCode, o.CarryPort, o.StatusFlag, od.SelfPickupDate, od.TransitStoreCode, od.IsTimeOut, od.IsShipping, od.AddressID, od.WarehouseOutDate, o.TotalWeight
   FROM TR_TransportOrderDtl od JOIN TR_TransportOrderMst o ON o.TransportOrderID=od.TransportOrderID;
 CREATE OR REPLACE VIEW TrView_TransportUSACheck AS SELECT (SELECT l.LogisticsTransferDtlCode FROM Tst_LogisticsTransferDtl l WHERE l.LogisticsTransferDtlID=f.LogisticsTransferDtlID) AS LogisticsTransferDtlCode, f.TransportOrderCode, f.ExternalCode, f.OSDeliveryCode, f.IsMerger
-  FROM TR_TransportFromMst f LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID=f.TransportFormMstID;
+  FROM TR_TransportFromMst f;
 CREATE OR REPLACE VIEW Tst_InvoicePrintView AS SELECT a.WareHoseid, a.County, a.Province AS sendProvince, a.City AS sendCity, a.Address AS sendAddress, a.Tel AS sendTel, a.PostCode AS sendPost, a.Email AS sendEmail, a.Origin, a.destination, a.CreateTime, a.UpdateTime, a.UpdateUser, a.BillNo, a.Channelid, a.Area, o.TransportOrderCode, a.City, a.Province, od.District, a.Address, a.PostCode, od.Phone, o.StatusFlag, a.DeleteUser, o.TrueName, o.WarehouseOutTime, o.TotalWeight, o.TransportOrderID, s.ProductChannelId AS ProductChannelID, o.WarehouseID, f.OSDeliveryCode AS OSDeliveryCode, a.Origin AS SAR_AirPortCode
   FROM TR_TransportOrderMst o LEFT JOIN TR_TransportOrderDtl od ON od.TransportOrderID=o.TransportOrderID LEFT JOIN TR_TransportFromMst f ON f.TransportOrderCode=o.TransportOrderCode LEFT JOIN Tr_TransportSplMst s ON s.TransportFormMstID=f.TransportFormMstID LEFT JOIN Tst_ChannelAddress a ON a.Channelid=f.ProductChannelID AND a.WareHoseid=o.WarehouseID;
 CREATE OR REPLACE VIEW Tst_LogisticsTransferTraceView AS SELECT r.CreateTime, t.LogisticsTransferMstID, r.Descriptions, t.TrueName, t.AreaNamePath, t.Adrress, t.ZipCode, t.Mobile, t.DeliveryCode, t.DeliveryCode AS DeliveryCodeForm, r.TransportOrderCode
@@ -2252,7 +2252,8 @@ BEGIN
     LEFT JOIN Tst_TransportChannel c ON c.ChannelID = f.ProductChannelID
     LEFT JOIN Mem_UserMst u ON u.UserCode = f.UserCode
    WHERE (f.OSDeliveryCode = DeliveryCode OR f.ShipperOrderNo = DeliveryCode) AND f.DeleteUser = 0 AND f.StatusFlag <> -3
-   ORDER BY f.TransportFormMstID DESC LIMIT 1), '') AS Result;
+   ORDER BY f.TransportFormMstID DESC LIMIT 1),
+    CONCAT_WS(',', 0, 0, 0, 0, '', '', 0, IFNULL((SELECT MAX(k.TransportClaimID) FROM Tst_TransportClaim k WHERE k.DeliveryCode = DeliveryCode AND k.DeleteUser = 0), 0), '', 0, 0, 0, '', '')) AS Result;
 END//
 
 CREATE OR REPLACE PROCEDURE Proc_GetSelfDetailList(IN CarryPort INT)
