@@ -1,7 +1,8 @@
 // Stand-in for the carriers' number and label services: the common label service (JSON with orderNo, answered
 // as TrackingResponse: SfNewClient, ChinaEmsClient, CommonClient, Pelican, the report-label and cancel URLs of
 // Sys_KeyValueCommon), the SF express SOAP service (SFAccessBLL), YunDa's XML form interface (YunDaClient,
-// YunDaGuoJiClient), the EMS number pool (TjhyTrackingNumber), the GSS gateway and 4PX's delivery API (FPXChannelAPI).
+// YunDaGuoJiClient), the EMS number pool (TjhyTrackingNumber), the GSS gateway, 4PX's delivery API (FPXChannelAPI) and
+// SpeedPost's order online tool (tracking number and label of an order).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -167,6 +168,35 @@ namespace OutsideServices
                     + "</mailno><status>1</status><msg>成功</msg><pdf_info>" + Program.Xml(pdfInfo) + "</pdf_info></response>");
             }
             call.Reply(answer.Append("</responses>").ToString(), "text/xml; charset=utf-8");
+        }
+
+        /// <summary>
+        /// /speedpost/OrderOnlineTool: SpeedPost's order online tool (SOAP, arg0 = token): findTrackingNumberService (arg1 = the
+        /// reference numbers) answers one &lt;return&gt; per reference with an EZ…SG tracking number derived from it,
+        /// printLableService (arg1 = a tracking number) the label's labelUrl; ack "Failure" with errors when the token is missing.
+        /// </summary>
+        public static void SpeedPost(Call call)
+        {
+            var operation = Soap.Operation(call);
+            XNamespace ns = operation.Name.Namespace;
+            bool ok = !string.IsNullOrEmpty(Soap.Arg(operation, "arg0"));
+            Func<string, XElement[]> answer = number => ok
+                ? new[] { new XElement("ack", "Success") }
+                : new[] { new XElement("ack", "Failure"), new XElement("errors", new XElement("cnMessage", "token is required"), new XElement("enMessage", "token is required")) };
+            switch (operation.Name.LocalName)
+            {
+                case "findTrackingNumberService":
+                    Soap.Reply(call, new XElement(ns + "findTrackingNumberServiceResponse", operation.Elements().Where(e => e.Name.LocalName == "arg1").Select(e =>
+                        new XElement("return", answer(e.Value), new XElement("referenceNumber", e.Value), ok ? new XElement("trackingNumber", "EZ" + Program.Digits("SPEX|" + e.Value, 9) + "SG") : null))));
+                    break;
+                case "printLableService":
+                    string trackingNumber = Soap.Arg(operation, "arg1") ?? "";
+                    Soap.Reply(call, new XElement(ns + "printLableServiceResponse", new XElement("return", answer(trackingNumber), ok && trackingNumber.Length > 0 ? new XElement("labelUrl", LabelUrl(trackingNumber)) : null)));
+                    break;
+                default:
+                    Soap.Fault(call, "unknown operation " + operation.Name.LocalName);
+                    break;
+            }
         }
 
         static long poolNext = DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 100000000;

@@ -1,12 +1,14 @@
+using System;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
+using Beyond.Param.Enum;
 using Beyond.TaoBao.API;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder and GenerateUSPSNumber to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -30,6 +32,69 @@ namespace Beyond.Tests
             string number = (string)json["ExternalCode"];
             Assert.Equal(number, (string)json["DomesticDeliveryCode"]);
             Assert.True(new PDAApi().Get<Tst_KJYCode>(a => a.KJYCode == number).IsReceive);
+        }
+
+        [Fact]
+        public void PrintSPOrder_gives_a_paid_order_a_number_from_the_SP_pool()
+        {
+            var mst = Rows.PaidParcel("SP");
+            new PDAApi().Add(new Tst_SPCode { SPCode = Rows.Code("SP"), IsReceive = false });
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintSPOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            string number = (string)json["ExternalCode"];
+            Assert.True(new PDAApi().Get<Tst_SPCode>(a => a.SPCode == number).IsReceive);
+            Assert.Equal(number, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).DomesticDeliveryCode);
+        }
+
+        [Fact]
+        public void PrintSPExOrder_takes_the_SpeedPost_number_and_label_of_the_order()
+        {
+            var mst = Rows.PaidParcel("SpeedPost");
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintSPExOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["CanbePrint"], (string)json["Message"]);
+            string number = (string)json["ExternalCode"];
+            Assert.StartsWith("EZ", number);
+            Assert.EndsWith("/" + number + ".pdf", (string)json["PdfUrl"]);
+            Assert.Equal(number, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).ExternalCode);
+        }
+
+        [Fact]
+        public void PrintAIPOrder_takes_the_number_from_the_AirParcel_pool()
+        {
+            var mst = Rows.PaidParcel("AirParcel");
+            string code = Rows.Code("AIP");
+            new PDAApi().Add(new Tst_TTKDCode { TTKDCode = code, CodeType = (int)EnumTrackingNumberType.AirParcel, IsUse = false });
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintAIPOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(code, (string)json["ExternalCode"]);
+            Assert.True(new PDAApi().Get<Tst_TTKDCode>(a => a.TTKDCode == code).IsUse);
+        }
+
+        [Fact]
+        public void GenerateUSPSNumber_returns_the_number_a_US_order_already_has_and_refuses_other_warehouses()
+        {
+            var mst = Rows.PaidParcel("USPS");
+            var api = new PDAApi();
+            api.Edit(new TR_TransportOrderMst { ExternalCode = Rows.Code("EA"), PrintSingleDate = DateTime.Now }, (TR_TransportOrderMst a) => a.TransportOrderID == mst.TransportOrderID);
+            api.Edit(new TR_TransportOrderDtl { PostCode = "200120" }, (TR_TransportOrderDtl a) => a.TransportOrderID == mst.TransportOrderID);
+            api.Edit(new TR_TransportFromMst { WarehouseID = 1, IsMerger = false }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            var order = api.Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().GenerateUSPSNumber("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.Equal("hasPrint", (string)json["Test"]);
+            Assert.Equal(order.ExternalCode, (string)json["LabelSubtype"]);
+            Assert.Equal(mst.OSDeliveryCode, (string)json["Code"]);
+
+            api.Edit(new TR_TransportFromMst { WarehouseID = 4 }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().GenerateUSPSNumber("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.Equal("只有在美国仓库，才可以打单！", (string)JObject.Parse(result)["ReturnAddress1"]);
         }
 
         [Fact]

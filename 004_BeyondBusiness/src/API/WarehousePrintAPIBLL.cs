@@ -1,5 +1,6 @@
 using Beyond.Business;
 using Beyond.Business.Dapper;
+using Beyond.Business.DeliveryCompanyInterface.Ttkd;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
@@ -11,6 +12,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
 using Beyond.Param.PushDataParam;
 using Beyond.Param.Common;
+using Beyond.Param.Request.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
@@ -1193,6 +1195,98 @@ namespace Beyond.Business.API
 
             tempEntity.IsFinish = true;
             return tempEntity;
+        }
+
+        /// <summary>
+        /// 打印新加坡邮政(SP)面单：从 SP 单号池(Tst_SPCode)取未领用的单号
+        /// </summary>
+        public TransportOrderEx PrintSPOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var sp = Get<Tst_SPCode>(a => a.IsReceive == false);
+                if (sp == null)
+                {
+                    throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+                }
+                order.ExternalCode = sp.SPCode;
+                order.DomesticDeliveryCode = sp.SPCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.EditTS(new TR_TransportFromMst { ChannelCode = channelCode }, a => a.TransportOrderCode == order.TransportOrderCode);
+                sp.IsReceive = true;
+                sp.ReceiveTime = now;
+                tsEntity.EditTS(sp, a => a.SPID == sp.SPID);
+            };
+            return PrintTestChannelOrder(param, "SP", action);
+        }
+
+        /// <summary>
+        /// 打印 SpeedPost 面单：按转运单号向 SpeedPost 在线下单服务(配置 SpeedPostTrack)查出运单号并记在转运单上，
+        /// 再取该运单号的面单文件地址；CanbePrint 为 false 时 Message 为原因
+        /// </summary>
+        public PrintOrderResultSPEX PrintSPExOrder(Params param)
+        {
+            var result = new PrintOrderResultSPEX();
+            string token = ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+            var address = new System.ServiceModel.EndpointAddress(ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress"));
+            using (var client = new WSSpeedPostTools.OrderOnlineToolServiceClient(new System.ServiceModel.BasicHttpBinding(), address))
+            {
+                Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+                {
+                    var number = client.findTrackingNumberService(token, new[] { order.TransportOrderCode })[0];
+                    if (number.ack != "Success" || string.IsNullOrEmpty(number.trackingNumber))
+                    {
+                        throw new Exception("SpeedPost没有返回运单号：" + string.Join(";", (number.errors ?? new WSSpeedPostTools.errors[0]).Select(a => a.cnMessage)));
+                    }
+                    order.ExternalCode = number.trackingNumber;
+                    order.DomesticDeliveryCode = number.trackingNumber;
+                    tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                };
+                var print = PrintTestChannelOrder(param, "SpeedPost", action);
+                result.TransportOrderCode = print.TransportOrderCode;
+                result.ExternalCode = print.ExternalCode;
+                result.Message = print.BagName;
+                if (print.IsFinish == true && !string.IsNullOrEmpty(print.ExternalCode))
+                {
+                    var label = client.printLableService(token, print.ExternalCode);
+                    result.PdfUrl = label.labelUrl;
+                    result.CanbePrint = label.ack == "Success" && !string.IsNullOrEmpty(label.labelUrl);
+                    if (!result.CanbePrint)
+                        result.Message = "SpeedPost没有返回面单：" + string.Join(";", (label.errors ?? new WSSpeedPostTools.errors[0]).Select(a => a.cnMessage));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 打印 AirParcel(AIP) 面单：由单号池客户端 TtkdClient 取 AirParcel 的单号
+        /// </summary>
+        public TransportOrderEx PrintAIPOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                order.ExternalCode = GetPoolNumber(EnumTrackingNumberType.AirParcel, order);
+                order.DomesticDeliveryCode = order.ExternalCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.EditTS(new TR_TransportFromMst { ChannelCode = channelCode }, a => a.TransportOrderCode == order.TransportOrderCode);
+            };
+            return PrintTestChannelOrder(param, "AirParcel", action);
+        }
+
+        /// <summary>
+        /// 单号池(Tst_TTKDCode)取号：经 TtkdClient 取快递类型 codeType 的下一个单号，号池按类型的数值(CodeType)区分
+        /// </summary>
+        private string GetPoolNumber(EnumTrackingNumberType codeType, TR_TransportOrderMst order)
+        {
+            return new TtkdClient(codeType, ((int)codeType).ToString()).GetTrackingNumber(new TrackingNumberRequest { OrderCode = order.TransportOrderCode }).TrackingNumer;
+        }
+
+        /// <summary>
+        /// 生成USPS条码：交给 WarehouseWFPrintOperationBLL.GenerateUSPSNumber(美国仓库向 USPS 标签服务取号，已取过的返回原单号)
+        /// </summary>
+        public LabelRequestParameters GenerateUSPSNumber(Params param)
+        {
+            return new WarehouseWFPrintOperationBLL().GenerateUSPSNumber(param.StrIn);
         }
 
         /// <summary>
