@@ -2414,5 +2414,7 @@ INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, Interf
 INSERT IGNORE INTO Sys_LogisticsCompany (LogisticsID, LogisticsName, LogisticsCode, StatusFlag, DeleteUser) VALUES
  (10, '跨境易', 'KJY', 1, 0),
  (27, '威时沛运', 'WZDG', 1, 0);
+INSERT IGNORE INTO Tst_YundaConstant (`ID`, SenderName, SenderCompany, SenderCity, SenderAddress, SenderPostcode, SenderPhone, SenderMobile, SenderBranch, YundaUserName, YundaPassword, DebugPassword, Interface_URL, DeleteUser) VALUES
+ (1, 'local', 'local', 'local', 'local', '000000', '000000', '000000', 'local', 'local', 'local', 'local', 'http://127.0.0.1:8099/yunda/', 0);
 INSERT IGNORE INTO TR_AgentNumberSingleConfig (`ID`, ExpressCompanyCode, ISEnable, FromType, ConfigInfoName, Remark) VALUES
  (1, 'SP', 0, 23, 'SinPost', 'SingPost forecast: Config/SinPost.config');

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder and GenerateUSPSNumber to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber and PrintBJYunDaOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -74,6 +74,28 @@ namespace Beyond.Tests
             Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
             Assert.Equal(code, (string)json["ExternalCode"]);
             Assert.True(new PDAApi().Get<Tst_TTKDCode>(a => a.TTKDCode == code).IsUse);
+        }
+
+        [Fact]
+        public void PrintYunDaOrder_and_PrintBJYunDaOrder_take_the_YunDa_number_from_YunDa_and_from_the_Beijing_pool()
+        {
+            var mst = Rows.PaidParcel("YUNDA");
+            new PDAApi().Edit(new TR_TransportOrderMst { WeightUnit = 2 }, (TR_TransportOrderMst a) => a.TransportOrderID == mst.TransportOrderID);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintYunDaOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            string number = (string)json["ExternalCode"];
+            Assert.Equal(13, number.Length);
+            Assert.Contains(number, new PDAApi().Get<Tst_YundaCode>(a => a.YundaCode == number).pdf_info);
+            Assert.StartsWith("D", (string)json["PackagingArea"]);
+
+            var bj = Rows.PaidParcel("BJYUNDA");
+            string code = Rows.Code("BJ");
+            new PDAApi().Add(new Tst_BJYundaCode { YundaCode = code, IsReceive = false });
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintBJYunDaOrder("WH-LOCAL-KEY", bj.OSDeliveryCode, 7));
+            Assert.Equal(code, (string)JObject.Parse(result)["ExternalCode"]);
+            Assert.True(new PDAApi().Get<Tst_BJYundaCode>(a => a.YundaCode == code).IsReceive);
         }
 
         [Fact]

@@ -1282,11 +1282,66 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 打印韵达面单：由 YundaAPIBLL 向韵达下单取运单号，韵达返回的面单信息(pdf_info)随单号存入韵达单号表(Tst_YundaCode)，
+        /// 打印数据带出其中的集包地(PackagingArea)和大头笔(DTB)
+        /// </summary>
+        public TransportOrderEx PrintYunDaOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+                var ids = fromList.Select(a => a.TransportFormMstID).ToList();
+                var items = GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+                string pdfInfo = new YundaAPIBLL().Receive_order(order, new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID), fromList, items);
+                string mailNo = string.IsNullOrEmpty(pdfInfo) ? null : (string)Newtonsoft.Json.Linq.JToken.Parse(pdfInfo).SelectToken("$..mailno");
+                if (string.IsNullOrEmpty(mailNo))
+                {
+                    throw new Exception("韵达没有返回运单号，请稍后再试。");
+                }
+                order.ExternalCode = mailNo;
+                order.DomesticDeliveryCode = mailNo;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.AddTS(new Tst_YundaCode { YundaCode = mailNo, pdf_info = pdfInfo, IsReceive = true, ReceiveTime = now, CreateTime = now, CreateUser = order.PrintSingleUser });
+            };
+            var result = PrintTestChannelOrder(param, "YUNDA", action);
+            var yunda = result.FromMstList == null ? null : new Tst_YundaCodeBLL().GetYundaCode(result.ExternalCode);
+            if (yunda != null)
+            {
+                var pdf = Newtonsoft.Json.Linq.JToken.Parse(yunda.pdf_info);
+                result.PackagingArea = (string)pdf.SelectToken("$..package_wdjc");
+                result.DTB = (string)pdf.SelectToken("$..position");
+            }
+            return result;
+        }
+
+        /// <summary>
         /// 生成USPS条码：交给 WarehouseWFPrintOperationBLL.GenerateUSPSNumber(美国仓库向 USPS 标签服务取号，已取过的返回原单号)
         /// </summary>
         public LabelRequestParameters GenerateUSPSNumber(Params param)
         {
             return new WarehouseWFPrintOperationBLL().GenerateUSPSNumber(param.StrIn);
+        }
+
+        /// <summary>
+        /// 打印北京韵达(蜜蜂航空出口)面单：从北京韵达单号池(Tst_BJYundaCode)取未领用的单号
+        /// </summary>
+        public TransportOrderEx PrintBJYunDaOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var yd = Get<Tst_BJYundaCode>(a => a.IsReceive == false);
+                if (yd == null)
+                {
+                    throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+                }
+                order.ExternalCode = yd.YundaCode;
+                order.DomesticDeliveryCode = yd.YundaCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                yd.IsReceive = true;
+                yd.ReceiveTime = now;
+                tsEntity.EditTS(yd, a => a.ID == yd.ID);
+            };
+            return PrintTestChannelOrder(param, "BJYUNDA", action);
         }
 
         /// <summary>
