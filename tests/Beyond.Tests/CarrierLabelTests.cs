@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber and PrintBJYunDaOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber, PrintBJYunDaOrder, PrintCNOrder, PrintTtkdOrder, RePrintTtkdOrder, PrintHkztOrder and RePrintHkztOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -117,6 +117,81 @@ namespace Beyond.Tests
             api.Edit(new TR_TransportFromMst { WarehouseID = 4 }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
             Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().GenerateUSPSNumber("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
             Assert.Equal("只有在美国仓库，才可以打单！", (string)JObject.Parse(result)["ReturnAddress1"]);
+        }
+
+        /// <summary>A paid parcel without number on a channel of its own whose number rule gives express's numbers from a number-table pool holding one number; the rule cache is dropped.</summary>
+        private static TR_TransportFromMst RuleParcel(string express, out string number)
+        {
+            var api = new PDAApi();
+            string channel = Rows.Code("");
+            int channelId = api.AddReturnID(new Tst_TransportChannel { ChannelCode = channel, HasUploadIDCard = false, DeleteUser = 0 });
+            var mst = Rows.PaidParcel(channel);
+            api.Edit(new TR_TransportFromMst { WarehouseID = 4, ProductChannelID = channelId }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            api.Edit(new TR_TransportOrderMst { WarehouseID = 4, DomesticDeliveryCode = "" }, (TR_TransportOrderMst a) => a.TransportOrderID == mst.TransportOrderID);
+            string pool = Rows.Code("N");
+            number = Rows.Code(express);
+            api.Add(new DS_CodeLib { Code = number, CodeType = pool, IsUse = false });
+            api.Add(new TR_AgentNumberSingleConfig { ISEnable = true, ChannelID = channelId, ChannelCode = channel, ExpressCompanyCode = express, UserCode = "U1", WarehouseID = 4, NumberTableInterface = pool, ISNoOrIntertface = "0" });
+            api.Add(new DS_TemplateInfo { ChannelCode = channel, ExpressCompanyCode = express, TemplatePath = "label.frx", PrintsNumber = 1, DeleteUser = 0 });
+            System.Web.HttpRuntime.Cache.Remove("/Web/TR_AgentNumberSingleConfig");
+            return Rows.Reload(mst);
+        }
+
+        [Fact]
+        public void PrintCNOrder_takes_the_number_of_the_chosen_company_s_rule()
+        {
+            string number;
+            var mst = RuleParcel("ZTO", out number);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintCNOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, "ZTO", 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(number, (string)json["DomesticDeliveryCode"]);
+            Assert.Equal("ZTO", new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).ExpressCompanyCode);
+        }
+
+        [Fact]
+        public void PrintTtkdOrder_takes_a_TTKD_pool_number_and_RePrintTtkdOrder_prints_it_again_with_the_sorting_centre()
+        {
+            var mst = Rows.PaidParcel("TTKD");
+            string province = Rows.Code("P");
+            new PDAApi().Edit(new TR_TransportOrderDtl { Province = province }, (TR_TransportOrderDtl a) => a.TransportOrderID == mst.TransportOrderID);
+            new PDAApi().Add(new Tst_TTKDDTB { Province = province, City = "上海", District = "浦东", DTB = "沪A", PackagingArea = "上海集包", DeleteUser = 0 });
+            string code = Rows.Code("TT");
+            new PDAApi().Add(new Tst_TTKDCode { TTKDCode = code, CodeType = (int)EnumTrackingNumberType.Ttkd, IsUse = false });
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintTtkdOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(code, (string)json["ExternalCode"]);
+            Assert.Equal("沪A", (string)json["DTB"]);
+
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().RePrintTtkdOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 8));
+            json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"]);
+            Assert.Equal(code, (string)json["ExternalCode"]);
+            Assert.Equal("上海集包", (string)json["PackagingArea"]);
+            Assert.Equal(8, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).PrintSingleUser);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().RePrintTtkdOrder("WH-LOCAL-KEY", Rows.PaidParcel("TTKD").OSDeliveryCode, 8));
+            Assert.False((bool)JObject.Parse(result)["IsFinish"]);
+        }
+
+        [Fact]
+        public void PrintHkztOrder_takes_the_number_of_the_channel_s_rule_and_RePrintHkztOrder_keeps_it()
+        {
+            string number;
+            var mst = RuleParcel("HKZT", out number);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().RePrintHkztOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.False((bool)JObject.Parse(result)["IsFinish"]);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintHkztOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(number, (string)json["DomesticDeliveryCode"]);
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().RePrintHkztOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(number, (string)json["DomesticDeliveryCode"]);
         }
 
         [Fact]

@@ -1345,6 +1345,102 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 按客户端选的国内快递公司(StrIn2)打单：由通用面单打印的取号规则取号
+        /// </summary>
+        public TransportOrderEx PrintCNExpress(Params param)
+        {
+            return PrintRuleOrder(param, param.StrIn2, false);
+        }
+
+        /// <summary>
+        /// 按取号规则打单：交给 WaybillClient.GetReportData 校验订单、按渠道(和快递公司)的取号规则取号并记打单时间，
+        /// 成功后返回打印数据；reprint 为 true 时沿用已有单号重打，没有单号的不能重打
+        /// </summary>
+        private TransportOrderEx PrintRuleOrder(Params param, string expressCompanyCode, bool reprint)
+        {
+            var codes = (param.StrIn ?? "").Split('^');
+            var print = new CommonWaybill.WaybillClient().GetReportData(codes[0], param.IntIn, null, codes.Length == 2, expressCompanyCode ?? "", false,
+                clientIP: param.IP, isReprintOrder: reprint);
+            if (!print.BoolOut)
+            {
+                return new TransportOrderEx { BagName = print.ErrMsg, IsFinish = false };
+            }
+            var tempEntity = GetPrintZFData(codes[0]);
+            tempEntity.IsFinish = true;
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 打印天天快递面单：由单号池客户端 TtkdClient 取天天快递的单号，打印数据带出收件地址的分拨(DTB)和集包区
+        /// </summary>
+        public TransportOrderEx PrintTtkdOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                order.ExternalCode = GetPoolNumber(EnumTrackingNumberType.Ttkd, order);
+                order.DomesticDeliveryCode = order.ExternalCode;
+                order.ExpressCompanyCode = channelCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+            };
+            return SetTtkdDtb(PrintTestChannelOrder(param, "TTKD", action));
+        }
+
+        /// <summary>
+        /// 重打天天快递面单：订单已有天天单号时记打单时间和日志，返回打印数据(含分拨和集包区)；还没有单号的不能重打
+        /// </summary>
+        public TransportOrderEx RePrintTtkdOrder(Params param)
+        {
+            var code = (param.StrIn ?? "").Split('^')[0];
+            var tempEntity = GetPrintZFData(code);
+            if (string.IsNullOrEmpty(tempEntity.ExternalCode))
+            {
+                tempEntity.BagName = tempEntity.ErrorMessage ?? "该订单还没有天天单号，不能重打！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { PrintSingleDate = DateTime.Now, PrintSingleUser = param.IntIn }, a => a.TransportOrderID == tempEntity.TransportOrderID);
+            Add(new Log_OrderLog
+            {
+                ActionType = (int)OperateAction.Create,
+                CreateUserID = param.IntIn,
+                Descriptions = "TTKD重打",
+                OrderCode = code,
+                RelateID = tempEntity.TransportOrderID,
+                RelateType = (short)LogRelateType.物流,
+                Remarks = "天天单号：" + tempEntity.ExternalCode,
+                CreateTime = DateTime.Now,
+                StatusFlag = (short)RecordStatus.Normal
+            });
+            tempEntity.IsFinish = true;
+            return SetTtkdDtb(tempEntity);
+        }
+
+        /// <summary>
+        /// 天天快递打印数据：按收件省市区取分拨(DTB)和集包区(Tst_TTKDDTB，经 TtkdClient.GetDtb)，查不到的留空
+        /// </summary>
+        private TransportOrderEx SetTtkdDtb(TransportOrderEx tempEntity)
+        {
+            if (tempEntity.IsFinish == true && tempEntity.OrderDtl != null)
+            {
+                var dtb = new TtkdClient(EnumTrackingNumberType.TFrist, "").GetDtb(tempEntity.OrderDtl.Province, tempEntity.OrderDtl.City, tempEntity.OrderDtl.District);
+                if (dtb != null)
+                {
+                    tempEntity.DTB = dtb.DTB;
+                    tempEntity.PackagingArea = dtb.PackagingArea;
+                }
+            }
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 韩中陆运打单：按渠道的取号规则取号(WaybillClient)后返回打印数据；StrIn2 为"1"时为重打，沿用已有单号
+        /// </summary>
+        public TransportOrderEx PrintHkztOrder(Params param)
+        {
+            return PrintRuleOrder(param, "", param.StrIn2 == "1");
+        }
+
+        /// <summary>
         /// 获取画像打印机信息
         /// </summary>
         /// <returns></returns>
