@@ -2404,7 +2404,7 @@ INSERT IGNORE INTO Sys_KeyValueCommon (`Id`, KType, `Key`, `Value`, Remark, Dele
  (12, 'Common', 'Check', 'http://127.0.0.1:8099/check/duplicate', 'ID card, phone and address duplicate check', 0),
  (13, 'AcsHkgNoA', 'trunkUrl', 'http://127.0.0.1:8099/acs/trunk', 'ACS HK warehouse trunk data push', 0);
 INSERT IGNORE INTO Sys_ThirdDeliveryInterfaceConfig (`Id`, InterfaceCode, InterfaceName, AccountId, `Password`, KeyCode, Token, GetDeliveryCodeUrl, GetDeliverySingleUrl, PayType, PayTypeName, PayAccount, ExpressCompanyCode, CallbackKey, DeleteUser) VALUES
- (1, 'SF', 'SF Express', 'local', 'local', 'local-key', 'local-token', 'http://127.0.0.1:8099/sf', NULL, NULL, NULL, NULL, 'SF', NULL, 0),
+ (1, 'SF', 'SF Express', 'local', 'local', 'local-key', 'local-token', 'http://127.0.0.1:8099/sf', NULL, '1', '寄付月结', '0000000000', 'SF', NULL, 0),
  (2, 'Yundaex', 'YunDa', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yunda', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
  (3, 'YundaGJ', 'YunDa International', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/yundagj', NULL, NULL, 'data', '1.0', 'YD', NULL, 0),
  (4, 'SZEMS', 'China EMS', 'local', 'local', NULL, NULL, 'http://127.0.0.1:8099/ems?method={0}', 'http://127.0.0.1:8099/ems/single', NULL, NULL, NULL, 'EMS', NULL, 0),

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber, PrintBJYunDaOrder, PrintCNOrder, PrintTtkdOrder, RePrintTtkdOrder, PrintHkztOrder and RePrintHkztOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
+    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber, PrintBJYunDaOrder, PrintCNOrder, PrintTtkdOrder, RePrintTtkdOrder, PrintShunFengOrder, PrintHkztOrder and RePrintHkztOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.
@@ -174,6 +174,27 @@ namespace Beyond.Tests
             Assert.Equal(8, new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).PrintSingleUser);
             Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().RePrintTtkdOrder("WH-LOCAL-KEY", Rows.PaidParcel("TTKD").OSDeliveryCode, 8));
             Assert.False((bool)JObject.Parse(result)["IsFinish"]);
+        }
+
+        [Fact]
+        public void PrintShunFengOrder_orders_at_SF_with_the_channel_s_sender_and_keeps_the_origin_and_destination_codes()
+        {
+            var mst = Rows.PaidParcel(Rows.Code(""));
+            new PDAApi().Add(new TR_TransportFromItem { TransportFormMstID = mst.TransportFormMstID, ProductCatalogName = "服装", ProductName = "T恤", ProductNum = 2, ProductUnitPrice = 10, CurrencyEnum = 1, DeleteUser = 0 });
+            string account = Rows.Code("M");
+            new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "SF", Token = "local-token", KeyCode = "local-key", PayType = "1", PayTypeName = "寄付月结", PayAccount = account, GetDeliveryCodeUrl = "http://127.0.0.1:8099/sf", DeleteUser = 0 });
+            new PDAApi().Add(new Sys_ThirdDeliverySenderInfo { ExpressCompanyCode = "SF", ChannelCode = mst.ChannelCode, IsDefault = true, SenderName = "李四", SenderCompany = "Beyond", Province = "广东", City = "深圳", SenderAddressInfo = "南山1号", ExpressType = "1", ExpressTypeName = "顺丰标快", DeleteUser = 0 });
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintShunFengOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+            Assert.Equal(12, ((string)json["ExternalCode"]).Length);
+            Assert.Equal("顺丰标快", (string)json["ExpressTypeName"]);
+            Assert.Equal("Beyond", (string)json["SenderCompany"]);
+            Assert.Equal(account, (string)json["PayAccount"]);
+            var order = new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID);
+            Assert.Equal(order.Destcode, (string)json["Destcode"]);
+            Assert.Equal(3, order.Origincode.Length);
         }
 
         [Fact]

@@ -1433,6 +1433,57 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
+        /// 打印顺丰面单：按渠道的顺丰发件人向顺丰下单(SFAccessBLL)取运单号，原寄地、目的地代码记在转运单上；
+        /// 打印数据带出发件人、付款方式、月结账号、产品类型、申报总价值和保价
+        /// </summary>
+        public TransportOrderEx PrintShunFengOrder(Params param)
+        {
+            decimal totalPrice = 0;
+            bool hasInsure = false;
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+                var ids = fromList.Select(a => a.TransportFormMstID).ToList();
+                var items = GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+                var sender = CommonWaybill.GetWaybillDataNew.GetDeliverySenderInfo(fromList[0].UserCode, channelCode, fromList[0].ChannelCode);
+                if (sender == null)
+                {
+                    throw new Exception("渠道" + fromList[0].ChannelCode + "没有配置顺丰发件人，请联系管理员！");
+                }
+                var sf = new DeliveryCompanyInterface.SFAccessBLL().GetSfOrder(order, new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID), fromList, items, sender, out totalPrice, out hasInsure);
+                if (!sf.Success || string.IsNullOrEmpty(sf.Mailno))
+                {
+                    throw new Exception("顺丰下单失败：" + sf.Message);
+                }
+                order.ExternalCode = sf.Mailno;
+                order.DomesticDeliveryCode = sf.Mailno;
+                order.Destcode = sf.Destcode;
+                order.Origincode = sf.Origincode;
+                order.ExpressCompanyCode = channelCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+            };
+            var tempEntity = PrintTestChannelOrder(param, "SF", action);
+            if (tempEntity.IsFinish == true && tempEntity.FromMstList != null && tempEntity.FromMstList.Count > 0)
+            {
+                var config = Get<Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == "SF" && a.DeleteUser == 0);
+                var sender = CommonWaybill.GetWaybillDataNew.GetDeliverySenderInfo(tempEntity.FromMstList[0].UserCode, "SF", tempEntity.FromMstList[0].ChannelCode) ?? new Sys_ThirdDeliverySenderInfo();
+                tempEntity.Destcode = ((TR_TransportOrderMst)tempEntity).Destcode;
+                tempEntity.Origincode = ((TR_TransportOrderMst)tempEntity).Origincode;
+                tempEntity.PayType = config == null ? "" : config.PayTypeName;
+                tempEntity.PayAccount = config == null ? "" : config.PayAccount;
+                tempEntity.SenderCompany = sender.SenderCompany;
+                tempEntity.SenderName = sender.SenderName;
+                tempEntity.SenderMobile = sender.SenderMobile;
+                tempEntity.ContactTel = sender.SenderTel;
+                tempEntity.SenderAddressInfo = sender.Province + sender.City + sender.County + sender.SenderAddressInfo;
+                tempEntity.ExpressTypeName = sender.ExpressTypeName;
+                tempEntity.TotalPrice = totalPrice;
+                tempEntity.HasInsure = tempEntity.HasInsure || hasInsure;
+            }
+            return tempEntity;
+        }
+
+        /// <summary>
         /// 韩中陆运打单：按渠道的取号规则取号(WaybillClient)后返回打印数据；StrIn2 为"1"时为重打，沿用已有单号
         /// </summary>
         public TransportOrderEx PrintHkztOrder(Params param)

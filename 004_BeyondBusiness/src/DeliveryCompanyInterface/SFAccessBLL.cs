@@ -451,6 +451,16 @@ namespace Beyond.Business.DeliveryCompanyInterface
         }
 
         /// <summary>
+        /// 顺丰下单取号(OrderService)：用"SF"接口配置和发件人 sender 下单，返回顺丰运单号、原寄地和目的地代码；
+        /// totalPrice、hasInsure 为申报总价值和是否保价
+        /// </summary>
+        public SfResponse GetSfOrder(TR_TransportOrderMst tOrderMst, TR_TransportOrderDtl tOrderDtl, List<TR_TransportFromMst> transportFromMsts, List<TR_TransportFromItem> products, Sys_ThirdDeliverySenderInfo sender, out decimal totalPrice, out bool hasInsure)
+        {
+            var config = Get<Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == "SF" && a.DeleteUser == 0);
+            return PostData(GetRequestXml(tOrderMst, tOrderDtl, transportFromMsts, products, config, sender, out totalPrice, out hasInsure), config.KeyCode, tOrderMst.TransportOrderCode);
+        }
+
+        /// <summary>
         /// 查询单个订单的顺丰运单信息(OrderSearchService)：经顺丰WCF服务，用"SF"接口配置的Token和KeyCode签名
         /// </summary>
         private SfSearchResponse GetSfSearchResponse(string orderCode)
