@@ -1,5 +1,6 @@
 using Beyond.Business;
 using Beyond.Business.Dapper;
+using Beyond.Business.DeliveryCompanyInterface.Ttkd;
 using Beyond.Business.SystemBase;
 using Beyond.Business.Transport;
 using Beyond.Business.TransportNew;
@@ -11,6 +12,7 @@ using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
 using Beyond.Param.PushDataParam;
 using Beyond.Param.Common;
+using Beyond.Param.Request.Common;
 using BeyondV3.Utility;
 using Hqew.DMSFrame.Access;
 using Hqew.DMSFrame.BLL;
@@ -1376,6 +1378,300 @@ namespace Beyond.Business.API
 
             tempEntity.IsFinish = true;
             return tempEntity;
+        }
+
+        /// <summary>
+        /// 打印新加坡邮政(SP)面单：从 SP 单号池(Tst_SPCode)取未领用的单号
+        /// </summary>
+        public TransportOrderEx PrintSPOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var sp = Get<Tst_SPCode>(a => a.IsReceive == false);
+                if (sp == null)
+                {
+                    throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+                }
+                order.ExternalCode = sp.SPCode;
+                order.DomesticDeliveryCode = sp.SPCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.EditTS(new TR_TransportFromMst { ChannelCode = channelCode }, a => a.TransportOrderCode == order.TransportOrderCode);
+                sp.IsReceive = true;
+                sp.ReceiveTime = now;
+                tsEntity.EditTS(sp, a => a.SPID == sp.SPID);
+            };
+            return PrintTestChannelOrder(param, "SP", action);
+        }
+
+        /// <summary>
+        /// 打印 SpeedPost 面单：按转运单号向 SpeedPost 在线下单服务(配置 SpeedPostTrack)查出运单号并记在转运单上，
+        /// 再取该运单号的面单文件地址；CanbePrint 为 false 时 Message 为原因
+        /// </summary>
+        public PrintOrderResultSPEX PrintSPExOrder(Params param)
+        {
+            var result = new PrintOrderResultSPEX();
+            string token = ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+            var address = new System.ServiceModel.EndpointAddress(ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress"));
+            using (var client = new WSSpeedPostTools.OrderOnlineToolServiceClient(new System.ServiceModel.BasicHttpBinding(), address))
+            {
+                Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+                {
+                    var number = client.findTrackingNumberService(token, new[] { order.TransportOrderCode })[0];
+                    if (number.ack != "Success" || string.IsNullOrEmpty(number.trackingNumber))
+                    {
+                        throw new Exception("SpeedPost没有返回运单号：" + string.Join(";", (number.errors ?? new WSSpeedPostTools.errors[0]).Select(a => a.cnMessage)));
+                    }
+                    order.ExternalCode = number.trackingNumber;
+                    order.DomesticDeliveryCode = number.trackingNumber;
+                    tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                };
+                var print = PrintTestChannelOrder(param, "SpeedPost", action);
+                result.TransportOrderCode = print.TransportOrderCode;
+                result.ExternalCode = print.ExternalCode;
+                result.Message = print.BagName;
+                if (print.IsFinish == true && !string.IsNullOrEmpty(print.ExternalCode))
+                {
+                    var label = client.printLableService(token, print.ExternalCode);
+                    result.PdfUrl = label.labelUrl;
+                    result.CanbePrint = label.ack == "Success" && !string.IsNullOrEmpty(label.labelUrl);
+                    if (!result.CanbePrint)
+                        result.Message = "SpeedPost没有返回面单：" + string.Join(";", (label.errors ?? new WSSpeedPostTools.errors[0]).Select(a => a.cnMessage));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 打印 AirParcel(AIP) 面单：由单号池客户端 TtkdClient 取 AirParcel 的单号
+        /// </summary>
+        public TransportOrderEx PrintAIPOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                order.ExternalCode = GetPoolNumber(EnumTrackingNumberType.AirParcel, order);
+                order.DomesticDeliveryCode = order.ExternalCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.EditTS(new TR_TransportFromMst { ChannelCode = channelCode }, a => a.TransportOrderCode == order.TransportOrderCode);
+            };
+            return PrintTestChannelOrder(param, "AirParcel", action);
+        }
+
+        /// <summary>
+        /// 单号池(Tst_TTKDCode)取号：经 TtkdClient 取快递类型 codeType 的下一个单号，号池按类型的数值(CodeType)区分
+        /// </summary>
+        private string GetPoolNumber(EnumTrackingNumberType codeType, TR_TransportOrderMst order)
+        {
+            return new TtkdClient(codeType, ((int)codeType).ToString()).GetTrackingNumber(new TrackingNumberRequest { OrderCode = order.TransportOrderCode }).TrackingNumer;
+        }
+
+        /// <summary>
+        /// 打印韵达面单：由 YundaAPIBLL 向韵达下单取运单号，韵达返回的面单信息(pdf_info)随单号存入韵达单号表(Tst_YundaCode)，
+        /// 打印数据带出其中的集包地(PackagingArea)和大头笔(DTB)
+        /// </summary>
+        public TransportOrderEx PrintYunDaOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+                var ids = fromList.Select(a => a.TransportFormMstID).ToList();
+                var items = GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+                string pdfInfo = new YundaAPIBLL().Receive_order(order, new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID), fromList, items);
+                string mailNo = string.IsNullOrEmpty(pdfInfo) ? null : (string)Newtonsoft.Json.Linq.JToken.Parse(pdfInfo).SelectToken("$..mailno");
+                if (string.IsNullOrEmpty(mailNo))
+                {
+                    throw new Exception("韵达没有返回运单号，请稍后再试。");
+                }
+                order.ExternalCode = mailNo;
+                order.DomesticDeliveryCode = mailNo;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                tsEntity.AddTS(new Tst_YundaCode { YundaCode = mailNo, pdf_info = pdfInfo, IsReceive = true, ReceiveTime = now, CreateTime = now, CreateUser = order.PrintSingleUser });
+            };
+            var result = PrintTestChannelOrder(param, "YUNDA", action);
+            var yunda = result.FromMstList == null ? null : new Tst_YundaCodeBLL().GetYundaCode(result.ExternalCode);
+            if (yunda != null)
+            {
+                var pdf = Newtonsoft.Json.Linq.JToken.Parse(yunda.pdf_info);
+                result.PackagingArea = (string)pdf.SelectToken("$..package_wdjc");
+                result.DTB = (string)pdf.SelectToken("$..position");
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 生成USPS条码：交给 WarehouseWFPrintOperationBLL.GenerateUSPSNumber(美国仓库向 USPS 标签服务取号，已取过的返回原单号)
+        /// </summary>
+        public LabelRequestParameters GenerateUSPSNumber(Params param)
+        {
+            return new WarehouseWFPrintOperationBLL().GenerateUSPSNumber(param.StrIn);
+        }
+
+        /// <summary>
+        /// 打印北京韵达(蜜蜂航空出口)面单：从北京韵达单号池(Tst_BJYundaCode)取未领用的单号
+        /// </summary>
+        public TransportOrderEx PrintBJYunDaOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var yd = Get<Tst_BJYundaCode>(a => a.IsReceive == false);
+                if (yd == null)
+                {
+                    throw new Exception("OutOfLablePleaseNo|||渠道|||" + channelCode + "|||单号已经用完，请联系管理员进行添加。|||$$$" + channelCode);
+                }
+                order.ExternalCode = yd.YundaCode;
+                order.DomesticDeliveryCode = yd.YundaCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+                yd.IsReceive = true;
+                yd.ReceiveTime = now;
+                tsEntity.EditTS(yd, a => a.ID == yd.ID);
+            };
+            return PrintTestChannelOrder(param, "BJYUNDA", action);
+        }
+
+        /// <summary>
+        /// 按客户端选的国内快递公司(StrIn2)打单：由通用面单打印的取号规则取号
+        /// </summary>
+        public TransportOrderEx PrintCNExpress(Params param)
+        {
+            return PrintRuleOrder(param, param.StrIn2, false);
+        }
+
+        /// <summary>
+        /// 按取号规则打单：交给 WaybillClient.GetReportData 校验订单、按渠道(和快递公司)的取号规则取号并记打单时间，
+        /// 成功后返回打印数据；reprint 为 true 时沿用已有单号重打，没有单号的不能重打
+        /// </summary>
+        private TransportOrderEx PrintRuleOrder(Params param, string expressCompanyCode, bool reprint)
+        {
+            var codes = (param.StrIn ?? "").Split('^');
+            var print = new CommonWaybill.WaybillClient().GetReportData(codes[0], param.IntIn, null, codes.Length == 2, expressCompanyCode ?? "", false,
+                clientIP: param.IP, isReprintOrder: reprint);
+            if (!print.BoolOut)
+            {
+                return new TransportOrderEx { BagName = print.ErrMsg, IsFinish = false };
+            }
+            var tempEntity = GetPrintZFData(codes[0]);
+            tempEntity.IsFinish = true;
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 打印天天快递面单：由单号池客户端 TtkdClient 取天天快递的单号，打印数据带出收件地址的分拨(DTB)和集包区
+        /// </summary>
+        public TransportOrderEx PrintTtkdOrder(Params param)
+        {
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                order.ExternalCode = GetPoolNumber(EnumTrackingNumberType.Ttkd, order);
+                order.DomesticDeliveryCode = order.ExternalCode;
+                order.ExpressCompanyCode = channelCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+            };
+            return SetTtkdDtb(PrintTestChannelOrder(param, "TTKD", action));
+        }
+
+        /// <summary>
+        /// 重打天天快递面单：订单已有天天单号时记打单时间和日志，返回打印数据(含分拨和集包区)；还没有单号的不能重打
+        /// </summary>
+        public TransportOrderEx RePrintTtkdOrder(Params param)
+        {
+            var code = (param.StrIn ?? "").Split('^')[0];
+            var tempEntity = GetPrintZFData(code);
+            if (string.IsNullOrEmpty(tempEntity.ExternalCode))
+            {
+                tempEntity.BagName = tempEntity.ErrorMessage ?? "该订单还没有天天单号，不能重打！";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
+            Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { PrintSingleDate = DateTime.Now, PrintSingleUser = param.IntIn }, a => a.TransportOrderID == tempEntity.TransportOrderID);
+            Add(new Log_OrderLog
+            {
+                ActionType = (int)OperateAction.Create,
+                CreateUserID = param.IntIn,
+                Descriptions = "TTKD重打",
+                OrderCode = code,
+                RelateID = tempEntity.TransportOrderID,
+                RelateType = (short)LogRelateType.物流,
+                Remarks = "天天单号：" + tempEntity.ExternalCode,
+                CreateTime = DateTime.Now,
+                StatusFlag = (short)RecordStatus.Normal
+            });
+            tempEntity.IsFinish = true;
+            return SetTtkdDtb(tempEntity);
+        }
+
+        /// <summary>
+        /// 天天快递打印数据：按收件省市区取分拨(DTB)和集包区(Tst_TTKDDTB，经 TtkdClient.GetDtb)，查不到的留空
+        /// </summary>
+        private TransportOrderEx SetTtkdDtb(TransportOrderEx tempEntity)
+        {
+            if (tempEntity.IsFinish == true && tempEntity.OrderDtl != null)
+            {
+                var dtb = new TtkdClient(EnumTrackingNumberType.TFrist, "").GetDtb(tempEntity.OrderDtl.Province, tempEntity.OrderDtl.City, tempEntity.OrderDtl.District);
+                if (dtb != null)
+                {
+                    tempEntity.DTB = dtb.DTB;
+                    tempEntity.PackagingArea = dtb.PackagingArea;
+                }
+            }
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 打印顺丰面单：按渠道的顺丰发件人向顺丰下单(SFAccessBLL)取运单号，原寄地、目的地代码记在转运单上；
+        /// 打印数据带出发件人、付款方式、月结账号、产品类型、申报总价值和保价
+        /// </summary>
+        public TransportOrderEx PrintShunFengOrder(Params param)
+        {
+            decimal totalPrice = 0;
+            bool hasInsure = false;
+            Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>
+            {
+                var fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
+                var ids = fromList.Select(a => a.TransportFormMstID).ToList();
+                var items = GetList<TR_TransportFromItem>(0, null, a => ids.Contains(a.TransportFormMstID) && a.DeleteUser == 0, null);
+                var sender = CommonWaybill.GetWaybillDataNew.GetDeliverySenderInfo(fromList[0].UserCode, channelCode, fromList[0].ChannelCode);
+                if (sender == null)
+                {
+                    throw new Exception("渠道" + fromList[0].ChannelCode + "没有配置顺丰发件人，请联系管理员！");
+                }
+                var sf = new DeliveryCompanyInterface.SFAccessBLL().GetSfOrder(order, new TransportNew.TR_TransportOrderBLL().GetDtlEntityByOrderId(order.TransportOrderID), fromList, items, sender, out totalPrice, out hasInsure);
+                if (!sf.Success || string.IsNullOrEmpty(sf.Mailno))
+                {
+                    throw new Exception("顺丰下单失败：" + sf.Message);
+                }
+                order.ExternalCode = sf.Mailno;
+                order.DomesticDeliveryCode = sf.Mailno;
+                order.Destcode = sf.Destcode;
+                order.Origincode = sf.Origincode;
+                order.ExpressCompanyCode = channelCode;
+                tsEntity.EditTS(order, a => a.TransportOrderID == order.TransportOrderID);
+            };
+            var tempEntity = PrintTestChannelOrder(param, "SF", action);
+            if (tempEntity.IsFinish == true && tempEntity.FromMstList != null && tempEntity.FromMstList.Count > 0)
+            {
+                var config = Get<Sys_ThirdDeliveryInterfaceConfig>(a => a.InterfaceCode == "SF" && a.DeleteUser == 0);
+                var sender = CommonWaybill.GetWaybillDataNew.GetDeliverySenderInfo(tempEntity.FromMstList[0].UserCode, "SF", tempEntity.FromMstList[0].ChannelCode) ?? new Sys_ThirdDeliverySenderInfo();
+                tempEntity.Destcode = ((TR_TransportOrderMst)tempEntity).Destcode;
+                tempEntity.Origincode = ((TR_TransportOrderMst)tempEntity).Origincode;
+                tempEntity.PayType = config == null ? "" : config.PayTypeName;
+                tempEntity.PayAccount = config == null ? "" : config.PayAccount;
+                tempEntity.SenderCompany = sender.SenderCompany;
+                tempEntity.SenderName = sender.SenderName;
+                tempEntity.SenderMobile = sender.SenderMobile;
+                tempEntity.ContactTel = sender.SenderTel;
+                tempEntity.SenderAddressInfo = sender.Province + sender.City + sender.County + sender.SenderAddressInfo;
+                tempEntity.ExpressTypeName = sender.ExpressTypeName;
+                tempEntity.TotalPrice = totalPrice;
+                tempEntity.HasInsure = tempEntity.HasInsure || hasInsure;
+            }
+            return tempEntity;
+        }
+
+        /// <summary>
+        /// 韩中陆运打单：按渠道的取号规则取号(WaybillClient)后返回打印数据；StrIn2 为"1"时为重打，沿用已有单号
+        /// </summary>
+        public TransportOrderEx PrintHkztOrder(Params param)
+        {
+            return PrintRuleOrder(param, "", param.StrIn2 == "1");
         }
 
         /// <summary>
