@@ -16,14 +16,18 @@ namespace Beyond.Tests
         }
 
         [Fact]
-        public void Warmed_cache_keys_are_listed_and_a_flush_clears_them()
+        public void Warmed_cache_keys_are_listed_and_a_flush_clears_them_but_not_others_entries()
         {
+            string other = Rows.Code("NOTOURS");
+            System.Web.HttpRuntime.Cache.Insert(other, "kept");
             Assert.Equal("success", (string)Call(a => a.Addtest()));
             var keys = Call(a => a.GetCacheKeyAll());
             Assert.Equal(200, (int)keys["Code"]);
             Assert.NotEmpty(keys["value"]);
+            Assert.DoesNotContain(other, keys["value"].Values<string>());
             Assert.Equal(200, (int)Call(a => a.ClealAllCache())["Code"]);
             Assert.Empty(Call(a => a.GetCacheKeyAll())["value"]);
+            Assert.Equal("kept", System.Web.HttpRuntime.Cache.Get(other));
         }
 
         [Fact]

@@ -91,7 +91,7 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
-        /// Flushes the whole cache store, not only keys written by this service.
+        /// Flushes the entries CacheManager wrote, leaving the rest of the cache store.
         /// </summary>
         public ResponseResult ClealAllCache()
         {

@@ -32,6 +32,11 @@ namespace Beyond.Business.Cache
         public const int DefaultTimeOut = 2 * 60 * 60;//默认缓存有效时间2小时
 
         /// <summary>
+        /// The keys this manager caches under all begin with this; the rest of the store is ASP.NET's own.
+        /// </summary>
+        public const string KeyPrefix = "/Web/";
+
+        /// <summary>
         /// 获取缓存监视文件路径
         /// </summary>
         /// <returns></returns>
@@ -978,8 +983,8 @@ namespace Beyond.Business.Cache
         /// </summary>
         public static void FlushAll()
         {
-            // Clears every entry, and each list is then reloaded from the database on its next
-            // cached read.
+            // Clears every entry of this manager, and each list is then reloaded from the database
+            // on its next cached read.
             CacheStrategy.FlushAll();
         }
         #endregion

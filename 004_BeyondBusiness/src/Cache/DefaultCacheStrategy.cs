@@ -31,16 +31,17 @@ namespace Beyond.Business.Cache
             return HttpRuntime.Cache.Get(key);
         }
 
-        /// <summary>The keys held in the store.</summary>
+        /// <summary>The keys CacheManager holds in the store.</summary>
         public List<string> GetKes()
         {
             List<string> keys = new List<string>();
             foreach (DictionaryEntry entry in HttpRuntime.Cache)
-                keys.Add((string)entry.Key);
+                if (((string)entry.Key).StartsWith(CacheManager.KeyPrefix, StringComparison.Ordinal))
+                    keys.Add((string)entry.Key);
             return keys;
         }
 
-        /// <summary>Empties the whole store.</summary>
+        /// <summary>Empties CacheManager's entries, leaving ASP.NET's own.</summary>
         public void FlushAll()
         {
             foreach (string key in GetKes())
