@@ -1,19 +1,24 @@
 #!/usr/bin/env bash
 # Builds Beyond and starts it on this machine: MariaDB on 127.0.0.1:3307 (data in .data/, created when missing),
+# RabbitMQ on 127.0.0.1:5672 (data in .data/rabbitmq; its user, exchange and queues from db/rabbitmq.json),
 # fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src),
 # and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099.
 #   bash start.sh        build, start everything, return once the site answers
-#   bash start.sh db     start only the database (used by the tests)
+#   bash start.sh db     start only the database and the broker (used by the tests)
 #   bash start.sh stop   stop what this script started
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
 DATA=$ROOT/.data/mariadb RUN=$ROOT/.run SITE=$ROOT/002_Beyond/src
-DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080
+DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080 MQ_PORT=5672
 mkdir -p "$RUN"
 export MONO_IOMAP=all
+# The broker runs as the calling user without systemd: Debian's wrappers in /usr/sbin would switch root to the
+# rabbitmq user, so the scripts behind them are called. Its Erlang node and epmd listen on 127.0.0.1 only.
+MQ_BIN=/usr/lib/rabbitmq/bin
+export RABBITMQ_NODENAME=rabbit@localhost ERL_EPMD_ADDRESS=127.0.0.1
 
 stop() {
-  for p in nginx fastcgi outside mariadb; do
+  for p in nginx fastcgi outside rabbitmq mariadb; do
     [ -f "$RUN/$p.pid" ] && kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true
     rm -f "$RUN/$p.pid"
   done
@@ -39,6 +44,18 @@ start_db() {
             GRANT ALL ON beyond.* TO 'beyond'@'127.0.0.1'; GRANT ALL ON beyond.* TO 'beyond'@'localhost';"
     for f in "$ROOT"/db/*.sql; do if [ -f "$f" ]; then sql beyond <"$f"; fi; done
   fi
+}
+
+start_mq() {
+  if [ -f "$RUN/rabbitmq.pid" ] && kill -0 "$(cat "$RUN/rabbitmq.pid")" 2>/dev/null; then return; fi
+  echo "load_definitions = $ROOT/db/rabbitmq.json" >"$RUN/rabbitmq.conf"
+  RABBITMQ_CONFIG_FILE=$RUN/rabbitmq.conf RABBITMQ_MNESIA_BASE=$ROOT/.data/rabbitmq RABBITMQ_LOG_BASE=$RUN \
+    RABBITMQ_NODE_IP_ADDRESS=127.0.0.1 RABBITMQ_NODE_PORT=$MQ_PORT \
+    RABBITMQ_SERVER_ADDITIONAL_ERL_ARGS="-kernel inet_dist_use_interface {127,0,0,1}" \
+    "$MQ_BIN/rabbitmq-server" >"$RUN/rabbitmq.log" 2>&1 &
+  echo $! >"$RUN/rabbitmq.pid"
+  for _ in $(seq 60); do "$MQ_BIN/rabbitmqctl" -q await_startup >/dev/null 2>&1 && return; sleep 1; done
+  cat "$RUN/rabbitmq.log"; exit 1
 }
 
 start_outside() {
@@ -82,10 +99,11 @@ CONF
 
 case "${1:-all}" in
   stop) stop ;;
-  db) start_db ;;
+  db) start_db; start_mq ;;
   all)
     dotnet build "$ROOT/Beyond.sln" -nologo -v q
     start_db
+    start_mq
     start_outside
     start_site
     echo "Beyond answers on http://127.0.0.1:$HTTP_PORT/ (bash start.sh stop to stop it)" ;;

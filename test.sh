@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds Beyond, starts its database (bash start.sh db) and runs the xunit tests under Mono.
+# Builds Beyond, starts its database and message broker (bash start.sh db) and runs the xunit tests under Mono.
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
 export MONO_IOMAP=all
