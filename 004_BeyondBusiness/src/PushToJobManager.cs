@@ -145,13 +145,9 @@ namespace Beyond.Business
                 return result;
             }
 
-            // The whole batch goes as one broker message. Data holds the list and DataType marks
+            // The whole batch goes as one broker message. data holds the list and funcName marks
             // it as a notice.
-            var data = new
-            {
-                Data = parms,
-                DataType = Beyond.Param.Enum.IboMqFuncEnum.SendNotice,
-            };
+            var data = new Common.IboMessageRequest<List<DispatchDataParams>, Beyond.Param.Enum.IboMqFuncEnum>(parms, Beyond.Param.Enum.IboMqFuncEnum.SendNotice);
 
             try
             {

@@ -1,15 +1,14 @@
+using System.Linq;
 using Beyond.API;
 using Beyond.Business.API;
-using Beyond.Business.Dapper;
 using Beyond.Business.TransportNew;
 using Beyond.Entity.DBEntity;
-using MariaDbSqlClient;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J40: SpeedPost manifest of a trunk batch (PlatformAPI.FtpUploadSpeedpost to TR_TransportOutBLL, queued for the
-    /// job server's FTP upload; with no broker here the job falls back to Sys_DispatchData through sp_AddToDispatchData).</summary>
+    /// <summary>J40: SpeedPost manifest of a trunk batch (PlatformAPI.FtpUploadSpeedpost to TR_TransportOutBLL, queued on the
+    /// broker's SendNoticeQueue for the job server's FTP upload).</summary>
     public class SpeedpostTests
     {
         [Fact]
@@ -24,8 +23,7 @@ namespace Beyond.Tests
 
             var answer = new PlatformAPI().FtpUploadSpeedpost("YOUR_API_KEY", code);
             Assert.True(answer.BoolOut, answer.ErrMsg);
-            var rows = DbHelper.GetDataTable("SELECT ParamsData FROM Sys_DispatchData WHERE PushType = 'FtpUploadSpeedpost' AND ParamsData LIKE @p", new SqlParameter("@p", "%" + order.TransportOrderCode + "%"));
-            var lines = ((string)rows.Rows[0]["ParamsData"]).Replace("\r", "").Split('\n');
+            var lines = Mq.Batch(order.TransportOrderCode).Single(p => p.PushType == "FtpUploadSpeedpost").ParamsData.Replace("\r", "").Split('\n');
             Assert.Equal(3, lines.Length);
             Assert.StartsWith("HID" + TR_TransportOutBLL.SpeedPostKey, lines[0]);
             Assert.Equal("D" + order.DomesticDeliveryCode + "," + order.TransportOrderCode + ",   2.00,SG,Tan Mei,1 Main Rd  #02-01,Singapore,018956,", lines[1]);
