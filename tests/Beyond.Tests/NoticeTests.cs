@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Xml.Serialization;
 using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
@@ -38,6 +40,10 @@ namespace Beyond.Tests
             string code = Bill(0, out order, out email);
             var answer = new SendNotice().SendNoticeByCode("WH-LOCAL-KEY", code);
             Assert.Equal(ResultType.Success, answer.Status);
+            // the web service's XML writer takes the answer with the types the method declares
+            var importer = new XmlReflectionImporter();
+            importer.IncludeTypes(typeof(SendNotice).GetMethod("SendNoticeByCode"));
+            new XmlSerializer(importer.ImportTypeMapping(typeof(ResultMessage))).Serialize(new StringWriter(), answer);
 
             var batch = Mq.Batch(order.TransportOrderCode);
             Assert.All(batch, p => Assert.EndsWith("-" + order.TransportOrderCode, p.KeyData));

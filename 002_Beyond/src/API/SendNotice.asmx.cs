@@ -27,6 +27,7 @@ namespace Beyond.API
         /// <param name="logisticsTransferMstCode"></param>
         /// <returns></returns>
         [WebMethod]
+        [System.Xml.Serialization.XmlInclude(typeof(System.Collections.Generic.List<QUADARIO.EntityDto.DispatchDataParams>))]
         public QUADARIO.EntityDto.ResultMessage SendNoticeByCode(string apiKey, string logisticsTransferMstCode)
         {
             var ver = VerifyAuth(apiKey);
