@@ -2365,10 +2365,11 @@ CREATE OR REPLACE PROCEDURE sp_WarehouseReturnedList(IN WarehouseID INT, IN Chan
 CREATE OR REPLACE PROCEDURE sp_GetLogisticsNotPayData2(IN LogisticsTransferMstID INT)
   SELECT o.TransportOrderCode, f.OSDeliveryCode, IFNULL(f.IsMerger, 0) AS IsMerger, f.TransportFormName,
          'TransportOrderCode,OSDeliveryCode,PayAmount' AS ParamKeys, 'LogisticsNotPay' AS EmailTemplateCode, 'LogisticsNotPay' AS SmsTemplateCode, 'LogisticsNotPay' AS WebChatTemplateCode,
-         u.EMail AS ToEMail, u.EMail AS ToEmail, o.Mobile AS ToMobile, u.UserID AS ToUserID, fd.ReceiptCountry AS ToCountryID, o.PayTotal AS PayAmount
+         u.EMail AS ToEMail, u.EMail AS ToEmail, o.Mobile AS ToMobile, u.UserID AS ToUserID, IFNULL(c.Id, 1) AS ToCountryID, o.PayTotal AS PayAmount
     FROM TR_TransportOrderMst o
     JOIN TR_TransportFromMst f ON f.TransportOrderCode = o.TransportOrderCode AND f.DeleteUser = 0 AND f.StatusFlag <> -3
     LEFT JOIN TR_TransportFromDtl fd ON fd.TransportFormMstID = f.TransportFormMstID
+    LEFT JOIN Sys_Country c ON fd.ReceiptCountry IN (c.ChineseName, c.EnglishName) AND c.DeleteUser = 0
     LEFT JOIN Mem_UserMst u ON u.UserCode = f.UserCode
    WHERE o.LogisticsTransferMstID = LogisticsTransferMstID AND o.DeleteUser = 0 AND IFNULL(o.PayFlag, 0) = 0
    ORDER BY o.TransportOrderID//

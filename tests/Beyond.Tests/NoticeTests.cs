@@ -13,20 +13,23 @@ namespace Beyond.Tests
     /// then PushToJobManager.PushMessageBatch onto the broker's SendNoticeQueue for the job server).</summary>
     public class NoticeTests
     {
-        /// <summary>A bill with an order of payFlag and a paid one.</summary>
-        private static string Bill(short payFlag, out TR_TransportOrderMst order, out string email)
+        /// <summary>A bill with an order of payFlag and a paid one, both with a mobile and a receipt country (Sys_Country).</summary>
+        private static string Bill(short payFlag, out TR_TransportOrderMst order, out string email, out int? countryId)
         {
             string code = Rows.Code("LT");
             var api = new PDAApi();
             int mstId = api.AddReturnID(new Tst_LogisticsTransferMst { LogisticsTransferMstCode = code });
             var user = new Mem_UserMst { UserCode = Rows.Code("C"), EMail = Rows.Code("n") + "@b.example", DeleteUser = 0 };
             api.Add(user);
+            var country = new Sys_Country { ChineseName = Rows.Code("CN"), DeleteUser = 0 };
+            countryId = api.AddReturnID(country);
             order = Rows.Order(payFlag);
             foreach (var o in new[] { order, Rows.Order() })
             {
-                api.Edit(new TR_TransportOrderMst { LogisticsTransferMstID = mstId, PayTotal = 35.5m }, a => a.TransportOrderID == o.TransportOrderID);
+                api.Edit(new TR_TransportOrderMst { LogisticsTransferMstID = mstId, PayTotal = 35.5m, Mobile = "13800000000" }, a => a.TransportOrderID == o.TransportOrderID);
                 var parcel = Rows.Forecast(orderCode: o.TransportOrderCode);
                 api.Edit(new TR_TransportFromMst { UserCode = user.UserCode }, a => a.TransportFormMstID == parcel.TransportFormMstID);
+                api.Edit(new TR_TransportFromDtl { ReceiptCountry = country.ChineseName }, a => a.TransportFormMstID == parcel.TransportFormMstID);
             }
             email = user.EMail;
             return code;
@@ -37,7 +40,8 @@ namespace Beyond.Tests
         {
             TR_TransportOrderMst order;
             string email;
-            string code = Bill(0, out order, out email);
+            int? countryId;
+            string code = Bill(0, out order, out email, out countryId);
             var answer = new SendNotice().SendNoticeByCode("WH-LOCAL-KEY", code);
             Assert.Equal(ResultType.Success, answer.Status);
             // the web service's XML writer takes the answer with the types the method declares
@@ -50,6 +54,7 @@ namespace Beyond.Tests
             var mail = batch.Single(p => p.PushType == "SendMailByJobs");
             Assert.Contains(email, mail.ParamsData);
             Assert.Contains("35.50", mail.ParamsData);
+            Assert.Contains("\"CountryID\":" + countryId + ",", batch.Single(p => p.PushType == "SendSmsByJobs").ParamsData);
             Assert.Single(batch, p => p.PushType == "SendWebChartJobs");
         }
 
@@ -58,10 +63,11 @@ namespace Beyond.Tests
         {
             TR_TransportOrderMst order;
             string email;
+            int? countryId;
             var api = new SendNotice();
             Assert.Equal(2, (int)api.SendNoticeByCode("KW", "X").Status);
             Assert.Equal("LogisticsTransferMstID参数为空或小于1", api.SendNoticeByCode("WH-LOCAL-KEY", Rows.Code("LT")).Message);
-            Assert.Equal("批量推送队列为空", api.SendNoticeByCode("WH-LOCAL-KEY", Bill(1, out order, out email)).Message);
+            Assert.Equal("批量推送队列为空", api.SendNoticeByCode("WH-LOCAL-KEY", Bill(1, out order, out email, out countryId)).Message);
         }
     }
 }
