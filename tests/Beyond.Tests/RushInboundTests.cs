@@ -27,5 +27,17 @@ namespace Beyond.Tests
             Assert.Equal(productId, (int)row["Item4"]);
             Assert.Equal(house, (int)row["Item5"]);
         }
+
+        [Fact]
+        public void ClaimRushInsertData_books_the_claim_as_a_forecast_with_its_order()
+        {
+            string code = Rows.Code("CL");
+            int claimId = new PDAApi().AddReturnID(new Tst_TransportClaim { DeliveryCode = code, UserCode = "U1", Weight = 2m, StatusFlag = 0, DeleteUser = 0 });
+            var answer = JObject.Parse(new WareHouseAPIV1().ClaimRushInsertData("WH-LOCAL-KEY", "{\"Item1\":" + claimId + ",\"Item2\":{\"WarehouseID\":4},\"Item3\":[]}"));
+            Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
+            var mst = new PDAApi().Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
+            Assert.False(string.IsNullOrEmpty(mst.TransportOrderCode));
+            Assert.Equal(mst.TransportOrderCode, new PDAApi().Get<Tst_TransportClaim>(a => a.TransportClaimID == claimId).TransportOrderCode);
+        }
     }
 }

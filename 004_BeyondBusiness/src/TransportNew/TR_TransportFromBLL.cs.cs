@@ -1145,6 +1145,8 @@ namespace Beyond.Business.TransportNew
             dtlEntity.TotalWeight = dtlEntity.TotalWeight ?? claim.TotalWeight;
             dtlEntity.LengthUnit = dtlEntity.LengthUnit ?? claim.LengthUnit;
             dtlEntity.WeightUnit = dtlEntity.WeightUnit ?? claim.WeightUnit;
+            dtlEntity.HasInsure = dtlEntity.HasInsure ?? false;
+            dtlEntity.AddressID = dtlEntity.AddressID ?? 0;
             dtlEntity.CreateTime = DateTime.Now;
             ts.AddTS(dtlEntity);
             foreach (var upc in upcList ?? new List<Beyond.Entity.DBEntity.TransportNew.TransportFormCheckSaveUPCParam>())
