@@ -33,11 +33,14 @@ namespace Beyond.Tests
         {
             string code = Rows.Code("CL");
             int claimId = new PDAApi().AddReturnID(new Tst_TransportClaim { DeliveryCode = code, UserCode = "U1", Weight = 2m, StatusFlag = 0, DeleteUser = 0 });
-            var answer = JObject.Parse(new WareHouseAPIV1().ClaimRushInsertData("WH-LOCAL-KEY", "{\"Item1\":" + claimId + ",\"Item2\":{\"WarehouseID\":4},\"Item3\":[]}"));
+            var answer = JObject.Parse(new WareHouseAPIV1().ClaimRushInsertData("WH-LOCAL-KEY", "{\"Item1\":" + claimId + ",\"Item2\":{\"WarehouseID\":4},\"Item3\":[{\"isAdd\":true,\"fromItem\":{\"ProductName\":\"Robot\"},\"productInfo\":{\"SpecValue\":\"" + code + "\"}}]}"));
             Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
             var mst = new PDAApi().Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code);
             Assert.False(string.IsNullOrEmpty(mst.TransportOrderCode));
             Assert.Equal(mst.TransportOrderCode, new PDAApi().Get<Tst_TransportClaim>(a => a.TransportClaimID == claimId).TransportOrderCode);
+            var info = new PDAApi().Get<Sys_ProductInfo>(a => a.SpecValue == code);
+            Assert.Equal(new PDAApi().Get<TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID).TransportFormItemID, info.TransportFormItemID);
+            Assert.Equal(mst.TransportFormMstID, info.TransportFormMstID);
         }
     }
 }

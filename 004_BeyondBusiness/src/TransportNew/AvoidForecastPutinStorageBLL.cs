@@ -121,10 +121,14 @@ namespace Beyond.Business.TransportNew
                 if (upc.fromItem != null)
                 {
                     upc.fromItem.TransportFormMstID = mstID;
-                    ts.AddTS(upc.fromItem);
+                    upc.fromItem.TransportFormItemID = AddReturnID(upc.fromItem);
                 }
                 if (upc.isAdd && upc.productInfo != null)
+                {
+                    upc.productInfo.TransportFormItemID = upc.fromItem?.TransportFormItemID;
+                    upc.productInfo.TransportFormMstID = mstID;
                     ts.AddTS(upc.productInfo);
+                }
             }
             ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = userId, Descriptions = "免预报入库", OrderCode = code, RelateID = mstID, RelateType = 0, Remarks = remark ?? "", CreateTime = DateTime.Now, StatusFlag = 1 });
             string msg = "";

@@ -1154,10 +1154,14 @@ namespace Beyond.Business.TransportNew
                 if (upc.fromItem != null)
                 {
                     upc.fromItem.TransportFormMstID = mstID;
-                    ts.AddTS(upc.fromItem);
+                    upc.fromItem.TransportFormItemID = AddReturnID(upc.fromItem);
                 }
                 if (upc.isAdd && upc.productInfo != null)
+                {
+                    upc.productInfo.TransportFormItemID = upc.fromItem?.TransportFormItemID;
+                    upc.productInfo.TransportFormMstID = mstID;
                     ts.AddTS(upc.productInfo);
+                }
             }
             ts.EditTS(new Tst_TransportClaim { StatusFlag = 2, UpdateTime = DateTime.Now }, a => a.TransportClaimID == sTransportClaimID);
             ts.AddTS(new Log_OrderLog { ActionType = 1, CreateUserID = mstEntity.ForeignWarehouseInUser, Descriptions = "认领急速入库", OrderCode = mstEntity.OSDeliveryCode, RelateID = mstID, RelateType = 0, Remarks = "由认领单" + sTransportClaimID + "生成预报", CreateTime = DateTime.Now, StatusFlag = 1 });
