@@ -1,11 +1,12 @@
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using Beyond.TaoBao.API;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J12: inbound receiving — whether a domestic courier number is already taken by a live order.</summary>
+    /// <summary>J12: inbound receiving — whether a domestic courier number is already taken by a live order; the print detail of a parcel.</summary>
     public class InboundTests
     {
         [Fact]
@@ -20,6 +21,14 @@ namespace Beyond.Tests
             new PDAApi().Edit(new TR_TransportOrderMst { DeleteUser = 1 }, (TR_TransportOrderMst a) => a.TransportOrderID == order.TransportOrderID);
             Assert.Equal("\"False\"", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", code));
             Assert.Equal("参数不能为空", api.ExistsDomesticDeliveryCode("WH-LOCAL-KEY", ""));
+        }
+
+        [Fact]
+        public void GetFromPrintDetail_succeeds_for_a_forecast_parcel_only()
+        {
+            var api = new WareHouseAPIV1();
+            Assert.True((bool)JObject.Parse(api.GetFromPrintDetail("WH-LOCAL-KEY", Rows.Forecast().OSDeliveryCode))["Sucess"]);
+            Assert.False((bool?)JObject.Parse(api.GetFromPrintDetail("WH-LOCAL-KEY", Rows.Code("OS")))["Sucess"] ?? false);
         }
     }
 }

@@ -344,7 +344,7 @@ WITH    FromMst
         }
 
         /// <summary>
-        /// 打单明细：预报（国外快递单号或转运单号）及其明细、商品和转运单，是否合箱、会员类别，并判断是否提示付款
+        /// 打单明细：预报（国外快递单号或转运单号）及其明细、商品和转运单，是否合箱、会员类别，并判断是否提示付款；没有预报时为null
         /// </summary>
         public WarehouseInResponse GetFromPrintDetail(string code)
         {
@@ -352,10 +352,7 @@ WITH    FromMst
             var mst = Get<TR_TransportFromMst>(a => a.OSDeliveryCode == code && a.DeleteUser == 0 && a.StatusFlag != -3)
                 ?? Get<TR_TransportFromMst>(a => a.TransportOrderCode == code && a.DeleteUser == 0 && a.StatusFlag != -3);
             if (mst == null)
-            {
-                response.ErrMsg = "预报信息不存在";
-                return response;
-            }
+                return null;
             response.trFromMst = mst;
             response.trFromDtl = Get<TR_TransportFromDtl>(a => a.TransportFormMstID == mst.TransportFormMstID);
             response.trFromItemList = GetList<TR_TransportFromItem>(a => a.TransportFormMstID == mst.TransportFormMstID && a.DeleteUser == 0);
