@@ -1439,7 +1439,7 @@ CREATE TABLE IF NOT EXISTS TR_UserUploadForTicket (
   Remark TEXT, PRIMARY KEY (`Id`)
 );
 CREATE TABLE IF NOT EXISTS Tr_VpostLogisticsTransferDtl (
-  `Id` INT NOT NULL, LogisticsTransferDtlCode VARCHAR(50), MstId INT, StatusFlag SMALLINT, Weight DECIMAL(18,4),
+  `Id` INT NOT NULL AUTO_INCREMENT, LogisticsTransferDtlCode VARCHAR(50), MstId INT, StatusFlag SMALLINT, Weight DECIMAL(18,4),
   CompleteTime DATETIME, CompleteUser INT, CreateTime DATETIME DEFAULT CURRENT_TIMESTAMP, CreateUser INT,
   PRIMARY KEY (`Id`)
 );
