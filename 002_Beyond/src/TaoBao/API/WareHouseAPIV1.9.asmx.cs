@@ -649,7 +649,7 @@ namespace Beyond.TaoBao.API
             }
             try
             {
-                PrintOutLabel printOutLabel = new WarehouseWFOutBLL().GetPrintOutLabel(sLogisticsTransferDtlCode);
+                PrintOutLabel printOutLabel = new WarehouseWFOutBLL().GetPrintOutLabel(sLogisticsTransferDtlCode, true, WarehouseID);
                 result.StrOut = TrJsonHelper.ToJson(printOutLabel, true, false);
                 result.ErrMsg = "";
                 result.BoolOut = true;

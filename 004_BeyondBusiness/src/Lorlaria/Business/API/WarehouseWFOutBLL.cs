@@ -79,8 +79,9 @@ namespace Lorlaria.Business.API
         /// </summary>
         /// <param name="sLogisticsTransferDtlCode"></param>
         /// <param name="isNeedCheck">是否需要检查，默认true</param>
+        /// <param name="warehouseID">检查时按此仓库取渠道配置，默认0</param>
         /// <returns></returns>
-        public Beyond.Business.Dapper.PrintOutLabel GetPrintOutLabel(string sLogisticsTransferDtlCode, bool isNeedCheck = true)
+        public Beyond.Business.Dapper.PrintOutLabel GetPrintOutLabel(string sLogisticsTransferDtlCode, bool isNeedCheck = true, int warehouseID = 0)
         {
             // A null or empty code returns null at once, and so does a code with no matching row.
             if (string.IsNullOrEmpty(sLogisticsTransferDtlCode))
@@ -143,7 +144,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                     // With checking on, a label is returned only when the channel config exists
                     // and allows label printing. With isNeedCheck false, the entity is always
                     // returned.
-                    LogisticsTransferConfigAttr attr = new Sys_TransportConfigAttrBL().GetLogisticsTransferAttrs(entity.ChannelCode, 0, 0);//解析配置明细
+                    LogisticsTransferConfigAttr attr = new Sys_TransportConfigAttrBL().GetLogisticsTransferAttrs(entity.ChannelCode, warehouseID, 0);//解析配置明细
 
                     //不允许打印返回null
                     if (attr != null && attr.IsEnabledPrintLabel)
