@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J32: the client's UI language (WareHouseAPIV1.GetLanguageConfigs to SysLanguageConfigBLL.GetLanguageConfigs).</summary>
+    /// <summary>J32: the client's UI language (WareHouseAPIV1.GetLanguageConfigs and SaveLanguageConfig to SysLanguageConfigBLL).</summary>
     public class LanguageConfigTests
     {
         [Fact]
@@ -33,6 +33,13 @@ namespace Beyond.Tests
             Assert.True((bool)JObject.Parse(saved)["BoolOut"]);
             var english = JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "en-US"));
             Assert.Equal(new[] { "New", "Renewed" }, english.Select(a => (string)a["ContentInfo"]).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void SaveLanguageConfig_answers_false_for_a_text_it_could_not_save()
+        {
+            string saved = new WareHouseAPIV1().SaveLanguageConfig("WH-LOCAL-KEY", "[{\"ConfigID\":2147483000,\"ContentEnglish\":\"Lost\"}]");
+            Assert.False((bool?)JObject.Parse(saved)["BoolOut"] ?? false);
         }
     }
 }

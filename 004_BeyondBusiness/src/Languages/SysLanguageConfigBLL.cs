@@ -13,18 +13,20 @@ namespace Beyond.Business.Languages
         public Beyond.Param.Common.RuesltParam SaveLanguageConfig(List<Sys_LanguageConfig> configs)
         {
             // A text with a ConfigID is updated in place; one without is added to the app.
+            // BoolOut is true only when every text was saved (an unknown ConfigID saves nothing).
+            bool saved = true;
             foreach (var config in configs)
             {
                 if (config.ConfigID > 0)
-                    Edit(config, a => a.ConfigID == config.ConfigID);
+                    saved &= Edit(config, a => a.ConfigID == config.ConfigID) > 0;
                 else
                 {
                     config.DeleteUser = 0;
                     config.CreateTime = System.DateTime.Now;
-                    Add(config);
+                    saved &= Add(config) > 0;
                 }
             }
-            return new Beyond.Param.Common.RuesltParam { BoolOut = true };
+            return new Beyond.Param.Common.RuesltParam { BoolOut = saved };
         }
 
         /// <summary>
