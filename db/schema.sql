@@ -2224,7 +2224,7 @@ END//
 CREATE OR REPLACE PROCEDURE Proc_DomesticDeliveryCodeOutPut(IN OSDeliveryCode VARCHAR(50), IN OutMessage VARCHAR(200))
 proc: BEGIN
   DECLARE v_found INT DEFAULT 0; DECLARE v_order VARCHAR(50); DECLARE v_orderId BIGINT; DECLARE v_code VARCHAR(100); DECLARE v_id INT;
-  SELECT 1, f.TransportOrderCode INTO v_found, v_order FROM TR_TransportFromMst f WHERE f.OSDeliveryCode = OSDeliveryCode AND f.DeleteUser = 0 ORDER BY f.TransportFormMstID DESC LIMIT 1;
+  SELECT 1, f.TransportOrderCode INTO v_found, v_order FROM TR_TransportFromMst f WHERE (f.OSDeliveryCode = OSDeliveryCode OR f.ExternalCode = OSDeliveryCode) AND f.DeleteUser = 0 ORDER BY f.TransportFormMstID DESC LIMIT 1;
   IF v_found = 0 THEN SELECT '10404'; LEAVE proc; END IF;
   SELECT o.TransportOrderID, o.DomesticDeliveryCode INTO v_orderId, v_code FROM TR_TransportOrderMst o WHERE o.TransportOrderCode = v_order AND o.DeleteUser = 0 LIMIT 1;
   IF v_orderId IS NULL THEN SELECT '10406'; LEAVE proc; END IF;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J36: agent client login (AgentPlayAPI.Post_Login to AgentPlayAPIBLL.Post_Login).</summary>
+    /// <summary>J36: agent client login and express codes (AgentPlayAPI.Post_Login, Post_GetExpressCode to AgentPlayAPIBLL).</summary>
     public class AgentClientTests
     {
         [Fact]
@@ -25,6 +25,19 @@ namespace Beyond.Tests
             Assert.Equal(member.UserCode, (string)user["UserCode"]);
             Assert.Null((string)user["Password"]);
             Assert.NotNull(new PDAApi().Get<Log_UserInfo>(a => a.UserID == id));
+        }
+
+        [Fact]
+        public void Post_GetExpressCode_hands_over_the_domestic_code_of_a_parcel_named_by_its_external_code()
+        {
+            string external = Rows.Code("EX");
+            var mst = new TR_TransportFromMst { OSDeliveryCode = Rows.Code("OS"), ExternalCode = external, StatusFlag = 1, DeleteUser = 0 };
+            mst.TransportFormMstID = new PDAApi().AddReturnID(mst);
+            new PDAApi().Add(new TR_TransportFromDtl { TransportFormMstID = mst.TransportFormMstID, HasInsure = false });
+            string answer = null;
+            Http.Run("/API/AgentPlayAPI.asmx", "", c => answer = new AgentPlayAPI().Post_GetExpressCode(external));
+            var codes = JObject.Parse((string)JObject.Parse(answer)["StrOut"]);
+            Assert.Equal(mst.OSDeliveryCode, (string)codes[external]);
         }
     }
 }
