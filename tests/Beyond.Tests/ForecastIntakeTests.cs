@@ -1,13 +1,14 @@
 using Beyond.API.ToBusiness;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J35: a partner's forecast (TransportBusinessAPI.SaveTransportFrom to TransportBusinessAPIBLL.SaveTransportFromForAPI).</summary>
+    /// <summary>J35: a partner's forecast (TransportBusinessAPI.SaveTransportFrom to TransportBusinessAPIBLL.SaveTransportFromForAPI) and the warehouses' channels (GetForeignWarehouseInfo).</summary>
     public class ForecastIntakeTests
     {
         private static JObject Save(string apiKey, string userCode, string code, int warehouseId, string channel, decimal price = 12.5m)
@@ -46,6 +47,18 @@ namespace Beyond.Tests
             Assert.Equal("非法的用户", (string)Save("wrong", member.UserCode, Rows.Code("1Z"), house, channel)["StrOut"]);
             Assert.Contains("缺少货物单价", (string)Save(member.Password, member.UserCode, Rows.Code("1Z"), house, channel, 0m)["StrOut"]);
             Assert.Equal("请选择正确的海外仓库", (string)Save(member.Password, member.UserCode, Rows.Code("1Z"), house + 100000, channel)["StrOut"]);
+        }
+
+        [Fact]
+        public void GetForeignWarehouseInfo_lists_a_channel_under_the_warehouses_it_is_bound_to_only()
+        {
+            var api = new PDAApi();
+            int house = api.AddReturnID(new Tst_VirtualAddress { StatusFlag = 1, DeleteUser = 0 });
+            string bound = Rows.Code("CB");
+            api.Add(new Tst_TransportChannel { ChannelCode = bound, ChannelWarehouseBind = "," + house + ",", StatusFlag = 1, HasChildChannel = false, HasFrontShow = true, HasUploadIDCard = false, DeleteUser = 0 });
+            api.Add(new Tst_TransportChannel { ChannelCode = Rows.Code("CO"), ChannelWarehouseBind = "," + house + "7,", StatusFlag = 1, HasChildChannel = false, HasFrontShow = true, HasUploadIDCard = false, DeleteUser = 0 });
+            var listed = JArray.Parse(new TransportBusinessAPI().GetForeignWarehouseInfo()).Where(a => (int)a["WarehouseID"] == house).Select(a => (string)a["ChannelCode"]);
+            Assert.Equal(new[] { bound }, listed);
         }
     }
 }

@@ -93,7 +93,7 @@ namespace Beyond.ToBusiness.API
             foreach (var item in warehouseList)
             {
                 filterChannel = new List<Tst_TransportChannel>();
-                filterChannel = chennelList.Where(a => a.ChannelWarehouseBind.Contains(item.AddressID.ToString())).ToList();
+                filterChannel = chennelList.Where(a => ("," + a.ChannelWarehouseBind + ",").Contains("," + item.AddressID + ",")).ToList();
 
                 foreach (var subItem in filterChannel)
                 {
