@@ -1,10 +1,12 @@
 using System;
 using Beyond.API;
 using Beyond.Business.API;
+using Beyond.Business.Cache;
 using Beyond.Business.Finance;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.DBEntity.Rebate;
 using Beyond.Business.Common;
+using Beyond.Param.Common;
 using Xunit;
 
 namespace Beyond.Tests
@@ -35,14 +37,37 @@ namespace Beyond.Tests
             TR_TransportFromMst parcel;
             var user = Member(out parcel);
             string serial = Rows.Code("S");
-            Assert.Contains("<error_code>100</error_code>", Call("recharge", user.EMail, serial, parcel.OSDeliveryCode, "20"));
+            int rate = new PDAApi().AddReturnID(new Fin_ExchangeRate { CurrencyForm = EnumCurrencyEnum.USD, CurrencyTo = EnumCurrencyEnum.RMB, Rate = 6.5m, StatusFlag = 1, DeleteUser = 0 });
+            CacheManager.FlushAll();
+            try
+            {
+                Assert.Contains("<error_code>100</error_code>", Call("recharge", user.EMail, serial, parcel.OSDeliveryCode, "20"));
+                int? id = user.UserID;
+                decimal credit = Math.Round(20m * new Fin_ExchangeRateBLL().GetRateCommon(), 2);
+                Assert.Equal(10m + credit, new PDAApi().Get<Mem_UserMst>(a => a.UserID == id).UnRefundAmount);
+                Assert.NotNull(new PDAApi().Get<Fin_UserWalletTransaction>(a => a.PayRelateCode == serial && a.Amount == credit));
+                Assert.Contains("<error_code>104</error_code>", Call("recharge", user.EMail, serial, parcel.OSDeliveryCode, "20"));
+                Assert.Contains("<error_code>103</error_code>", Call("recharge", user.EMail, Rows.Code("S"), parcel.OSDeliveryCode, "-1"));
+                Assert.Equal(1, new PDAApi().GetCount<RebateDelta>(a => a.SeralNo == serial && a.RequestState == 1));
+            }
+            finally
+            {
+                new PDAApi().Edit(new Fin_ExchangeRate { DeleteUser = 1 }, (Fin_ExchangeRate a) => a.RateID == rate);
+                CacheManager.FlushAll();
+            }
+        }
+
+        [Fact]
+        public void Recharge_fails_and_credits_nothing_while_no_usd_rate_is_on_file()
+        {
+            TR_TransportFromMst parcel;
+            var user = Member(out parcel);
+            string serial = Rows.Code("S");
+            CacheManager.FlushAll();
+            Assert.Contains("<error_code>106</error_code>", Call("recharge", user.EMail, serial, parcel.OSDeliveryCode, "20"));
             int? id = user.UserID;
-            decimal credit = Math.Round(20m * new Fin_ExchangeRateBLL().GetRateCommon(), 2);
-            Assert.Equal(10m + credit, new PDAApi().Get<Mem_UserMst>(a => a.UserID == id).UnRefundAmount);
-            Assert.NotNull(new PDAApi().Get<Fin_UserWalletTransaction>(a => a.PayRelateCode == serial && a.Amount == credit));
-            Assert.Contains("<error_code>104</error_code>", Call("recharge", user.EMail, serial, parcel.OSDeliveryCode, "20"));
-            Assert.Contains("<error_code>103</error_code>", Call("recharge", user.EMail, Rows.Code("S"), parcel.OSDeliveryCode, "-1"));
-            Assert.Equal(1, new PDAApi().GetCount<RebateDelta>(a => a.SeralNo == serial && a.RequestState == 1));
+            Assert.Equal(10m, new PDAApi().Get<Mem_UserMst>(a => a.UserID == id).UnRefundAmount);
+            Assert.Equal(0, new PDAApi().GetCount<RebateDelta>(a => a.SeralNo == serial && a.RequestState == 1));
         }
 
         [Fact]

@@ -12,7 +12,7 @@ namespace Beyond.Business.Finance
     {
         /// <summary>
         /// 取得两个币种间的汇率(源币种 * 汇率 = 目标币种);同币种为1,
-        /// 只有反向汇率时取其倒数,没有汇率时为1(金额不变)
+        /// 只有反向汇率时取其倒数,没有汇率时为0(调用方据此判断取汇率失败)
         /// </summary>
         /// <param name="currencyFrom">源币种ID</param>
         /// <param name="currencyTo">目标币种ID</param>
@@ -25,7 +25,7 @@ namespace Beyond.Business.Finance
             if (rate != null) return rate.Rate.Value;
             rate = rateList.FirstOrDefault(a => a.CurrencyForm == currencyTo && a.CurrencyTo == currencyFrom && a.DeleteUser == 0 && a.Rate > 0);
             if (rate != null) return 1 / rate.Rate.Value;
-            return 1;
+            return 0;
         }
 
         /// <summary>

@@ -296,7 +296,13 @@ namespace Beyond.Business.API.RebatesMe
                         logData.CurrencyId = Beyond.Param.Common.EnumCurrencyEnum.USD;
                         logData.CurrencyName = "USD";
                         logData.DeltaRate = rate;
-                        CompleteDelta(member_email, serial_no, ref error_msg, ref errorCode, Math.Round(deltaAmount * rate, 2));
+                        if (rate > 0)
+                            CompleteDelta(member_email, serial_no, ref error_msg, ref errorCode, Math.Round(deltaAmount * rate, 2));
+                        else
+                        {
+                            error_msg = "冲值接口未取到美金汇率，请联系示例物流接口对接人。";
+                            errorCode = 106;
+                        }
                     }
                 }
             }
