@@ -88,11 +88,11 @@ namespace Beyond.Business
             {
                 return false;//省份验证
             }
-            // 900307 becomes 90-03-07; the two-digit year is expanded by the current culture's
-            // calendar rules.
+            // 900307 becomes 90-03-07, read as yy-MM-dd whatever the current culture; the
+            // two-digit year is expanded by the invariant calendar's rules.
             string birth = idNumber.Substring(6, 6).Insert(4, "-").Insert(2, "-");
             DateTime time = new DateTime();
-            if (DateTime.TryParse(birth, out time) == false)
+            if (DateTime.TryParseExact(birth, "yy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out time) == false)
             {
                 return false;//生日验证
             }

@@ -31,6 +31,13 @@ namespace Beyond.Tests
             Assert.Equal(-3, (int)IdCard("110105194912310021")["error_code"]);
         }
 
+        [Fact]
+        public void IDcard_reads_the_birth_date_of_a_15_digit_card_as_year_month_day()
+        {
+            Assert.Equal(0, (int)IdCard("110105900307123")["error_code"]);
+            Assert.Equal(-3, (int)IdCard("110105901307123")["error_code"]);
+        }
+
         private static JObject AddLog(string data)
         {
             return JObject.Parse(Http.Run(new verify(), "/API/verify.aspx", "act=AddLog", null, new Dictionary<string, string> { { "data", data } }));
