@@ -211,7 +211,7 @@ namespace Beyond.Business.Tracking
             var orderMst = Get<TR_TransportOrderMst>(a => a.TransportOrderCode == package.shippingNo && a.DeleteUser == 0);
             if (orderMst == null)
             {
-                Beyond.Business.Log.Log_LogisticApiBLL.InsertLog("-100", "FPX", strJson, "", "FPX回推轨迹未找到转运单", package.shippingNo);
+                Beyond.Business.Log.Log_LogisticApiBLL.InsertLog("-100", "FPX", strJson, "FPX回推轨迹未找到转运单", package.shippingNo, "");
                 return false;
             }
             string content = GetFPXTrackingContent(package);
