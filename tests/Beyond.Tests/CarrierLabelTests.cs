@@ -216,6 +216,18 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void PrintHkztOrder_writes_its_number_as_the_external_code_and_takes_the_parcel_off_its_bin()
+        {
+            string number;
+            var mst = RuleParcel("HKZT", out number);
+            new PDAApi().Edit(new TR_TransportFromMst { ForeignStoreCode = "D-07" }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintHkztOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            Assert.Equal(number, (string)JObject.Parse(result)["ExternalCode"]);
+            Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
+        }
+
+        [Fact]
         public void PrintKJYOrder_refuses_an_empty_code()
         {
             Assert.Equal("参数不能为空", new WareHouseAPIV1().PrintKJYOrder("WH-LOCAL-KEY", "", 7));

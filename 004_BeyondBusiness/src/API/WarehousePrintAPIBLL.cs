@@ -1548,6 +1548,8 @@ namespace Beyond.Business.API
             {
                 return new TransportOrderEx { BagName = print.ErrMsg, IsFinish = false };
             }
+            //取到的号同时为外部单号(同本类其他打单)
+            Edit<TR_TransportOrderMst>(new TR_TransportOrderMst { ExternalCode = print.WaybillCode }, a => a.TransportOrderID == print.OrderId);
             var tempEntity = GetPrintZFData(codes[0]);
             tempEntity.IsFinish = true;
             return tempEntity;
