@@ -358,8 +358,8 @@ namespace Beyond.Business.API
         }
 
         /// <summary>
-        /// 出库扫描列表（旧系统，Tst_TransportOutUSAWarehouseView）：按仓库、渠道、产品、客户编号筛选；
-        /// 合箱的列转运单号（每单一行），单票的列快递单号
+        /// 出库扫描列表（旧系统，Tst_TransportOutUSAWarehouseView）：按仓库、渠道、产品、客户编号、是否有库位和付款时间筛选，
+        /// 按 OrderBy 排序（同 GetExWarehouseScanningList2）；合箱的列转运单号（每单一行），单票的列快递单号
         /// </summary>
         public List<OutListResponse> GetExWarehouseScanningList(OutListRequest request)
         {
@@ -372,7 +372,11 @@ namespace Beyond.Business.API
                 where.And(a => a.ProductCode == request.ProductCode);
             if (!string.IsNullOrEmpty(request.UserCode))
                 where.And(a => a.UserCode == request.UserCode);
-            return GetList<Beyond.ViewEntity.Tst_TransportOutUSAWarehouseView>(0, null, where, null).Select(a => new OutListResponse
+            if (request.HasStoreCode == "1" || request.HasStoreCode == "true")
+                where.And(a => !string.IsNullOrEmpty(a.StoreCode));
+            else if (request.HasStoreCode == "0" || request.HasStoreCode == "false")
+                where.And(a => string.IsNullOrEmpty(a.StoreCode));
+            var response = GetList<Beyond.ViewEntity.Tst_TransportOutUSAWarehouseView>(0, null, where, null).Select(a => new OutListResponse
             {
                 IsPay = a.PayFlag == (short)PayType.Paid ? "已支付" : "未支付",
                 TransportOrderCode = a.IsMerger ? a.TransportOrderCode : a.DeliveryCode,
@@ -389,6 +393,16 @@ namespace Beyond.Business.API
                 TrueName = a.TrueName,
                 WarehouseInTime = a.OSWarehouseInTime
             }).GroupBy(a => a.TransportOrderCode).Select(a => a.First()).ToList();
+            //付款时间(PayDate 为 yyyy-MM-dd HH:mm:ss)
+            if (request.isPayTime && request.BeginPayTime.HasValue)
+                response = response.Where(a => a.PayDate != null && string.CompareOrdinal(a.PayDate, request.BeginPayTime.Value.ToString("yyyy-MM-dd HH:mm:ss")) >= 0).ToList();
+            if (request.isPayTime && request.EndPayTime.HasValue)
+                response = response.Where(a => a.PayDate != null && string.CompareOrdinal(a.PayDate, request.EndPayTime.Value.ToString("yyyy-MM-dd HH:mm:ss")) <= 0).ToList();
+            if (request.OrderBy == "2")
+                return response.OrderBy(a => a.PayDate).ToList();
+            if (request.OrderBy == "1")
+                return response.OrderBy(a => a.StoreCode).ToList();
+            return response.OrderBy(a => a.PayDate).OrderBy(a => a.StoreCode).ToList();
         }
 
         /// <summary>
@@ -506,7 +520,7 @@ namespace Beyond.Business.API
         /// </summary>
         public List<Beyond.ViewEntity.TrView_FiveWarehousePull> GetFiveTransportPull(OutListRequest request)
         {
-            return GetList<Beyond.ViewEntity.TrView_FiveWarehousePull>(0, null, a => a.StoredCode != "" && a.TransportOrderCode != "", null);
+            return GetList<Beyond.ViewEntity.TrView_FiveWarehousePull>(0, null, a => !string.IsNullOrEmpty(a.StoredCode) && !string.IsNullOrEmpty(a.TransportOrderCode), null);
         }
 
         /// <summary>
