@@ -2,16 +2,19 @@
 # Builds Beyond and starts it on this machine: MariaDB on 127.0.0.1:3307 (data in .data/, created when missing),
 # RabbitMQ on 127.0.0.1:5672 (data in .data/rabbitmq; its user, exchange and queues from db/rabbitmq.json),
 # fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src),
-# and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099.
+# and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099, which the same nginx also serves over
+# https on 127.0.0.1:8443 for the clients that take only https (the USPS label service).
 #   bash start.sh        build, start everything, return once the site answers
-#   bash start.sh db     start only the database and the broker (used by the tests)
+#   bash start.sh db     start only the database, the broker and nginx (used by the tests)
 #   bash start.sh stop   stop what this script started
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
 DATA=$ROOT/.data/mariadb RUN=$ROOT/.run SITE=$ROOT/002_Beyond/src
-DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080 MQ_PORT=5672
+DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080 MQ_PORT=5672 TLS_PORT=8443 TLS=$ROOT/.data/tls
 mkdir -p "$RUN"
 export MONO_IOMAP=all
+# Mono's certificate store for the site (and the tests, test.sh): it trusts the https certificate of 127.0.0.1 alone.
+MONO_CONFIG=$ROOT/.data/config
 # The broker runs as the calling user without systemd: Debian's wrappers in /usr/sbin would switch root to the
 # rabbitmq user, so the scripts behind them are called. Its Erlang node and epmd listen on 127.0.0.1 only.
 MQ_BIN=/usr/lib/rabbitmq/bin
@@ -63,11 +66,15 @@ start_outside() {
   echo $! >"$RUN/outside.pid"
 }
 
-start_site() {
-  # From the site root, where the setting ConfigPath (Config/) finds the XML config files.
-  (cd "$SITE" && exec fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT /printlog=False \
-    >"$RUN/fastcgi.log" 2>&1) &
-  echo $! >"$RUN/fastcgi.pid"
+start_nginx() {
+  if [ -f "$RUN/nginx.pid" ] && kill -0 "$(cat "$RUN/nginx.pid")" 2>/dev/null; then return; fi
+  # A self-signed certificate for IP 127.0.0.1, made once and imported into Mono's store under .data/config only.
+  if [ ! -f "$TLS/cert.pem" ]; then
+    mkdir -p "$TLS"
+    openssl req -x509 -newkey rsa:2048 -nodes -days 3650 -subj /CN=127.0.0.1 -addext subjectAltName=IP:127.0.0.1 \
+      -keyout "$TLS/key.pem" -out "$TLS/cert.pem" 2>/dev/null
+    XDG_CONFIG_HOME=$MONO_CONFIG cert-sync --quiet --user "$TLS/cert.pem"
+  fi
   cat >"$RUN/nginx.conf" <<CONF
 worker_processes 1;
 pid $RUN/nginx.pid;
@@ -87,10 +94,24 @@ http {
       fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
     }
   }
+  server {
+    listen 127.0.0.1:$TLS_PORT ssl;
+    ssl_certificate $TLS/cert.pem;
+    ssl_certificate_key $TLS/key.pem;
+    location / { proxy_pass http://127.0.0.1:8099; }
+  }
 }
 CONF
   mkdir -p "$RUN/tmp"
   nginx -c "$RUN/nginx.conf"
+}
+
+start_site() {
+  # From the site root, where the setting ConfigPath (Config/) finds the XML config files.
+  (cd "$SITE" && XDG_CONFIG_HOME=$MONO_CONFIG exec fastcgi-mono-server4 /applications=/:"$SITE" /socket=tcp:127.0.0.1:$FCGI_PORT \
+    /printlog=False >"$RUN/fastcgi.log" 2>&1) &
+  echo $! >"$RUN/fastcgi.pid"
+  start_nginx
   for _ in $(seq 90); do
     case $(curl -s -o /dev/null -w '%{http_code}' "http://127.0.0.1:$HTTP_PORT/" || true) in 000|502|504) sleep 1 ;; *) return ;; esac
   done
@@ -99,7 +120,7 @@ CONF
 
 case "${1:-all}" in
   stop) stop ;;
-  db) start_db; start_mq ;;
+  db) start_db; start_mq; start_nginx ;;
   all)
     dotnet build "$ROOT/Beyond.sln" -nologo -v q
     start_db

@@ -1,10 +1,11 @@
 // Stand-in for the carriers' number and label services: the common label service (JSON with orderNo, answered
 // as TrackingResponse: SfNewClient, ChinaEmsClient, CommonClient, Pelican, the report-label and cancel URLs of
 // Sys_KeyValueCommon), the SF express SOAP service (SFAccessBLL), YunDa's XML form interface (YunDaClient,
-// YunDaGuoJiClient), the EMS number pool (TjhyTrackingNumber), the GSS gateway, 4PX's delivery API (FPXChannelAPI) and
-// SpeedPost's order online tool (tracking number and label of an order).
+// YunDaGuoJiClient), the EMS number pool (TjhyTrackingNumber), the GSS gateway, 4PX's delivery API (FPXChannelAPI),
+// SpeedPost's order online tool (tracking number and label of an order) and the USPS label service (EwsLabelServiceSoapClient).
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -197,6 +198,56 @@ namespace OutsideServices
                     Soap.Fault(call, "unknown operation " + operation.Name.LocalName);
                     break;
             }
+        }
+
+        /// <summary>
+        /// /usps/LabelService: the USPS label service, reached over https through the nginx front of start.sh (SOAP GetPostageLabel,
+        /// namespace www.envmgr.com/LabelService). A LabelRequest with AccountID, PassPhrase, ReferenceID, ToPostalCode and a
+        /// WeightOz above 0 gets Status 0, an EC…US tracking number derived from the ReferenceID and the label in four parts
+        /// (Label/Image), each a one-page PDF that carries the number; any other gets Status 1, no TrackingNumber and an ErrorMessage.
+        /// </summary>
+        public static void UspsLabelService(Call call)
+        {
+            var operation = Soap.Operation(call);
+            XNamespace ns = operation.Name.Namespace;
+            if (operation.Name.LocalName != "GetPostageLabel") { Soap.Fault(call, "unknown operation " + operation.Name.LocalName); return; }
+            var request = operation.Elements().First(e => e.Name.LocalName == "LabelRequest");
+            var missing = new[] { "AccountID", "PassPhrase", "ReferenceID", "ToPostalCode" }.Where(n => string.IsNullOrEmpty(Soap.Arg(request, n))).ToList();
+            double weightOz;
+            if (!double.TryParse(Soap.Arg(request, "WeightOz"), NumberStyles.Float, CultureInfo.InvariantCulture, out weightOz) || weightOz <= 0) missing.Add("WeightOz");
+            string number = "EC" + Program.Digits("USPS|" + Soap.Arg(request, "ReferenceID"), 9) + "US";
+            var response = missing.Count > 0
+                ? new XElement(ns + "LabelRequestResponse", new XElement(ns + "Status", 1), new XElement(ns + "ErrorMessage", string.Join(", ", missing) + " required"))
+                : new XElement(ns + "LabelRequestResponse", new XElement(ns + "Status", 0),
+                    new XElement(ns + "Label", Enumerable.Range(1, 4).Select(part => new XElement(ns + "Image", new XAttribute("PartNumber", part), LabelPdf("USPS " + number + " " + part + "/4")))),
+                    new XElement(ns + "TrackingNumber", number));
+            Soap.Reply(call, new XElement(ns + "GetPostageLabelResponse", response));
+        }
+
+        /// <summary>A one-page PDF (4x6 in) with one line of ASCII text, as base64.</summary>
+        static string LabelPdf(string text)
+        {
+            string content = "BT /F1 16 Tf 20 400 Td (" + text + ") Tj ET";
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 288 432] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Convert.ToBase64String(Encoding.ASCII.GetBytes(pdf.ToString()));
         }
 
         static long poolNext = DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 100000000;

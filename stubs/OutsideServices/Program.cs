@@ -1,5 +1,5 @@
 // Stands in for the outside services the code calls: the job server, the mail WCF service, the carriers' number
-// and label services (SF, YunDa, EMS, Pelican, GSS, 4PX, SpeedPost, the common label service), the image/file server, the SMS gateways,
+// and label services (SF, YunDa, EMS, Pelican, GSS, 4PX, SpeedPost, USPS, the common label service), the image/file server, the SMS gateways,
 // Baidu Translate, the ID-card check, and the partner pushes (risk and duplicate checks, JD, ACS, SG warehouse, GY,
 // Dow Jones). It listens on http://127.0.0.1:8099/ and computes each answer from the request, in the shape the
 // caller parses. Files it is given are kept under the temp folder (outside-services/files).
@@ -75,6 +75,7 @@ namespace OutsideServices
             { "/gss", Couriers.Gss },
             { "/fpx", Couriers.Fpx },
             { "/speedpost/OrderOnlineTool", Couriers.SpeedPost },
+            { "/usps/LabelService", Couriers.UspsLabelService },
             { "/upload/UploadFile.asmx", Files.UploadFileService },
             { "/upload/files/", Files.Download },
             { "/sms", Messages.SmsService },

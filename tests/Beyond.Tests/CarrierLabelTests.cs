@@ -119,6 +119,24 @@ namespace Beyond.Tests
             Assert.Equal("只有在美国仓库，才可以打单！", (string)JObject.Parse(result)["ReturnAddress1"]);
         }
 
+        [Fact]
+        public void GenerateUSPSNumber_gets_a_new_label_over_https_writes_its_number_on_the_order_and_takes_the_parcel_off_its_bin()
+        {
+            var mst = Rows.PaidParcel("USPS");
+            var api = new PDAApi();
+            api.Edit(new TR_TransportOrderDtl { PostCode = "200120" }, (TR_TransportOrderDtl a) => a.TransportOrderID == mst.TransportOrderID);
+            api.Edit(new TR_TransportFromMst { WarehouseID = 1, IsMerger = false, ProductNumEXR = 1, ProductPriceEXR = 10, ForeignStoreCode = "U-01" }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            string result = null;
+            Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().GenerateUSPSNumber("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+            var json = JObject.Parse(result);
+            string number = (string)json["LabelSubtype"];
+            Assert.False(string.IsNullOrEmpty(number), (string)json["ReturnAddress1"]);
+            Assert.Equal(number, api.Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID).ExternalCode);
+            for (int i = 1; i <= 4; i++)
+                Assert.Contains(number, System.Text.Encoding.ASCII.GetString(Convert.FromBase64String((string)json["Image" + i])));
+            Assert.Equal("", Rows.Reload(mst).ForeignStoreCode);
+        }
+
         /// <summary>A paid parcel without number on a channel of its own whose number rule gives express's numbers from a number-table pool holding one number; the rule cache is dropped.</summary>
         private static TR_TransportFromMst RuleParcel(string express, out string number)
         {
