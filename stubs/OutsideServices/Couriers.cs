@@ -219,35 +219,9 @@ namespace OutsideServices
             var response = missing.Count > 0
                 ? new XElement(ns + "LabelRequestResponse", new XElement(ns + "Status", 1), new XElement(ns + "ErrorMessage", string.Join(", ", missing) + " required"))
                 : new XElement(ns + "LabelRequestResponse", new XElement(ns + "Status", 0),
-                    new XElement(ns + "Label", Enumerable.Range(1, 4).Select(part => new XElement(ns + "Image", new XAttribute("PartNumber", part), LabelPdf("USPS " + number + " " + part + "/4")))),
+                    new XElement(ns + "Label", Enumerable.Range(1, 4).Select(part => new XElement(ns + "Image", new XAttribute("PartNumber", part), Convert.ToBase64String(Files.LabelPdf("USPS " + number + " " + part + "/4"))))),
                     new XElement(ns + "TrackingNumber", number));
             Soap.Reply(call, new XElement(ns + "GetPostageLabelResponse", response));
-        }
-
-        /// <summary>A one-page PDF (4x6 in) with one line of ASCII text, as base64.</summary>
-        static string LabelPdf(string text)
-        {
-            string content = "BT /F1 16 Tf 20 400 Td (" + text + ") Tj ET";
-            var objects = new[]
-            {
-                "<< /Type /Catalog /Pages 2 0 R >>",
-                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 288 432] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
-                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
-                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
-            };
-            var pdf = new StringBuilder("%PDF-1.4\n");
-            var offsets = new List<int>();
-            for (int i = 0; i < objects.Length; i++)
-            {
-                offsets.Add(pdf.Length);
-                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
-            }
-            int xref = pdf.Length;
-            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
-            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
-            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
-            return Convert.ToBase64String(Encoding.ASCII.GetBytes(pdf.ToString()));
         }
 
         static long poolNext = DateTime.UtcNow.Ticks / TimeSpan.TicksPerSecond % 100000000;

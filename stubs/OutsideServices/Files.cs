@@ -63,8 +63,8 @@ namespace OutsideServices
             return local.StartsWith(root + Path.DirectorySeparatorChar) ? local : null;
         }
 
-        /// <summary>A one-page 100×150 mm PDF label showing the tracking number.</summary>
-        static byte[] LabelPdf(string number)
+        /// <summary>A one-page 100×150 mm PDF label showing the tracking number (and the USPS label parts, Couriers).</summary>
+        internal static byte[] LabelPdf(string number)
         {
             string text = "BT /F1 20 Tf 30 300 Td (" + number + ") Tj ET";
             string[] objects =
