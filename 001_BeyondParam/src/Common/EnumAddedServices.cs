@@ -43,7 +43,7 @@ namespace Beyond.Param.Common
         /// <summary>
         /// 已签收
         /// </summary>
-        [EnumAttribute("已到达")]
+        [EnumAttribute("已签收")]
         public const int Sign = 5;
 
         /// <summary>
