@@ -68,9 +68,9 @@ namespace Beyond.Param.Enum
         public const int FirstAndContinuedOrder = 3;
         [Common.Enum("单价重模式")]
         public const int UnitPriceOfWeight = 4;
-        [Common.Enum("首续件模式")]
+        [Common.Enum("单价件模式")]
         public const int UnitPriceOfItem = 5;
-        [Common.Enum("首续单模式")]
+        [Common.Enum("单价单模式")]
         public const int UnitPriceOfOrder = 6;
         [Common.Enum("总重模式")]
         public const int AuctionPriceOfWeight = 7;
