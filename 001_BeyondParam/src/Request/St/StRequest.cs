@@ -89,7 +89,7 @@ namespace Beyond.Param.Request.St
         /// <summary>
         /// 县
         /// </summary>
-        [JsonProperty("ConsigneeCounty")]
+        [JsonProperty("consigneeCounty")]
         public string ConsigneeCounty
         {
             get { return _ConsigneeCounty; }
