@@ -634,22 +634,27 @@ namespace Beyond.API
             {
                 Beyond.Entity.TransportNew.TransportOrderEx datall = (Beyond.Entity.TransportNew.TransportOrderEx)result.Result;
                 string json = "{";
-                json += "\"ExternalCode\":\"" + datall.ExternalCode + "\",";
-                json += "\"AreaNamePath\":\"" + datall.AreaNamePath + "\",";
-                json += "\"Volume\":\"" + datall.Volume + "\",";
-                json += "\"TransportOrderCode\":\"" + datall.TransportOrderCode + "\",";
-                json += "\"Mobile\":\"" + datall.Mobile + "\",";
-                json += "\"TrueName\":\"" + datall.TrueName + "\",";
-                json += "\"Adrress\":\"" + datall.Address + "\",";
-                json += "\"ZipCode\":\"" + datall.F_ZipCode + "\",";
+                json += "\"ExternalCode\":\"" + JsonText(datall.ExternalCode) + "\",";
+                json += "\"AreaNamePath\":\"" + JsonText(datall.AreaNamePath) + "\",";
+                json += "\"Volume\":\"" + JsonText(datall.Volume) + "\",";
+                json += "\"TransportOrderCode\":\"" + JsonText(datall.TransportOrderCode) + "\",";
+                json += "\"Mobile\":\"" + JsonText(datall.Mobile) + "\",";
+                json += "\"TrueName\":\"" + JsonText(datall.TrueName) + "\",";
+                json += "\"Adrress\":\"" + JsonText(datall.Address) + "\",";
+                json += "\"ZipCode\":\"" + JsonText(datall.F_ZipCode) + "\",";
                 json += "\"Weight\":" + datall.Weight + ",";
-                json += "\"CatalogName\":\"" + datall.CatalogName + "\",";
+                json += "\"CatalogName\":\"" + JsonText(datall.CatalogName) + "\",";
                 json += "\"ProductNum\":" + datall.ProductNum + ",";
                 json += "\"ProductPrice\":" + datall.ProductPrice + "";
                 json += "}";
                 return json;
             }
             return "" ;
+        }
+
+        private static string JsonText(object value)
+        {
+            return HttpUtility.JavaScriptStringEncode(Convert.ToString(value));
         }
 
         #region "管理员后台PDA验证"
