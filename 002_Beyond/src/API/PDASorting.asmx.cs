@@ -130,7 +130,7 @@ namespace Beyond.API
                 }
                 else
                 {
-                    result = "{\"UserID\":\"" + new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey) + "\",\"OrgID\":\"" + Userlogin.OrgID + "\",\"TrueName\":\"" + Userlogin.TrueName + "\",\"WarehouseID\":\"" + Userlogin.VWarehouseID + "\",\"jobNumber\":\"" + Userlogin.JobNumber + "\",\"Memo\":\"" + Userlogin.Memo + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + Userlogin.OrgIDPath + "\",\"warehouseCode\":\"" + Userlogin.Nickname + "\"}";
+                    result = "{\"UserID\":\"" + JsonEsc(new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey)) + "\",\"OrgID\":\"" + JsonEsc(Userlogin.OrgID) + "\",\"TrueName\":\"" + JsonEsc(Userlogin.TrueName) + "\",\"WarehouseID\":\"" + JsonEsc(Userlogin.VWarehouseID) + "\",\"jobNumber\":\"" + JsonEsc(Userlogin.JobNumber) + "\",\"Memo\":\"" + JsonEsc(Userlogin.Memo) + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + JsonEsc(Userlogin.OrgIDPath) + "\",\"warehouseCode\":\"" + JsonEsc(Userlogin.Nickname) + "\"}";
 
                 }
             }
@@ -295,6 +295,11 @@ namespace Beyond.API
         private void WriteContext(string obj)
         {
             TrJsonHelper.WriteJson(Context, obj);
+        }
+
+        private static string JsonEsc(object value)
+        {
+            return HttpUtility.JavaScriptStringEncode(Convert.ToString(value));
         }
 
     }
