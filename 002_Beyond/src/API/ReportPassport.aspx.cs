@@ -53,7 +53,7 @@ namespace Beyond.API
                 if (Userlogin == null)
                     return GetErrResultStr("用户不存在或者密码错误");
 
-                if (Userlogin.VWarehouseID.Value <= 0)
+                if (!Userlogin.VWarehouseID.HasValue || Userlogin.VWarehouseID.Value <= 0)
                     return GetErrResultStr("用户未关联仓库");
                 else
                 {
