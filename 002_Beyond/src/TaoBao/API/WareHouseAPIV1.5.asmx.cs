@@ -278,6 +278,12 @@ namespace Beyond.TaoBao.API
             ReturnLogisticsTransferDtl logisticsTransferDtl = JsonHelper.JSONToObject<ReturnLogisticsTransferDtl>(strJson);
             if (logisticsTransferDtl != null)
             {
+                logisticsTransferDtl.OPUserID = DecryptUserID(logisticsTransferDtl.StrOPUserID);
+                if (logisticsTransferDtl.OPUserID < 1)
+                {
+                    reParam.ErrMsg = "请登录后再操作";
+                    return TrJsonHelper.ToJson(reParam);
+                }
                 var result = Hqew.DMSFrame.Entry.ExecuteBLL.Execute(new Hqew.DMSFrame.Parameter.DMSParam()
                 {
                     AssemblyName = "Beyond.Business.dll",
