@@ -781,7 +781,7 @@ namespace Beyond.TaoBao.API {
                 result.BoolOut = true;
                 return TrJsonHelper.ToJson(result);
             } catch (Exception ex) {
-                result.BoolOut = true;
+                result.BoolOut = false;
                 result.StrOut = ex.Message;
                 return TrJsonHelper.ToJson(result);
             }
