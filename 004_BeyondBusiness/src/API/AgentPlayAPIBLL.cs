@@ -435,7 +435,7 @@ namespace Beyond.Business.API
         /// <returns></returns>
         public string Get_TransportChannel(int WarehouseID)
         {
-            var listTransPortChannel = GetList<Tst_TransportChannel>(0, null, new WhereClip<Tst_TransportChannel>(a => a.DeleteUser == 0 && a.StatusFlag == 1 && ExpressionExt.Like(a.ChannelWarehouseBind, "%" + WarehouseID + "%")), null);
+            var listTransPortChannel = GetList<Tst_TransportChannel>(0, null, new WhereClip<Tst_TransportChannel>(a => a.DeleteUser == 0 && a.StatusFlag == 1 && ExpressionExt.Like("," + a.ChannelWarehouseBind + ",", "%," + WarehouseID + ",%")), null);
             if (listTransPortChannel != null && listTransPortChannel.Count > 0)
                 return JsonHelper.ObjectToJSON(listTransPortChannel);
             else return string.Empty;
