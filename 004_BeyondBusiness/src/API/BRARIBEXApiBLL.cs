@@ -356,7 +356,7 @@ namespace Beyond.Business.API
                     var order = new Fin_OrderPay();
                     order.BankID = 0;
                     order.PayID = 1;
-                    order.UserID = 0;
+                    order.UserID = tst_TransportFromMst.CreateUser;
                     order.PayName = "钱包支付";
                     order.IP = result.StrOut2;
                     order.AllIP = "1";
@@ -445,6 +445,7 @@ namespace Beyond.Business.API
                         }
                         catch (Exception)
                         {
+                            return "获取收件人地址信息异常";
                         }
                         //保存地址信息
                         var trDom = this.Get<TR_TransportOrderDtl>(predicate: a => a.TransportOrderID == orderEntity.TransportOrderID);
@@ -530,7 +531,8 @@ namespace Beyond.Business.API
                             ts.AddTS(logEntity);
                             var tsa = new Hqew.DMSFrame.Access.TransactionScopeHandler();
                             string msg = "";
-                            tsa.Update(ts, ref msg);
+                            if (!tsa.Update(ts, ref msg))
+                                return "保存订单异常" + msg;
                         }
                     }
                 }
@@ -668,6 +670,8 @@ namespace Beyond.Business.API
                             catch (Exception ex)
                             {
                                 PushToJobManager.SendErrorSms("获取云购坊地址信息异常" + ex.Message + ":" + mst.ExternalCode, "13800000000");
+                                message = message + item + ":" + ex.Message;
+                                continue;
                             }
                             //保存地址信息
                             var trDom = this.Get<TR_TransportOrderDtl>(predicate: a => a.TransportOrderID == orderEntity1.TransportOrderID);
