@@ -468,14 +468,14 @@ namespace Beyond.Business.API
                                 }
                                 try
                                 {
-                                    // ChangeType cannot convert to Nullable<T> property types and
-                                    // throws. The empty catch then silently leaves those
-                                    // properties unset, like any other failed conversion.
-                                    var value = Convert.ChangeType(dr[item.Name], item.PropertyType);   //得到该字段的值
+                                    // Nullable<T> property types are converted through their
+                                    // underlying type. A failed conversion is reported to the caller.
+                                    var value = Convert.ChangeType(dr[item.Name], Nullable.GetUnderlyingType(item.PropertyType) ?? item.PropertyType);   //得到该字段的值
                                     item.SetValue(t, value, null);//给实例化的对象赋值
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    throw new InvalidOperationException("Column " + item.Name + " could not be converted to " + item.PropertyType.Name, ex);
                                 }
 
 
