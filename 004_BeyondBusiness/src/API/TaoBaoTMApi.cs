@@ -578,9 +578,10 @@ namespace Beyond.Business.API
                     logisticsOrder.logisticsRemark = tMlLogisticJob.LogisticsDetail.logisticsOrders[i].logisticsRemark;
                     logisticsOrder.occurTime = tMlLogisticJob.LogisticsDetail.logisticsOrders[i].occurTime;
                     logisticsOrder.logisticsCode = tMlLogisticJob.LogisticsDetail.logisticsOrders[i].logisticsCode;
-                    // Unlike the stock-in report, this always builds the image URL. It needs a
-                    // non-null logisticsErrorImgUrl on every logistics order.
-                    logisticsOrder.logisticsErrorImgUrl = uploadImg + tMlLogisticJob.LogisticsDetail.logisticsOrders[i].logisticsErrorImgUrl.Replace("\\", "/");
+                    // As in the stock-in report, the image URL is built only when an error image
+                    // is given.
+                    if (!string.IsNullOrEmpty(tMlLogisticJob.LogisticsDetail.logisticsOrders[i].logisticsErrorImgUrl))
+                        logisticsOrder.logisticsErrorImgUrl = uploadImg + tMlLogisticJob.LogisticsDetail.logisticsOrders[i].logisticsErrorImgUrl.Replace("\\", "/");
                     logisticsOrders.Add(logisticsOrder);
                 }
             }
@@ -1339,9 +1340,9 @@ namespace Beyond.Business.API
                     break;
             }
 
-            // Only data_digest is URL-encoded here. The XML body and the other fields go into the
+            // The XML body and data_digest are URL-encoded here. The other fields go into the
             // form body as they are.
-            string postdata = "logistics_interface=" + logistics_interface +
+            string postdata = "logistics_interface=" + BeyondV3.Utility.Utils.UrlEncode(logistics_interface) +
                                         "&logistic_provider_id=" + AppCode +
                                         "&msg_type=" + msg_type +
                                         "&data_digest=" + BeyondV3.Utility.Utils.UrlEncode(data_digest) +
