@@ -51,7 +51,7 @@ namespace Beyond.Business.API
                 List<TR_TransportFromMst> lst = this.GetList<TR_TransportFromMst>(0, null, p =>
                        (
                         p.OSDeliveryCode == deliveryCodecode || 
-                        p.OSDeliveryCode.Like("%" + deliveryCodecode + "-%")
+                        p.OSDeliveryCode.Like(deliveryCodecode + "-%")
                        )
                        && (p.DeleteUser == 0) && (p.StatusFlag != -15)
                 );
@@ -230,11 +230,11 @@ namespace Beyond.Business.API
                         orderEntity.StatusFlag = 2;
                         orderEntity.PayFlag = 2;
                         orderEntity.PayName = "钱包支付";
-                        // Null fields count as not empty here. When either ID-card image field is
+                        // When either ID-card image field is null or
                         // empty, nothing from this iteration is saved: the status set on
                         // orderEntity stays in memory, and the parcel keeps its cleared order
                         // code.
-                        if (orderDtl.IDCardFile != "" && orderDtl.IDCardFileEx != "")
+                        if (!string.IsNullOrEmpty(orderDtl.IDCardFile) && !string.IsNullOrEmpty(orderDtl.IDCardFileEx))
                         {
                             #region 支付成功自动派送
 
@@ -310,9 +310,10 @@ namespace Beyond.Business.API
                             TransactionScopeHandler handler = new TransactionScopeHandler();
                             string returnValue = "";
                             // The order, its details, the parcel, the pay record, the wallet and
-                            // payment logs, and the order log are committed together. The result
-                            // text is not checked.
-                            handler.Update(tentity, out returnValue);
+                            // payment logs, and the order log are committed together. A failed
+                            // commit returns its result text.
+                            if (!handler.Update(tentity, out returnValue))
+                                return string.IsNullOrEmpty(returnValue) ? "创建运单异常！" : returnValue;
                             #endregion
                         }
                     }
