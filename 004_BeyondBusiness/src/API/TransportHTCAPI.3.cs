@@ -44,6 +44,10 @@ namespace Beyond.Business.API
                         pay.GetAmount = 0;
                         string code = orderMst.TransportOrderCode;
                         TR_TransportOrderMst orderEntity = Get<TR_TransportOrderMst>(sq => sq.TransportOrderCode == code && sq.DeleteUser == 0);
+                        if (orderEntity == null)
+                        {
+                            continue;
+                        }
                         TR_TransportOrderDtl orderDtl = Get<TR_TransportOrderDtl>(sq => sq.TransportOrderID == orderEntity.TransportOrderID);
                         List<TR_TransportFromMst> fromList = GetList<TR_TransportFromMst>(0, null, sq => sq.TransportOrderCode == code, null);
                         try
@@ -131,6 +135,7 @@ namespace Beyond.Business.API
                             catch (Exception ex)
                             {
                                 PushToJobManager.SendErrorSms("获取海淘城地址信息异常" + ex.Message + ":" + mst.ExternalCode, "13800000000");
+                                continue;
                             }
 
                             orderDtl.Address = address.AddressInfo;
@@ -155,7 +160,7 @@ namespace Beyond.Business.API
                             orderEntity.StatusFlag = 10;
                             orderEntity.PayFlag = 2;
                             orderEntity.PayName = "钱包支付";
-                            if (orderDtl.IDCardFile != "" && orderDtl.IDCardFileEx != "")
+                            if (!string.IsNullOrEmpty(orderDtl.IDCardFile) && !string.IsNullOrEmpty(orderDtl.IDCardFileEx))
                             {
                                 tsEty.EditTS(orderEntity, sq => sq.TransportOrderID == orderEntity.TransportOrderID);
                                 tsEty.EditTS(orderDtl, sq => sq.TransportOrderID == orderEntity.TransportOrderID);
