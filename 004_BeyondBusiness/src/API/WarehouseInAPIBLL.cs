@@ -572,8 +572,15 @@ WITH    FromMst
         {
             SendEmailHandle sendMax = WarehouseInSendEmail;
             // Fire-and-forget. The callback ends the call so the delegate's resources are
-            // released, but any exception rethrown by EndInvoke there is not caught.
-            IAsyncResult ir = sendMax.BeginInvoke(request, warehouse, mem_UserDtl, mem_UserMst, ar => ((SendEmailHandle)ar.AsyncState).EndInvoke(ar), sendMax);
+            // released, and any exception rethrown by EndInvoke there is swallowed.
+            IAsyncResult ir = sendMax.BeginInvoke(request, warehouse, mem_UserDtl, mem_UserMst, ar =>
+            {
+                try
+                {
+                    ((SendEmailHandle)ar.AsyncState).EndInvoke(ar);
+                }
+                catch { }
+            }, sendMax);
         }
 
 
@@ -638,7 +645,7 @@ WITH    FromMst
         private void WarehouseInSendSMSAsyn(WarehouseInRequest request, string warehouse, Mem_UserDtl mem_UserDtl, Mem_UserMst mem_UserMst)
         {
             SendSMSHandle sendMax = WarehouseInSendSMS;
-            // Unlike the e-mail version, exceptions from the background SMS call are swallowed
+            // As in the e-mail version, exceptions from the background SMS call are swallowed
             // here.
             IAsyncResult ir = sendMax.BeginInvoke(request, warehouse, mem_UserDtl, mem_UserMst, ar =>
             {
