@@ -200,11 +200,11 @@ namespace Beyond.Business.API
                         {
                             // Counts run against the rows already accepted into response, so the
                             // first N rows in stored-procedure order are kept and later ones are
-                            // held back. The test is equality, so a limit of 0 for the ID card or
-                            // address never matches once any parcel is accepted.
+                            // held back. A limit of 0 for the ID card or address turns that check
+                            // off.
                             if ((!(string.IsNullOrEmpty(item.Mobile)) && response.Count(w => w.Mobile == item.Mobile) == readtimses[0]) ||
-                                (!(string.IsNullOrEmpty(item.IDCard)) && response.Count(w => w.IdCard == item.IDCard) == readtimses[1]) ||
-                                (!(string.IsNullOrEmpty(item.Address)) && response.Count(w => w.Address == item.Address) == readtimses[2])
+                                (readtimses[1] > 0 && !(string.IsNullOrEmpty(item.IDCard)) && response.Count(w => w.IdCard == item.IDCard) == readtimses[1]) ||
+                                (readtimses[2] > 0 && !(string.IsNullOrEmpty(item.Address)) && response.Count(w => w.Address == item.Address) == readtimses[2])
 
                              )
                             {
@@ -593,8 +593,13 @@ namespace Beyond.Business.API
             }
             var fromList = new List<TR_TransportFromMst>();
 
-            // fromOrder is dereferenced without a null check, so an order found by code with no
-            // live parcel row throws here.
+            // An order found by code with no live parcel row has nothing to print.
+            if (fromOrder == null)
+            {
+                tempEntity.BagName = "没有需要操作的订单";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
             if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
             {
                 fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
@@ -702,8 +707,10 @@ namespace Beyond.Business.API
                     }
 
                     // This takes any unused code from the stock pool. The read and the
-                    // mark-as-used happen in one transaction scope with no lock, so two concurrent
-                    // prints could pick the same code.
+                    // mark-as-used happen in one transaction scope under a lock, so concurrent
+                    // prints in this process take different codes.
+                    lock (symObj)
+                    {
                     var sp = Get<Tst_KJYCode>(a => a.IsReceive == false);
                     if (sp == null)
                     {
@@ -761,6 +768,7 @@ namespace Beyond.Business.API
                         tempEntity.BagName = errMsg;
                         tempEntity.IsFinish = false;
                         return tempEntity;
+                    }
                     }
                 }
 
@@ -1244,7 +1252,13 @@ namespace Beyond.Business.API
 
             var fromList = new List<TR_TransportFromMst>();
 
-            // Same unchecked fromOrder dereference as in the cross-border print.
+            // As in the cross-border print, an order with no live parcel row has nothing to print.
+            if (fromOrder == null)
+            {
+                tempEntity.BagName = "没有需要操作的订单";
+                tempEntity.IsFinish = false;
+                return tempEntity;
+            }
             if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
             {
                 fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
@@ -1833,7 +1847,7 @@ namespace Beyond.Business.API
                 }
             }
             //只有单个品名，且是“其他”转拼音
-            if ((dtoProList.Count == 1 && dtoProList[0].CatagoryName.ToUpper() == ("other").ToUpper()) || dtoProList[0].CatagoryName == "其他")
+            if (dtoProList.Count == 1 && (dtoProList[0].CatagoryName.ToUpper() == ("other").ToUpper() || dtoProList[0].CatagoryName == "其他"))
             {
                 rps.StrOut2 = PinYinHelper.Get(dtoProList[0].ProductName);
             }
