@@ -168,8 +168,12 @@ namespace Beyond.Business.API
                          where o.AddressID == param.IntIn2
                          select o.WarehouseCode).FirstOrDefault();
             Tst_WarehousingMain entity = tstwarehousingmainbll.GetEntity(new WhereClip<Tst_WarehousingMain>(o => ((o.WarehousingMainFlag == 1) && (o.DeleteFlag != 1)) && (o.StoreCode == query)));
-            // Throws if no open, undeleted main record exists for the store. The record is saved
-            // only when Finish returns true.
+            // Returns false if no open, undeleted main record exists for the store. The record is
+            // saved only when Finish returns true.
+            if (entity == null)
+            {
+                return flag;
+            }
             if (entity.Finish((int) param.IntIn2, param.UserID))
             {
                 flag = base.Edit<Tst_WarehousingMain>(entity) > 0;
