@@ -315,16 +315,15 @@ namespace Beyond.Business.API
             CustomsItem it = new CustomsItem();
             it.Quantity = mst.ProductNumEXR.Value;
             it.Value = mst.ProductPriceEXR.Value;
-            // The customs item weight is worked out separately from WeightOz above. Its branches
-            // do not all test the same entity's WeightUnit, so keep the two blocks in step when
-            // changing units.
+            // The customs item weight is worked out separately from WeightOz above, so keep the
+            // two blocks in step when changing units.
             if (order.WeightUnit == 1)
             {//镑
                 it.Weight = Convert.ToDecimal(Math.Round(Convert.ToDouble(order.Weight) * 16, 2));
             }
-            else if (mst.WeightUnit == 2)
+            else if (order.WeightUnit == 2)
             {//kg
-                it.Weight = Convert.ToDecimal(Math.Round(Convert.ToDouble(order.Weight) * 0.028, 2));
+                it.Weight = Convert.ToDecimal(Math.Round(Convert.ToDouble(order.Weight) * 35.274, 2));
             }
             else
             {
