@@ -39,6 +39,12 @@ namespace Beyond.Business.API
 
         Dictionary<int, Tst_Catalog> dicCatalog = new Dictionary<int, Tst_Catalog>();
 
+        private static readonly XmlSerializer yundaOrdersSerializer =
+            new XmlSerializer(typeof(order[]), new XmlRootAttribute { ElementName = "orders", Namespace = "" });
+
+        private static readonly XmlSerializer yundaResponsesSerializer =
+            new XmlSerializer(typeof(response[]), new XmlRootAttribute { ElementName = "responses", Namespace = "" });
+
         /// <summary>
         /// 获取韵达运单
         /// </summary>
@@ -257,9 +263,9 @@ namespace Beyond.Business.API
             xRoot.Namespace = "";
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", "");
-            // The root name is set here so the array serializes as orders instead of the default
-            // ArrayOf name.
-            ser = new XmlSerializer(typeof(order[]), xRoot);
+            // The root name is set on the shared serializer so the array serializes as orders
+            // instead of the default ArrayOf name.
+            ser = yundaOrdersSerializer;
             ser.Serialize(writer, new order[] { order }, ns);
 
             xw.Close();
@@ -289,7 +295,7 @@ namespace Beyond.Business.API
                 xRoot.Namespace = "";
                 XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
                 ns.Add("", "");
-                XmlSerializer ser = new XmlSerializer(typeof(response[]), xRoot);
+                XmlSerializer ser = yundaResponsesSerializer;
                 response[] yundaorders = (response[])ser.Deserialize(sr);
                 xw.Close();
 
