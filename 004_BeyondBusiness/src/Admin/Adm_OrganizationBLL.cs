@@ -72,7 +72,14 @@ namespace Beyond.Business.Admin
             if (Get<Adm_Organization>(null, new WhereClip<Adm_Organization>(a => a.OrgName == entity.OrgName && a.OrgID != entity.OrgID && a.DeleteUser == 0), null) == null)
             {
                 entity.UpdateTime = DateTime.Now;
-                return Edit(entity, new WhereClip<Adm_Organization>(a => a.OrgID == entity.OrgID && a.DeleteUser == 0)) > 0 ? true : false;
+                var stored = GetEntity(entity.OrgID);
+                if (stored != null) entity.NamePath = stored.ParentID == 0 ? entity.OrgName : GetEntity(stored.ParentID).NamePath + "-" + entity.OrgName;
+                if (Edit(entity, new WhereClip<Adm_Organization>(a => a.OrgID == entity.OrgID && a.DeleteUser == 0)) > 0)
+                {
+                    RefreshSubPaths(GetEntity(entity.OrgID));
+                    return true;
+                }
+                return false;
             }
             else
             {
@@ -111,9 +118,18 @@ namespace Beyond.Business.Admin
             return GetList<Adm_Organization>(0, null, new WhereClip<Adm_Organization>(a => a.DeleteUser == 0 && a.ParentID == ID), null);
         }
         #endregion
+        private void RefreshSubPaths(Adm_Organization parent)
+        {
+            foreach (var child in GetAdm_OrganizationByParentID(parent.OrgID.Value))
+            {
+                child.IDPath = parent.IDPath + "-" + child.OrgID;
+                child.NamePath = parent.NamePath + "-" + child.OrgName;
+                Edit(child, new WhereClip<Adm_Organization>(a => a.OrgID == child.OrgID));
+                RefreshSubPaths(child);
+            }
+        }
         /// <summary>
-        /// Rebuilds this unit's paths under its new parent. Only this row's paths are recomputed
-        /// here.
+        /// Rebuilds this unit's paths under its new parent, then those of its sub-units.
         /// </summary>
         public bool Move(Adm_Organization entity)
         {
@@ -135,6 +151,7 @@ namespace Beyond.Business.Admin
             bool flag = true;
             
             flag = Edit(entity, new WhereClip<Adm_Organization>(a => a.OrgID == entity.OrgID && a.DeleteUser == 0)) > 0 ? true : false;
+            if (flag) RefreshSubPaths(entity);
             // Users are reassigned whether or not the edit succeeded. The returned flag reflects
             // only the edit.
             new Adm_UserBLL().UpdateOrg(entity);
