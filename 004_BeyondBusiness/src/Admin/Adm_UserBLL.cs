@@ -245,6 +245,7 @@ namespace Beyond.Business.Admin
                                 Adm_Rights entity = Case;
                                 foreach (Adm_Group GroupCase in groupList)
                                 {
+                                    if (!groupRight.Any(g => g.GroupID == GroupCase.GroupID && g.RightID == entity.RightID)) continue;
                                     DataRow readline = topFunTable.NewRow();
                                     readline["RightID"] = entity.RightID;
                                     readline["RightName"] = entity.RightName;
