@@ -133,7 +133,13 @@ namespace Beyond.Business.Agent
                 transaction.AddTS(userWalletTransaction);
 
                 string message = "";
-                return new TransactionScopeHandler().Update(transaction, ref message);
+                if (new TransactionScopeHandler().Update(transaction, ref message))
+                {
+                    return true;
+                }
+                agent.TotalAmount = agent.TotalAmount - Convert.ToDecimal(entity.StrIn);
+                this.Edit<Agent_User>(agent, where);
+                return false;
             }
             else
             {
