@@ -177,9 +177,9 @@ namespace Beyond.TaoBao.Business.Transport
                         else
                             RemoveOldItmesEX(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
                     }
-                    // This is set after the failure branch as well, so a failed forecast still
-                    // reaches the return below with BoolOut true. ErrMsg stays filled.
-                    param.BoolOut = true;
+                    // This is set only when the forecast was created, so a failed forecast
+                    // reaches the return below with BoolOut false. ErrMsg stays filled.
+                    if (apiParam.BoolOut) param.BoolOut = true;
                 }
 
                 else
