@@ -330,7 +330,7 @@ namespace Beyond.ToBusiness.API
         public ResultParam GetLogisticTracking(TransportBusinessEntityAPI param)
         {
             ResultParam ack = new ResultParam();
-            if (!CheckUser(param.FromInfo.UserCode, param.apiKey, false))
+            if (!CheckUser(param.FromInfo.UserCode, param.apiKey))
             {
                 ack.BoolOut = false;
                 ack.StrOut = "非法的用户";
@@ -345,7 +345,7 @@ namespace Beyond.ToBusiness.API
             }
 
             var model = Get<TR_TransportFromMst>(a => a.ExternalCode == param.FromInfo.ExternalCode && a.StatusFlag != -3
-                && a.DeleteUser == 0);
+                && a.DeleteUser == 0 && a.UserCode == param.FromInfo.UserCode);
 
             if (model == null)
             {
