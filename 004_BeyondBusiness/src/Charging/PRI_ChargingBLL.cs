@@ -544,10 +544,10 @@ namespace Beyond.Business.Charging
             response.DiscountMax = response.ChargingList.Max(a => a.DiscountValue);
             response.WalletAmount = param.WalletAmount;
             response.DiscountMore = 0M;
-            // DiscountMore is set to 0 on the line above, so this multiplies every line's
-            // DiscountValue by zero. DiscountMax is read before this step, so it still holds the
-            // original maximum.
-            response.ChargingList.ForEach(a => a.DiscountValue *= response.DiscountMore);
+            // A DiscountMore of 0 means no extra discount, so each line's DiscountValue is kept.
+            // DiscountMax is read before this step, so it still holds the original maximum.
+            if (response.DiscountMore != 0M)
+                response.ChargingList.ForEach(a => a.DiscountValue *= response.DiscountMore);
 
             response.CouponValue = 0;
             if (!string.IsNullOrEmpty(param.CouponCode))
