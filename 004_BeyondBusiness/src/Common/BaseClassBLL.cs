@@ -256,6 +256,7 @@ namespace Beyond.Business.Common
 			{
 				newStream = null;
 				Console.Write("连接服务器失败!");
+				throw;
 			}
 			//写入参数
 			newStream.Write(paraBytes, 0, paraBytes.Length);
@@ -271,6 +272,7 @@ namespace Beyond.Business.Common
 				// An HTTP error status still returns the response body, which is read below as
 				// XML.
 				myHttpWebResponse = ex.Response as HttpWebResponse;
+				if (myHttpWebResponse == null) throw;
 			}
 			Stream streamResponse = myHttpWebResponse.GetResponseStream();
 			XmlTextReader Reader = new XmlTextReader(streamResponse);
