@@ -21,7 +21,7 @@ namespace Beyond.Business.Common
     public  class ChargingBll
     {
         /// <summary>
-        /// One lock object per creating user, so charges for the same user run one at a time in
+        /// One lock object per wallet user, so charges for the same user run one at a time in
         /// this process. Dictionary entries are never removed.
         /// </summary>
         private static readonly ConcurrentDictionary<int, object> UserChargeLocks = new ConcurrentDictionary<int, object>();
@@ -43,9 +43,11 @@ namespace Beyond.Business.Common
             {
                 return ChargeOrderMstPay(orderMst, fromMstList, totalAmount, orderPayCode, operatorUserId);
             }
-            // CreateUser must have a value, because .Value throws on null. The lock is keyed by
-            // the order's creator, not by operatorUserId or the wallet user looked up later.
-            object userLock = UserChargeLocks.GetOrAdd(orderMst.CreateUser.Value, key => new object());
+            // The lock is keyed by the wallet user of the first parcel, whose balance is charged.
+            // When that user cannot be found, the order's creator is used, and CreateUser must
+            // then have a value, because .Value throws on null.
+            Mem_UserMst walletUser = fromMstList != null && fromMstList.Any() ? new Mem_UserMstBLL().GetEntityByUserCode(fromMstList[0].UserCode) : null;
+            object userLock = UserChargeLocks.GetOrAdd((walletUser != null ? walletUser.UserID : orderMst.CreateUser).Value, key => new object());
             // The lock covers the paid-status check, the balance read and the transaction commit.
             // Two charges for one user therefore cannot both pass the balance check against the
             // same old balance.
@@ -111,7 +113,7 @@ namespace Beyond.Business.Common
                                 Tst_IssueBLL issueBLL = new  Tst_IssueBLL ();
                                 // A parcel with no LogisticsTransferMstID is looked up with 0.
                                 int issueCount = issueBLL.GetIssueCount(issueType, a.LogisticsTransferMstID ?? 0);
-                                if (issueCount < 0)
+                                if (issueCount == 0)
                                 {
                                     Tst_Issue issue = new Tst_Issue()
                                     {
@@ -177,11 +179,10 @@ namespace Beyond.Business.Common
                         }
                     }
                     
-                    // This sets a status and returns before the commit below, so this branch's
-                    // queued records are never passed to the TransactionScopeHandler update.
+                    // This sets a status and falls through to the commit below, so this branch's
+                    // queued records are passed to the TransactionScopeHandler update.
                     result.Status = ResultType.Success;
                     result.Message = "扣费成功,TransportOrderCode：" + orderMst.TransportOrderCode + "";
-                    return result;
                 }
                 else
                 {
