@@ -204,7 +204,7 @@ namespace Beyond.Business.Common
             #region 保存到渠道锁定记录表
             // With no waybill number there is nothing to key the lock on, so the channel is
             // returned but not locked.
-            if (paramEntity.anyCode == "")
+            if (string.IsNullOrEmpty(paramEntity.anyCode))
             {
                 RecordBSRLog(paramEntity, "没有电子面单号，不保存");
             }
