@@ -293,9 +293,6 @@ namespace Beyond.Business.Common
         /// <returns></returns>
         List<int> checkChannelDeclareValue(ParamEntity paramEntity, List<int> rules = null)
         {
-            // Returns no rules when the province is empty, even though the filter below is on
-            // declared value: a parcel with a value but no province matches nothing here.
-            if (string.IsNullOrEmpty(paramEntity.province)) return new List<int>();
             List<BSR_ChannelDeclearValue> channelDeclearValueList = CacheManager.GetChannelDeclearValues(true);
             // A value band is inclusive at both ends, DeclearValue <= value <= MaxDeclearValue; a
             // declared value of 100 matches bands 0–100 and 100–200 alike.
