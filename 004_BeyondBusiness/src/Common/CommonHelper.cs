@@ -33,9 +33,9 @@ namespace Beyond.Business.Common
             buffer.Append("{");
             buffer.Append("\"ShipperOrderNo\":\"" + mst.ShipperOrderNo + "\",");
             buffer.Append("\"Weight\":\"" + weight + "\",");
-            // int.Parse needs weightUnit to print as a whole number. 2m works; 2.0m prints "2.0"
-            // and throws FormatException.
-            buffer.Append("\"WeightUnit\":\"" + new Sys_WeightUnitTypeBLL().GetWeightUnitCode(int.Parse(weightUnit + ""))
+            // weightUnit is converted to int directly, so a value with a scale such as 2.0m
+            // is accepted as well as 2m.
+            buffer.Append("\"WeightUnit\":\"" + new Sys_WeightUnitTypeBLL().GetWeightUnitCode(decimal.ToInt32(weightUnit))
                       + "\"");
 
             buffer.Append("}");
@@ -75,7 +75,7 @@ namespace Beyond.Business.Common
             // This order type sends its DeliveryOrderNo under the ShipperOrderNo key.
             buffer.Append("\"ShipperOrderNo\":\"" + mst.DeliveryOrderNo + "\",");
             buffer.Append("\"Weight\":\"" + weight + "\",");
-            buffer.Append("\"WeightUnit\":\"" + new Sys_WeightUnitTypeBLL().GetWeightUnitCode(int.Parse(weightUnit + ""))
+            buffer.Append("\"WeightUnit\":\"" + new Sys_WeightUnitTypeBLL().GetWeightUnitCode(decimal.ToInt32(weightUnit))
                       + "\"");
 
             buffer.Append("}");
