@@ -135,9 +135,8 @@ namespace Beyond.Business.Common
             var channelConfig = new Tst_TransportChannelBLL().GetEntityByCode(_fromMst.ChannelCode);
             if (channelConfig != null)
             {
-                // IDCard.Trim() throws when IDCard is null, so an order with no ID card on file
-                // fails here with a generic error instead of the ID-card message.
-                if (channelConfig.HasUploadIDCard == true && string.IsNullOrEmpty(_orderDtl.IDCard.Trim()))
+                // A null, empty or blank IDCard counts as no ID card on file.
+                if (channelConfig.HasUploadIDCard == true && string.IsNullOrWhiteSpace(_orderDtl.IDCard))
                 {
                     throw new Exception(string.Format("{0}渠道的订单需要上传身份证，当前订单无身份证信息，请上架！-- {0} channels order need to upload the ID card, the current order of undocumented information, please shelves!", channelConfig.ChannelName));
                 }
