@@ -155,9 +155,9 @@ namespace Beyond.Business.CommonWaybill.Common
                     {
                         List<FileInfos> reFileInfos = ret.Data.FileInfos;
                         FileInfos fileinfo = reFileInfos.Where(s => s.FileBizType == "GENERATE_NUMBER").FirstOrDefault();
-                        getPdfUrl = fileinfo.FileUrl;
+                        getPdfUrl = fileinfo != null ? fileinfo.FileUrl : "";
                         FileInfos fileinfos = reFileInfos.Where(s => s.FileBizType == "CUSTOMS_LABEL").FirstOrDefault();
-                        getWayBillLabelUrl = fileinfos.FileUrl;
+                        getWayBillLabelUrl = fileinfos != null ? fileinfos.FileUrl : "";
                         dicParam.Add("WayBillLabelUrl", getWayBillLabelUrl);
                     }
                     else
@@ -420,8 +420,8 @@ namespace Beyond.Business.CommonWaybill.Common
                         consigneeCompanyName = this._base.OrderMst.TrueName,
                         quantity = "1",
                         weight = this._base.OrderMst.TotalWeight == null ? "" : this._base.OrderMst.TotalWeight.ToString(),
-                        description = skusList.Count > 0 ? skusList.Where(x => x.cnCategoryName != null)
-                        .FirstOrDefault().cnCategoryName : "其他"
+                        description = skusList.Where(x => x.cnCategoryName != null)
+                        .Select(x => x.cnCategoryName).FirstOrDefault() ?? "其他"
                     };
                     requestMode = qdsf;
                     break;
@@ -447,8 +447,8 @@ namespace Beyond.Business.CommonWaybill.Common
                         consigneeCompanyName = this._base.OrderMst.TrueName,
                         value = (this._base.OrderMst.PayTotal ?? 0).ToString("0.00"),
                         weight = this._base.OrderMst.TotalWeight == null ? "" : this._base.OrderMst.TotalWeight.ToString(),
-                        description = skusList.Count > 0 ? skusList.Where(x => x.name != null)
-                        .FirstOrDefault().name : "其他",
+                        description = skusList.Where(x => x.name != null)
+                        .Select(x => x.name).FirstOrDefault() ?? "其他",
                         skus = skusList
                     };
                     requestMode = tjyd;
