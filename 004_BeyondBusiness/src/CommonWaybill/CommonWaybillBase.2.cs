@@ -378,7 +378,8 @@ namespace Beyond.Business.CommonWaybill
             string nKey = "USD-CNY";
             decimal CNYRate = 1;
             decimal USDRate = 1;
-            if (rateDict.TryGetValue(key, out CNYRate))
+            bool rateFound = false;
+            if (CurrencyCode == "CNY" || rateDict.TryGetValue(key, out CNYRate))
             {
                 if (rateDict.TryGetValue(nKey, out USDRate))
                 {
@@ -387,12 +388,14 @@ namespace Beyond.Business.CommonWaybill
                         // The rate is (currency→CNY) / (USD→CNY), so multiplying a price in that
                         // currency gives USD. Example: with a CNY rate of 0.9 and a USD rate of
                         // 7.2, 100 units become 100 × 0.9 / 7.2 = 12.5 USD. If either key is
-                        // missing or either rate is not positive, the rate stays 1 and the price
-                        // passes through unconverted.
+                        // missing (a CNY price has CNY rate 1) or either rate is not positive, an
+                        // exception is thrown.
                         rate = CNYRate * (1 / USDRate);
+                        rateFound = true;
                     }
                 }
             }
+            if (!rateFound) throw new Exception(string.Format("未找到币种{0}的汇率，请联系管理员！", CurrencyCode));
             return rate;
         }
 
@@ -444,9 +447,8 @@ namespace Beyond.Business.CommonWaybill
                     return reg.IsMatch(value) ? (Convert.ToDouble(value) * 1000).ToString("0") : value;
                 case "PanelPayAccount":  //打印面单交易帐号 前三位 * + 一个固定字符 "*******"
                     string str = GetPropertyValue(tableName, columnName);
-                    // Substring(0, 3) throws when the stored account has fewer than three
-                    // characters.
-                    return string.Format("{0}*******", str.Substring(0, 3));
+                    // An account shorter than three characters is used whole.
+                    return string.Format("{0}*******", str.Length < 3 ? str : str.Substring(0, 3));
                 case "JDBarCode":
                     // The suffix is appended unconditionally, even when the looked-up value is
                     // empty.
