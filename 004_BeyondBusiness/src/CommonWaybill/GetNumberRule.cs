@@ -309,7 +309,7 @@ namespace Beyond.Business.CommonWaybill
                     Quantity = customs.ProductNum.ToString(),
                     DescriptionEn = customs.ProductEName,
                     DescriptionCn = customs.ProductName,
-                    Weight = (customs.ProductWeight == null || customs.ProductWeight > 0) ? customs.ProductWeight.ToString() : dtlPartWeight.Value.ToString("0.00"),
+                    Weight = (customs.ProductWeight != null && customs.ProductWeight > 0) ? customs.ProductWeight.ToString() : dtlPartWeight.Value.ToString("0.00"),
                     Value = customs.ProductUnitPrice.ToString()
                 };
 
