@@ -198,7 +198,7 @@ namespace Beyond.Business.CommonWaybillContinuous
         {
             // An empty name defaults to China. "China" in any letter case maps to "CN". Any other
             // value is passed on as given, not converted to a code.
-            var countryName = _base.OrderDtl.CountryOfDestination.Trim();
+            var countryName = (_base.OrderDtl.CountryOfDestination ?? string.Empty).Trim();
             if (string.IsNullOrEmpty(countryName))
             {
                 return "CN";
