@@ -59,8 +59,8 @@ namespace Beyond.Business.CommonWaybillContinuous
         /// </summary>
         public bool Check()
         {
-            // Check covers only existence. The channel, payment, issue and address checks are
-            // separate private methods.
+            // Check covers existence first, then runs the separate payment, issue, address and
+            // channel checks.
             if (_fromMst == null)
             {
                 throw new Exception("订单不存在，请确认条形码单号是否正确！--Order does not exist, make sure that single barcode number is correct!");
@@ -69,6 +69,11 @@ namespace Beyond.Business.CommonWaybillContinuous
             {
                 throw new Exception("预报单未生成转运单，请确认订单是否已入库或者待合箱！--Forecast orders not generated transfer order, please confirm whether the order has been merged into the warehouse or wait for me!");
             }
+
+            CheckPaid();
+            CheckAbnormalPackage();
+            CheckAddressInfo();
+            CheckSpecialInfo();
 
             return true;
         }
