@@ -272,6 +272,7 @@ namespace Beyond.Business.Dapper
                 sqlAdapter.SelectCommand = cmd;
 
                 sqlAdapter.Fill(sqlDataSet, tableName);
+                cmd.Parameters.Clear();
 
                 return sqlDataSet;
             }
@@ -295,6 +296,7 @@ namespace Beyond.Business.Dapper
                 // Requires an output parameter named @TotalRecords among the supplied parameters,
                 // otherwise the lookup throws.
                 totalRecords = Convert.ToInt32(sqlAdapter.SelectCommand.Parameters["@" + "TotalRecords"].Value);
+                cmd.Parameters.Clear();
 
                 return sqlDataSet;
             }
