@@ -24,9 +24,8 @@ namespace Beyond.Business.Data
         /// <returns>查询数据集</returns>
         public static DataSet ExecuteDataset(string commandText, params SqlParameter[] parameters)
         {
-            // The command text is run as a stored procedure name here, while the other helpers run
-            // it as raw SQL text.
-            return SQLHelper.ExecuteAdapter(_connectionString, CommandType.StoredProcedure, commandText, "DataSet", parameters);
+            // The command text is run as raw SQL text, like the other helpers.
+            return SQLHelper.ExecuteAdapter(_connectionString, CommandType.Text, commandText, "DataSet", parameters);
         }
 
         /// <summary>
