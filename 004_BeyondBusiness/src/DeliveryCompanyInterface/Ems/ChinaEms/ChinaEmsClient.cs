@@ -102,7 +102,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Ems.ChinaEms
             // passed back.
             return new TrackingResponse<ChinaEmsGetShippingResponse>()
             {
-                Result = EnumIsSuccess.Fail.ToString(),
+                Result = ((int)EnumIsSuccess.Fail).ToString(),
                 Error = creResult.Error,
                 Msg = creResult.Msg
             };
