@@ -147,7 +147,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Ems.ChinaEms
                     IsSuccess = true,
                     TrackingNumer = result.Data.TrackingNumber,
 
-                    LabelUrl = result.Data.fileInfos[0] != null ? result.Data.fileInfos[0].FileUrl : ""
+                    LabelUrl = result.Data.fileInfos.Any() && result.Data.fileInfos[0] != null ? result.Data.fileInfos[0].FileUrl : ""
                 };
             }
         }
