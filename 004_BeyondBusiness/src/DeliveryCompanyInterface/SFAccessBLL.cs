@@ -148,28 +148,31 @@ namespace Beyond.Business.DeliveryCompanyInterface
                 detail.ExpressType, config.PayType, "1", config.PayAccount, tOrderMst.TotalWeight.ToString(), "",
                 detail.UserCode, ""));
             var rate = 0M;
+            var headerRates = new Dictionary<long, decimal>();
             var productBuf = new StringBuilder();
             foreach (var product in products)
             {
-                // The exchange rate is looked up once, from the first product's currency, and
-                // every later product is converted with it. Mixed currencies in one order are
-                // therefore all priced at that single rate.
+                // Each product is converted with the exchange rate of its own currency. The
+                // first product's rate is also kept in rate, and each shipment's first product
+                // rate in headerRates, for the declared total below.
+                var productRate = new Finance.Fin_ExchangeRateBLL().GetRateByCurrency(product.CurrencyEnum.Value, 1);
+                // A rate of 0 means no rate was found, so 1 is used instead and prices pass
+                // through unconverted. For example, a unit price of 12.345 at a rate of 6.5
+                // becomes 80.24 (80.2425 rounded), and at a missing rate it stays 12.35.
+                productRate = (productRate == 0M) ? 1M : productRate;
                 if (rate == 0M)
-                {
-                    rate = new Finance.Fin_ExchangeRateBLL().GetRateByCurrency(product.CurrencyEnum.Value, 1);
-                    // A rate of 0 means no rate was found, so 1 is used instead and prices pass
-                    // through unconverted. For example, a unit price of 12.345 at a rate of 6.5
-                    // becomes 80.24 (80.2425 rounded), and at a missing rate it stays 12.35.
-                    rate = (rate == 0M) ? 1M : rate;
-                }
+                    rate = productRate;
+                if (!headerRates.ContainsKey(product.TransportFormMstID ?? 0))
+                    headerRates[product.TransportFormMstID ?? 0] = productRate;
                 // The amount is rounded to two places and formatted with the invariant culture, so
                 // the decimal separator is always a dot whatever the server's locale is.
-                productBuf.Append(GetCargoMessage(product.ProductCatalogName, product.ProductNum.ToString(), "", "", Math.Round((product.ProductUnitPrice * rate) ?? 0, 2).ToString(CultureInfo.InvariantCulture), "CNY", ""));
+                productBuf.Append(GetCargoMessage(product.ProductCatalogName, product.ProductNum.ToString(), "", "", Math.Round((product.ProductUnitPrice * productRate) ?? 0, 2).ToString(CultureInfo.InvariantCulture), "CNY", ""));
             }
             // The declared total is taken from the shipment headers' ProductPriceEXR, not from the
-            // sum of the cargo lines. It also uses the rate of the first product only, so if
-            // products is empty the rate stays 0 and the total comes out as 0.
-            totalPrice = transportFromMsts.Sum(hgg => (hgg.ProductPriceEXR * rate)) ?? 0;
+            // sum of the cargo lines. Each header uses the rate of its own first product, a header
+            // without products the rate of the first product, so if products is empty the rate
+            // stays 0 and the total comes out as 0.
+            totalPrice = transportFromMsts.Sum(hgg => (hgg.ProductPriceEXR * (headerRates.ContainsKey(hgg.TransportFormMstID ?? 0) ? headerRates[hgg.TransportFormMstID ?? 0] : rate))) ?? 0;
             // These attributes are written after the cargo loop because the total needs the rate
             // found there. They still land inside the open Order tag, which the following line
             // closes with '>'.
