@@ -48,9 +48,9 @@ namespace Beyond.Business.DeliveryCompanyInterface.Sakawa
             System.Text.StringBuilder sb = new System.Text.StringBuilder();
             foreach (var product in request.ProductInfos)
             {
-                // Only the last product's count is kept, not a sum; for counts 2 and 3 the
-                // quantity sent is 3.
-                cnt = product.ProductCount;
+                // The counts of all products are summed; for counts 2 and 3 the
+                // quantity sent is 5.
+                cnt += product.ProductCount;
                 sb.AppendFormat("{0};",product.ProductName);
             }
             _skwRequest = new SakawaShipmentCreateRequest
