@@ -85,8 +85,9 @@ namespace Beyond.Business.DeliveryCompanyInterface.SfNew
                 CustomChannelCode = "DT48"
             };
             List<SfNewAddService> listAddServices = new List<SfNewAddService>();
-            // AddedServices is iterated without a null check, so a request with no added-service
-            // list throws here.
+            // AddedServices is iterated only when present, so a request with no added-service
+            // list sends an empty list.
+            if (request.AddedServices != null)
             foreach (ForecastAddedService addService in request.AddedServices)
             {
                 SfNewAddService tmpAddService = new SfNewAddService()
