@@ -29,8 +29,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.ShunFeng
         private readonly string _payNumber;
 
         /// <summary>
-        /// The constructor arguments for url, token and verifyCode are overwritten by the fixed
-        /// values below; only payNumber is kept as passed.
+        /// The fixed values below are used for url, token and verifyCode only when the matching
+        /// argument is empty; payNumber is kept as passed.
         /// </summary>
         public ShunFengClient(string token, string verifyCode, string url, string payNumber)
         {
@@ -39,9 +39,9 @@ namespace Beyond.Business.DeliveryCompanyInterface.ShunFeng
             _url = url;
             _payNumber = payNumber;
             #region test
-            _url = "http://bsp-oisp.sf-express.com/bsp-oisp/sfexpressService";
-            _token = "YOUR_SF_CLIENT_CODE";
-            _verifyCode = "YOUR_SF_CHECKWORD";
+            _url = string.IsNullOrEmpty(url) ? "http://bsp-oisp.sf-express.com/bsp-oisp/sfexpressService" : url;
+            _token = string.IsNullOrEmpty(token) ? "YOUR_SF_CLIENT_CODE" : token;
+            _verifyCode = string.IsNullOrEmpty(verifyCode) ? "YOUR_SF_CHECKWORD" : verifyCode;
             #endregion
         }
 
