@@ -114,16 +114,16 @@ namespace Beyond.Business.DeliveryCompanyInterface.Yt
                 }
                 throw new Exception(err.ToString());
             }
-            // OriginCode and LabelUrl both take the first file URL; an empty FileInfos list throws
-            // here, after the number has already been issued.
+            // OriginCode and LabelUrl both take the first file URL; an empty FileInfos list leaves
+            // both null.
             return new TrackingNumberResponse()
             {
                 OrderCode = request.OrderCode,
                 IsSuccess = true,
                 TrackingNumer = result.Data.TrackingNumber,
                 DestCode = result.Data.DivisionCode,
-                OriginCode = result.Data.FileInfos[0].FileUrl,
-                LabelUrl = result.Data.FileInfos[0].FileUrl
+                OriginCode = result.Data.FileInfos.Any() ? result.Data.FileInfos[0].FileUrl : null,
+                LabelUrl = result.Data.FileInfos.Any() ? result.Data.FileInfos[0].FileUrl : null
             };
         }
 
