@@ -163,10 +163,15 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDaDongGuan
             {
                 throw new Exception("[韵达取号]韵达错误信息：获取韵达号段出错");
             }
+            int mailNoIndex = return_res.response.msg.IndexOf("mail_no>");
+            if (mailNoIndex < 0)
+            {
+                throw new Exception("[韵达取号]韵达错误信息：获取韵达运单号出错");
+            }
             return new TrackingNumberResponse
             {
                 IsSuccess = true,
-                TrackingNumer = return_res.response.msg.Substring(return_res.response.msg.IndexOf("mail_no>") + 8, 13),
+                TrackingNumer = return_res.response.msg.Substring(mailNoIndex + 8, 13),
                 DispatchCenterCode = GetValue(return_response_pdf_info[0].Value, "package_wdjc"),
                 PackagedArea = GetValue(return_response_pdf_info[0].Value, "position") + " " + GetValue(return_response_pdf_info[0].Value, "position_no")
             };
