@@ -33,16 +33,15 @@ namespace Beyond.Business.FPX
         private string m_strPassword = ConfigHelper.SelectSingleNode("FPXInfo", "Password");
 
         /// <summary>
-        /// This is only created in GetAccessToken. RequestResult relies on that running first,
-        /// which it does whenever AccessToken is empty.
+        /// This is created in GetAccessToken, or in RequestResult when a token was set without
+        /// GetAccessToken having run.
         /// </summary>
         private HttpHelperAgent5 m_objHelper = null;
 
         private string m_accessToken;
         /// <summary>
         /// The token is cached per instance only. A caller that sets AccessToken on a fresh
-        /// instance skips GetAccessToken, leaves m_objHelper null, and so ends in the catch with a
-        /// null result.
+        /// instance skips GetAccessToken, and RequestResult then creates m_objHelper itself.
         /// </summary>
         public string AccessToken
         {
@@ -82,6 +81,10 @@ namespace Beyond.Business.FPX
                     Utils.UrlEncode(datetime), m_strVersion,
                     Utils.UrlEncode(sign_string));
 
+                if (m_objHelper == null)
+                {
+                    m_objHelper = new HttpHelperAgent5();
+                }
                 return m_objHelper.HttpPostJsonResult(m_strDeliveryURL + "?" + param_string, strJson);
 
             }
