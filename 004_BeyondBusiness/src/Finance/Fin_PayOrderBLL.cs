@@ -52,7 +52,7 @@ namespace Beyond.Business.Finance
             decimal surplusRefund = 0;
             if (orderPay.GetAmount != orderPay.OrderAmount)
             {
-                decimal amount = orderPay.OrderAmount.Value;
+                decimal amount = (orderPay.OrderAmount - orderPay.GetAmount) ?? orderPay.OrderAmount.Value;
                 decimal? sAmount = orderPay.OrderAmount - orderPay.GetAmount;
                 if (sAmount > waller.RefundAmount.Value + waller.UnRefundAmount)
                 {
