@@ -123,7 +123,7 @@ namespace Beyond.Business.Log
                 try
                 {
                     // A send failure is swallowed so the attempt is still logged; SuccessFlag then
-                    // keeps whatever it had before, which may be null and make line 131 throw.
+                    // keeps whatever it had before, which may be null and is then reported as false.
                     entity = SendMsgService(entity);
                 }
                 catch
@@ -138,7 +138,7 @@ namespace Beyond.Business.Log
 
             if (Insert(entity))
             {
-                return entity.SuccessFlag.Value;
+                return entity.SuccessFlag ?? false;
             }
             else
             {
