@@ -67,8 +67,7 @@ namespace Beyond.Business
                 log.LogTime = DateTime.Now;
                 lock (oLog)
                 {
-                    // Enqueue is locked, but Dequeue on the writer thread is not, so the queue is
-                    // not fully synchronized.
+                    // Enqueue and Dequeue on the writer thread both lock oLog.
                     LogTimeQueue.Enqueue(log);
                 }
             }
@@ -189,7 +188,10 @@ namespace Beyond.Business
                 {
                     break;
                 }
-                log = LogTimeQueue.Dequeue();
+                lock (oLog)
+                {
+                    log = LogTimeQueue.Dequeue();
+                }
                 if (log == null)
                 {
                     break;
@@ -221,7 +223,10 @@ namespace Beyond.Business
                 {
                     break;
                 }
-                log = TrackLogQueue.Dequeue();
+                lock (oTrack)
+                {
+                    log = TrackLogQueue.Dequeue();
+                }
                 if (log == null)
                 {
                     break;
@@ -241,8 +246,9 @@ namespace Beyond.Business
             var sb = new StringBuilder();
             foreach (var log in logs)
             {
-                // No separator is added between entries, so a batch becomes a single line when
-                // SaveLog adds "\r\n".
+                // Entries are separated by "\r\n", and SaveLog adds one after the last entry.
+                if (sb.Length > 0)
+                    sb.Append("\r\n");
                 sb.Append(log.LogTime.ToString("yyyy-MM-dd HH:mm:ss.fff") + "   &   " + log.Method + "   &   Part" + log.PartNum + "   &   " + log.OrderNo + "   &   " + log.Duration.ToString() + "   &   " + log.Remake);
             }
             string fileName = DateTime.Now.ToString("yyyyMMdd") + "log.txt";
