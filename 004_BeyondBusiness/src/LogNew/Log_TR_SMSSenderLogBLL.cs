@@ -92,14 +92,14 @@ namespace Beyond.Business.LogNew
                         string loginID = ConfigHelper.SelectSingleNode("SMS", "loginID");
                         string password = ConfigHelper.SelectSingleNode("SMS", "password");
                         string to = entity.TelNumbers;
-                        string content = entity.SendMessage;
+                        string content = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
                         string postContent = "id=" + loginID + "&pwd=" + password + "&to=" + to + "&content=" + content;
 
                         bool sendFlag = false;
                         try
                         {
-                            // The form body is built without URL encoding, so an '&' or '=' in the
-                            // message or the credentials would split the fields.
+                            // Only the message is escaped; an '&' or '=' in the credentials would
+                            // split the fields.
                             entity.ResultMessage = NetHelper.GetHttpWebResponse(url, "Post", Encoding.GetEncoding("GB2312").WebName, postContent);
                             sendFlag = true;
                             _retStatus = "0";
@@ -286,12 +286,14 @@ namespace Beyond.Business.LogNew
             {
                 try
                 {
-                    // A failure while sending is swallowed. The entity keeps whatever fields were
-                    // set before the exception, and SuccessFlag may still be null, which would
-                    // make the return below throw.
+                    // A failure while sending is recorded on the entity and marked as failed.
                     entity = SendMsgService(entity);
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    entity.ResultMessage = ex.Message;
+                    entity.SuccessFlag = false;
+                }
 
                 entity.PlanSendTime = DateTime.Now;
                 entity.SendTime = entity.PlanSendTime;
