@@ -880,7 +880,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             string k = obj_wareHouse.ToString() + "-" + channelCode;
 
             // Entries have the form "warehouseCode-channelCode:nameLimit:phoneLimit". The first
-            // number is read for the phone check and the second for the name check, in that order.
+            // number is read for the name check and the second for the phone check, in that order.
             string[] temps = configTimeOption.Split(',');
             foreach (string temp in temps)
             {
@@ -929,9 +929,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                         System.Data.DataTable dt = DbHelper.GetDataTable(sqlStr, sqlParams);
 
                         configTimes = 1;
-                        if (tempArr.Length > 1)
+                        if (tempArr.Length > 2)
                         {
-                            int.TryParse(tempArr[1], out configTimes);
+                            int.TryParse(tempArr[2], out configTimes);
                         }
                         repeatTimes = 1;
                         if (dt != null && dt.Rows.Count > 0)
@@ -959,9 +959,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                         };
 
                         System.Data.DataTable dt = DbHelper.GetDataTable(sqlStr, sqlParams);
-                        if (tempArr.Length > 2)
+                        if (tempArr.Length > 1)
                         {
-                            int.TryParse(tempArr[2], out configTimes);
+                            int.TryParse(tempArr[1], out configTimes);
                         }
                         if (dt != null && dt.Rows.Count > 0)
                         {
