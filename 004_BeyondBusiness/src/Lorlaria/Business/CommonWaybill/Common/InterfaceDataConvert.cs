@@ -241,14 +241,13 @@ namespace Lorlaria.Business.CommonWaybill.Common
                             }
                             if (tempStr.ToString().Contains("#totalVNDPrice#"))
                             {
-                                // PayTotal.Value throws if the order has no pay total, although
-                                // #totalPrice# above treats null as 0.
-                                vndPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(_base.OrderMst.PayTotal.Value, currencyEnum, 14);
+                                // A missing pay total is treated as 0, as for #totalPrice# above.
+                                vndPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(_base.OrderMst.PayTotal == null ? 0 : _base.OrderMst.PayTotal.Value, currencyEnum, 14);
                                 tempStr.Replace("#totalVNDPrice#", vndPrice.ToString());
                             }
                             if (tempStr.ToString().Contains("#totalRMBPrice#"))
                             {
-                                unitRMBPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(_base.OrderMst.PayTotal.Value, currencyEnum, 1);
+                                unitRMBPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(_base.OrderMst.PayTotal == null ? 0 : _base.OrderMst.PayTotal.Value, currencyEnum, 1);
                                 tempStr.Replace("#totalRMBPrice#", unitRMBPrice.ToString());
                             }
                             if (tempStr.ToString().Contains("#packageTotalPrice#"))
@@ -771,26 +770,26 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                             builder.Replace("#cnCategoryName#", item.ProductName);
                                         }
                                         #region skuCode通过查询货品表获取对应的产路线名称
-                                        if (builder.ToString().Contains("#originCountry#"))
+                                        if (res != null && builder.ToString().Contains("#originCountry#"))
                                         {
-                                            // This runs even when res is null, so a SKU that is
-                                            // not in TR_GoodsWareHouse with CheckStatus 20 throws
-                                            // here and the whole SKU step fails.
+                                            // This runs only when the SKU is found in
+                                            // TR_GoodsWareHouse with CheckStatus 20; otherwise
+                                            // the generic fallbacks below fill the tokens.
                                             builder.Replace("#originCountry#", !string.IsNullOrEmpty(res.OriginCountry) ? res.OriginCountry : "CN");
                                         }
-                                        if (builder.ToString().Contains("#productSpec#"))
+                                        if (res != null && builder.ToString().Contains("#productSpec#"))
                                         {
                                             //#productSpec# 产品规格，需要替換成计量单位
                                             builder.Replace("#productSpec#", isHaveConverter ? ChineseConverter.Convert(res.TypeUnit, ChineseConversionDirection.SimplifiedToTraditional).Replace("表", "錶") : res.TypeUnit);
                                         }
-                                        if (!string.IsNullOrEmpty(res.ApplyEnName))
+                                        if (res != null && !string.IsNullOrEmpty(res.ApplyEnName))
                                         {
                                             if (builder.ToString().Contains("#productSkuNameEn#"))
                                             {
                                                 builder.Replace("#productSkuNameEn#", res.ApplyEnName);
                                             }
                                         }
-                                        if (!string.IsNullOrEmpty(res.TaxNo))
+                                        if (res != null && !string.IsNullOrEmpty(res.TaxNo))
                                         {
                                             if (builder.ToString().Contains("#taxNum#"))
                                             {
@@ -800,7 +799,7 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                         #endregion
                                     }
                                     //优先替换产品路线，当指定渠道为空，或者请求的渠道不为ALL的时候，通过渠道替换配置项
-                                    if (string.IsNullOrEmpty(channelCodes) || channelCodes.Trim().ToUpper() == "ALL" || channelCodes.Split(',').Contains(comCode.Trim().ToUpper()))
+                                    if (string.IsNullOrEmpty(channelCodes) || channelCodes.Trim().ToUpper() == "ALL" || (comCode != null && channelCodes.Split(',').Contains(comCode.Trim().ToUpper())))
                                     {
                                         builder.Replace("#cnCategoryName#", SetProductNameString(item, listItems, isHaveConverter));
                                     }
@@ -925,10 +924,9 @@ namespace Lorlaria.Business.CommonWaybill.Common
 
                                     if (builder.ToString().Contains("#totalValue#"))
                                     {
-                                        // This uses unitRMBPrice from this item only when
-                                        // #unitRMBPrice# was in the fragment. Otherwise the value
-                                        // carries over from the previous item, or is 0 for the
-                                        // first.
+                                        // This uses the unit price of this item converted to
+                                        // currency 1.
+                                        unitRMBPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(item.ProductUnitPrice.Value, Convert.ToInt32(item.CurrencyEnum), 1);
                                         string totalValue = item.ProductNum == null ? unitRMBPrice.ToString("f2") : ((decimal)item.ProductNum.Value * unitRMBPrice).ToString("f2");
                                         builder.Replace("#totalValue#", totalValue);
                                     }
@@ -1049,23 +1047,23 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                         builder.Replace("#cnCategoryName#", item.ProductName);
                                     }
                                     #region skuCode通过查询货品表获取对应的产路线名称
-                                    if (builder.ToString().Contains("#originCountry#"))
+                                    if (res != null && builder.ToString().Contains("#originCountry#"))
                                     {
                                         builder.Replace("#originCountry#", !string.IsNullOrEmpty(res.OriginCountry) ? res.OriginCountry : "CN");
                                     }
-                                    if (builder.ToString().Contains("#productSpec#"))
+                                    if (res != null && builder.ToString().Contains("#productSpec#"))
                                     {
                                         //#productSpec# 产品规格，需要替換成计量单位
                                         builder.Replace("#productSpec#", isHaveConverter ? ChineseConverter.Convert(res.TypeUnit, ChineseConversionDirection.SimplifiedToTraditional).Replace("表", "錶") : res.TypeUnit);
                                     }
-                                    if (!string.IsNullOrEmpty(res.ApplyEnName))
+                                    if (res != null && !string.IsNullOrEmpty(res.ApplyEnName))
                                     {
                                         if (builder.ToString().Contains("#productSkuNameEn#"))
                                         {
                                             builder.Replace("#productSkuNameEn#", res.ApplyEnName);
                                         }
                                     }
-                                    if (!string.IsNullOrEmpty(res.TaxNo))
+                                    if (res != null && !string.IsNullOrEmpty(res.TaxNo))
                                     {
                                         if (builder.ToString().Contains("#taxNum#"))
                                         {
@@ -1075,7 +1073,7 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                     #endregion
                                 }
                                 //优先替换产品路线，当指定渠道为空，或者请求的渠道不为ALL的时候，通过渠道替换配置项
-                                if (string.IsNullOrEmpty(channelCodes) || channelCodes.Trim().ToUpper() == "ALL" || channelCodes.Split(',').Contains(comCode.Trim().ToUpper()))
+                                if (string.IsNullOrEmpty(channelCodes) || channelCodes.Trim().ToUpper() == "ALL" || (comCode != null && channelCodes.Split(',').Contains(comCode.Trim().ToUpper())))
                                 {
                                     builder.Replace("#cnCategoryName#", SetProductNameString(item, listItems, isHaveConverter));
                                 }
@@ -1149,6 +1147,7 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                 }
                                 if (builder.ToString().Contains("#totalValue#"))
                                 {
+                                    unitRMBPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(item.ProductPrice, GetCurrencyEnum(), 1);
                                     string totalValue = ((decimal)item.ProductCount * unitRMBPrice).ToString("f2");
                                     builder.Replace("#totalValue#", totalValue);
                                 }
@@ -1210,9 +1209,8 @@ namespace Lorlaria.Business.CommonWaybill.Common
                                     tempStr.Replace("#productWeight#", Convert.ToDecimal(Convert.ToDecimal(hubItemInfo.ProductWeight) / _base.FromItemInfos.Sum(x => x.ProductNum)).ToString("0.00"));
                                     if (tempStr.ToString().Contains("#productWeight_g#"))
                                     {
-                                        // This reads request, which is set only by the
-                                        // tracking-number constructor.
-                                        decimal? productWeight_g = (Convert.ToDecimal(request.CargoTotalWeight) / _base.FromItemInfos.Sum(x => x.ProductNum)) * 1000;
+                                        // Grams are based on FromMst.Weight, as in the SKU block.
+                                        decimal? productWeight_g = (Convert.ToDecimal(_base.FromMst.Weight) / _base.FromItemInfos.Sum(x => x.ProductNum)) * 1000;
                                         tempStr.Replace("#productWeight_g#", Math.Round(productWeight_g.Value, 0, MidpointRounding.AwayFromZero).ToString());
                                     }
                                     tempStr.Replace("#productUnitPrice#", Convert.ToDecimal(hubItemInfo.ProductUnitPrice).ToString("0.00"));
