@@ -83,7 +83,7 @@ namespace Lorlaria.Business.CommonWaybillContinuous
             // With a transport order code, every undeleted parcel under it is checked, except
             // status -3; without one, only the parcel whose delivery code matches the input
             // number.
-            if (!string.IsNullOrEmpty(_base.FromMst.TransportOrderCode.Trim()))
+            if (!string.IsNullOrWhiteSpace(_base.FromMst.TransportOrderCode))
             {
                 fromMsts = baseBll.GetList<TR_TransportFromMst>(a => a.TransportOrderCode == _base.FromMst.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3);
             }
