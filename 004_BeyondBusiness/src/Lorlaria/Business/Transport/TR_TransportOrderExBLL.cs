@@ -510,6 +510,11 @@ namespace Lorlaria.Business.Transport
             }
 
 
+            if (mst == null)
+            {
+                return "没有需要操作的订单";
+            }
+
             //获取订单副表
             orderDtl = this.Get<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID);
             if (orderDtl == null)
