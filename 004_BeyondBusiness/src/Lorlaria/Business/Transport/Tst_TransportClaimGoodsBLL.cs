@@ -307,7 +307,7 @@ namespace Lorlaria.Business.Transport
                         oEntity.Quantity = entity.IntIn2;
                         oEntity.UpdateTime = DateTime.Now;
                         oEntity.UpdateUser = Session.UserID;
-                        WhereClip<Tst_TransportClaimGoods> where1 = new WhereClip<Tst_TransportClaimGoods>(a => a.ClaimID == Convert.ToInt32(entity.IntIn) && a.ParentID == 0);
+                        WhereClip<Tst_TransportClaimGoods> where1 = new WhereClip<Tst_TransportClaimGoods>(a => a.ClaimID == Convert.ToInt32(entity.IntIn) && a.ParentID == Convert.ToInt32(entity.IP));
                         oResult.BoolOut = Edit<Tst_TransportClaimGoods>(oEntity, where1) > 0;
                         if (oResult.BoolOut)
                         {
@@ -324,7 +324,7 @@ namespace Lorlaria.Business.Transport
                         oEntity.StatusFlag = 3;
                         oEntity.UpdateUser = Session.UserID;
                         oEntity.UpdateTime = DateTime.Now;
-                        oEntity.TransportOrderCode = entity.StrIn;
+                        oEntity.TransportOrderCode = oTransportFromMst.TransportOrderCode;
                         oEntity.Remark = entity.AllIP;
                         WhereClip<Tst_TransportClaimGoods> where1 = new WhereClip<Tst_TransportClaimGoods>(a => a.ClaimID == entity.IntIn && a.ParentID == Convert.ToInt32(entity.IP));
                         oTScope.EditTS<Tst_TransportClaimGoods>(oEntity, where1);
@@ -337,9 +337,9 @@ namespace Lorlaria.Business.Transport
                         if (oEntity2 != null)
                         {
                             // Leftover for the parent = stored child quantity − new child quantity
-                            // + IntIn2. Example: stored child 5, new quantity 3, IntIn2 10 gives
-                            // 12.
-                            int iCount = Convert.ToInt32(oEntity1.Quantity) - Convert.ToInt32(entity.LongIn) + entity.IntIn2;
+                            // + the parent's pending quantity. Example: stored child 5, new
+                            // quantity 3, parent pending 5 gives 7.
+                            int iCount = Convert.ToInt32(oEntity1.Quantity) - Convert.ToInt32(entity.LongIn) + Convert.ToInt32(oEntity2.Quantity);
 
                             oEntity2.Quantity = iCount;
                             oEntity2.UpdateUser = Session.UserID;
