@@ -31,6 +31,7 @@ namespace Lorlaria.Business.Transport
             foreach (var rep in result.ResultList)
             {
                 Tst_TransportOrder entity = Get<Tst_TransportOrder>(a => a.TransportOrderCode == rep.TransportOrderCode && a.DeleteUser == 0);
+                if (entity == null) continue;
                 List<Tst_TransportFromMst> listFrom = GetList<Tst_TransportFromMst>(0, null, a => a.TransportOrderCode == rep.TransportOrderCode, null);
 
                 decimal oldAmount = 0;
@@ -94,6 +95,7 @@ namespace Lorlaria.Business.Transport
                 }
 
                 Tst_TransportOrder entity = Get<Tst_TransportOrder>(a => a.TransportOrderCode == rep.TransportOrderCode && a.DeleteUser == 0);
+                if (entity == null) continue;
                 List<Tst_TransportFromMst> listFrom = GetList<Tst_TransportFromMst>(0, null, a => a.TransportOrderCode == rep.TransportOrderCode, null);
 
                 decimal oldAmount = 0;
