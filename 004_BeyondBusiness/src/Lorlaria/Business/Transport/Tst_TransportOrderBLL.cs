@@ -130,8 +130,8 @@ namespace Lorlaria.Business.Transport
             Tst_TransportOrder checkOrder = Get<Tst_TransportOrder>(new WhereClip<Tst_TransportOrder>(c => c.TransportOrderID == entity.TransportOrderID));
             Tst_TransportFromMst checkTransport = Get<Tst_TransportFromMst>(new WhereClip<Tst_TransportFromMst>(a => a.TransportOrderCode == checkOrder.TransportOrderCode && a.DeleteUser == 0));
             // Payment records are created here only for orders that have an external code. This
-            // block runs whether or not the first commit succeeded.
-            if (!string.IsNullOrEmpty(checkTransport.ExternalCode))
+            // block runs only when the first commit succeeded.
+            if (result.BoolOut && !string.IsNullOrEmpty(checkTransport.ExternalCode))
             {
                 // A fresh transaction entity is used so the already-committed edits are not
                 // replayed with the payment records.
@@ -281,6 +281,22 @@ namespace Lorlaria.Business.Transport
                         entityFromBank.UserID = mst.UserID.Value;
                         entityFromBank.CreateUser = mst.UserID;
                         entityFromBank.BuyerName = "";
+
+                        if ((priceOrderAll - mst.UnRefundAmount) <= 0)
+                        {
+                            mst.UnRefundAmount = mst.UnRefundAmount - priceOrderAll;
+                        }
+                        else if (priceOrderAll - mst.RefundAmount - mst.UnRefundAmount <= 0)
+                        {
+                            mst.RefundAmount = mst.RefundAmount + mst.UnRefundAmount - priceOrderAll;
+                            mst.UnRefundAmount = 0;
+                        }
+                        else
+                        {
+                            mst.UnRefundAmount = 0;
+                            mst.RefundAmount = 0;
+                        }
+                        tractionScopeEntity.EditTS(mst, new WhereClip<Mem_UserMst>(q => q.UserID == mst.UserID));
 
                         userWalletLog = new Fin_UserWallet_Log();
                         userWalletLog.Amount = -priceOrderAll;
