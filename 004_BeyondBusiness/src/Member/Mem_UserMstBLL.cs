@@ -42,9 +42,9 @@ namespace Beyond.Business.Member
                 return entity;
             }
 
-            if (entity.UserSofeKey.Length <= 4 && !string.IsNullOrEmpty(CookieHelper.GetCookie("LoginCheckCode")))
+            if (entity.UserSofeKey.Length <= 4)
             {
-                if (CookieHelper.GetCookie("LoginCheckCode").ToLower() != entity.UserSofeKey.ToLower())
+                if (string.IsNullOrEmpty(CookieHelper.GetCookie("LoginCheckCode")) || CookieHelper.GetCookie("LoginCheckCode").ToLower() != entity.UserSofeKey.ToLower())
                 {
                     entity.ComFrom = "验证码错误";
                     return entity;
@@ -516,9 +516,10 @@ namespace Beyond.Business.Member
             if (entity.UserID == 0 && string.IsNullOrEmpty(entity.EMail))
                 return "1";
             entity.PayPassword = MD5Helper.MD5(entity.PayPassword);
+            string payPassCode = entity.PayPassCode;
             entity.PayPassCode = "";
             WhereClip<Mem_UserMst> where = new WhereClip<Mem_UserMst>();
-            where.And(a => a.EMail == entity.EMail && a.PassCode == entity.PassCode);
+            where.And(a => a.EMail == entity.EMail && a.PayPassCode == payPassCode);
 
             string msg = string.Empty;
 
