@@ -64,7 +64,7 @@ namespace Beyond.Business.OMS
         /// <returns></returns>
         public static bool IsChineseCh(string input)
         {
-            return IsMatch("^[\\u4e00-\\u9fa5.,-_()·]+$", input);
+            return IsMatch("^[\\u4e00-\\u9fa5.,\\-_()·]+$", input);
         }            
 
         #region 私有方法
