@@ -400,8 +400,7 @@ namespace Beyond.Business
                     IsNew = true,
                     Suffix = "PushDataToMq"
                 });
-                // Broker exceptions are only logged here. The method always returns status 1, so
-                // callers cannot tell a failed send.
+                // Broker exceptions are logged and then reported to the caller as status 2.
                 Common.MQHelper.DirectExchangeSendMsg(IboExchange, IboQueue, msg, url, contentType);
                 LogMonitor.InsertTrackLog(new TrackLogInfo()
                 {
@@ -420,6 +419,7 @@ namespace Beyond.Business
                     IsNew = true,
                     Suffix = "PushDataToMq"
                 });
+                return new ResultMessage(2, ex.Message);
             }
             return new ResultMessage(1, "追加到消息队列成功！");
         }
