@@ -246,8 +246,14 @@ namespace Beyond.Business.SinPost
                     port = new ShipSoapPortClient();
                     try
                     {
-                        // Exceptions from this retry are not caught and leave the method.
+                        // Exceptions from this retry are reported as Code -1.
                         respon = port.createShipment(this.Ticket, shipments);
+                    }
+                    catch (Exception e)
+                    {
+                        result.Code = "-1";
+                        result.Message = "新邮接口调用createShipment异常\r\n" + e.ToString();
+                        return result;
                     }
                     finally
                     {
