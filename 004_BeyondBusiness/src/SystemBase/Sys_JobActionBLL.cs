@@ -121,8 +121,10 @@ namespace Beyond.Business.SystemBase
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                job.Message = ex.Message;
+                this.JobActionFail(job);
                 return "HTC错误";
             }
         }
