@@ -54,21 +54,21 @@ namespace Beyond.Business.SystemBase
             // handle null.
             if (lstAttr == null || !lstAttr.Any()) return null;
             // Rows may match both the warehouse 0 / product 0 wildcard and the specific ids.
-            // FirstOrDefault takes whichever row the query returns first, so a specific row is not
-            // guaranteed to beat a wildcard one.
+            // Rows with more specific ids are ordered first, so FirstOrDefault prefers them over wildcard ones.
+            lstAttr = lstAttr.OrderByDescending(a => (a.WarehouseId != 0 ? 1 : 0) + (a.ProductId != 0 ? 1 : 0)).ToList();
             var printLabelAttr = lstAttr.FirstOrDefault(a => a.AttrKey == "PrintLabelName");
             var bagLimitWeightAttr = lstAttr.FirstOrDefault(a => a.AttrKey == "BagLimitWeight");
             var batchLimitWeightAttr = lstAttr.FirstOrDefault(a => a.AttrKey == "BatchLimitWeight");
             var defaultContainerAttr = lstAttr.FirstOrDefault(a => a.AttrKey == "DefaultContainer");
-            // A flag is true only when at least one matching row holds exactly "1". Values such as
+            // A flag is true only when the most specific matching row holds exactly "1". Values such as
             // "true" or " 1" read as false. The text settings fall back to an empty string when
             // their row is missing.
             var logisticsTransferAttr = new LogisticsTransferConfigAttr
             {
-                IsVerifyProvince = lstAttr.Any(a => a.AttrKey == "IsVerifyProvince" && a.AttrValue == "1"),
-                IsEnabledEmsBatchNo = lstAttr.Any(a => a.AttrKey == "IsEnabledEmsBatchNo" && a.AttrValue == "1"),
-                IsEnabledWeight = lstAttr.Any(a => a.AttrKey == "IsEnabledWeight" && a.AttrValue == "1"),
-                IsEnabledPrintLabel = lstAttr.Any(a => a.AttrKey == "IsEnabledPrintLabel" && a.AttrValue == "1"),
+                IsVerifyProvince = lstAttr.FirstOrDefault(a => a.AttrKey == "IsVerifyProvince")?.AttrValue == "1",
+                IsEnabledEmsBatchNo = lstAttr.FirstOrDefault(a => a.AttrKey == "IsEnabledEmsBatchNo")?.AttrValue == "1",
+                IsEnabledWeight = lstAttr.FirstOrDefault(a => a.AttrKey == "IsEnabledWeight")?.AttrValue == "1",
+                IsEnabledPrintLabel = lstAttr.FirstOrDefault(a => a.AttrKey == "IsEnabledPrintLabel")?.AttrValue == "1",
                 PrintLabelName = printLabelAttr == null ? "" : printLabelAttr.AttrValue,
                 BagLimitWeight = bagLimitWeightAttr == null ? string.Empty : bagLimitWeightAttr.AttrValue,
                 BatchLimitWeight = batchLimitWeightAttr == null ? string.Empty : batchLimitWeightAttr.AttrValue,
