@@ -177,6 +177,7 @@ namespace Beyond.Business.ToBusiness
                     orderPayNew.SettlementRate = 0; //结算汇率		
                     orderPayNew.CurrencyRate = 1; //当前汇率		
                     Add(orderPayNew);
+                    transportTaxOrder.OrderPayGuiID = orderPayGuid;
                 }
                 else
                 {
@@ -191,7 +192,6 @@ namespace Beyond.Business.ToBusiness
                     orderPayNew.PayFlag = 2; //支付标识	
                     orderPayNew.Ip = ""; //支付人IP	
                     orderPayNew.IpAll = ""; //支付人IP	
-                    orderPayNew.OrderPayGUID = orderPayGuid; //GUID	
                     Edit(orderPayNew, w => w.OrderPayGUID == orderPayNew.OrderPayGUID); ;
                 }
 
