@@ -300,9 +300,10 @@ namespace Beyond.Business.Tracking
             // Insertion runs on a background job, so exceptions do not reach the caller.
             PushToJobManager.AsynExecute(new Action(() =>
             {
+                var handledCodes = new HashSet<string>();
                 foreach (var orderMst in transportList)
                 {
-                    if (transportList.Where(t => t.TransportOrderCode != "").Select(s => s.TransportOrderCode).Contains(orderMst.TransportOrderCode))
+                    if (orderMst.TransportOrderCode != "" && !handledCodes.Add(orderMst.TransportOrderCode))
                     {
                         continue;
                     }
@@ -331,6 +332,7 @@ namespace Beyond.Business.Tracking
                             ChannelCode = channelCode,
                             AftershipID = "",
                         });
+                        new Hqew.DMSFrame.Access.TransactionScopeHandler().Update(tsEntity);
                     }
                 }
             })
