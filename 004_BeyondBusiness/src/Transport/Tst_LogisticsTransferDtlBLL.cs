@@ -103,15 +103,15 @@ namespace Beyond.Business.Transport
                     order.LogisticsTransferMstID = 0;
                     tr.EditTS<Tst_TransportOrder>(order, new WhereClip<Tst_TransportOrder>(a => a.TransportOrderID == order.TransportOrderID));
                 }
-                // This lookup has no deleted or status filter, unlike the first parcel lookup, so
-                // it finds the parcel by order code whatever its state.
-                mst = Get<Tst_TransportFromMst>(new WhereClip<Tst_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode));
+                // This lookup uses the same deleted and status filters as the first parcel lookup,
+                // so it finds only a live parcel by order code.
+                mst = Get<Tst_TransportFromMst>(new WhereClip<Tst_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode && a.DeleteUser == 0 && a.StatusFlag != -3));
                 if (mst != null)
                 {
                     mst.LogisticsTransferDtlID = 0;
                     mst.LogisticsTransferMstID = 0;
                     mst.StatusFlag = 2;
-                    tr.EditTS<Tst_TransportFromMst>(mst, new WhereClip<Tst_TransportFromMst>(a => a.TransportOrderCode == order.TransportOrderCode));
+                    tr.EditTS<Tst_TransportFromMst>(mst, new WhereClip<Tst_TransportFromMst>(a => a.TransportFormMstID == mst.TransportFormMstID));
                 }
                 string error = "";
                 return new TransactionScopeHandler().Update(tr, ref error);
