@@ -308,8 +308,8 @@ WHERE LogisticsTransferMstCode=@LogisticsTransferMstCode";
                     // Totals are filled in only when form items exist. Otherwise the caller gets
                     // an object with null dictionaries and zero counts.
                     ret.TotalTransportOrderQuantity = tList.Count;
-                    // Weight.Value throws if any counted order has a null weight.
-                    ret.TotalWeight = tList.Sum(p => p.Weight.Value);
+                    // A counted order with a null weight adds zero to the total.
+                    ret.TotalWeight = tList.Sum(p => p.Weight.GetValueOrDefault());
                     ret.CatalogAmountSum = new Dictionary<int, decimal>();
                     ret.CatalogQuantity = new Dictionary<int, int>();
 
