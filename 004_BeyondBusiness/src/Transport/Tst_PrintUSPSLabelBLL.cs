@@ -280,7 +280,7 @@ namespace Beyond.Business.Transport
             }
             else if (order.WeightUnit == (int)E_WeightUnit.KG)
             {
-                model.WeightOz = Math.Round(Convert.ToDouble(order.Weight) * 0.028, 2);//WeightOz
+                model.WeightOz = Math.Round(Convert.ToDouble(order.Weight) * 1000 / 28.349523125, 2);//WeightOz
             }
             else {
                 model.WeightOz = Math.Round(Convert.ToDouble(order.Weight), 2);//WeightOz
@@ -364,7 +364,7 @@ namespace Beyond.Business.Transport
             }
             else if (mst.WeightUnit == (int)E_WeightUnit.KG)
             {
-                item.Weight = (decimal)Math.Round(Convert.ToDouble(order.Weight) * 0.028, 2);//Weight
+                item.Weight = (decimal)Math.Round(Convert.ToDouble(order.Weight) * 1000 / 28.349523125, 2);//Weight
             }
             else {
                 item.Weight = Math.Round(order.Weight.Value, 2);//Weight
