@@ -117,13 +117,14 @@ namespace Beyond.Business.Transport
             // One transaction is shared by the whole batch, so all accepted rows commit together
             // or not at all.
             TransactionScopeEntity ts = new TransactionScopeEntity();
+            HashSet<string> batchCodes = new HashSet<string>();
             foreach (var param in list)
             {
                 // Duplicate check: a DeliveryCode already imported is skipped and reported in
                 // ErrMsg while the rest of the batch continues. Unlike the newer import, deleted
                 // rows also count as duplicates here.
                 Tst_TransitOtherCostsMst mstEntity1 = this.Get<Tst_TransitOtherCostsMst>(a => a.DeliveryCode == param.TransitOtherCostsMst.DeliveryCode);
-                if (mstEntity1 != null)
+                if (mstEntity1 != null || batchCodes.Contains(param.TransitOtherCostsMst.DeliveryCode))
                 {
                     // ErrMsg collects one "code，reason;" entry per skipped row, and BoolOut
                     // reflects only the final commit of the accepted rows.
@@ -136,6 +137,7 @@ namespace Beyond.Business.Transport
                     result.ErrMsg = result.ErrMsg + param.TransitOtherCostsMst.DeliveryCode + "，该订单不存在;";
                     continue;
                 }
+                batchCodes.Add(param.TransitOtherCostsMst.DeliveryCode);
                 Tst_TransitOtherCostsMst mstEntity = param.TransitOtherCostsMst;
 
                 Guid tocmstID = Guid.NewGuid();
@@ -453,12 +455,13 @@ namespace Beyond.Business.Transport
         {
             RuesltParam result = new RuesltParam();
             TransactionScopeEntity ts = new TransactionScopeEntity();
+            HashSet<string> batchCodes = new HashSet<string>();
             foreach (var param in list)
             {
                 // The newer import excludes deleted charge orders from the duplicate check, so a
                 // DeliveryCode whose earlier order was deleted can be imported again.
                 Tst_TransitOtherCostsMst mstEntity1 = this.Get<Tst_TransitOtherCostsMst>(a => a.DeliveryCode == param.DeliveryCode && a.DeleteUser == 0);
-                if (mstEntity1 != null)
+                if (mstEntity1 != null || batchCodes.Contains(param.DeliveryCode))
                 {
                     result.ErrMsg = result.ErrMsg + param.DeliveryCode + "，该订单重复导入;";
                     continue;
@@ -476,6 +479,7 @@ namespace Beyond.Business.Transport
                     // creation time and address used in the email.
                     oDtl = this.Get<TR_TransportOrderDtl>(a => a.TransportOrderID == order.TransportOrderID);
                 }
+                batchCodes.Add(param.DeliveryCode);
 
                 Tst_TransitOtherCostsMst mstEntity = new Tst_TransitOtherCostsMst();
                 mstEntity.DeliveryCode = param.DeliveryCode;
