@@ -83,11 +83,12 @@ namespace Beyond.Business.Transport
             mstLog.OSWarehouseInUser = mstLog.UpdateUser;
             mstLog.VWarehouseID = vWarehouseID;
             mstLog.StorageCode = storageCode;
+            var prior = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.StatusFlag != (int)BusinessMstStatus.Online);
             rurult.BoolOut = Edit(mstLog, a => a.TransportBusinessMstCode == inputData[0]) > 0;//入库称重
 
-            if (rurult.BoolOut)
+            if (rurult.BoolOut && prior != null)
             {
-                var tst = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.StatusFlag != (int)BusinessMstStatus.WaitPay);
+                var tst = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.DeleteUser == 0 && a.StatusFlag != (int)BusinessMstStatus.WaitPay);
                 if (tst != null)
                 {
                     tst = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.DeleteUser == 0 && a.StatusFlag != (int)BusinessMstStatus.WaitPay);
@@ -147,7 +148,8 @@ namespace Beyond.Business.Transport
 
                     Hqew.DMSFrame.Access.TransactionScopeHandler tsl = new Hqew.DMSFrame.Access.TransactionScopeHandler();
                     string errMsg = "";
-                    tsl.Update(ts, out errMsg);//支付事务
+                    rurult.BoolOut = tsl.Update(ts, out errMsg);//支付事务
+                    rurult.ErrMsg = errMsg;
                 }
             }
             return rurult;
