@@ -81,7 +81,7 @@ namespace Beyond.Business.Transport
             // Throws if ProductNum or ProductPirce is null, before anything is written to the
             // master.
             int productNum = (int)dtlEntity.ProductNum;
-            decimal productPirce = (decimal)dtlEntity.ProductPirce;
+            decimal productPirce = (decimal)dtlEntity.ProductPirce * productNum;
 
             // The new dtlEntity is only added at the end, so this list holds existing, undeleted
             // lines only; the incoming line is seeded into the totals above.
@@ -89,17 +89,16 @@ namespace Beyond.Business.Transport
             foreach (Tst_TransportFromDtl item in lit_dtl)
             {
 
-                // The lookup uses dtlEntity.ProductCatalogID, not item's, so every existing line
-                // takes the same branch and appends the incoming line's catalog name.
-                Tst_Catalog catalog1 = base.Get<Tst_Catalog>(a => a.CatalogID == dtlEntity.ProductCatalogID);
+                // The lookup uses each existing line's own ProductCatalogID, so each line appends
+                // its own catalog name.
+                Tst_Catalog catalog1 = base.Get<Tst_Catalog>(a => a.CatalogID == item.ProductCatalogID);
                 if (catalog1 != null)
                 {
                     catalogName = catalogName + catalog1.CatalogName + ",";
                     productName = productName + item.ProductName + ",";
                     productNum += (int)item.ProductNum;
-                    // The incoming line's own price is counted once without multiplying by its
-                    // quantity, while existing lines add price × quantity; e.g. incoming 10×3 plus
-                    // existing 5×2 gives 20.
+                    // The incoming line and existing lines both add price × quantity; e.g.
+                    // incoming 10×3 plus existing 5×2 gives 40.
                     productPirce += (decimal)item.ProductPirce * (int)item.ProductNum;
                 }
                 else
