@@ -62,6 +62,7 @@ namespace Beyond.Business.Transport
             // the caller instead.
             entity.DeleteUser = entity.CreateUser;
             entity.DeleteTime = mst.UpdateTime;
+            entity.StatusFlag = -2;
       
 
             // The source records are edited before the order, and both are matched by order code
