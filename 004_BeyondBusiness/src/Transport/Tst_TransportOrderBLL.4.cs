@@ -15,6 +15,8 @@ namespace Beyond.Business.Transport
 {
     public partial class Tst_TransportOrderBLL : BaseBLL
     {
+        private static readonly object walletLock = new object();
+
         public RuesltParam UpdateOrder(Tst_TransportOrder entity)
         {
             RuesltParam result = new RuesltParam();
@@ -115,6 +117,8 @@ namespace Beyond.Business.Transport
                 // added after conversion, so it is taken as already in the charged currency.
                 orderPriceTotal = orderPriceTotal * rate;
                 payOrderAmount = orderPriceTotal;
+                lock (walletLock)
+                {
                 Mem_UserMst useryue = Get<Mem_UserMst>(new WhereClip<Mem_UserMst>(a => a.UserID == payorder.UserID));
                 // PriceEx stores the breakdown as comma-separated freight, service, insurance,
                 // Money2, rate and a fixed 100; keep this order for anything that splits it.
@@ -202,9 +206,10 @@ namespace Beyond.Business.Transport
                             payorder.PayName = "钱包支付";
                         }
                         // The address is read by order.AreaID, which was already checked to be
-                        // above 0; if no row matches, userArea is null and the following lines
-                        // throw.
+                        // above 0; if no row matches, nothing is charged and result is returned.
                         Mem_Address userArea = Get<Mem_Address>(new WhereClip<Mem_Address>(a => a.AddressID == order.AreaID));
+                        if (userArea == null)
+                            return result;
                         orderEntity.AreaID = userArea.AddressID;
                         orderEntity.ZipCode = "";
                         orderEntity.Adrress = userArea.AddressInfo;
@@ -300,6 +305,7 @@ namespace Beyond.Business.Transport
                         t2.Update(transactionScope, ref Msg);
                     }
                     #endregion
+                }
                 }
                 #endregion
             }
