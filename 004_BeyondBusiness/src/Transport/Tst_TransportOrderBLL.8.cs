@@ -51,7 +51,7 @@ namespace Beyond.Business.Transport
                 return "该订单还没有支付，请稍后再进行操作！";
 
 
-            if (mst.ChannelCode != "BEX")
+            if (mst == null || mst.ChannelCode != "BEX")
                 return "该订单不属于BEX渠道，禁止打印！";
 
             var result = false;
@@ -88,9 +88,11 @@ namespace Beyond.Business.Transport
                 return order.TransportOrderCode + "|地址信息不存在;";
 
             // The area is matched on the third or the second segment of AreaIDPath.
+            var thirdAreaID = (splits.Length > 2 ? splits[2] : splits[1]).StrToInt();
+            var secondAreaID = splits[1].StrToInt();
             var area = this.Get<Tst_BexArea>(a =>
-                            (a.TransportAreaID == order.AreaIDPath.Split('^')[2].StrToInt() ||
-                            a.TransportAreaID == order.AreaIDPath.Split('^')[1].StrToInt())
+                            (a.TransportAreaID == thirdAreaID ||
+                            a.TransportAreaID == secondAreaID)
                             && a.DeleteUser == 0);
 
 
