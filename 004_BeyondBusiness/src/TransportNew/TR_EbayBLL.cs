@@ -186,9 +186,13 @@ namespace Beyond.Business.TransportNew
 
                         // Finds the forecast just created through its delivery code, excluding
                         // deleted forecasts and StatusFlag -3. If the forecast was not created,
-                        // tfroms is null and the next lines throw, which aborts the whole
-                        // container.
+                        // tfroms is null and this order is skipped, so the remaining orders of the
+                        // container still run.
                         var tfroms = this.Get<TR_TransportFromMst>(a => a.OSDeliveryCode == tffm.OSDeliveryCode && a.DeleteUser == 0 && a.StatusFlag != -3);
+                        if (tfroms == null)
+                        {
+                            continue;
+                        }
 
                         #endregion
                         #region 查询预报单信息
