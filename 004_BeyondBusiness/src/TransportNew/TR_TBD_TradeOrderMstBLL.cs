@@ -414,8 +414,8 @@ namespace Beyond.Business.TransportNew
             }
             foreach (Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl item in param.TradeOrderDtlList)
             {
-                // Existing lines are found by ItemID, but the edit below matches them by ItemName.
-                // Lines that share a name are all overwritten with this item.
+                // Existing lines are found by ItemID, and the edit below matches them by ItemID too.
+                // Only the line with this item's ID is overwritten with this item.
                 var tl = this.Get<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(new WhereClip<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(a => a.TradeOrderID == param.TradeOrderMst.TradeOrderID && a.ItemID == item.ItemID));
                 if (tl == null)
                 {
@@ -426,7 +426,7 @@ namespace Beyond.Business.TransportNew
                 }
                 else
                 {
-                    ts.EditTS<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(item, new WhereClip<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(a => a.TradeOrderID == param.TradeOrderMst.TradeOrderID && a.ItemName == item.ItemName));
+                    ts.EditTS<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(item, new WhereClip<Beyond.Entity.DBEntity.TR_TBD_TradeOrderDtl>(a => a.TradeOrderID == param.TradeOrderMst.TradeOrderID && a.ItemID == item.ItemID));
                 }
             }
             foreach (Beyond.Entity.DBEntity.TR_TBD_TradeOrderLogistic item in param.TradeOrderLogisticList)
@@ -744,7 +744,7 @@ namespace Beyond.Business.TransportNew
             transpornMst.ForeignWarehouseID = warehouseID;
 
             //临时单号对应的面单带有收发件人信息
-            TR_TBD_TradeOrderLogistic tempLogistic = this.Get<TR_TBD_TradeOrderLogistic>(new WhereClip<TR_TBD_TradeOrderLogistic>(a => a.TaobaoLogisticsID == "TRTB" + item.TaobaoLogisticsID));
+            TR_TBD_TradeOrderLogistic tempLogistic = this.Get<TR_TBD_TradeOrderLogistic>(new WhereClip<TR_TBD_TradeOrderLogistic>(a => a.TaobaoLogisticsID == "TRTB" + tradeOrderId));
             if (tempLogistic != null)
             {
                 transpornMst.TrueName = tempLogistic.ReceiverName;
