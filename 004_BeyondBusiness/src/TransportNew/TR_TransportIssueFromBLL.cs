@@ -43,11 +43,17 @@ namespace Beyond.Business.TransportNew
                 // Resetting ReturnFlag to 0 removes the exception mark, whether the problem is
                 // resolved or cancelled.
                 entity.ReturnFlag = 0;
-                dtl.UpdateTime = DateTime.Now;
-                dtl.UpdateUser = para.UserID;
+                if (dtl != null)
+                {
+                    dtl.UpdateTime = DateTime.Now;
+                    dtl.UpdateUser = para.UserID;
+                }
                 TransactionScopeEntity transactionScopeEntity = new TransactionScopeEntity();
                 transactionScopeEntity.EditTS(entity, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == entity.TransportFormMstID));
-                transactionScopeEntity.EditTS(dtl, new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == entity.TransportFormMstID));
+                if (dtl != null)
+                {
+                    transactionScopeEntity.EditTS(dtl, new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == entity.TransportFormMstID));
+                }
 
                 // 添加日志
                 Log_OrderLog log = new Log_OrderLog();
