@@ -105,6 +105,7 @@ namespace Beyond.Business.WorkFlow
         {
             WhereClip<WFE_FunctionsInfo> w;
             w = new WhereClip<WFE_FunctionsInfo>();
+            w.And(a => a.DeleteUser == 0);
             if (!string.IsNullOrEmpty(pageParam.StrIn)) w.And(a => a.AssemblyName.Like(string.Format("%{0}%", pageParam.StrIn)));
             if (!string.IsNullOrEmpty(pageParam.StrIn2)) w.And(a => a.FunctionName.Like(string.Format("%{0}%", pageParam.StrIn2)));
             // An IntIn2 of -1 or lower means no status filter.
