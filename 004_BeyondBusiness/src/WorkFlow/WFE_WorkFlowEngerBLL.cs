@@ -161,7 +161,7 @@ namespace Beyond.Business.WorkFlow
                                ZIndex = p.Attribute("ZIndex").Value
                            };
 
-            Activity.ToList().ForEach(p => map.AppendFormat(this.DealWithStarAcctivity(p.ActivityID,
+            Activity.ToList().ForEach(p => map.Append(this.DealWithStarAcctivity(p.ActivityID,
                                                                                     p.ActivityName,
                                                                                     p.Type,
                                                                                     p.SignObjType,
@@ -211,7 +211,7 @@ namespace Beyond.Business.WorkFlow
                 map.AppendFormat(" ObjID=\"{0}\"", userID);
                 map.AppendFormat(" ObjName=\"{0}\"", GetUserNameAndPostionName(signObjType, (userID).ToString()));
                 map.AppendFormat(" SignStatus=\"{0}\"", 1);
-                map.AppendFormat(" Remark=\"{0}\"></Activity>", remark);
+                map.AppendFormat(" Remark=\"{0}\"></Activity>", System.Security.SecurityElement.Escape(remark));
             }
             else
             {
@@ -578,9 +578,9 @@ namespace Beyond.Business.WorkFlow
             map.AppendFormat(" ActivityTitle=\"{0}\"", entity.ActivityTitle);
             map.AppendFormat(" ZIndex=\"{0}\"", entity.ZIndex);
             map.AppendFormat(" ObjID=\"{0}\"", entity.ObjectID);
-            map.AppendFormat(" ObjName=\"{0}\"", entity.ObjectName);
+            map.AppendFormat(" ObjName=\"{0}\"", System.Security.SecurityElement.Escape(entity.ObjectName));
             map.AppendFormat(" SignStatus=\"{0}\"", entity.SignStatus);
-            map.AppendFormat(" Remark=\"{0}\"></Activity>", entity.Remark);
+            map.AppendFormat(" Remark=\"{0}\"></Activity>", System.Security.SecurityElement.Escape(entity.Remark));
             return map.ToString();
         }
         /// <summary>
@@ -1216,6 +1216,10 @@ namespace Beyond.Business.WorkFlow
                     if (actEntity.Type.ToUpper() == "INITIAL")
                     {
                         actEntity = GetNextStepsAndUserIdsByCurrentStep(activityEntityList, ruleEntityList, parm.StepID.ToString(), wFE_WorkFlowInfo.ReferenceValue.Value, ref nextUserIds);
+                        if (null == actEntity)
+                        {
+                            return new WFE_SignWorkFlowResult() { Success = false, Message = "获取当前步骤失败3" };
+                        }
                         actitvity = activityEntityList.FindIndex(q => q.ActivityID == actEntity.ActivityID);
                         wFE_WorkFlowInfo.NextUserId = nextUserIds;
                         wFE_WorkFlowInfo.NextStepID = actEntity.ActivityID.ToString();
