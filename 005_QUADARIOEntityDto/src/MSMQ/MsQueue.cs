@@ -159,7 +159,7 @@ namespace QUADARIO.EntityDto.MSMQ
 
             // The send runs before the event is raised, so subscribers only hear about messages
             // that reached the queue without throwing.
-            Execute((queue, transactionType) => queue.Send(msg));
+            Execute((queue, transactionType) => queue.Send(msg, transactionType));
 
             // The field is read twice here; the handler list can change between the null check and
             // the call.
@@ -180,7 +180,7 @@ namespace QUADARIO.EntityDto.MSMQ
             };
 
             // Same order as the labelled overload: send first, then notify.
-            Execute((queue, transactionType) => queue.Send(msg));
+            Execute((queue, transactionType) => queue.Send(msg, transactionType));
 
             if (OnMSSendedEvt != null)
             {
