@@ -110,7 +110,7 @@ namespace QUADARIO.EntityDto
                 // empty pieces between separators are dropped.
                 string[] list = ToEMail.Split(new char[] { ';', ',', '|' }, StringSplitOptions.RemoveEmptyEntries);
 
-                foreach (string s in list.Where((s) => this._list.Contains(s) == false).Where((s) => this.IsEmail(s)))
+                foreach (string s in list.Select((s) => s.Trim()).Where((s) => this._list.Contains(s) == false).Where((s) => this.IsEmail(s)))
                 {
                     this._list.Add(s);
                 }
