@@ -467,7 +467,7 @@ namespace QUADARIO.EntityDto.Note
             /// <summary>
             /// 清关暂扣（场景当海关放行后，包裹被暂扣）
             /// </summary>
-            public const string 清关暂扣 = "customs.withholding ";
+            public const string 清关暂扣 = "customs.withholding";
             /// <summary>
             /// 清关查没（场景当海关放行后，包裹被查没）
             /// </summary>
