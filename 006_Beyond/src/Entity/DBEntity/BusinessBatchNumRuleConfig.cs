@@ -62,9 +62,9 @@ namespace Beyond.Entity.DBEntity
                 // set.
                 object old = _businessTypeCode; _businessTypeCode = value.SubStr(10);
                 if(value != null && value.Equals(old))return;
-                // The change is reported under the name "BusinessType", not "BusinessTypeCode".
-                OnPropertyChanged("BusinessType", old, _businessTypeCode);
-                OnMappingPropertyChanged("BusinessType", old, _businessTypeCode);
+                // The change is reported under the name "BusinessTypeCode".
+                OnPropertyChanged("BusinessTypeCode", old, _businessTypeCode);
+                OnMappingPropertyChanged("BusinessTypeCode", old, _businessTypeCode);
 			}
 		}
 
