@@ -241,11 +241,11 @@ namespace Beyond.Entity.DBEntity
 			{
                 var objValue = scopeType;
                 scopeType = value;
-				// Only OnPropertyChanged is raised, not the mapping event. A changed ScopeType is
-				// therefore not reported as a changed mapped column.
+				// Both events fire. A null ScopeType always counts as a change.
 				if (null == value || value.Equals(objValue)==false)
 				{
 					this.OnPropertyChanged("ScopeType", objValue, this.scopeType);
+                    this.OnMappingPropertyChanged("ScopeType", objValue, this.scopeType);
 				}
 
 			}
@@ -264,11 +264,12 @@ namespace Beyond.Entity.DBEntity
 			{
                 var objValue = deleteUser;
                 deleteUser = value;
-				// Only OnPropertyChanged is raised here too, unlike DeleteUser in
+				// Both events fire, as for DeleteUser in
 				// Bsr_ChannelIDCardRate.
 				if (!value.HasValue || value.Equals(objValue)==false)
 				{
 					this.OnPropertyChanged("DeleteUser", objValue, this.deleteUser);
+                    this.OnMappingPropertyChanged("DeleteUser", objValue, this.deleteUser);
 				}
 
 			}
