@@ -173,9 +173,8 @@ namespace Beyond.Common
         {
             get
             {
-                // Always returns this fixed text. The message passed to the constructor goes to
-                // the base but is never returned by Message.
-                return "无权限访问";
+                // Returns the message passed to the constructor.
+                return base.Message;
             }
         }
 
