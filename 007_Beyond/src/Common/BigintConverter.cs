@@ -15,10 +15,9 @@ namespace Beyond.Common
 
         public override Object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
         {
-            // A JSON null becomes 0 even for long?, so a null nullable value reads back as 0, not
-            // null.
+            // A JSON null becomes null for long? and 0 for the other types.
             if (reader.TokenType == JsonToken.Null)
-                return 0L;
+                return objectType == typeof(long?) ? (object)null : 0L;
             var isNullable = objectType == typeof(long?);
             var convertible = reader.Value as IConvertible;
             // Empty or non-convertible tokens give null for long? and 0 for the other types.
