@@ -280,7 +280,7 @@ namespace Beyond.Common
             }
             catch 
             {
-                return (T)new Object();
+                return default(T);
             }
             finally
             {
