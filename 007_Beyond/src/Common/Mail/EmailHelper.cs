@@ -22,6 +22,7 @@ namespace Beyond.Common.Mail
                 body = body.Replace("{" + t.TagName + "}", t.TagBody);
             }
             toEmail = toEmail.ToLower();
+            ISmtpMail eSM = new SmtpMail();
             eSM.AddRecipient(new string[] { toEmail });
             eSM.RecipientName = userName;
             eSM.Html = true;
