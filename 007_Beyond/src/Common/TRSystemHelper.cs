@@ -616,7 +616,6 @@ namespace Beyond.Common
             HtmlElement body = Browser1.Document.CreateElement("TABLE");
             body.SetAttribute("cellpadding", "0");
             body.SetAttribute("cellspacing", "1");
-            body.SetAttribute("onclick", "alert('123')");
 
             HtmlElement tr;
             HtmlElement th;
