@@ -180,8 +180,7 @@ namespace Beyond.OpenXml.Excel
         /// <returns></returns>
         public static string ReplaceCellContent(string text, Func<string, string> func)
         {
-            // Every "${...}" in the text is replaced with the value of the first placeholder
-            // found; extra placeholders do not look up their own names.
+            // Every "${...}" in the text is replaced with the value looked up by its own name.
             var match = System.Text.RegularExpressions.Regex.Match(text, RegexCellPattern);
             if (match.Success)
             {
@@ -193,7 +192,7 @@ namespace Beyond.OpenXml.Excel
                 var content = func(sArray[0]);
                 if (content != null)
                 {
-                    v = System.Text.RegularExpressions.Regex.Replace(text, RegexCellPattern, m => content);
+                    v = System.Text.RegularExpressions.Regex.Replace(text, RegexCellPattern, m => func(m.Value.Split(new char[] { '$', '{', '}', ',' }, System.StringSplitOptions.RemoveEmptyEntries)[0]) ?? string.Empty);
                     return v;
                 }
                 else return string.Empty;
@@ -248,11 +247,10 @@ namespace Beyond.OpenXml.Excel
                                 oldHeight = reader.GetAttribute("style").Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries)
                             .Where(a => a.Split(':')[0] == "margin-top").First();
 
-                                // Keyed by the whole "margin-top:..." text, so two groups with the
-                                // same original margin throw on Add.
-                                heightDict.Add(
-                                    oldHeight
-                                    , Regex.Replace(oldHeight, @"\d+\.?\d+", m => (double.Parse(m.Value) + double.Parse(controlDict.Where(a => a.Key == reader.GetAttribute("id")).First().Value)).ToString()));
+                                // Keyed by the group id, so groups sharing the same original
+                                // margin are kept apart.
+                                heightDict[reader.GetAttribute("id")] =
+                                    Regex.Replace(oldHeight, @"\d+\.?\d+", m => (double.Parse(m.Value) + double.Parse(controlDict.Where(a => a.Key == reader.GetAttribute("id")).First().Value)).ToString());
                             }
                         }
                     }
@@ -266,9 +264,8 @@ namespace Beyond.OpenXml.Excel
 
                 foreach (var keyVal in heightDict)
                 {
-                    // Plain text replacement hits every occurrence in the file, including groups
-                    // that are not in controlDict.
-                    xmlString = xmlString.Replace(keyVal.Key, keyVal.Value);
+                    // Only the margin-top inside the start tag of the group with this id is rewritten.
+                    xmlString = Regex.Replace(xmlString, "<v:group\\b[^>]*\\bid=[\"']" + Regex.Escape(keyVal.Key) + "[\"'][^>]*>", g => Regex.Replace(g.Value, "margin-top:[^;\"']*", n => keyVal.Value));
                 }
 
                 // FileMode.Create truncates the part before the edited markup is written back.
@@ -368,7 +365,7 @@ namespace Beyond.OpenXml.Excel
 
             {
                 drawingsPart = worksheetPart.DrawingsPart;
-                imagePart = drawingsPart.AddImagePart(ipt, worksheetPart.GetIdOfPart(drawingsPart));
+                imagePart = drawingsPart.AddImagePart(ipt);
                 drawingsPart.CreateRelationshipToPart(imagePart);
                 ws = drawingsPart.WorksheetDrawing;
             }
