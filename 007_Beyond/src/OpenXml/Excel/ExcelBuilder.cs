@@ -77,7 +77,8 @@ namespace Beyond.OpenXml.Excel
                 //清除输出区域内容
                 buildWs.GetFirstChild<SheetData>().RemoveAllChildren();
                 //清除输出区域合并单元格
-                buildWs.GetFirstChild<MergeCells>().RemoveAllChildren();
+                if (buildWs.GetFirstChild<MergeCells>() != null)
+                    buildWs.GetFirstChild<MergeCells>().RemoveAllChildren();
 
                 MergeCells builMcells = buildWs.GetFirstChild<MergeCells>();
 
@@ -306,8 +307,10 @@ namespace Beyond.OpenXml.Excel
 
         private void SetImages(Worksheet ws,string entityName)
         {
-            // Assumes the sheet has a drawing part; each picture's description names an entity
-            // property whose FileName child holds the image path.
+            // A sheet without a drawing part has no pictures; each picture's description names an
+            // entity property whose FileName child holds the image path.
+            if (ws.WorksheetPart.DrawingsPart == null)
+                return;
             var images = ExcelBuildUtil.GetImages(ws.WorksheetPart.DrawingsPart.WorksheetDrawing);
 
             foreach (var image in images)
@@ -379,7 +382,10 @@ namespace Beyond.OpenXml.Excel
         /// <param name="sheetPart"></param>
         private void GetDrawingArea(WorkbookPart wbPart, string sheetName)
         {
-            var wd = ExcelBuildUtil.GetSheetPart(wbPart, sheetName).DrawingsPart.WorksheetDrawing;
+            var drawingsPart = ExcelBuildUtil.GetSheetPart(wbPart, sheetName).DrawingsPart;
+            if (drawingsPart == null)
+                return;
+            var wd = drawingsPart.WorksheetDrawing;
 
             // One DrawArea per two-cell anchor; pictures with other anchor types are never
             // shifted.
