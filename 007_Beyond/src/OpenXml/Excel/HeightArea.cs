@@ -47,9 +47,10 @@ namespace Beyond.OpenXml.Excel
 
             if (args.BuildType != EnumBuildType.NewRow) return;
             
-            if (args.CurrentRow.RowIndex.Value >= uint.Parse(StartRow) && args.CurrentRow.RowIndex.Value <= uint.Parse(EndRow))
+            if (args.CurrentRow.RowIndex.Value >= uint.Parse(StartRow) && args.CurrentRow.RowIndex.Value <= uint.Parse(EndRow)
+                && args.CurrentRow.Height != null && args.CurrentRow.Height.HasValue)
             {
-                // Throws if the row has no Height set.
+                // Rows with no Height set are skipped.
                 this.BuildHeight += args.CurrentRow.Height.Value;
             }
         }
