@@ -76,7 +76,7 @@ namespace Beyond.API
                     return GetErrResultStr("用户不存在或者密码错误");
 
                 //获取仓库
-                if (user.VWarehouseID.Value <= 0)
+                if (!user.VWarehouseID.HasValue || user.VWarehouseID.Value <= 0)
                 {
                     return GetErrResultStr("用户未关联仓库");
                 }
