@@ -74,6 +74,16 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void Logins_tell_a_user_with_no_warehouse_set_that_none_is_linked()
+        {
+            var user = new Adm_User { UserName = "wh" + Guid.NewGuid().ToString("N").Substring(0, 10), Password = MD5Helper.MD5("pw"), TrueName = "Tester", DeleteUser = 0, HasReport = true };
+            user.UserID = new Adm_UserBLL().AddReturnID(user);
+            Assert.Equal("用户未关联仓库", (string)ReportLogin(user.UserName, MD5Helper.MD5("pw"))["ErrMsg"]);
+            var form = new Dictionary<string, string> { { "apiKey", Key }, { "userName", user.UserName }, { "password", "pw" }, { "ip", "127.0.0.1" } };
+            Assert.Equal("用户未关联仓库", (string)JObject.Parse(Http.Run(new PassportApiV11(), "/API/PassportApiv1.1.aspx", "", null, form))["ErrMsg"]);
+        }
+
+        [Fact]
         public void PassportApiV11_answers_the_asked_rights_from_the_user_and_the_user_groups()
         {
             var bll = new Adm_UserBLL();

@@ -58,5 +58,13 @@ namespace Beyond.Tests
             Assert.Equal(3, codes.Select(c => c.Code).Distinct().Count());
             Assert.All(codes, c => Assert.False(c.IsUse.Value));
         }
+
+        [Fact]
+        public void GetTrackingNumber_reports_a_refused_batch_as_failed()
+        {
+            var answer = JObject.Parse(new WareHouseAPIV1().GetTrackingNumber("WH-LOCAL-KEY", 101, 1));
+            Assert.False((bool?)answer["BoolOut"] ?? false);
+            Assert.Equal("获取的数量必须介于1-100之间。", (string)answer["StrOut"]);
+        }
     }
 }
