@@ -36,6 +36,17 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void SaveLanguageConfig_deletes_a_text_given_its_deleting_user()
+        {
+            string app = Rows.Code("APP");
+            new PDAApi().Add(new Sys_LanguageConfig { AppCode = app, ParentCode = "Main", ElementCode = "btnOld", ContentEnglish = "Old", DeleteUser = 0 });
+            int? id = new PDAApi().Get<Sys_LanguageConfig>(a => a.AppCode == app).ConfigID;
+            string saved = new WareHouseAPIV1().SaveLanguageConfig("WH-LOCAL-KEY", "[{\"ConfigID\":" + id + ",\"DeleteUser\":7}]");
+            Assert.True((bool)JObject.Parse(saved)["BoolOut"]);
+            Assert.Empty(JArray.Parse(new WareHouseAPIV1().GetLanguageConfigs("WH-LOCAL-KEY", app, "", "en-US")));
+        }
+
+        [Fact]
         public void SaveLanguageConfig_answers_false_for_a_text_it_could_not_save()
         {
             string saved = new WareHouseAPIV1().SaveLanguageConfig("WH-LOCAL-KEY", "[{\"ConfigID\":2147483000,\"ContentEnglish\":\"Lost\"}]");
