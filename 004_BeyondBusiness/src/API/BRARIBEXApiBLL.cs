@@ -344,7 +344,7 @@ namespace Beyond.Business.API
                 }
                 tst_TransportFromMst.TransportOrderCode = "";
                 this.Edit<TR_TransportFromMst>(tst_TransportFromMst, (a => a.TransportFormMstID == tst_TransportFromMst.TransportFormMstID));
-                var orderList = this.GetList<TR_TransportFromMst>(predicate: (a => ((a.OSDeliveryCode == deliveryCodecode) || (a.OSDeliveryCode.Like("%" + deliveryCodecode + "-%"))) && (a.DeleteUser == 0) && (a.StatusFlag != -3)));
+                var orderList = this.GetList<TR_TransportFromMst>(predicate: (a => ((a.OSDeliveryCode == deliveryCodecode) || (a.OSDeliveryCode.Like(deliveryCodecode + "-%"))) && (a.DeleteUser == 0) && (a.StatusFlag != -3)));
                 foreach (var haitaoMst in orderList)
                 {
                     var param = new Beyond.Param.Common.Params();
@@ -469,7 +469,7 @@ namespace Beyond.Business.API
                         orderEntity.StatusFlag = (int)PublicEnum.TransportOrderEnum.StatusFlag.UPDATOREDER;
                         orderEntity.PayFlag = (int)PublicEnum.PayFlagEnum.City;
                         orderEntity.PayName = "钱包支付";
-                        if (haitaoMst.ChannelCode != "BEX" || (trDom.IDCardFile != "" && trDom.IDCardFileEx != ""))
+                        if (haitaoMst.ChannelCode != "BEX" || (!string.IsNullOrEmpty(trDom.IDCardFile) && !string.IsNullOrEmpty(trDom.IDCardFileEx)))
                         {
                             ts.EditTS(orderEntity, (a => a.TransportOrderID == orderEntity.TransportOrderID));
                             ts.EditTS(trDom, (a => a.TransportOrderID == orderEntity.TransportOrderID));
@@ -581,6 +581,8 @@ namespace Beyond.Business.API
                         var ts = new Hqew.DMSFrame.Entity.TransactionScopeEntity();
                         var arg = new Hqew.DMSFrame.Entity.ExpressionClips.WhereClip<TR_TransportOrderMst>(predicate: a => a.TransportOrderCode == code && a.DeleteUser == 0);
                         var orderEntity1 = this.Get<TR_TransportOrderMst>(where: arg);
+                        if (orderEntity1 == null)
+                            continue;
                         var mList = this.GetList<TR_TransportFromMst>(pageIndex: 0, predicate: a => a.TransportOrderCode == code);
                         var url = "";
 
@@ -695,7 +697,7 @@ namespace Beyond.Business.API
                             orderEntity1.StatusFlag = (int)PublicEnum.TransportOrderEnum.StatusFlag.UPDATOREDER;
                             orderEntity1.PayFlag = (int)PublicEnum.PayFlagEnum.City;
                             orderEntity1.PayName = "钱包支付";
-                            if (mst.ChannelCode != "BEX" || (trDom.IDCardFile != "" && trDom.IDCardFileEx != ""))
+                            if (mst.ChannelCode != "BEX" || (!string.IsNullOrEmpty(trDom.IDCardFile) && !string.IsNullOrEmpty(trDom.IDCardFileEx)))
                             {
                                 ts.EditTS(orderEntity1, (a => a.TransportOrderID == orderEntity1.TransportOrderID));
                                 ts.EditTS(trDom, (a => a.TransportOrderID == orderEntity1.TransportOrderID));
