@@ -71,7 +71,7 @@ namespace Beyond.Business.API
                     Fin_OrderPay orderPayInsert = new Fin_OrderPay();
                     orderPayInsert.BankID = 0;
                     orderPayInsert.PayID = 1;
-                    orderPayInsert.UserID = 0;
+                    orderPayInsert.UserID = tst_TransportFromMst.CreateUser;
                     orderPayInsert.PayName = "钱包支付";
                     orderPayInsert.IP = result.StrOut2;
                     orderPayInsert.AllIP = "1";
