@@ -79,6 +79,9 @@ namespace Beyond.Business.SinPost
     /// </summary>
     public static class ParseTradeOrderStatus
     {
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, XmlSerializer> serializers =
+            new System.Collections.Concurrent.ConcurrentDictionary<string, XmlSerializer>();
+
         public static CreateItemStatus GetCreateItemStatus(string cisCallResult)
         {
             return Parse<CreateItemStatus>(cisCallResult);
@@ -95,7 +98,8 @@ namespace Beyond.Business.SinPost
             XmlDocument document = new XmlDocument();
             document.XmlResolver = null;
             document.LoadXml(xml);
-            XmlSerializer serializer = new XmlSerializer(typeof(T), new XmlRootAttribute(document.DocumentElement.Name));
+            string rootName = document.DocumentElement.Name;
+            XmlSerializer serializer = serializers.GetOrAdd(typeof(T).FullName + "|" + rootName, k => new XmlSerializer(typeof(T), new XmlRootAttribute(rootName)));
             using (XmlNodeReader reader = new XmlNodeReader(document.DocumentElement))
             {
                 return (T)serializer.Deserialize(reader);
