@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Business.Common;
@@ -38,6 +39,21 @@ namespace Beyond.Tests
             Http.Run("/API/AgentPlayAPI.asmx", "", c => answer = new AgentPlayAPI().Post_GetExpressCode(external));
             var codes = JObject.Parse((string)JObject.Parse(answer)["StrOut"]);
             Assert.Equal(mst.OSDeliveryCode, (string)codes[external]);
+        }
+
+        [Fact]
+        public void Get_TransportChannel_lists_a_channel_under_the_warehouses_it_is_bound_to_only()
+        {
+            var api = new PDAApi();
+            int house = api.AddReturnID(new Tst_VirtualAddress { StatusFlag = 1, DeleteUser = 0 });
+            string bound = Rows.Code("CB"), other = Rows.Code("CO");
+            api.Add(new Tst_TransportChannel { ChannelCode = bound, ChannelWarehouseBind = "," + house + ",", StatusFlag = 1, HasChildChannel = false, HasUploadIDCard = false, DeleteUser = 0 });
+            api.Add(new Tst_TransportChannel { ChannelCode = other, ChannelWarehouseBind = "," + house + "7,", StatusFlag = 1, HasChildChannel = false, HasUploadIDCard = false, DeleteUser = 0 });
+            string answer = null;
+            Http.Run("/API/AgentPlayAPI.asmx", "", c => answer = new AgentPlayAPI().Get_TransportChannel(house));
+            var codes = JArray.Parse(answer).Select(a => (string)a["ChannelCode"]).ToList();
+            Assert.Contains(bound, codes);
+            Assert.DoesNotContain(other, codes);
         }
     }
 }

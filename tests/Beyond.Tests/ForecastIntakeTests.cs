@@ -50,6 +50,22 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void GetLogisticTracking_does_not_show_a_parcel_of_another_member()
+        {
+            var api = new PDAApi();
+            var owner = new Mem_UserMst { UserCode = Rows.Code("B"), Password = Rows.Code("K"), StatusFlag = 1, DeleteUser = 0 };
+            api.AddReturnID(owner);
+            var stranger = new Mem_UserMst { UserCode = Rows.Code("B"), Password = Rows.Code("K"), StatusFlag = 1, DeleteUser = 0 };
+            api.AddReturnID(stranger);
+            string external = Rows.Code("EX");
+            api.Add(new TR_TransportFromMst { OSDeliveryCode = Rows.Code("1Z"), ExternalCode = external, UserCode = owner.UserCode, StatusFlag = 1, DeleteUser = 0 });
+            System.Func<Mem_UserMst, string> track = m => new TransportBusinessAPI().GetLogisticTracking(JsonConvert.SerializeObject(new { apiKey = m.Password, FromInfo = new { UserCode = m.UserCode, ExternalCode = external } }));
+
+            Assert.Equal("系统不存在物流单号", track(stranger));
+            Assert.NotEqual("系统不存在物流单号", track(owner));
+        }
+
+        [Fact]
         public void GetForeignWarehouseInfo_lists_a_channel_under_the_warehouses_it_is_bound_to_only()
         {
             var api = new PDAApi();
