@@ -472,7 +472,7 @@ where TransportOrderCode ='{0}' and ttfm.DeleteUser =0 and ttfm.StatusFlag >=0; 
                     Quantity = item.ProductNum.ToString(),
                     DescriptionEn = item.ProductEName,
                     DescriptionCn = item.ProductName,
-                    Weight = item.ProductWeight <= 0 ? avergeWeight.Value.ToString("0.00") : item.ProductWeight.ToString(),
+                    Weight = (item.ProductWeight == null || item.ProductWeight <= 0) ? avergeWeight.Value.ToString("0.00") : item.ProductWeight.ToString(),
                     Value = item.ProductUnitPrice.ToString()
                 };
                 customsItemList.Add(customsItem);
