@@ -551,9 +551,9 @@ where TransportOrderCode ='{0}' and ttfm.DeleteUser =0 and ttfm.StatusFlag >=0; 
         /// <returns></returns>
         public string GetCountryCode()
         {
-            // This throws if CountryOfDestination is null. Trim runs before the empty check, so a
+            // A null destination counts as empty. Trim runs before the empty check, so a
             // value of only spaces also becomes "CN".
-            string country = _base.OrderDtl.CountryOfDestination.Trim(); ;//目的地国家
+            string country = (_base.OrderDtl.CountryOfDestination ?? string.Empty).Trim(); ;//目的地国家
 
             if (string.IsNullOrEmpty(country)) return "CN";
 
