@@ -48,6 +48,20 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void GetReportData_masks_a_pay_account_shorter_than_three_characters()
+        {
+            var parcel = Parcel(2);
+            var api = new PDAApi();
+            int template = api.Get<DS_TemplateInfo>(a => a.ChannelCode == parcel.ChannelCode).Id.Value;
+            int word = (int)api.AddReturnID(new DS_DictionaryLib { Keyword = "PanelPayAccount", TableName = "TR_TransportOrderMst", ColumnName = "Mobile", DeleteUser = 0 });
+            api.Add(new DS_TemplateDataMapping { TemplateId = template, DictionaryLibId = word, TemplateKey = "account", DeleteUser = 0 });
+            api.Edit(new TR_TransportOrderMst { Mobile = "12" }, (TR_TransportOrderMst a) => a.TransportOrderID == parcel.TransportOrderID);
+            var print = Print(parcel.OSDeliveryCode, false);
+            Assert.True((bool)print["BoolOut"], (string)print["ErrMsg"]);
+            Assert.Equal("12*******", (string)print["CommonPrints"][0]["HsTemplateMapping"]["account"]);
+        }
+
+        [Fact]
         public void GetReportData_asks_before_reprinting_a_numbered_order_and_refuses_an_unpaid_one()
         {
             var prompt = Print(Parcel(2).OSDeliveryCode, true);
