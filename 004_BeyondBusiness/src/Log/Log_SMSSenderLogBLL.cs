@@ -290,10 +290,10 @@ namespace Beyond.Business.Log
                 var password = ConfigHelper.SelectSingleNode("SMS", "password");
 
                 var to = entity.TelNumbers;
-                var msg = entity.SendMessage;
+                var msg = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
 
-                // Unlike the other gateways, nothing here is URL-encoded and the request is a
-                // GB2312 POST.
+                // Unlike the other gateways, only the message is escaped here and the request is
+                // a GB2312 POST.
                 var param = "id=" + loginId + "&pwd=" + password + "&to=" + to + "&content=" + msg;
                 bool successFlag = false;
                 try
