@@ -302,7 +302,7 @@ namespace Beyond.Business.LogNew
             if (Insert(entity))
             {
                 //设置返回值
-                return entity.SuccessFlag.Value;
+                return entity.SuccessFlag ?? false;
             }
             else
             {
@@ -331,7 +331,7 @@ namespace Beyond.Business.LogNew
                 string loginID = ConfigHelper.SelectSingleNode("SMS", "loginID");
                 string password = ConfigHelper.SelectSingleNode("SMS", "password");
                 string to = entity.TelNumbers;
-                string content = entity.SendMessage;
+                string content = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
                 string postContent = "id=" + loginID + "&pwd=" + password + "&to=" + to + "&content=" + content;
 
                 bool sendFlag = false;
