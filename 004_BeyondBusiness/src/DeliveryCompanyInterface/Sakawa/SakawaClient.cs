@@ -108,8 +108,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.Sakawa
                 OrderCode = request.OrderCode,
                 IsSuccess = true,
                 TrackingNumer = result.Data.TrackingNumber,
-                FileUrl=result.Data.FileInfos[0].FileUrl,
-                LabelUrl=result.Data.FileInfos[0].FileUrl
+                FileUrl=result.Data.FileInfos.Count > 0 ? result.Data.FileInfos[0].FileUrl : null,
+                LabelUrl=result.Data.FileInfos.Count > 0 ? result.Data.FileInfos[0].FileUrl : null
             };
         }
         /// <summary>
