@@ -146,11 +146,11 @@ namespace Beyond.Business.DeliveryCompanyInterface.SfNew
                     TrackingNumer = response.Data.TrackingNumber,
                     DestCode = pen.Destcode,
                     OriginCode = pen.Origincode,
-                    FileUrl = response.Data.FileInfos[0].FileUrl,
+                    FileUrl = response.Data.FileInfos.Count > 0 ? response.Data.FileInfos[0].FileUrl : null,
                     TwoDimensionCode = response.Data.TwoDimensionCode ?? "",
                     PackagedArea = response.Data.AgingType ?? "",
                     DispatchCenterCode = response.Data.CodingMapping ?? "",
-                    LabelUrl = response.Data.FileInfos[0].FileUrl
+                    LabelUrl = response.Data.FileInfos.Count > 0 ? response.Data.FileInfos[0].FileUrl : null
                 };
                 return nr;
             }
