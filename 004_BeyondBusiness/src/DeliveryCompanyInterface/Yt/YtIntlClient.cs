@@ -111,9 +111,9 @@ namespace Beyond.Business.DeliveryCompanyInterface.Yt
                 IsSuccess = true,
                 TrackingNumer = response.Data.TrackingNumber,
                 DestCode = response.Data.DivisionCode,
-                OriginCode = response.Data.FileInfos[0].FileUrl
+                OriginCode = response.Data.FileInfos.Count > 0 ? response.Data.FileInfos[0].FileUrl : null
             };
-            ((ExtraInfo)info).LabelUrl = response.Data.FileInfos[0].FileUrl;
+            ((ExtraInfo)info).LabelUrl = response.Data.FileInfos.Count > 0 ? response.Data.FileInfos[0].FileUrl : null;
             return info;
         }
 
