@@ -119,9 +119,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.FzPost
             else
             {
                 Dictionary<string, string> param = new Dictionary<string, string>();
-                // This throws on an empty FileInfos list, so a success reply without a file fails
-                // before anything is logged.
-                param.Add("fileUrl", result.Data.FileInfos[0].FileUrl);
+                // An empty FileInfos list logs an empty file URL.
+                param.Add("fileUrl", result.Data.FileInfos.Count > 0 ? result.Data.FileInfos[0].FileUrl : "");
                 param.Add("trackingNumber", result.Data.TrackingNumber);
                 TR_SaveUseLogistics data = new TR_SaveUseLogistics()
                 {
@@ -145,7 +144,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.FzPost
                     IsSuccess = true,
                     TrackingNumer = result.Data.TrackingNumber,
 
-                    LabelUrl = result.Data.FileInfos[0] != null ? result.Data.FileInfos[0].FileUrl : ""
+                    LabelUrl = result.Data.FileInfos.Count > 0 && result.Data.FileInfos[0] != null ? result.Data.FileInfos[0].FileUrl : ""
                 };
             }
         }
