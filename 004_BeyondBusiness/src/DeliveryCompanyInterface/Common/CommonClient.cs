@@ -156,9 +156,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             }
 
             var dic = new Dictionary<string, string>();
-            // Only the first file is used; an empty FileInfos list is not covered by the null
-            // checks and throws on index 0.
-            var fileUrl = obj.Data.FileInfos == null || obj.Data.FileInfos[0] == null ? "" : obj.Data.FileInfos[0].FileUrl;
+            // Only the first file is used; a null or empty FileInfos list gives an empty URL.
+            var fileUrl = obj.Data.FileInfos == null || obj.Data.FileInfos.Count == 0 || obj.Data.FileInfos[0] == null ? "" : obj.Data.FileInfos[0].FileUrl;
             // fileUrl is stored under both fileUrl and LabelUrl in the saved parameters.
             dic.Add("fileUrl", fileUrl);
             dic.Add("trackingNumber", obj.Data.TrackingNumber);
@@ -249,7 +248,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             }
 
             var dic = new Dictionary<string, string>();
-            var fileUrl = obj.Data.FileInfos == null || obj.Data.FileInfos[0] == null ? "" : obj.Data.FileInfos[0].FileUrl;
+            var fileUrl = obj.Data.FileInfos == null || obj.Data.FileInfos.Count == 0 || obj.Data.FileInfos[0] == null ? "" : obj.Data.FileInfos[0].FileUrl;
             dic.Add("fileUrl", fileUrl);
             dic.Add("trackingNumber", obj.Data.TrackingNumber);
             dic.Add("LabelUrl", fileUrl);
