@@ -213,10 +213,15 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDaGuoJi
           
             // The tracking number is assumed to be exactly 13 characters right after "mail_no>";
             // the 8 skips that tag text.
+            int mailNoIndex = ybr.response.msg.IndexOf("mail_no>");
+            if (mailNoIndex < 0)
+            {
+                throw new Exception("[韵达国际取号]韵达错误信息：获取韵达运单号出错");
+            }
             var resp = new TrackingNumberResponse
             {
                 IsSuccess = true,
-                TrackingNumer = ybr.response.msg.Substring(ybr.response.msg.IndexOf("mail_no>") + 8, 13),
+                TrackingNumer = ybr.response.msg.Substring(mailNoIndex + 8, 13),
                 DispatchCenterCode = GetValue(YunGetInfo_response_pdf_infoArr[0].Value, "package_wdjc"),
                 PackagedArea = GetValue(YunGetInfo_response_pdf_infoArr[0].Value, "position") +" "+ GetValue(YunGetInfo_response_pdf_infoArr[0].Value, "position_no"),
             };
