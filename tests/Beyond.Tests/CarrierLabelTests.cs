@@ -1,4 +1,8 @@
 using System;
+using System.Globalization;
+using Beyond.Business.Cache;
+using Beyond.Business.Finance;
+using Beyond.Param.Common;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using Beyond.Param.Enum;
@@ -213,6 +217,38 @@ namespace Beyond.Tests
             var order = new PDAApi().Get<TR_TransportOrderMst>(a => a.TransportOrderID == mst.TransportOrderID);
             Assert.Equal(order.Destcode, (string)json["Destcode"]);
             Assert.Equal(3, order.Origincode.Length);
+        }
+
+        [Fact]
+        public void PrintShunFengOrder_converts_each_product_and_parcel_of_a_mixed_currency_order_at_its_own_rate()
+        {
+            var mst = Rows.PaidParcel(Rows.Code(""));
+            var usdParcel = Rows.Forecast(null, mst.TransportOrderCode);
+            new PDAApi().Edit(new TR_TransportFromMst { ChannelCode = mst.ChannelCode, UserCode = "U1", TransportOrderID = mst.TransportOrderID, ProductPriceEXR = 10 }, (TR_TransportFromMst a) => a.TransportFormMstID == usdParcel.TransportFormMstID);
+            new PDAApi().Edit(new TR_TransportFromMst { ProductPriceEXR = 20 }, (TR_TransportFromMst a) => a.TransportFormMstID == mst.TransportFormMstID);
+            new PDAApi().Add(new TR_TransportFromItem { TransportFormMstID = mst.TransportFormMstID, ProductCatalogName = "服装", ProductName = "T恤", ProductNum = 2, ProductUnitPrice = 10, CurrencyEnum = EnumCurrencyEnum.RMB, DeleteUser = 0 });
+            new PDAApi().Add(new TR_TransportFromItem { TransportFormMstID = usdParcel.TransportFormMstID, ProductCatalogName = "鞋", ProductName = "球鞋", ProductNum = 1, ProductUnitPrice = 10, CurrencyEnum = EnumCurrencyEnum.USD, DeleteUser = 0 });
+            new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "SF", Token = "local-token", KeyCode = "local-key", PayType = "1", PayTypeName = "寄付月结", PayAccount = Rows.Code("M"), GetDeliveryCodeUrl = "http://127.0.0.1:8099/sf", DeleteUser = 0 });
+            new PDAApi().Add(new Sys_ThirdDeliverySenderInfo { ExpressCompanyCode = "SF", ChannelCode = mst.ChannelCode, IsDefault = true, SenderName = "李四", SenderCompany = "Beyond", Province = "广东", City = "深圳", SenderAddressInfo = "南山1号", ExpressType = "1", ExpressTypeName = "顺丰标快", DeleteUser = 0 });
+            int rateId = new PDAApi().AddReturnID(new Fin_ExchangeRate { CurrencyForm = EnumCurrencyEnum.USD, CurrencyTo = EnumCurrencyEnum.RMB, Rate = 6.5m, StatusFlag = 1, DeleteUser = 0 });
+            CacheManager.FlushAll();
+            try
+            {
+                string result = null;
+                Http.Run("/TaoBao/API/WareHouseAPIV1.asmx", "", c => result = new WareHouseAPIV1().PrintShunFengOrder("WH-LOCAL-KEY", mst.OSDeliveryCode, 7));
+                var json = JObject.Parse(result);
+                Assert.True((bool)json["IsFinish"], (string)json["BagName"]);
+                decimal usd = new Fin_ExchangeRateBLL().GetRateByCurrency(EnumCurrencyEnum.USD, EnumCurrencyEnum.RMB);
+                string xml = new PDAApi().Get<Log_TransportFromForAPI>(a => a.TransportOrderCode == mst.TransportOrderCode && a.APIMethod == "PostData").ReturnValue;
+                Assert.Contains("amount='10.00'", xml);
+                Assert.Contains("amount='" + Math.Round(10.0000m * usd, 2).ToString(CultureInfo.InvariantCulture) + "'", xml);
+                Assert.Equal(20m + 10m * usd, (decimal)json["TotalPrice"]);
+            }
+            finally
+            {
+                new PDAApi().Edit(new Fin_ExchangeRate { DeleteUser = 1 }, (Fin_ExchangeRate a) => a.RateID == rateId);
+                CacheManager.FlushAll();
+            }
         }
 
         [Fact]
