@@ -181,9 +181,7 @@ namespace Beyond.Business.CommonWaybill
             }
             var tfs = new List<TR_TransportFromMst>();
 
-            // Trim is called on TransportOrderCode, so a null code throws here rather than taking
-            // the else branch.
-            if (!string.IsNullOrEmpty(_base.FromMst.TransportOrderCode.Trim()))
+            if (!string.IsNullOrWhiteSpace(_base.FromMst.TransportOrderCode))
             {
                 // With an order code, every live parcel of that order is checked; otherwise only
                 // the parcel whose OSDeliveryCode matches the scanned input is checked.
