@@ -504,7 +504,7 @@ where TransportFormMstID={0} and tcfsl.DeleteUser=0 and tcfsc.DeleteUser=0 and t
             // If the order code is set, every non-deleted form under it is checked, except those
             // with StatusFlag -3. Otherwise only the single form matching the input delivery code
             // is checked.
-            if (!string.IsNullOrEmpty(_base.FromMst.TransportOrderCode.Trim()))
+            if (!string.IsNullOrWhiteSpace(_base.FromMst.TransportOrderCode))
             {
                 fmstList = bll.GetList<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.TransportOrderCode == _base.FromMst.TransportOrderCode
                 && a.DeleteUser == 0 && a.StatusFlag != -3));
