@@ -336,6 +336,14 @@ namespace Beyond.Tests
         }
 
         [Fact]
+        public void SaveBEXOrder_answers_no_order_to_handle_for_an_order_without_a_live_parcel()
+        {
+            var order = Rows.Order();
+            new PDAApi().Add(new TR_TransportOrderDtl { TransportOrderID = order.TransportOrderID });
+            Assert.Equal("没有需要操作的订单", new WareHouseAPIV1().SaveBEXOrder("WH-LOCAL-KEY", order.TransportOrderCode));
+        }
+
+        [Fact]
         public void PrintFPXOrder_takes_the_parcel_off_its_bin_only_once_the_order_is_printed()
         {
             var mst = Rows.PaidParcel("FPX");

@@ -11,7 +11,7 @@ namespace Beyond.Tests
     public class WaybillPrintTests
     {
         /// <summary>A paid order with an SF number and a complete address, its parcel on a channel with one SF template that prints the receiver's name.</summary>
-        private static TR_TransportFromMst Parcel(short payFlag)
+        private static TR_TransportFromMst Parcel(short payFlag, bool withOrderCode = true)
         {
             var api = new PDAApi();
             string channel = Rows.Code("");
@@ -19,7 +19,7 @@ namespace Beyond.Tests
             var order = new TR_TransportOrderMst { TransportOrderCode = Rows.Code("TR"), DomesticDeliveryCode = Rows.Code("SF"), ExpressCompanyCode = "SF", PayFlag = payFlag, StatusFlag = 1, Mobile = "0912", TrueName = "Wang", WarehouseID = 4, DeleteUser = 0 };
             order.TransportOrderID = api.AddReturnID(order);
             api.Add(new TR_TransportOrderDtl { TransportOrderID = order.TransportOrderID, Province = "Guangdong", Address = "Road 1" });
-            var parcel = new TR_TransportFromMst { OSDeliveryCode = Rows.Code("OS"), TransportOrderCode = order.TransportOrderCode, TransportOrderID = order.TransportOrderID, ChannelCode = channel, WarehouseID = 4, ProductChannelID = 1, UserCode = "U1", StatusFlag = 1, DeleteUser = 0 };
+            var parcel = new TR_TransportFromMst { OSDeliveryCode = Rows.Code("OS"), TransportOrderCode = withOrderCode ? order.TransportOrderCode : null, TransportOrderID = order.TransportOrderID, ChannelCode = channel, WarehouseID = 4, ProductChannelID = 1, UserCode = "U1", StatusFlag = 1, DeleteUser = 0 };
             api.Add(parcel);
             int template = (int)api.AddReturnID(new DS_TemplateInfo { ChannelCode = channel, ExpressCompanyCode = "SF", TemplatePath = "sf.frx", PrintsNumber = 1, DeleteUser = 0 });
             int word = (int)api.AddReturnID(new DS_DictionaryLib { Keyword = "ReceiverName", TableName = "TR_TransportOrderMst", ColumnName = "TrueName", DeleteUser = 0 });
@@ -68,6 +68,13 @@ namespace Beyond.Tests
             Assert.True((bool)prompt["IsReprintTips"]);
             Assert.Empty(prompt["CommonPrints"]);
             Assert.Equal("GotNodatForReLabelLe|||该订单还没有支付，请稍后再进行操作！", (string)Print(Parcel(1).OSDeliveryCode, true)["ErrMsg"]);
+        }
+
+        [Fact]
+        public void GetReportData_checks_a_parcel_without_an_order_code_by_its_own_number()
+        {
+            var prompt = Print(Parcel(2, false).OSDeliveryCode, true);
+            Assert.True((bool)prompt["IsReprintTips"], (string)prompt["ErrMsg"]);
         }
     }
 }
