@@ -600,7 +600,7 @@ namespace Beyond.Business.API
                 tempEntity.IsFinish = false;
                 return tempEntity;
             }
-            if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
+            if (!string.IsNullOrWhiteSpace(fromOrder.TransportOrderCode))
             {
                 fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
                 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
@@ -1259,7 +1259,7 @@ namespace Beyond.Business.API
                 tempEntity.IsFinish = false;
                 return tempEntity;
             }
-            if (!string.IsNullOrEmpty(fromOrder.TransportOrderCode.Trim()))
+            if (!string.IsNullOrWhiteSpace(fromOrder.TransportOrderCode))
             {
                 fromList = GetList<TR_TransportFromMst>(0, null, a => a.TransportOrderCode == fromOrder.TransportOrderCode && a.DeleteUser == 0
                 && a.StatusFlag != (int)TransportFromMstStatus.Trash, null);
