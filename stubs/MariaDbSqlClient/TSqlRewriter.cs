@@ -1,6 +1,6 @@
 // Stands in for SQL Server's own T-SQL parser: turns the T-SQL that the project's data helpers send
-// into MariaDB SQL with the same meaning. Only the constructs those statements use are handled
-// (gaps/db-and-services.md §2): WITH(NOLOCK), TOP n, [brackets], dbo., GETDATE(), ISNULL(a,b),
+// into MariaDB SQL with the same meaning. Only the constructs those statements use are handled:
+// WITH(NOLOCK), TOP n, [brackets], dbo., GETDATE(), ISNULL(a,b),
 // DATEADD, CONVERT(varchar, date, 20), CAST(.. AS varchar(n)), NEWID(), '+' between strings,
 // FROM dbo.F_Split(..), EXEC, and the DECLARE/IF and IF EXISTS .. UPDATE .. ELSE INSERT batches. No general translator.
 using System;

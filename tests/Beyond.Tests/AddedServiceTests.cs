@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J18: value-added services (WareHouseAPIV1.FinishedAddedServices to WarehouseInAPIBLL.FinishedAddedServices).</summary>
+    /// <summary>Value-added services (WareHouseAPIV1.FinishedAddedServices to WarehouseInAPIBLL.FinishedAddedServices).</summary>
     public class AddedServiceTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J36: agent client login and express codes (AgentPlayAPI.Post_Login, Post_GetExpressCode to AgentPlayAPIBLL).</summary>
+    /// <summary>Agent client login and express codes (AgentPlayAPI.Post_Login, Post_GetExpressCode to AgentPlayAPIBLL).</summary>
     public class AgentClientTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J09: outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag; SavePackageVerify).</summary>
+    /// <summary>Outbound bag verification (PDAAPIV1.GetTransportOrders to PDAApi.GetTransferMstEntity and GetTransportOrderByBag; SavePackageVerify).</summary>
     public class BagVerifyTests
     {
         /// <summary>A bag of an outbound bill not yet shipped, holding the given parcels; returns the bag code.</summary>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J43: cache administration of BaseApi (Addtest, GetCacheKeyAll, ClealAllCache to BaseApil) and of OMSChecking.ClearChache.</summary>
+    /// <summary>Cache administration of BaseApi (Addtest, GetCacheKeyAll, ClealAllCache to BaseApil) and of OMSChecking.ClearChache.</summary>
     public class CacheAdminTests
     {
         private static JToken Call(System.Action<BaseApi> method)

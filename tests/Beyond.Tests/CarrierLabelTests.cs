@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J22: carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber, PrintBJYunDaOrder, PrintCNOrder, PrintTtkdOrder, RePrintTtkdOrder, PrintShunFengOrder, PrintHkztOrder and RePrintHkztOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX, GetBEXPrintData to TR_TransportOrderExBLL).</summary>
+    /// <summary>Carrier labels (WareHouseAPIV1.PrintKJYOrder, PrintSPOrder, PrintSPExOrder, PrintAIPOrder, PrintYunDaOrder, GenerateUSPSNumber, PrintBJYunDaOrder, PrintCNOrder, PrintTtkdOrder, RePrintTtkdOrder, PrintShunFengOrder, PrintHkztOrder and RePrintHkztOrder to WarehousePrintAPIBLL, PrintAirpakOrder to AirpakSelfPrintBLL, PrintFPXOrder to FPXPrintApiBLL and 4PX, GetBEXPrintData to TR_TransportOrderExBLL).</summary>
     public class CarrierLabelTests
     {
         // The outside services' stand-in (start.sh starts it beside the site), here in this process, once.

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J20: freight quote (WareHouseAPIV1.FreightCalculate to PRI_PriceRuleCloneBLL over the member group's price table) and weight correction (ResetWeightClone, GetWeight to TR_TransportOrderBLL).</summary>
+    /// <summary>Freight quote (WareHouseAPIV1.FreightCalculate to PRI_PriceRuleCloneBLL over the member group's price table) and weight correction (ResetWeightClone, GetWeight to TR_TransportOrderBLL).</summary>
     public class ChargingTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J11: unclaimed goods (WareHouseAPIV1.UpdateClaim to WarehouseInAPIBLL.UpdateClaim).</summary>
+    /// <summary>Unclaimed goods (WareHouseAPIV1.UpdateClaim to WarehouseInAPIBLL.UpdateClaim).</summary>
     public class ClaimTests
     {
         [Fact]

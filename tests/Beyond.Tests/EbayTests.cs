@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J44: eBay container import and declaration (WareHouseAPIV1.GetEbayInfo to TR_EbayBLL.CreateOutLogisticsTransfer, ExistTst_LogisticsTransfer, GetEntityByLP, GetEbayWarehouseScanningList).</summary>
+    /// <summary>EBay container import and declaration (WareHouseAPIV1.GetEbayInfo to TR_EbayBLL.CreateOutLogisticsTransfer, ExistTst_LogisticsTransfer, GetEntityByLP, GetEbayWarehouseScanningList).</summary>
     public class EbayTests
     {
         private const string Key = "WH-LOCAL-KEY";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J45: EC2.0 scan in/out storage and reinforced-packing sign-off (WareHouseAPIV1.PutInAndOutStorage, ReinforceComplete to WarehouseWFOutBLL).</summary>
+    /// <summary>EC2.0 scan in/out storage and reinforced-packing sign-off (WareHouseAPIV1.PutInAndOutStorage, ReinforceComplete to WarehouseWFOutBLL).</summary>
     public class Ec2StorageTests
     {
         private static OutstorageCondition Scan(string code, string user = "7") { return new OutstorageCondition { HawbCode = code, UserID = user, CompanyID = "1" }; }

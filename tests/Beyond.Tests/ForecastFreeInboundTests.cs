@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J13: inbound without a forecast (WareHouseAPIV1.AvoidForecastWarehousing to AvoidForecastPutinStorageBLL).</summary>
+    /// <summary>Inbound without a forecast (WareHouseAPIV1.AvoidForecastWarehousing to AvoidForecastPutinStorageBLL).</summary>
     public class ForecastFreeInboundTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J35: a partner's forecast (TransportBusinessAPI.SaveTransportFrom to TransportBusinessAPIBLL.SaveTransportFromForAPI) and the warehouses' channels (GetForeignWarehouseInfo).</summary>
+    /// <summary>A partner's forecast (TransportBusinessAPI.SaveTransportFrom to TransportBusinessAPIBLL.SaveTransportFromForAPI) and the warehouses' channels (GetForeignWarehouseInfo).</summary>
     public class ForecastIntakeTests
     {
         private static JObject Save(string apiKey, string userCode, string code, int warehouseId, string channel, decimal price = 12.5m)

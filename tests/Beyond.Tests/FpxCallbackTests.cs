@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J34: the 4PX tracking callback (FPXCallback.ashx): the auth echo and the key checks before any track is stored; the log of a track it cannot place.</summary>
+    /// <summary>The 4PX tracking callback (FPXCallback.ashx): the auth echo and the key checks before any track is stored; the log of a track it cannot place.</summary>
     public class FpxCallbackTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J24: outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), scanning parcels in and the day's count (GetOutCount over TrView_OutStoreCount), undoing it (RevocationOrder) and the PDA's boards (TRPDAAPIV1 to TaoBaoPDAApi).</summary>
+    /// <summary>Outbound handover — opening a master bill (WareHouseAPIV1.CreateLogisticsTransferMst to WareHouseApi and WarehouseWFOutBLL.InsertWarehouseOut, by ExecuteBLL), scanning parcels in and the day's count (GetOutCount over TrView_OutStoreCount), undoing it (RevocationOrder) and the PDA's boards (TRPDAAPIV1 to TaoBaoPDAApi).</summary>
     public class HandoverTests
     {
         [Fact]

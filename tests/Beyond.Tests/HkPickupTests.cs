@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J05: the HK pickup counter (HKPointPDAAPI) lets in only the HK PDA key with a UID encrypted by it.</summary>
+    /// <summary>The HK pickup counter (HKPointPDAAPI) lets in only the HK PDA key with a UID encrypted by it.</summary>
     public class HkPickupTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J04: HK self-pickup store (HKSelfPDA.ProPackageStoreage to PDAHKSelfAPI.ProPackageStoreage and Tr_PackageStoreageManagerBLL).</summary>
+    /// <summary>HK self-pickup store (HKSelfPDA.ProPackageStoreage to PDAHKSelfAPI.ProPackageStoreage and Tr_PackageStoreageManagerBLL).</summary>
     public class HkSelfStoreTests
     {
         private const string Key = "HKPDA-LOCAL-KEY";

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J23: ID-card downloads for customs (WareHouseAPIV1.GetDownLoadIdCardInfoByCode to TR_TransportOrderBLL.GetDownLoadIdCardInfo) and the bill of a parcel (GetBillByDeliveryCode to WarehouseInAPIBLL).</summary>
+    /// <summary>ID-card downloads for customs (WareHouseAPIV1.GetDownLoadIdCardInfoByCode to TR_TransportOrderBLL.GetDownLoadIdCardInfo) and the bill of a parcel (GetBillByDeliveryCode to WarehouseInAPIBLL).</summary>
     public class IdCardDownloadTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J12: inbound receiving — whether a domestic courier number is already taken by a live order; the print detail of a parcel.</summary>
+    /// <summary>Inbound receiving — whether a domestic courier number is already taken by a live order; the print detail of a parcel.</summary>
     public class InboundTests
     {
         [Fact]

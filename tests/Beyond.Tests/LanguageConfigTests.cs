@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J32: the client's UI language (WareHouseAPIV1.GetLanguageConfigs and SaveLanguageConfig to SysLanguageConfigBLL).</summary>
+    /// <summary>The client's UI language (WareHouseAPIV1.GetLanguageConfigs and SaveLanguageConfig to SysLanguageConfigBLL).</summary>
     public class LanguageConfigTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J19: consolidation — checking the parcels of a merged order (WareHouseAPIV1.CheckTransport to WarehouseMergeAPIBLL, by ExecuteBLL) and the list of parcels waiting to be merged (GetMergerOperationList to WarehousePrintAPIBLL).</summary>
+    /// <summary>Consolidation — checking the parcels of a merged order (WareHouseAPIV1.CheckTransport to WarehouseMergeAPIBLL, by ExecuteBLL) and the list of parcels waiting to be merged (GetMergerOperationList to WarehousePrintAPIBLL).</summary>
     public class MergeCheckTests
     {
         [Fact]

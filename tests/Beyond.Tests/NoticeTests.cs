@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J39: customer notices of a master bill (SendNotice.SendNoticeByCode to NoticeData.SendNotice, sp_GetLogisticsNotPayData2,
+    /// <summary>Customer notices of a master bill (SendNotice.SendNoticeByCode to NoticeData.SendNotice, sp_GetLogisticsNotPayData2,
     /// then PushToJobManager.PushMessageBatch onto the broker's SendNoticeQueue for the job server).</summary>
     public class NoticeTests
     {

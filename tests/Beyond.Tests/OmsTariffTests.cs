@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J38: OMS tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff) and the ID-card gate of CheckingOrders.</summary>
+    /// <summary>OMS tariff lookup (OMSChecking.GetTariff to OMSBLL.GetTariff) and the ID-card gate of CheckingOrders.</summary>
     public class OmsTariffTests
     {
         private static TR_TransportOrderMst TaxedOrder(bool taxable)

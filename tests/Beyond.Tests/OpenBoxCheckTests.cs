@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J15: inspection (WareHouseAPIV1.AddOpenBoxCheckProductRemakLog to TR_TransportFromExBLL by ExecuteBLL).</summary>
+    /// <summary>Inspection (WareHouseAPIV1.AddOpenBoxCheckProductRemakLog to TR_TransportFromExBLL by ExecuteBLL).</summary>
     public class OpenBoxCheckTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J30: updating an order record (WareHouseAPIV1.UpdateTransportOrder to TR_TransportOrderBLL.UpdateTransportOrder, by ExecuteBLL) and checking a forecast (UpdateTransportFromMst to TR_TransportFromBLL).</summary>
+    /// <summary>Updating an order record (WareHouseAPIV1.UpdateTransportOrder to TR_TransportOrderBLL.UpdateTransportOrder, by ExecuteBLL) and checking a forecast (UpdateTransportFromMst to TR_TransportFromBLL).</summary>
     public class OrderRecordTests
     {
         [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J27: the outbound work lists (WareHouseAPIV1.GetExWarehouseScanningList2 to WarehousePrintAPIBLL, over sp_WarehouseOutList; the others by ExecuteBLL over the out views).</summary>
+    /// <summary>The outbound work lists (WareHouseAPIV1.GetExWarehouseScanningList2 to WarehousePrintAPIBLL, over sp_WarehouseOutList; the others by ExecuteBLL over the out views).</summary>
     public class OutListTests
     {
         [Fact]

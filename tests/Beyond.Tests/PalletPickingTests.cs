@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J08: pallet picking (PDASorting.GetCardBoardData to PDAApi.GetCardBoardData).</summary>
+    /// <summary>Pallet picking (PDASorting.GetCardBoardData to PDAApi.GetCardBoardData).</summary>
     public class PalletPickingTests
     {
         private const string Key = "HKPDA-LOCAL-KEY";

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J46: the BRARIBEX partner order API (OrderApiV1), whose methods answer without a BLL.</summary>
+    /// <summary>The BRARIBEX partner order API (OrderApiV1), whose methods answer without a BLL.</summary>
     public class PartnerOrderApiTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J01: staff login through PassportApi, its BLL reached by ExecuteBLL, against the database; the desktop client's PassportApiv1.1.aspx (rights) and the report client's ReportPassport.aspx.</summary>
+    /// <summary>Staff login through PassportApi, its BLL reached by ExecuteBLL, against the database; the desktop client's PassportApiv1.1.aspx (rights) and the report client's ReportPassport.aspx.</summary>
     public class PassportTests
     {
         private const string Key = "WH-LOCAL-KEY";

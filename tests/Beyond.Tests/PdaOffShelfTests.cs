@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J03: PDA off-shelf with checks (HKPDAAPI to PDAApi.OffShelf, OffShelfandCheckAPI, CheckPayFlag; TRPDAAPIV1 wait-off list to TaoBaoPDAApi).</summary>
+    /// <summary>PDA off-shelf with checks (HKPDAAPI to PDAApi.OffShelf, OffShelfandCheckAPI, CheckPayFlag; TRPDAAPIV1 wait-off list to TaoBaoPDAApi).</summary>
     public class PdaOffShelfTests
     {
         private const string Key = PdaShelvingTests.HkKey;

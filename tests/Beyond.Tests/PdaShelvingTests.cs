@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J02: PDA shelving (HKPDAAPI.ChangeWarehouseAPI to PDAApi.ChangeWarehouseHKAPI, VPostUpShelfAPI to PDAApi.VPostUpShelf).</summary>
+    /// <summary>PDA shelving (HKPDAAPI.ChangeWarehouseAPI to PDAApi.ChangeWarehouseHKAPI, VPostUpShelfAPI to PDAApi.VPostUpShelf).</summary>
     public class PdaShelvingTests
     {
         internal const string HkKey = "trpdaV01", HkUidKey = "USER_ID_KEY_PLACEHOLDER";

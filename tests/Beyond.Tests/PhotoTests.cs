@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J31: parcel photos (UploadFileAPI.Input_UploadFile and Get_DownloadFile to UploadFileAPIBLL and Tst_PhotographBLL; WareHouseAPIV1.UpdateTWX_TransportFromMstImg to TR_TransportFromBLL).</summary>
+    /// <summary>Parcel photos (UploadFileAPI.Input_UploadFile and Get_DownloadFile to UploadFileAPIBLL and Tst_PhotographBLL; WareHouseAPIV1.UpdateTWX_TransportFromMstImg to TR_TransportFromBLL).</summary>
     public class PhotoTests
     {
         [Fact]

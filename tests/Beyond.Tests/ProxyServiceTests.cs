@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J37: numbers for partners (ProxyServiceApi.GetExpressCompanyCode to AgentApiGetNumber and the carrier's number service) and the EMS number pool (WareHouseAPIV1.GetTrackingNumber to TjhyTrackingNumber).</summary>
+    /// <summary>Numbers for partners (ProxyServiceApi.GetExpressCompanyCode to AgentApiGetNumber and the carrier's number service) and the EMS number pool (WareHouseAPIV1.GetTrackingNumber to TjhyTrackingNumber).</summary>
     public class ProxyServiceTests
     {
         // The carriers' number service and the EMS pool are the outside services' stand-in, which CarrierLabelTests starts in this process.

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J41: the RebatesMe cashback handler (RebatesMe.ashx to RebatesMeAPIBLL.Query and Delta).</summary>
+    /// <summary>The RebatesMe cashback handler (RebatesMe.ashx to RebatesMeAPIBLL.Query and Delta).</summary>
     public class RebatesMeTests
     {
         private static string Call(string function, string email, string serial, string shipping, string amount = "", string check = null)

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J10: relabel a parcel (HKPDAAPI.ChangeOrder to PDAApi.ChangeOrder; WareHouseAPIV1.ChangeTransportOrder to TR_TransportOrderBLL, which hands on to it).</summary>
+    /// <summary>Relabel a parcel (HKPDAAPI.ChangeOrder to PDAApi.ChangeOrder; WareHouseAPIV1.ChangeTransportOrder to TR_TransportOrderBLL, which hands on to it).</summary>
     public class RelabelTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J28: returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList), the cancelling of a parcel (CancelOrder, by ExecuteBLL) and the return carrier call written back to the order (UpdateTransportOrderApi).</summary>
+    /// <summary>Returns — the list of paid returns to send back (WareHouseAPIV1.GetReturnedList to WarehousePrintAPIBLL, over sp_WarehouseReturnedList), the cancelling of a parcel (CancelOrder, by ExecuteBLL) and the return carrier call written back to the order (UpdateTransportOrderApi).</summary>
     public class ReturnedListTests
     {
         [Fact]

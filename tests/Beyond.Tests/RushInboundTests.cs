@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J14: rush inbound (WareHouseAPIV1.GetTupleData to Adm_RearfreightConfigBLL.GetTupleData).</summary>
+    /// <summary>Rush inbound (WareHouseAPIV1.GetTupleData to Adm_RearfreightConfigBLL.GetTupleData).</summary>
     public class RushInboundTests
     {
         [Fact]

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J07: LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting) and PDA sorting (PDASorting.PDAPackageSorting and PDAAPIV1.PDASelectGoods to PDAApi.PDASelectGood).</summary>
+    /// <summary>LED-wall sorting (PDASorting.PackageNewSorting to PDAApi.NewPDASorting) and PDA sorting (PDASorting.PDAPackageSorting and PDAAPIV1.PDASelectGoods to PDAApi.PDASelectGood).</summary>
     public class SortingTests
     {
         [Fact]

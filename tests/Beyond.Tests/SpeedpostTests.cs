@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J40: SpeedPost manifest of a trunk batch (PlatformAPI.FtpUploadSpeedpost to TR_TransportOutBLL, queued on the
+    /// <summary>SpeedPost manifest of a trunk batch (PlatformAPI.FtpUploadSpeedpost to TR_TransportOutBLL, queued on the
     /// broker's SendNoticeQueue for the job server's FTP upload).</summary>
     public class SpeedpostTests
     {

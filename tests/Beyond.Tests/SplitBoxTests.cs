@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J16: box splitting (WareHouseAPIV1.AddSplitBoxLog to TR_TransportFromSplitBLL.AddSplitBoxLog).</summary>
+    /// <summary>Box splitting (WareHouseAPIV1.AddSplitBoxLog to TR_TransportFromSplitBLL.AddSplitBoxLog).</summary>
     public class SplitBoxTests
     {
         [Fact]

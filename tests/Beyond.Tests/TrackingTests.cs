@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J33: platform tracking (GetTrackingOrder.GetTrackingOrders to TrackingAPI.GetTrackingOrdersOne, the token found by CommonBLL's T-SQL).</summary>
+    /// <summary>Platform tracking (GetTrackingOrder.GetTrackingOrders to TrackingAPI.GetTrackingOrdersOne, the token found by CommonBLL's T-SQL).</summary>
     public class TrackingTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J06: the outbound scan check of PDAAPIV1.ScanCheck (PDAApi.ScanCheck to Tr_TransitWarehouseBatchBLL).</summary>
+    /// <summary>The outbound scan check of PDAAPIV1.ScanCheck (PDAApi.ScanCheck to Tr_TransitWarehouseBatchBLL).</summary>
     public class TransitBatchTests
     {
         private const string Ks = "SZPDA-LOCAL-KEY";

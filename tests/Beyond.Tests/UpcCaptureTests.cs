@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J17: UPC capture (WareHouseAPIV1.AddUPCData to TR_TransportFromBLL.AddUPCData, read back by GetSysUpcInfo).</summary>
+    /// <summary>UPC capture (WareHouseAPIV1.AddUPCData to TR_TransportFromBLL.AddUPCData, read back by GetSysUpcInfo).</summary>
     public class UpcCaptureTests
     {
         [Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J29: urge delivery — staff list the asked urges (GetUrgeDelivery) and settle them (WareHouseAPIV1.UpdateUrgeOrder to WarehousePrintAPIBLL.UpdateUrgeOrder), by ExecuteBLL.</summary>
+    /// <summary>Urge delivery — staff list the asked urges (GetUrgeDelivery) and settle them (WareHouseAPIV1.UpdateUrgeOrder to WarehousePrintAPIBLL.UpdateUrgeOrder), by ExecuteBLL.</summary>
     public class UrgeDeliveryTests
     {
         [Fact]

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J42: verify.aspx, its ID-card check (act=IDcard to VerifyManager.GetAPIXIDcardData) and client log (act=AddLog to Log_OperationBLL).</summary>
+    /// <summary>Verify.aspx, its ID-card check (act=IDcard to VerifyManager.GetAPIXIDcardData) and client log (act=AddLog to Log_OperationBLL).</summary>
     public class VerifyTests
     {
         private static JObject IdCard(string cardNo, string key = "YOUR_APIX_KEY")

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J26: VPOST bags (WareHouseAPIV1.CloseBagCode and AddVpostBagCode to VpostBll).</summary>
+    /// <summary>VPOST bags (WareHouseAPIV1.CloseBagCode and AddVpostBagCode to VpostBll).</summary>
     public class VpostBagTests
     {
         [Fact]

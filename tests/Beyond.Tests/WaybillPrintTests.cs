@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J21: universal waybill printing (WareHouseAPIV1.GetReportData to WaybillClient: order load and checks, number, label template).</summary>
+    /// <summary>Universal waybill printing (WareHouseAPIV1.GetReportData to WaybillClient: order load and checks, number, label template).</summary>
     public class WaybillPrintTests
     {
         /// <summary>A paid order with an SF number and a complete address, its parcel on a channel with one SF template that prints the receiver's name.</summary>

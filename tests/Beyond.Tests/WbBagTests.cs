@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>J25: postal bags (WareHouseAPIV1.SubmitWbWeight to WbCommon.SubmitWbWeight; GetPrintOutLabelByUpu to WarehouseWFOutBLL.GetPrintOutLabel).</summary>
+    /// <summary>Postal bags (WareHouseAPIV1.SubmitWbWeight to WbCommon.SubmitWbWeight; GetPrintOutLabelByUpu to WarehouseWFOutBLL.GetPrintOutLabel).</summary>
     public class WbBagTests
     {
         [Fact]
