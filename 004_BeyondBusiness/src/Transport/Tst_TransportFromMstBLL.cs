@@ -11,6 +11,9 @@ using Beyond.ViewEntity;
 
 namespace Beyond.Business.Transport
 {
+    /// <summary>
+    /// 物流运单业务逻辑层
+    /// </summary>
     internal partial class Tst_TransportFromMstBLL : BaseBLL
     {
         /// <summary>
