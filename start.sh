@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds Beyond and starts it on this machine: MariaDB on 127.0.0.1:3307 (data in .data/, created when missing),
 # RabbitMQ on 127.0.0.1:5672 (data in .data/rabbitmq; its user, exchange and queues from db/rabbitmq.json),
-# fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root 002_Beyond/src),
+# fastcgi-mono-server4 on 127.0.0.1:9001 and nginx on 127.0.0.1:8080 in front of it (site root Beyond.API/src),
 # and the outside services' stand-in (stubs/OutsideServices) on 127.0.0.1:8099, which the same nginx also serves over
 # https on 127.0.0.1:8443 for the clients that take only https (the USPS label service).
 #   bash start.sh        build, start everything, return once the site answers
@@ -9,7 +9,7 @@
 #   bash start.sh stop   stop what this script started
 set -euo pipefail
 ROOT=$(cd "$(dirname "$0")" && pwd)
-DATA=$ROOT/.data/mariadb RUN=$ROOT/.run SITE=$ROOT/002_Beyond/src
+DATA=$ROOT/.data/mariadb RUN=$ROOT/.run SITE=$ROOT/Beyond.API/src
 DB_PORT=3307 FCGI_PORT=9001 HTTP_PORT=8080 MQ_PORT=5672 TLS_PORT=8443 TLS=$ROOT/.data/tls
 mkdir -p "$RUN"
 export MONO_IOMAP=all
