@@ -43,11 +43,11 @@ namespace Beyond.TaoBao.Business.Transport
         /// <summary>
         /// 拆分出的新物流号生成预报：物流信息取新面单，申报明细为改挂到新物流号的产品行，其余沿用原包裹预报
         /// </summary>
-        private RuesltParam CreateTransportFromForAPI(TR_TBD_TradeOrderLogistic logistic, long tradeOrderID, string deliveryCode, int deliveryCompanyID, bool bss)
+        private RuesltParam CreateTransportFromForAPI(TR_TBD_TradeOrderLogistic logistic, long tradeOrderID, string deliveryCode, int deliveryCompanyID, bool isStorage)
         {
             var oldMst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCodeEx == deliveryCode && a.DeleteUser == 0));
             if (oldMst == null) return new RuesltParam { ErrMsg = "原物流号" + deliveryCode + "没有预报" };
-            var mst = NewTransportFromMst(oldMst, deliveryCompanyID, bss);
+            var mst = NewTransportFromMst(oldMst, deliveryCompanyID, isStorage);
             mst.OSDeliveryCode = logistic.DeliveryCode;
             mst.OSDeliveryCodeEx = logistic.DeliveryCode;
             mst.TradeOrderID = tradeOrderID;
@@ -60,7 +60,7 @@ namespace Beyond.TaoBao.Business.Transport
         /// 同一物流号下拆出子包裹(newDeliveryCodeEx，如 X-2)：新预报与原预报同属物流号 X，申报明细为拆出的产品与数量；
         /// 原预报单号不带 - 时改为 X-1。StrOut 为原预报现在的单号
         /// </summary>
-        private RuesltParam CreateTransportFromForAPIEX(string items, string deliveryCode, int deliveryCompanyID, bool bss)
+        private RuesltParam CreateTransportFromForAPIEX(string items, string deliveryCode, int deliveryCompanyID, bool isStorage)
         {
             var oldMst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCodeEx == deliveryCode && a.DeleteUser == 0));
             if (oldMst == null) return new RuesltParam { ErrMsg = "原物流号" + deliveryCode + "没有预报" };
@@ -75,7 +75,7 @@ namespace Beyond.TaoBao.Business.Transport
                 fromItems.Add(NewTransportFromItem(dtl, Utils.StrToInt(itemd[2])));
                 productIDs.Add(itemd[0]);
             }
-            var mst = NewTransportFromMst(oldMst, deliveryCompanyID, bss);
+            var mst = NewTransportFromMst(oldMst, deliveryCompanyID, isStorage);
             mst.OSDeliveryCode = newDeliveryCodeEx;
             mst.OSDeliveryCodeEx = oldMst.OSDeliveryCodeEx;
             mst.ProductIDS = string.Join(",", productIDs);
@@ -93,7 +93,7 @@ namespace Beyond.TaoBao.Business.Transport
         /// 新物流号已有无主件预报：关联到拆分出的面单(订单、物流信息、产品)，申报明细按改挂到新物流号的产品行重建；
         /// 无主件已入库或拆出的是仓储件时(ischuecang)重新判断订单是否全部入库
         /// </summary>
-        private RuesltParam EditTransportForm(TR_TransportFromMst mst, TR_TBD_TradeOrderLogistic logistic, int deliveryCompanyID, string deliveryCode, ref bool ischuecang, bool bss)
+        private RuesltParam EditTransportForm(TR_TransportFromMst mst, TR_TBD_TradeOrderLogistic logistic, int deliveryCompanyID, string deliveryCode, ref bool ischuecang, bool isStorage)
         {
             long mstID = mst.TransportFormMstID.Value;
             long tradeOrderID = logistic.TradeOrderID ?? 0;
@@ -116,7 +116,7 @@ namespace Beyond.TaoBao.Business.Transport
             ts.AddTS(NewOrderLog(mst.OSDeliveryCode, mstID, "(包裹拆分)无主件关联原物流号" + deliveryCode + "拆出的包裹"));
             string errMsg = "";
             RuesltParam param = new RuesltParam { BoolOut = new TransactionScopeHandler().Update(ts, ref errMsg), ErrMsg = errMsg };
-            ischuecang = bss || mst.ForeignWarehouseInUser > 0;
+            ischuecang = isStorage || mst.ForeignWarehouseInUser > 0;
             if (param.BoolOut && ischuecang)
             {
                 mst.TradeOrderID = tradeOrderID;
@@ -189,9 +189,9 @@ namespace Beyond.TaoBao.Business.Transport
         }
 
         /// <summary>
-        /// 拆分出的预报表头：沿用原预报的订单、仓库、用户信息；仓储件(bss)沿用原预报的入库状态与库位，否则为已生成
+        /// 拆分出的预报表头：沿用原预报的订单、仓库、用户信息；仓储件(isStorage)沿用原预报的入库状态与库位，否则为已生成
         /// </summary>
-        private TR_TransportFromMst NewTransportFromMst(TR_TransportFromMst oldMst, int deliveryCompanyID, bool bss)
+        private TR_TransportFromMst NewTransportFromMst(TR_TransportFromMst oldMst, int deliveryCompanyID, bool isStorage)
         {
             var company = Get<Sys_LogisticsCompany>(new WhereClip<Sys_LogisticsCompany>(a => a.LogisticsID == deliveryCompanyID));
             var mst = InitialTransportFromMst();
@@ -212,7 +212,7 @@ namespace Beyond.TaoBao.Business.Transport
             mst.OSDeliveryShortCode = company == null ? "" : company.ShortCode;
             mst.CreateUser = opUserID;
             mst.CreateTime = DateTime.Now;
-            if (bss)
+            if (isStorage)
             {
                 mst.StatusFlag = oldMst.StatusFlag;
                 mst.ForeignWarehouseInTime = oldMst.ForeignWarehouseInTime;

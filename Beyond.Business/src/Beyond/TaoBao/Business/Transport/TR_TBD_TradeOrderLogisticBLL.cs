@@ -132,10 +132,10 @@ namespace Beyond.TaoBao.Business.Transport
                     }
                 }
 
-                bool bss = false;
+                bool isStorage = false;
                 // The storage flag is taken from the fourth '|' field of the first item in the
                 // list only.
-                if (items.Split('|')[3] == "1") bss = true;
+                if (items.Split('|')[3] == "1") isStorage = true;
                 if (transportFormMst == null)
                 {
                     if (string.IsNullOrEmpty(newDeliveryCodeEx))
@@ -147,9 +147,9 @@ namespace Beyond.TaoBao.Business.Transport
 
                     RuesltParam apiParam = new RuesltParam();
                     if (string.IsNullOrEmpty(newDeliveryCodeEx))
-                        apiParam = CreateTransportFromForAPI(oldTradeOrderLogistic, oldTradeOrderID, deliveryCode, newDeliveryCompanyID, bss);
+                        apiParam = CreateTransportFromForAPI(oldTradeOrderLogistic, oldTradeOrderID, deliveryCode, newDeliveryCompanyID, isStorage);
                     else
-                        apiParam = CreateTransportFromForAPIEX(items, deliveryCode, newDeliveryCompanyID, bss);
+                        apiParam = CreateTransportFromForAPIEX(items, deliveryCode, newDeliveryCompanyID, isStorage);
                     // If forecast creation fails, the logistic row just inserted is soft-deleted
                     // so that no new code is left without a forecast.
                     if (!apiParam.BoolOut)
@@ -198,7 +198,7 @@ namespace Beyond.TaoBao.Business.Transport
                     // new logistic row is rolled back in the same way as above.
                     if (transportFormMst.TradeOrderID == 0)
                     {
-                        RuesltParam editParam = EditTransportForm(transportFormMst, oldTradeOrderLogistic, newDeliveryCompanyID, deliveryCode, ref ischuecang, bss);
+                        RuesltParam editParam = EditTransportForm(transportFormMst, oldTradeOrderLogistic, newDeliveryCompanyID, deliveryCode, ref ischuecang, isStorage);
                         if (editParam.BoolOut)
                         {
                             param.BoolOut = true;
