@@ -19,7 +19,7 @@ namespace Beyond.TaoBao.Business.Transport
         /// <summary>
         /// 拆分淘宝订单产品行：整行拆出(新包裹或仓储件)时原行改挂新物流号；部分拆出时原行扣减拆出数量，新物流号另起一行
         /// </summary>
-        private void InsertAndUpdateItmeID(string itemID, string itemNum, string splitNum, string itemRemark, long tradeOrderID, bool isStorage, bool isNewPackage, string oldDeliveryCode, string newDeliveryCode)
+        private void InsertAndUpdateItemID(string itemID, string itemNum, string splitNum, string itemRemark, long tradeOrderID, bool isStorage, bool isNewPackage, string oldDeliveryCode, string newDeliveryCode)
         {
             long id = Utils.StrToLong(itemID);
             var lines = GetList<TR_TBD_TradeOrderDtl>(0, null, new WhereClip<TR_TBD_TradeOrderDtl>(a => a.TradeOrderID == tradeOrderID && a.ItemID == id));
@@ -128,7 +128,7 @@ namespace Beyond.TaoBao.Business.Transport
         /// <summary>
         /// 从原包裹去掉拆出的产品：整行拆出的产品ID从原面单 ItemsIncluded 去掉一次，原预报扣减拆出的产品
         /// </summary>
-        private void RemoveOldItmes(string items, string deliveryCode, long tradeOrderID, string logStr)
+        private void RemoveOldItems(string items, string deliveryCode, long tradeOrderID, string logStr)
         {
             var logistic = Get<TR_TBD_TradeOrderLogistic>(new WhereClip<TR_TBD_TradeOrderLogistic>(a => a.TradeOrderID == tradeOrderID && a.DeliveryCode == deliveryCode && a.DeleteFlag == false));
             var mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCodeEx == deliveryCode && a.DeleteUser == 0));
@@ -138,7 +138,7 @@ namespace Beyond.TaoBao.Business.Transport
         /// <summary>
         /// 同一物流号拆出子包裹后，原预报(单号 deliveryCode)扣减拆出的产品；面单仍是同一包裹，不变
         /// </summary>
-        private void RemoveOldItmesEX(string items, string deliveryCode, long tradeOrderID, string logStr)
+        private void RemoveOldItemsEX(string items, string deliveryCode, long tradeOrderID, string logStr)
         {
             var mst = Get<TR_TransportFromMst>(new WhereClip<TR_TransportFromMst>(a => a.OSDeliveryCode == deliveryCode && a.TradeOrderID == tradeOrderID && a.DeleteUser == 0));
             RemoveSplitItems(null, mst, items, tradeOrderID, deliveryCode, logStr);

@@ -173,9 +173,9 @@ namespace Beyond.TaoBao.Business.Transport
                             deliveryCode = apiParam.StrOut;
                         }
                         if (string.IsNullOrEmpty(newDeliveryCodeEx))
-                            RemoveOldItmes(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
+                            RemoveOldItems(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
                         else
-                            RemoveOldItmesEX(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
+                            RemoveOldItemsEX(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
                     }
                     // This is set only when the forecast was created, so a failed forecast
                     // reaches the return below with BoolOut false. ErrMsg stays filled.
@@ -203,7 +203,7 @@ namespace Beyond.TaoBao.Business.Transport
                         {
                             param.BoolOut = true;
                             logStr = logStr + "已关联无主件";
-                            RemoveOldItmes(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
+                            RemoveOldItems(items, deliveryCode, oldTradeOrderLogistic.TradeOrderID.Value, logStr);
                         }
                         else
                         {
@@ -265,16 +265,16 @@ namespace Beyond.TaoBao.Business.Transport
                 string[] itemStr = itemArr[j].Split('|');
                 if (itemStr[1] == itemStr[2] && itemStr[3] == "0")   //新包裹且没有仓储服务
                 {
-                    InsertAndUpdateItmeID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, false, true, oldDeliveryCode, newDeliveryCode);//新包裹
+                    InsertAndUpdateItemID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, false, true, oldDeliveryCode, newDeliveryCode);//新包裹
                 }
                 else if (itemStr[1] == itemStr[2] && itemStr[3] == "1")
                 {
-                    InsertAndUpdateItmeID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, true, false, oldDeliveryCode, newDeliveryCode);//有仓储服务
+                    InsertAndUpdateItemID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, true, false, oldDeliveryCode, newDeliveryCode);//有仓储服务
                     isCC = true;
                 }
                 else
                 {
-                    InsertAndUpdateItmeID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, false, false, oldDeliveryCode, newDeliveryCode);//旧
+                    InsertAndUpdateItemID(itemStr[0], itemStr[1], itemStr[2], itemStr[4], tBD_TradeOrderLogistic.TradeOrderID.Value, false, false, oldDeliveryCode, newDeliveryCode);//旧
                 }
                 itemsStr = itemsStr + itemStr[0] + ",";
                 // Sums field 2 over all items. If this equals the forecast's ProductNumEXR and no
