@@ -130,8 +130,8 @@ namespace Beyond.Business.API
             Params par = new Params();
             par.StrIn = "";
             par.StrIn2 = ids;
-            var xx = new TransportNew.TR_TransportOrderBLL().ForceMergeBox(par);
-            return xx.BoolOut;
+            var result = new TransportNew.TR_TransportOrderBLL().ForceMergeBox(par);
+            return result.BoolOut;
         }
 
 

@@ -46,7 +46,7 @@ namespace Beyond.Business.API
             HashSet<string> transportOrderCodes = new HashSet<string>();
             // Reads at most 10000 (0x2710) rows in one page, so matches past that count are not
             // collected and their payment packages are not deleted.
-            foreach (TrView_TransportOrderAll all in base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportOrderAll>(0, 0x2710, out int num2, new WhereClip<TrView_TransportOrderAll>(o => set.Contains(o.TransportOrderCode)), null, true))
+            foreach (TrView_TransportOrderAll all in base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportOrderAll>(0, 0x2710, out int orderCount, new WhereClip<TrView_TransportOrderAll>(o => set.Contains(o.TransportOrderCode)), null, true))
             {
                 transportOrderCodes.Add(all.TransportOrderCode);
             }
@@ -71,13 +71,13 @@ namespace Beyond.Business.API
             {
                 // Only the first matching form is read, and its master ID is then used for the
                 // whole store-code set.
-                TrView_TransportFromAll all2 = base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportFromAll>(0, 10, out int num3, new WhereClip<TrView_TransportFromAll>(o => set.Contains(o.ForeignStoreCode)), null, true).FirstOrDefault<TrView_TransportFromAll>();
-                if ((all2 != null) && all2.TransportFormMstID.HasValue)
+                TrView_TransportFromAll firstForm = base._TransactionScopeHandler.GetEntityListByPage<TrView_TransportFromAll>(0, 10, out int formCount, new WhereClip<TrView_TransportFromAll>(o => set.Contains(o.ForeignStoreCode)), null, true).FirstOrDefault<TrView_TransportFromAll>();
+                if ((firstForm != null) && firstForm.TransportFormMstID.HasValue)
                 {
                     // Creates a new delivery code before the outbound rows are bound to it. If the
                     // bind fails, the code has still been used.
                     long deliveryCode = CommonMethodDb.AutoTOrderTSRules(param.cTransporttoid, DraneNorTSRules.cST_TOrderTSRulesLine);
-                    param2.BoolOut = CommonMethodDb.UpdateOutUSAWarehouseCreateTORule(set, DraneNorTSRules.cST_TOrderTSRulesLine, param.intTOrderTSRules, deliveryCode, all2.TransportFormMstID.Value);
+                    param2.BoolOut = CommonMethodDb.UpdateOutUSAWarehouseCreateTORule(set, DraneNorTSRules.cST_TOrderTSRulesLine, param.intTOrderTSRules, deliveryCode, firstForm.TransportFormMstID.Value);
                 }
             }
             return param2;
