@@ -8,9 +8,9 @@ namespace Beyond.Common
         /// <summary>
         /// 每个汉字转成全拼,其余字符照原样:"箱" 得 "Xiang"
         /// </summary>
-        public static string convertCh(string Chstr)
+        public static string convertCh(string text)
         {
-            return PinYinHelper.Get(Chstr);
+            return PinYinHelper.Get(text);
         }
     }
 }
