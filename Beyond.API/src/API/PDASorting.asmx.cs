@@ -130,7 +130,7 @@ namespace Beyond.API
                 }
                 else
                 {
-                    result = "{\"UserID\":\"" + JsonEsc(new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey)) + "\",\"OrgID\":\"" + JsonEsc(Userlogin.OrgID) + "\",\"TrueName\":\"" + JsonEsc(Userlogin.TrueName) + "\",\"WarehouseID\":\"" + JsonEsc(Userlogin.VWarehouseID) + "\",\"jobNumber\":\"" + JsonEsc(Userlogin.JobNumber) + "\",\"Memo\":\"" + JsonEsc(Userlogin.Memo) + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + JsonEsc(Userlogin.OrgIDPath) + "\",\"warehouseCode\":\"" + JsonEsc(Userlogin.Nickname) + "\"}";
+                    result = "{\"UserID\":\"" + JsonEscape(new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey)) + "\",\"OrgID\":\"" + JsonEscape(Userlogin.OrgID) + "\",\"TrueName\":\"" + JsonEscape(Userlogin.TrueName) + "\",\"WarehouseID\":\"" + JsonEscape(Userlogin.VWarehouseID) + "\",\"jobNumber\":\"" + JsonEscape(Userlogin.JobNumber) + "\",\"Memo\":\"" + JsonEscape(Userlogin.Memo) + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + JsonEscape(Userlogin.OrgIDPath) + "\",\"warehouseCode\":\"" + JsonEscape(Userlogin.Nickname) + "\"}";
 
                 }
             }
@@ -297,7 +297,7 @@ namespace Beyond.API
             TrJsonHelper.WriteJson(Context, obj);
         }
 
-        private static string JsonEsc(object value)
+        private static string JsonEscape(object value)
         {
             return HttpUtility.JavaScriptStringEncode(Convert.ToString(value));
         }
