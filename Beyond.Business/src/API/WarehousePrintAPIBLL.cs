@@ -1438,8 +1438,8 @@ namespace Beyond.Business.API
         public PrintOrderResultSPEX PrintSPExOrder(Params param)
         {
             var result = new PrintOrderResultSPEX();
-            string token = ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
-            var address = new System.ServiceModel.EndpointAddress(ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress"));
+            string token = ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+            var address = new System.ServiceModel.EndpointAddress(ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "TrackingAddress"));
             using (var client = new WSSpeedPostTools.OrderOnlineToolServiceClient(new System.ServiceModel.BasicHttpBinding(), address))
             {
                 Action<string, TR_TransportOrderMst, TransactionScopeEntity, DateTime> action = (channelCode, order, tsEntity, now) =>

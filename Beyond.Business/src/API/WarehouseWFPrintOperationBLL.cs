@@ -122,7 +122,7 @@ namespace Beyond.Business.API
                     // ServicePointManager's callback is process-wide. Setting it here affects
                     // every later HTTPS call in the AppDomain, not just this client.
                     System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
-                    System.ServiceModel.EndpointAddress remoteAddress = new EndpointAddress(ConfigHelpe1r.SelectSingleNode("USPSConfig", "WSAddress"));
+                    System.ServiceModel.EndpointAddress remoteAddress = new EndpointAddress(ConfigHelperEx.SelectSingleNode("USPSConfig", "WSAddress"));
                     EwsLabelServiceSoapClient c = new EwsLabelServiceSoapClient(binding, remoteAddress);
 
                     rs = c.GetPostageLabel(r);
@@ -201,22 +201,22 @@ namespace Beyond.Business.API
             LabelRequest r = new LabelRequest();
             if (mst.WarehouseID == 1)
             {
-                r.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID1");
-                r.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase1");
+                r.AccountID = ConfigHelperEx.SelectSingleNode("USPSConfig", "AccountID1");
+                r.PassPhrase = ConfigHelperEx.SelectSingleNode("USPSConfig", "PassPhase1");
             }
             if (mst.WarehouseID == 2)
             {
-                r.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID2");
-                r.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase2");
+                r.AccountID = ConfigHelperEx.SelectSingleNode("USPSConfig", "AccountID2");
+                r.PassPhrase = ConfigHelperEx.SelectSingleNode("USPSConfig", "PassPhase2");
             }
 
-            r.Test = ConfigHelpe1r.SelectSingleNode("USPSConfig", "HasTest");
-            r.RequesterID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "RequesterID");
-            r.PartnerCustomerID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerCustomerID");
-            r.PartnerTransactionID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerTransactionID");
-            r.ValidateAddress = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ValidateAddress");
-            r.ImageFormat = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ImageFormat");
-            r.ToDeliveryPoint = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ToDeliveryPoint");
+            r.Test = ConfigHelperEx.SelectSingleNode("USPSConfig", "HasTest");
+            r.RequesterID = ConfigHelperEx.SelectSingleNode("USPSConfig", "RequesterID");
+            r.PartnerCustomerID = ConfigHelperEx.SelectSingleNode("USPSConfig", "PartnerCustomerID");
+            r.PartnerTransactionID = ConfigHelperEx.SelectSingleNode("USPSConfig", "PartnerTransactionID");
+            r.ValidateAddress = ConfigHelperEx.SelectSingleNode("USPSConfig", "ValidateAddress");
+            r.ImageFormat = ConfigHelperEx.SelectSingleNode("USPSConfig", "ImageFormat");
+            r.ToDeliveryPoint = ConfigHelperEx.SelectSingleNode("USPSConfig", "ToDeliveryPoint");
 
             // The transport order code serves as both the reference and the customs sender
             // reference, so the label can be traced back to the order.

@@ -492,7 +492,7 @@ namespace Beyond.Business.Charging
         {
             get
             {
-                string limitDay = ConfigHelpe1r.SelectSingleNode("ChargingConfig", "StoreLimitDay").Trim();
+                string limitDay = ConfigHelperEx.SelectSingleNode("ChargingConfig", "StoreLimitDay").Trim();
                 return Utils.StrToInt(limitDay);
             }
         }

@@ -418,8 +418,8 @@ namespace Beyond.Business.Transport
                 // below.
                 string[] trackingNumbers = new string[] { deliveryCode };
 
-                string token = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
-                string TrackingAddress = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
+                string token = Beyond.Common.ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+                string TrackingAddress = Beyond.Common.ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
 
                 BasicHttpBinding binding = new BasicHttpBinding();
                 System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(TrackingAddress);
@@ -498,8 +498,8 @@ namespace Beyond.Business.Transport
 
             List<SPResposeTrack> models = new List<SPResposeTrack>();
 
-            string token = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
-            string TrackingAddress = Beyond.Common.ConfigHelpe1r.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
+            string token = Beyond.Common.ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "SpeedPostToken");
+            string TrackingAddress = Beyond.Common.ConfigHelperEx.SelectSingleNode("SpeedPostTrack", "TrackingAddress");
 
             BasicHttpBinding binding = new BasicHttpBinding();
             System.ServiceModel.EndpointAddress address = new System.ServiceModel.EndpointAddress(TrackingAddress);

@@ -159,7 +159,7 @@ namespace Beyond.Business.Transport
                     System.Net.ServicePointManager.ServerCertificateValidationCallback = new System.Net.Security.RemoteCertificateValidationCallback(CheckValidationResult);
 
                     // The endpoint address is read from the USPSConfig section, key WSAddress.
-                    EndpointAddress address = new EndpointAddress(ConfigHelpe1r.SelectSingleNode("USPSConfig", "WSAddress"));
+                    EndpointAddress address = new EndpointAddress(ConfigHelperEx.SelectSingleNode("USPSConfig", "WSAddress"));
                     EwsLabelServiceSoapClient client = new EwsLabelServiceSoapClient(myBinding, address);
                     result = client.GetPostageLabel(services);
 
@@ -247,22 +247,22 @@ namespace Beyond.Business.Transport
             // AccountID and PassPhrase stay unset.
             if (mst.WarehouseID == (int)E_WarehouseSource.USA)
             {
-                model.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID1");//AccountID
-                model.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase1");//PassPhrase
+                model.AccountID = ConfigHelperEx.SelectSingleNode("USPSConfig", "AccountID1");//AccountID
+                model.PassPhrase = ConfigHelperEx.SelectSingleNode("USPSConfig", "PassPhase1");//PassPhrase
             }
             if (mst.WarehouseID == (int)E_WarehouseSource.USB)
             {
-                model.AccountID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "AccountID2");//AccountID
-                model.PassPhrase = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PassPhase2");//PassPhrase
+                model.AccountID = ConfigHelperEx.SelectSingleNode("USPSConfig", "AccountID2");//AccountID
+                model.PassPhrase = ConfigHelperEx.SelectSingleNode("USPSConfig", "PassPhase2");//PassPhrase
             }
-            model.Test = ConfigHelpe1r.SelectSingleNode("USPSConfig", "HasTest");//HasTest
-            model.RequesterID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "RequesterID");//RequesterID
-            model.PartnerCustomerID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerCustomerID");//PartnerCustomerID
-            model.PartnerTransactionID = ConfigHelpe1r.SelectSingleNode("USPSConfig", "PartnerTransactionID");//PartnerTransactionID
-            model.ValidateAddress = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ValidateAddress");//ValidateAddress
-            model.ImageFormat = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ImageFormat");//ImageFormat
+            model.Test = ConfigHelperEx.SelectSingleNode("USPSConfig", "HasTest");//HasTest
+            model.RequesterID = ConfigHelperEx.SelectSingleNode("USPSConfig", "RequesterID");//RequesterID
+            model.PartnerCustomerID = ConfigHelperEx.SelectSingleNode("USPSConfig", "PartnerCustomerID");//PartnerCustomerID
+            model.PartnerTransactionID = ConfigHelperEx.SelectSingleNode("USPSConfig", "PartnerTransactionID");//PartnerTransactionID
+            model.ValidateAddress = ConfigHelperEx.SelectSingleNode("USPSConfig", "ValidateAddress");//ValidateAddress
+            model.ImageFormat = ConfigHelperEx.SelectSingleNode("USPSConfig", "ImageFormat");//ImageFormat
 
-            model.ToDeliveryPoint = ConfigHelpe1r.SelectSingleNode("USPSConfig", "ToDeliveryPoint");//ToDeliveryPoint
+            model.ToDeliveryPoint = ConfigHelperEx.SelectSingleNode("USPSConfig", "ToDeliveryPoint");//ToDeliveryPoint
 
             // The transport order code is used both as the request reference and as the customs
             // reference, which ties the label back to the order.

@@ -68,7 +68,7 @@ namespace Beyond.Common
         {
             if (mailID > 0)
             {
-                XmlDocument xmldoc = ConfigHelpe1r.GetXmlDoc("Emails");
+                XmlDocument xmldoc = ConfigHelperEx.GetXmlDoc("Emails");
                 if (xmldoc != null)
                 {
                     port = Utils.StrToInt(SelectSingleNode(xmldoc, "Email" + mailID + "//Port"), 25);

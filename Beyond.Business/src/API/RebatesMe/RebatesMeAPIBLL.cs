@@ -148,7 +148,7 @@ namespace Beyond.Business.API.RebatesMe
             log.Amount = deltaAmount;
             log.CreateTime = DateTime.Now;
             log.CreateUser = userMst.UserID;
-            log.PayID = ConfigHelpe1r.RebateMePayId;
+            log.PayID = ConfigHelperEx.RebateMePayId;
             log.PayRelateCode = serial_no;
             log.PayRelateGUID = Guid.Empty;
             log.PayRelateType = 0;
@@ -161,7 +161,7 @@ namespace Beyond.Business.API.RebatesMe
             trans.Amount = deltaAmount;
             trans.Memo = "RebatesMe返利网冲值";
             trans.PayRelateType = log.PayRelateType;
-            trans.PayID = ConfigHelpe1r.RebateMePayId;
+            trans.PayID = ConfigHelperEx.RebateMePayId;
             trans.PayName = "RebatesMe返利网冲值";
             trans.PayRelateCode = serial_no;
             trans.UserID = userMst.UserID;
@@ -187,8 +187,8 @@ namespace Beyond.Business.API.RebatesMe
             string shipping_no, string amount, string check_code)
         {
             //check_code = md5(function+siteCode+member_email+serial_no+shipping_no+amount+mdSiteKey)
-            string site_code = ConfigHelpe1r.RebateMeMD5SiteCode;
-            string siteKey = ConfigHelpe1r.RebateMeMD5SiteKey;
+            string site_code = ConfigHelperEx.RebateMeMD5SiteCode;
+            string siteKey = ConfigHelperEx.RebateMeMD5SiteKey;
             string str = MD5Helper.MD5(function + site_code + member_email + serial_no + shipping_no + amount + siteKey);
 
             return FixedTimeEquals(str, check_code);

@@ -9,7 +9,7 @@ namespace Beyond.Common
 	/// <summary>
 	/// ConfigureHelper 的摘要说明。
 	/// </summary>
-	public class ConfigHelpe1r : ConfigHelper
+	public class ConfigHelperEx : ConfigHelper
 	{
         /// <summary>
         /// 配置文件路径
