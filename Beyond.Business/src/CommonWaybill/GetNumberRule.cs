@@ -248,10 +248,10 @@ namespace Beyond.Business.CommonWaybill
                 // are read as a single flat object and keys from any level can be found.
                 strKey = "{" + strKey.Replace("{", "").Replace("}", "") + "}";
 
-                Dictionary<string, object> tOaModelF = JsonHelper.JSONToObject<Dictionary<string, object>>(strKey);
+                Dictionary<string, object> fields = JsonHelper.JSONToObject<Dictionary<string, object>>(strKey);
 
-                if (tOaModelF.ContainsKey(key))
-                    returnStr = tOaModelF[key].ToString();
+                if (fields.ContainsKey(key))
+                    returnStr = fields[key].ToString();
             }
 
             return returnStr;
