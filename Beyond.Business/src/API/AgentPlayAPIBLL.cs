@@ -197,27 +197,27 @@ namespace Beyond.Business.API
                             };
 
                             string strError1 = string.Empty;
-                            string obj1 = handle.ExecuteScalar(proc_GetDomesticDelevery, ref strError1);
-                            if (!string.IsNullOrEmpty(obj1))
+                            string procResult = handle.ExecuteScalar(proc_GetDomesticDelevery, ref strError1);
+                            if (!string.IsNullOrEmpty(procResult))
                             {
-                                if (obj1 == "10404")
+                                if (procResult == "10404")
                                 {
                                     result.ErrMsg = "Order does not exist";//订单不存在
                                     return JsonHelper.ObjectToJSON(result);
                                 }
-                                else if (obj1 == "10405")
+                                else if (procResult == "10405")
                                 {
                                     result.ErrMsg = "Waybill No. run out , please contact with solnoza Contactor 1";//运单号用完,主运单号用完
                                     return JsonHelper.ObjectToJSON(result);
                                 }
-                                else if (obj1 == "10406")
+                                else if (procResult == "10406")
                                 {
                                     result.ErrMsg = "TransportOrdercode does not exist,please contact solnoza";//转运单不存在,转运单号不存在
                                     return JsonHelper.ObjectToJSON(result);
                                 }
                                 else
                                 {
-                                    ZhuyunweiDanCode = obj1;
+                                    ZhuyunweiDanCode = procResult;
                                 }
                             }
                             else
@@ -274,27 +274,27 @@ namespace Beyond.Business.API
                                     OutMessage = string.Empty
                                 };
                                 string strError1 = string.Empty;
-                                string obj1 = handle.ExecuteScalar(proc_GetDomesticDelevery, ref strError1);
-                                if (!string.IsNullOrEmpty(obj1))
+                                string procResult = handle.ExecuteScalar(proc_GetDomesticDelevery, ref strError1);
+                                if (!string.IsNullOrEmpty(procResult))
                                 {
-                                    if (obj1 == "10404")
+                                    if (procResult == "10404")
                                     {
                                         result.ErrMsg = "Order does not exist";//订单不存在
                                         return JsonHelper.ObjectToJSON(result);
                                     }
-                                    else if (obj1 == "10405")
+                                    else if (procResult == "10405")
                                     {
                                         result.ErrMsg = "Waybill No. run out , please contact with solnoza Contactor 1";//运单号用完,主运单号用完
                                         return JsonHelper.ObjectToJSON(result);
                                     }
-                                    else if (obj1 == "10406")
+                                    else if (procResult == "10406")
                                     {
                                         result.ErrMsg = "TransportOrdercode does not exist,please contact solnoza";//转运单不存在,转运单号不存在
                                         return JsonHelper.ObjectToJSON(result);
                                     }
                                     else
                                     {
-                                        ZhuyunweiDanCode = obj1;
+                                        ZhuyunweiDanCode = procResult;
                                     }
                                 }
                                 else

@@ -28,9 +28,9 @@ namespace Beyond.Business.API
         /// <returns></returns>
         public ApiOutParam FinishBath(int userId, int BathID)
         {
-            Tr_TransitWarehouseBatchBLL bb = new Tr_TransitWarehouseBatchBLL();
+            Tr_TransitWarehouseBatchBLL batchBll = new Tr_TransitWarehouseBatchBLL();
             // The third argument is passed through as 1 for this caller.
-            return bb.FinishBath(userId, BathID, 1);
+            return batchBll.FinishBath(userId, BathID, 1);
         }
 
         #region 自提仓包裹上下架

@@ -176,8 +176,8 @@ namespace Beyond.Business.API
                         var str = @"(?<=\b" + request.ChannelCode + @"\b\:)\d{1,3}\:\d{1,3}\:\d{1,3}";
                         if (Regex.IsMatch(keyValueCommon.Value, str))
                         {
-                            var str1 = Regex.Match(keyValueCommon.Value, str).Value;
-                            var strArray = str1.Split(':');
+                            var matched = Regex.Match(keyValueCommon.Value, str).Value;
+                            var strArray = matched.Split(':');
 
                             for (int i = 0; i < strArray.Length; i++)
                             {
@@ -261,8 +261,8 @@ namespace Beyond.Business.API
                                 var str = @"(?<=\b" + houseCode + @"\b\:)\d{1,3}\:\d{1,3}";
                                 if (Regex.IsMatch(keyValueCommon1.Value, str))
                                 {
-                                    var str1 = Regex.Match(keyValueCommon1.Value, str).Value;
-                                    var strArray = str1.Split(':');
+                                    var matched = Regex.Match(keyValueCommon1.Value, str).Value;
+                                    var strArray = matched.Split(':');
 
                                     for (int i = 0; i < strArray.Length; i++)
                                     {
@@ -1717,9 +1717,9 @@ namespace Beyond.Business.API
             string password = marker.password;
             // Parameters are built into the query string by concatenation without URL encoding.
             // Note the extra space after the cus value, which is sent as is.
-            var str1 = "arg1=手机接口&arg2=通用_取大头笔&arg3={\"site\":\"" + site + "\",\"cus\":\"" + cus + " \",\"password\":\"" + password + "\",\"data\":[{\"key\":\"K00001\",\"prov\":\"" + marker.Province.Trim() + "\",\"city\":\"" + marker.City.Trim() + "\",\"area\":\"" + marker.District.Trim() + "\"}]}";
+            var query = "arg1=手机接口&arg2=通用_取大头笔&arg3={\"site\":\"" + site + "\",\"cus\":\"" + cus + " \",\"password\":\"" + password + "\",\"data\":[{\"key\":\"K00001\",\"prov\":\"" + marker.Province.Trim() + "\",\"city\":\"" + marker.City.Trim() + "\",\"area\":\"" + marker.District.Trim() + "\"}]}";
 
-            string urls = url + str1;
+            string urls = url + query;
             var request = (HttpWebRequest)WebRequest.Create(urls);
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             var receiveStream = response.GetResponseStream();

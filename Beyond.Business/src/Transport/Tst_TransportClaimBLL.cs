@@ -68,9 +68,9 @@ namespace Beyond.Business.Transport
             TransactionScopeEntity ts = new TransactionScopeEntity();
             ts.EditTS(mst, new WhereClip<Tst_TransportClaim>(a => a.TransportClaimID == mst.TransportClaimID));
             ts.AddTS(logInfo);
-            TransactionScopeHandler ss = new TransactionScopeHandler();
+            TransactionScopeHandler handler = new TransactionScopeHandler();
             string strRes = "";
-            return ss.Update(ts, ref strRes);
+            return handler.Update(ts, ref strRes);
         }
 
         /// <summary>

@@ -139,10 +139,10 @@ namespace Beyond.Business.Transport
                 var productNumEXR = 0;
                 decimal productPirceEXR = 0;
 
-                var list1 = detail.fromDtlList;
+                var dtlList = detail.fromDtlList;
 
                 // Details are queued before the master, as the region title requires.
-                foreach (var dtlEntity in list1)
+                foreach (var dtlEntity in dtlList)
                 {
                     dtlEntity.CurrencyEnum = 2;
                     dtlEntity.ProductCatalogID = 0;

@@ -559,10 +559,10 @@ namespace Beyond.Business.TransportNew
                         var ad = this.GetList<TRView_EbayCheckAndSource>(0, null, a => a.ConsigneeName == item.ConsigneeName && a.ConsigneePhone == item.ConsigneePhone && a.Province == item.Province && a.City == item.City
                             && a.Address == item.Address
                             && a.Status == 2 && a.AddressId != 0);
-                        var ss = ad.OrderByDescending(s => s.UpdateTime);
-                        if (ss.Count() > 0)
+                        var sortedChecks = ad.OrderByDescending(s => s.UpdateTime);
+                        if (sortedChecks.Count() > 0)
                         {
-                            var o = ss.FirstOrDefault();
+                            var o = sortedChecks.FirstOrDefault();
                             entity.AddressId = o.AddressId;
                             entity.Status = 2;
                             entity.Phone = o.Phone;

@@ -76,10 +76,10 @@ namespace Beyond.TaoBao.API
             };
             foreach (string str in Lists)
             {
-                var aa = new Sys_Area();
-                aa.AreaName = str;
-                aa.ShortCode = str;
-                lst.Add(aa);
+                var area = new Sys_Area();
+                area.AreaName = str;
+                area.ShortCode = str;
+                lst.Add(area);
             }
             lst.Insert(0, new Sys_Area() { ShortCode = "0", AreaName = "请选择" });
             return TrJsonHelper.ToJson(lst);

@@ -318,8 +318,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             string fileUrl = "";
             //面单处理
             string json = this.GetReportRequestModel(chanelCode, request, source, isNeedSkus);
-            string str2 = new HttpHelperAgent5().DoPost(this._url, json, "application/json;charset=utf-8");
-            var reportResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<TrackingResponse<ReportResponse>>(str2);
+            string responseJson = new HttpHelperAgent5().DoPost(this._url, json, "application/json;charset=utf-8");
+            var reportResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<TrackingResponse<ReportResponse>>(responseJson);
             // Same failure rule as number requests: Result 0 throws with Msg plus every ErrorMsg.
             if (Convert.ToInt32(reportResponse.Result) == 0)
             {
@@ -347,8 +347,8 @@ namespace Beyond.Business.DeliveryCompanyInterface.Common
             string fileUrl = "";
             //面单处理
             string json = this.GetReportRequestModel(chanelCode, request, source, isNeedSkus);
-            string str2 = new HttpHelperAgent5().DoPost(this._url, json, "application/json;charset=utf-8");
-            var reportResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<TrackingResponse<ReportResponse>>(str2);
+            string responseJson = new HttpHelperAgent5().DoPost(this._url, json, "application/json;charset=utf-8");
+            var reportResponse = Newtonsoft.Json.JsonConvert.DeserializeObject<TrackingResponse<ReportResponse>>(responseJson);
             if (Convert.ToInt32(reportResponse.Result) == 0)
             {
                 StringBuilder errorMsg = new StringBuilder(reportResponse.Msg);

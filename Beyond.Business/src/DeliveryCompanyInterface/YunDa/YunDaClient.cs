@@ -107,12 +107,12 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDa
             }
             // The routing fields and the label URL are stored as JSON in DicParam so the label can
             // be reprinted later.
-            var list1 = new Dictionary<string, string>();
-            list1.Add("PanelDtbArea", result.Data.BigPen);
-            list1.Add("PanelDtbPackingArea", result.Data.PackageSiteName);
+            var dicParam = new Dictionary<string, string>();
+            dicParam.Add("PanelDtbArea", result.Data.BigPen);
+            dicParam.Add("PanelDtbPackingArea", result.Data.PackageSiteName);
             // The label URL is empty when the service returns no files.
             var labelurl = result.Data.fileInfos != null && result.Data.fileInfos.Count > 0 ? result.Data.fileInfos[0].fileUrl : "";
-            list1.Add("LabelUrl", labelurl);
+            dicParam.Add("LabelUrl", labelurl);
 
             // The log row is written only after a successful call; if the insert throws, the
             // issued number is not returned.
@@ -125,7 +125,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDa
                 OSDeliveryCode = request.OrderCode,
                 LogisticsCode = result.Data.TrackingNumber,
                 LogisticsCompany = "yundagj",
-                DicParam = JsonHelper.ObjectToJSON(list1),//大头笔
+                DicParam = JsonHelper.ObjectToJSON(dicParam),//大头笔
                 SysPlatform = "代理API取号打单"
             };
 

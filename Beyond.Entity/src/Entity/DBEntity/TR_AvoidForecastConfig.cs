@@ -227,8 +227,8 @@ namespace Beyond.Entity.DBEntity
             {
                 int _carryPort = this._carryPort;
                 this._carryPort = value;
-                int num2 = value;
-                if (!num2.Equals(_carryPort))
+                int newCarryPort = value;
+                if (!newCarryPort.Equals(_carryPort))
                 {
                     base.OnPropertyChanged("CarryPort", _carryPort, this._carryPort);
                     base.OnMappingPropertyChanged("CarryPort", _carryPort, this._carryPort);
