@@ -412,18 +412,18 @@ namespace Beyond.Business.Charging
             {
                 decimal value = FreightAmountValueCalculate(priceFreightValue, param.ChargingModeNumber, param);
                 freightAmount = freightAmount + value;
-                if (priceFreightValue.FreightTypeID == (int)EnumFreightType.FirstTare)
+                if (priceFreightValue.FreightTypeID == EnumFreightType.FirstTare)
                 {
                     firstWeightPrice = priceFreightValue.PriceValue.Value;
                 }
-                if (priceFreightValue.FreightTypeID == (int)EnumFreightType.RenewalWeight)
+                if (priceFreightValue.FreightTypeID == EnumFreightType.RenewalWeight)
                 {
                     continuousWeightPrice = priceFreightValue.PriceValue.Value;
                 }
                 // The loop stops after the first row that is not a continued-weight row. A
                 // first-weight row therefore ends the sum, and continued-weight rows after it are
                 // ignored. Only continued-weight rows that come before it can add up.
-                if (priceFreightValue.FreightTypeID != (int)EnumFreightType.RenewalWeight)
+                if (priceFreightValue.FreightTypeID != EnumFreightType.RenewalWeight)
                 {
                     break;
                 }
@@ -442,7 +442,7 @@ namespace Beyond.Business.Charging
         private decimal FreightAmountValueCalculate(PRI_PriceFreightValue priceFreightValue, decimal weight, ChargingParam param)
         {
             // The first-weight price is a flat amount and does not depend on the weight.
-            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.FirstTare)
+            if (priceFreightValue.FreightTypeID == EnumFreightType.FirstTare)
             {
                 return priceFreightValue.PriceValue.Value;
             }
@@ -511,7 +511,7 @@ namespace Beyond.Business.Charging
             {
                 result = priceFreightValue.EndWeight.Value;
             }
-            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.RenewalWeight
+            if (priceFreightValue.FreightTypeID == EnumFreightType.RenewalWeight
                 && priceFreightValue.StartWeight.HasValue && priceFreightValue.StartWeight.Value > 0)
             {
                 // For continued-weight tiers, the part covered by the start weight is taken off.

@@ -206,7 +206,7 @@ namespace Beyond.Business.CommonWaybill
             // message names one parcel only.
             foreach (var tf in tfs)
             {
-                if (tf.ReturnFlag == (int)EnumReturnFlag.Question)
+                if (tf.ReturnFlag == EnumReturnFlag.Question)
                 {
                     tips.AppendLine("PrintWaybillNumber|||该转单下物流编号为：|||" + tf.OSDeliveryCode + "||| 的货物被标为问题件，不能进行打单操作。||| $$$" + tf.OSDeliveryCode);
                     break;

@@ -23,22 +23,22 @@ namespace Beyond.Business.FMG
 
             if (string.IsNullOrEmpty(entity.FI_Name))
             {
-                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc((int)EnumReturnResult.ParamNULL), "FI_Name");
+                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc(EnumReturnResult.ParamNULL), "FI_Name");
                 return result;
             }
             if (string.IsNullOrEmpty(entity.FI_OriginalPath))
             {
-                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc((int)EnumReturnResult.ParamNULL), "FI_OriginalPath");
+                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc(EnumReturnResult.ParamNULL), "FI_OriginalPath");
                 return result;
             }
             if (string.IsNullOrEmpty(entity.FI_ShowPath))
             {
-                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc((int)EnumReturnResult.ParamNULL), "FI_ShowPath");
+                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc(EnumReturnResult.ParamNULL), "FI_ShowPath");
                 return result;
             }
             if (string.IsNullOrEmpty(entity.FI_ReferenceNo))
             {
-                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc((int)EnumReturnResult.ParamNULL), "FI_ReferenceNo");
+                result.ErrMsg = string.Format("{0}:{1}", EnumReturnResult.GetDesc(EnumReturnResult.ParamNULL), "FI_ReferenceNo");
                 return result;
             }
 

@@ -163,7 +163,7 @@ namespace Beyond.Business.Price
                 amount = amount + amountValue;
                 // Rows are summed in list order; the first row that is not continued weight is the
                 // last one added, and any rows after it are ignored.
-                if (value.FreightTypeID != (int)EnumFreightType.RenewalWeight)
+                if (value.FreightTypeID != EnumFreightType.RenewalWeight)
                 {
                     break;
                 }
@@ -206,7 +206,7 @@ namespace Beyond.Business.Price
         private decimal FreightAmountValueCalculate(PRI_PriceFreightValue priceFreightValue, decimal weight)
         {
             // A fixed per-parcel charge ignores weight entirely.
-            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.TotalPrice)
+            if (priceFreightValue.FreightTypeID == EnumFreightType.TotalPrice)
             {
                 return priceFreightValue.PriceValue.Value;
             }
@@ -229,7 +229,7 @@ namespace Beyond.Business.Price
 
             // Continued-weight rows charge only the part above their start: weight 7.3, range 5 to
             // 10, unit 0.5 gives ceiling(2.3 / 0.5) = 5 units.
-            if (priceFreightValue.FreightTypeID == (int)EnumFreightType.RenewalWeight && priceFreightValue.StartWeight.HasValue && priceFreightValue.StartWeight.Value > 0)
+            if (priceFreightValue.FreightTypeID == EnumFreightType.RenewalWeight && priceFreightValue.StartWeight.HasValue && priceFreightValue.StartWeight.Value > 0)
             {
                 weight_Temp = weight_Temp - priceFreightValue.StartWeight.Value;
             }

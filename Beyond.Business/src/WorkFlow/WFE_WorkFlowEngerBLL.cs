@@ -753,7 +753,7 @@ namespace Beyond.Business.WorkFlow
             wFE_WorkFlowInfo.IsComplete = true;
             wFE_WorkFlowInfo.NextStepID = string.Empty;
             wFE_WorkFlowInfo.NextUserId = string.Empty;
-            wFE_WorkFlowInfo.WFSTatus = (int)EnumWorkFlowStatus.Completed;
+            wFE_WorkFlowInfo.WFSTatus = EnumWorkFlowStatus.Completed;
             tsEntity.EditTS(wFE_WorkFlowInfo, new WhereClip<WFE_WorkFlowInfo>(q => q.WorkFlowGUID == workFlowGUID));
         }
         #endregion
@@ -885,7 +885,7 @@ namespace Beyond.Business.WorkFlow
             {
                 return new WFE_SignWorkFlowResult() { Success = false, Message = "工作流信息读取错误" };
             }
-            if (wFE_WorkFlowInfo.WFSTatus != (int)EnumWorkFlowStatus.EnterWorkFlow)
+            if (wFE_WorkFlowInfo.WFSTatus != EnumWorkFlowStatus.EnterWorkFlow)
             {
                 var str= EnumBase.GetZHCNDescription(typeof(EnumWorkFlowStatus), wFE_WorkFlowInfo.WFSTatus.Value);
                 if (string.IsNullOrEmpty(str)) return new WFE_SignWorkFlowResult() { Success = false, Message = "流程信息错误" };
@@ -1052,7 +1052,7 @@ namespace Beyond.Business.WorkFlow
                         oldXMLActivityStr = ConvertWorkFlowActivityToXMLStr(nextActivity);
                         wFE_WorkFlowInfo.CurrenStepID = nextActivity.ActivityID.ToString();
                         nextActivity.SignStatus = 2;
-                        wFE_WorkFlowInfo.WFSTatus = (int)EnumWorkFlowStatus.Completed;
+                        wFE_WorkFlowInfo.WFSTatus = EnumWorkFlowStatus.Completed;
                         newXMLActivityStr = ConvertWorkFlowActivityToXMLStr(nextActivity);
                         wFE_WorkFlowInfo.WFMap = wFE_WorkFlowInfo.WFMap.Replace(oldXMLActivityStr, newXMLActivityStr);
                         var steps = new WFE_WorkFlowSteps()
@@ -1083,7 +1083,7 @@ namespace Beyond.Business.WorkFlow
                     act.ObjectType = 1;
                     act.Remark = parm.Remark;
                     act.SignStatus = 3;
-                    wFE_WorkFlowInfo.WFSTatus = (int)EnumWorkFlowStatus.Abort;
+                    wFE_WorkFlowInfo.WFSTatus = EnumWorkFlowStatus.Abort;
                     newXMLActivityStr = ConvertWorkFlowActivityToXMLStr(act);
                     wFE_WorkFlowInfo.WFMap = wFE_WorkFlowInfo.WFMap.Replace(oldXMLActivityStr, newXMLActivityStr);
                     #endregion
@@ -1257,8 +1257,8 @@ namespace Beyond.Business.WorkFlow
                 default:
                     return new WFE_SignWorkFlowResult() { Message = "操作类型错误", Success = false };
             }
-            if (wFE_WorkFlowInfo.WFSTatus == (int)EnumWorkFlowStatus.Completed 
-                || wFE_WorkFlowInfo.WFSTatus == (int)EnumWorkFlowStatus.Abort)
+            if (wFE_WorkFlowInfo.WFSTatus == EnumWorkFlowStatus.Completed 
+                || wFE_WorkFlowInfo.WFSTatus == EnumWorkFlowStatus.Abort)
             {
                 wFE_WorkFlowInfo.NextStepID = string.Empty;
                 wFE_WorkFlowInfo.NextUserId = string.Empty;

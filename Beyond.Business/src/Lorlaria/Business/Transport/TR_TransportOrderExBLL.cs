@@ -309,7 +309,7 @@ namespace Lorlaria.Business.Transport
             transportOrderInfo.InsuranceCosts = 0;
             transportOrderInfo.DomesticDeliveryCode = "";
             transportOrderInfo.DomesticDeliveryID = 0;
-            transportOrderInfo.LengthUnit = (int)Beyond.Param.Common.EnumLengthUnit.Cm;
+            transportOrderInfo.LengthUnit = Beyond.Param.Common.EnumLengthUnit.Cm;
             transportOrderInfo.LogisticsTransferDtlID = 0;
             transportOrderInfo.LogisticsTransferMstID = 0;
             transportOrderInfo.Mobile = "";
@@ -320,7 +320,7 @@ namespace Lorlaria.Business.Transport
             transportOrderInfo.WarehouseOutTime = StaticConst.DATEBEGIN;
             transportOrderInfo.WarehouseOutUser = 0;
             transportOrderInfo.ReceivedTime = StaticConst.DATEBEGIN;
-            transportOrderInfo.WeightUnit = (int)Beyond.Param.Common.EnumWeightUnit.Gram;
+            transportOrderInfo.WeightUnit = Beyond.Param.Common.EnumWeightUnit.Gram;
             transportOrderInfo.Remarks = "";
             return transportOrderInfo;
         }
