@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Services;
+using Beyond.Common;
 using QUADARIO.EntityDto;
 using Beyond.Entity.DBEntity;
 using Beyond.Entity.TransportNew;
@@ -634,27 +635,22 @@ namespace Beyond.API
             {
                 Beyond.Entity.TransportNew.TransportOrderEx datall = (Beyond.Entity.TransportNew.TransportOrderEx)result.Result;
                 string json = "{";
-                json += "\"ExternalCode\":\"" + JsonText(datall.ExternalCode) + "\",";
-                json += "\"AreaNamePath\":\"" + JsonText(datall.AreaNamePath) + "\",";
-                json += "\"Volume\":\"" + JsonText(datall.Volume) + "\",";
-                json += "\"TransportOrderCode\":\"" + JsonText(datall.TransportOrderCode) + "\",";
-                json += "\"Mobile\":\"" + JsonText(datall.Mobile) + "\",";
-                json += "\"TrueName\":\"" + JsonText(datall.TrueName) + "\",";
-                json += "\"Adrress\":\"" + JsonText(datall.Address) + "\",";
-                json += "\"ZipCode\":\"" + JsonText(datall.F_ZipCode) + "\",";
+                json += "\"ExternalCode\":\"" + TrJsonHelper.EscapeString(datall.ExternalCode) + "\",";
+                json += "\"AreaNamePath\":\"" + TrJsonHelper.EscapeString(datall.AreaNamePath) + "\",";
+                json += "\"Volume\":\"" + TrJsonHelper.EscapeString(datall.Volume) + "\",";
+                json += "\"TransportOrderCode\":\"" + TrJsonHelper.EscapeString(datall.TransportOrderCode) + "\",";
+                json += "\"Mobile\":\"" + TrJsonHelper.EscapeString(datall.Mobile) + "\",";
+                json += "\"TrueName\":\"" + TrJsonHelper.EscapeString(datall.TrueName) + "\",";
+                json += "\"Adrress\":\"" + TrJsonHelper.EscapeString(datall.Address) + "\",";
+                json += "\"ZipCode\":\"" + TrJsonHelper.EscapeString(datall.F_ZipCode) + "\",";
                 json += "\"Weight\":" + datall.Weight + ",";
-                json += "\"CatalogName\":\"" + JsonText(datall.CatalogName) + "\",";
+                json += "\"CatalogName\":\"" + TrJsonHelper.EscapeString(datall.CatalogName) + "\",";
                 json += "\"ProductNum\":" + datall.ProductNum + ",";
                 json += "\"ProductPrice\":" + datall.ProductPrice + "";
                 json += "}";
                 return json;
             }
             return "" ;
-        }
-
-        private static string JsonText(object value)
-        {
-            return HttpUtility.JavaScriptStringEncode(Convert.ToString(value));
         }
 
         #region "管理员后台PDA验证"

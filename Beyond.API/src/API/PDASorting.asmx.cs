@@ -130,7 +130,7 @@ namespace Beyond.API
                 }
                 else
                 {
-                    result = "{\"UserID\":\"" + JsonEscape(new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey)) + "\",\"OrgID\":\"" + JsonEscape(Userlogin.OrgID) + "\",\"TrueName\":\"" + JsonEscape(Userlogin.TrueName) + "\",\"WarehouseID\":\"" + JsonEscape(Userlogin.VWarehouseID) + "\",\"jobNumber\":\"" + JsonEscape(Userlogin.JobNumber) + "\",\"Memo\":\"" + JsonEscape(Userlogin.Memo) + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + JsonEscape(Userlogin.OrgIDPath) + "\",\"warehouseCode\":\"" + JsonEscape(Userlogin.Nickname) + "\"}";
+                    result = "{\"UserID\":\"" + TrJsonHelper.EscapeString(new EncryptCore().Encrypt(Userlogin.UserID.ToString(), apiKey, apiKey)) + "\",\"OrgID\":\"" + TrJsonHelper.EscapeString(Userlogin.OrgID) + "\",\"TrueName\":\"" + TrJsonHelper.EscapeString(Userlogin.TrueName) + "\",\"WarehouseID\":\"" + TrJsonHelper.EscapeString(Userlogin.VWarehouseID) + "\",\"jobNumber\":\"" + TrJsonHelper.EscapeString(Userlogin.JobNumber) + "\",\"Memo\":\"" + TrJsonHelper.EscapeString(Userlogin.Memo) + "\",\"ErrMsg\":\"\",\"operateLocation\":\"" + TrJsonHelper.EscapeString(Userlogin.OrgIDPath) + "\",\"warehouseCode\":\"" + TrJsonHelper.EscapeString(Userlogin.Nickname) + "\"}";
 
                 }
             }
@@ -295,11 +295,6 @@ namespace Beyond.API
         private void WriteContext(string obj)
         {
             TrJsonHelper.WriteJson(Context, obj);
-        }
-
-        private static string JsonEscape(object value)
-        {
-            return HttpUtility.JavaScriptStringEncode(Convert.ToString(value));
         }
 
     }

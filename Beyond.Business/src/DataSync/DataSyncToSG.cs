@@ -10,6 +10,7 @@ using System.Diagnostics;
 using Hqew.DMSFrame.Common;
 using Hqew.DMSFrame.Entity.ExpressionClips;
 using Beyond.Business.Common;
+using Beyond.Common;
 using Beyond.Entity;
 
 namespace Beyond.Business.DataSync
@@ -87,16 +88,16 @@ namespace Beyond.Business.DataSync
             // The JSON is built by hand with the text fields escaped, and a null dto throws once
             // the URL is configured.
             sb.Append("{");
-            sb.Append($"\"wlh\":\"{JsonEscape(dto.OSDeliveryCode)}\",");
+            sb.Append($"\"wlh\":\"{TrJsonHelper.EscapeString(dto.OSDeliveryCode)}\",");
             sb.Append($"\"zl\":\"{dto.Weight}\",");
             // The internal weight unit is mapped to the partner's code, so 1 becomes "2", and any
             // other unit, including 3, becomes "0".
             sb.Append($"\"zd\":\"{WeigtCodeConvert.ToSGWeightCode(dto.WeightUnit)}\",");
             // Trim throws if WarehouseCode is null; the claim push sends the same field untrimmed.
-            sb.Append($"\"ck\":\"{JsonEscape(dto.WarehouseCode.Trim())}\",");
-            sb.Append($"\"cb\":\"{JsonEscape(dto.WarehouseRemark)}\",");
-            sb.Append($"\"czr\":\"{JsonEscape(dto.operateUser)}\",");
-            sb.Append($"\"yh\":\"{JsonEscape(dto.UserCode)}\"");
+            sb.Append($"\"ck\":\"{TrJsonHelper.EscapeString(dto.WarehouseCode.Trim())}\",");
+            sb.Append($"\"cb\":\"{TrJsonHelper.EscapeString(dto.WarehouseRemark)}\",");
+            sb.Append($"\"czr\":\"{TrJsonHelper.EscapeString(dto.operateUser)}\",");
+            sb.Append($"\"yh\":\"{TrJsonHelper.EscapeString(dto.UserCode)}\"");
             sb.Append("}");
 
             // Post returns the response body or an exception message, and the result here is never
@@ -124,13 +125,13 @@ namespace Beyond.Business.DataSync
             sb.Append("{");
             // The claim push sends DeliveryCode as wlh, where the inbound push sends
             // OSDeliveryCode.
-            sb.Append($"\"wlh\":\"{JsonEscape(dto.DeliveryCode)}\",");
+            sb.Append($"\"wlh\":\"{TrJsonHelper.EscapeString(dto.DeliveryCode)}\",");
             sb.Append($"\"zl\":\"{dto.Weight}\",");
             sb.Append($"\"zd\":\"{WeigtCodeConvert.ToSGWeightCode(dto.WeightUnit)}\",");
-            sb.Append($"\"ck\":\"{JsonEscape(dto.WarehouseCode)}\",");
-            sb.Append($"\"cb\":\"{JsonEscape(dto.WarehouseRemark)}\",");
-            sb.Append($"\"czr\":\"{JsonEscape(dto.operateUser)}\",");
-            sb.Append($"\"yh\":\"{JsonEscape(dto.UserCode)}\"");
+            sb.Append($"\"ck\":\"{TrJsonHelper.EscapeString(dto.WarehouseCode)}\",");
+            sb.Append($"\"cb\":\"{TrJsonHelper.EscapeString(dto.WarehouseRemark)}\",");
+            sb.Append($"\"czr\":\"{TrJsonHelper.EscapeString(dto.operateUser)}\",");
+            sb.Append($"\"yh\":\"{TrJsonHelper.EscapeString(dto.UserCode)}\"");
             sb.Append("}");
 
             var header = HttpHelper.Post(sb.ToString(), api);
@@ -157,10 +158,10 @@ namespace Beyond.Business.DataSync
             sb.Append("{");
             // The print and outbound pushes use English field names, while the inbound and claim
             // pushes use short keys.
-            sb.Append($"\"logisticsCode\":\"{JsonEscape(dto.OSDeliveryCode)}\",");
-            sb.Append($"\"dispatchCompany\":\"{JsonEscape(dto.DeliveryCompany)}\",");
-            sb.Append($"\"operateUser\":\"{JsonEscape(dto.operateUser)}\",");
-            sb.Append($"\"dispatchCode\":\"{JsonEscape(dto.DeliveryCode)}\"");
+            sb.Append($"\"logisticsCode\":\"{TrJsonHelper.EscapeString(dto.OSDeliveryCode)}\",");
+            sb.Append($"\"dispatchCompany\":\"{TrJsonHelper.EscapeString(dto.DeliveryCompany)}\",");
+            sb.Append($"\"operateUser\":\"{TrJsonHelper.EscapeString(dto.operateUser)}\",");
+            sb.Append($"\"dispatchCode\":\"{TrJsonHelper.EscapeString(dto.DeliveryCode)}\"");
             sb.Append("}");
             var header = HttpHelper.Post(sb.ToString(), api);
         }
@@ -183,38 +184,12 @@ namespace Beyond.Business.DataSync
             var api = keyValueCommon.Value;
             var sb = new StringBuilder();
             sb.Append("{");
-            sb.Append($"\"logisticsCode\":\"{JsonEscape(dto.OSDeliveryCode)}\",");
-            sb.Append($"\"batchCode\":\"{JsonEscape(dto.LogisticCode)}\",");
-            sb.Append($"\"operateUser\":\"{JsonEscape(dto.operateUser)}\",");
-            sb.Append($"\"bagCode\":\"{JsonEscape(dto.PackageCode)}\"");
+            sb.Append($"\"logisticsCode\":\"{TrJsonHelper.EscapeString(dto.OSDeliveryCode)}\",");
+            sb.Append($"\"batchCode\":\"{TrJsonHelper.EscapeString(dto.LogisticCode)}\",");
+            sb.Append($"\"operateUser\":\"{TrJsonHelper.EscapeString(dto.operateUser)}\",");
+            sb.Append($"\"bagCode\":\"{TrJsonHelper.EscapeString(dto.PackageCode)}\"");
             sb.Append("}");
             var header = HttpHelper.Post(sb.ToString(), api);
-        }
-
-        private static string JsonEscape(object value)
-        {
-            if (value == null)
-                return "";
-            var text = value.ToString();
-            var sb = new StringBuilder(text.Length);
-            foreach (var c in text)
-            {
-                switch (c)
-                {
-                    case '"': sb.Append("\\\""); break;
-                    case '\\': sb.Append("\\\\"); break;
-                    case '\n': sb.Append("\\n"); break;
-                    case '\r': sb.Append("\\r"); break;
-                    case '\t': sb.Append("\\t"); break;
-                    default:
-                        if (c < 0x20)
-                            sb.Append("\\u").Append(((int)c).ToString("x4"));
-                        else
-                            sb.Append(c);
-                        break;
-                }
-            }
-            return sb.ToString();
         }
     }
 }

@@ -144,6 +144,14 @@ namespace Beyond.Common
             return JsonConvert.SerializeObject(dt);
         }
         #endregion
+
+        /// <summary>
+        /// 值转为可放进 JSON 字符串的文本：引号、反斜杠和控制字符转义，null 为空串
+        /// </summary>
+        public static string EscapeString(object value)
+        {
+            return HttpUtility.JavaScriptStringEncode(System.Convert.ToString(value));
+        }
     }
 
     public class JsonFormat
