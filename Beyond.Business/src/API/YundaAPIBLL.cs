@@ -258,9 +258,6 @@ namespace Beyond.Business.API
             XmlWriter writer = XmlWriter.Create(xw, setting);
 
             XmlSerializer ser = null;
-            XmlRootAttribute xRoot = new XmlRootAttribute();
-            xRoot.ElementName = "orders";
-            xRoot.Namespace = "";
             XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
             ns.Add("", "");
             // The root name is set on the shared serializer so the array serializes as orders
@@ -290,9 +287,6 @@ namespace Beyond.Business.API
                 setting.OmitXmlDeclaration = true;
                 XmlWriter writer = XmlWriter.Create(xw, setting);
 
-                XmlRootAttribute xRoot = new XmlRootAttribute();
-                xRoot.ElementName = "responses";
-                xRoot.Namespace = "";
                 XmlSerializerNamespaces ns = new XmlSerializerNamespaces();
                 ns.Add("", "");
                 XmlSerializer ser = yundaResponsesSerializer;
