@@ -91,7 +91,6 @@ namespace Beyond.Business.Transport
                 var tst = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.DeleteUser == 0 && a.StatusFlag != (int)BusinessMstStatus.WaitPay);
                 if (tst != null)
                 {
-                    tst = Get<Beyond.Entity.DBEntity.Tst_TransportBusinessMst>(a => a.TransportBusinessMstCode == inputData[0] && a.DeleteUser == 0 && a.StatusFlag != (int)BusinessMstStatus.WaitPay);
                     Beyond.Entity.DBEntity.Fin_OrderPay epay = new Entity.DBEntity.Fin_OrderPay();
                     epay.BankID = 0;
                     epay.PayID = 1;
