@@ -43,15 +43,12 @@ namespace Beyond.Business.TransportNew
                 // Resetting ReturnFlag to 0 removes the exception mark, whether the problem is
                 // resolved or cancelled.
                 entity.ReturnFlag = 0;
-                if (dtl != null)
-                {
-                    dtl.UpdateTime = DateTime.Now;
-                    dtl.UpdateUser = para.UserID;
-                }
                 TransactionScopeEntity transactionScopeEntity = new TransactionScopeEntity();
                 transactionScopeEntity.EditTS(entity, new WhereClip<TR_TransportFromMst>(a => a.TransportFormMstID == entity.TransportFormMstID));
                 if (dtl != null)
                 {
+                    dtl.UpdateTime = DateTime.Now;
+                    dtl.UpdateUser = para.UserID;
                     transactionScopeEntity.EditTS(dtl, new WhereClip<TR_TransportFromDtl>(a => a.TransportFormMstID == entity.TransportFormMstID));
                 }
 
