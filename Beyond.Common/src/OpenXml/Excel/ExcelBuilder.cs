@@ -77,8 +77,7 @@ namespace Beyond.OpenXml.Excel
                 //清除输出区域内容
                 buildWs.GetFirstChild<SheetData>().RemoveAllChildren();
                 //清除输出区域合并单元格
-                if (buildWs.GetFirstChild<MergeCells>() != null)
-                    buildWs.GetFirstChild<MergeCells>().RemoveAllChildren();
+                buildWs.GetFirstChild<MergeCells>()?.RemoveAllChildren();
 
                 MergeCells builMcells = buildWs.GetFirstChild<MergeCells>();
 
