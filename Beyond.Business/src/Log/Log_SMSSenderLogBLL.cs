@@ -290,7 +290,7 @@ namespace Beyond.Business.Log
                 var password = ConfigHelper.SelectSingleNode("SMS", "password");
 
                 var to = entity.TelNumbers;
-                var msg = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
+                var msg = System.Web.HttpUtility.UrlEncode(entity.SendMessage ?? "", Encoding.GetEncoding("GB2312"));
 
                 // Unlike the other gateways, only the message is escaped here and the request is
                 // a GB2312 POST.

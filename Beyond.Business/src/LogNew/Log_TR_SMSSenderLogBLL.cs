@@ -92,7 +92,7 @@ namespace Beyond.Business.LogNew
                         string loginID = ConfigHelper.SelectSingleNode("SMS", "loginID");
                         string password = ConfigHelper.SelectSingleNode("SMS", "password");
                         string to = entity.TelNumbers;
-                        string content = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
+                        string content = System.Web.HttpUtility.UrlEncode(entity.SendMessage ?? "", Encoding.GetEncoding("GB2312"));
                         string postContent = "id=" + loginID + "&pwd=" + password + "&to=" + to + "&content=" + content;
 
                         bool sendFlag = false;
@@ -331,7 +331,7 @@ namespace Beyond.Business.LogNew
                 string loginID = ConfigHelper.SelectSingleNode("SMS", "loginID");
                 string password = ConfigHelper.SelectSingleNode("SMS", "password");
                 string to = entity.TelNumbers;
-                string content = (entity.SendMessage ?? "").Replace("%", "%25").Replace("&", "%26").Replace("=", "%3D").Replace("+", "%2B");
+                string content = System.Web.HttpUtility.UrlEncode(entity.SendMessage ?? "", Encoding.GetEncoding("GB2312"));
                 string postContent = "id=" + loginID + "&pwd=" + password + "&to=" + to + "&content=" + content;
 
                 bool sendFlag = false;
