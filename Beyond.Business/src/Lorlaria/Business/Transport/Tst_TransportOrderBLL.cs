@@ -225,9 +225,9 @@ namespace Lorlaria.Business.Transport
 
                     #region 实名认证
 
-                    // The address is a new empty object, never null, so every conditional below
-                    // takes the address branch and copies its default values.
-                    var address = new Mem_Address();
+                    // The order's address book entry, whose id AreaID holds; with none, the fields
+                    // below are cleared.
+                    var address = Get<Mem_Address>(new WhereClip<Mem_Address>(a => a.AddressID == orderEntity.AreaID));
                     orderEntity.AreaID = 0;
                     orderEntity.ZipCode = "";
                     orderEntity.Adrress = address == null ? "" : address.AddressInfo;
