@@ -19,9 +19,9 @@ namespace Beyond.Tests
             + "\"ReceiveInfo\":{\"ReceiveName\":\"R\",\"ReceiveMobile\":\"138\",\"ReceiveProvince\":\"Guangdong\",\"ReceiveCity\":\"Shenzhen\",\"ReceiveDistrict\":\"Futian\",\"ReceiveAddress\":\"Road 1\"},"
             + "\"ProductInfos\":[{\"ProductName\":\"Tea\",\"ProductCount\":1,\"ProductPrice\":10}],\"AddedServices\":[]}";
 
-        private static JObject Number(string token, string key, string order = "TR")
+        private static JObject Number(string token, string key, string order = "TR", string express = "SF")
         {
-            return JObject.Parse(new ProxyServiceApi().GetExpressCompanyCode("SF", Request.Replace("{0}", order), "", token, key));
+            return JObject.Parse(new ProxyServiceApi().GetExpressCompanyCode(express, Request.Replace("{0}", order), "", token, key));
         }
 
         [Fact]
@@ -36,6 +36,22 @@ namespace Beyond.Tests
             Assert.Equal(order, (string)number["OrderCode"]);
             Assert.NotEmpty((string)number["TrackingNumer"]);
             Assert.Equal(new[] { "1", "4" }, new PDAApi().GetList<Log_TransportFromForAPI>(a => a.TransportOrderCode == order && a.APIMethod == "GetExpressCompanyCode").Select(a => a.ReturnStatus).OrderBy(a => a));
+        }
+
+        [Fact]
+        public void GetExpressCompanyCode_gets_EMS_and_YunDa_numbers_from_the_services_their_interface_rows_name()
+        {
+            new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "EMS", GetDeliveryCodeUrl = "http://127.0.0.1:8099/ems?method={0}", DeleteUser = 0 });
+            new PDAApi().Add(new Sys_ThirdDeliveryInterfaceConfig { InterfaceCode = "YUNDANEW", GetDeliveryCodeUrl = "http://127.0.0.1:8099/waybill", DeleteUser = 0 });
+            foreach (string express in new[] { "EMS", "YUNDANEW" })
+            {
+                string order = Rows.Code("TR");
+                var answer = Number(Rows.Platform("K"), "K", order, express);
+                Assert.True((bool)answer["BoolOut"], (string)answer["StrOut"]);
+                var number = JObject.Parse((string)answer["StrOut"]);
+                Assert.Equal(order, (string)number["OrderCode"]);
+                Assert.NotEmpty((string)number["TrackingNumer"]);
+            }
         }
 
         [Fact]

@@ -123,7 +123,7 @@ namespace Beyond.Business.Agent
                 case EnumTrackingNumberType.YUNDA:          //韵达
                     return new TtkdClientNew(new Beyond.Param.Request.Ttkd.TtkdRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.YUNDANEW:       //韵达
-                    return new YundaAPIClientNew().GetTrackingNumber(request);
+                    return new YundaAPIClientNew(InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.ST11:    // 申通
                     return new StClient(new Beyond.Param.Request.St.StRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
 
@@ -131,7 +131,7 @@ namespace Beyond.Business.Agent
                 case EnumTrackingNumberType.YTYUNDAEE:       //邮政EMS/yt
                     return new YtIntlClient(new Beyond.Param.Request.Yt.YtIntlRequest(), InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 case EnumTrackingNumberType.EMS:             //EMS
-                    return new DgmemsAPIClient().GetTrackingNumber(request);
+                    return new DgmemsAPIClient(InterfaceConfig.GetDeliveryCodeUrl).GetTrackingNumber(request);
                 #endregion
 
                 case EnumTrackingNumberType.YTYUNDA:      //圆通

@@ -88,7 +88,7 @@ namespace Beyond.Business.Agent
                     }
                 case EnumTrackingNumberType.YD:
                     {
-                        return (new YundaAPIClientNew()).GetTrackingNumber(request);
+                        return (new YundaAPIClientNew(InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.SAKAWA:
                     {
@@ -124,7 +124,7 @@ namespace Beyond.Business.Agent
                     }
                 case EnumTrackingNumberType.EMS:
                     {
-                        return (new DgmemsAPIClient()).GetTrackingNumber(request);
+                        return (new DgmemsAPIClient(InterfaceConfig.GetDeliveryCodeUrl)).GetTrackingNumber(request);
                     }
                 case EnumTrackingNumberType.FZPOST:
                     {

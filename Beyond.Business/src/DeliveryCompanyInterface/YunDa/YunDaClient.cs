@@ -27,10 +27,11 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDa
         private readonly YundaRequestNew _ydRequest;
         private readonly string _url = "";
 
-        /// <summary>
-        /// Posts to _url, which is never assigned and stays empty, so the target depends on how
-        /// HttpHelperAgent5 handles an empty address.
-        /// </summary>
+        public YundaAPIClientNew(string url)
+        {
+            _url = url;
+        }
+
         public TrackingResponse<YundaResponseNew> GetTrackingNumber(YundaRequestNew _ydRequest)
         {
             var requestjson = JsonConvert.SerializeObject(_ydRequest);

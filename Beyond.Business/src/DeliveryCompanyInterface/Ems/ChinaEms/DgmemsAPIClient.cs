@@ -26,6 +26,10 @@ namespace Beyond.Business.DeliveryCompanyInterface.Ems.ChinaEms
 
         private readonly ChinaEmsGetShippingNumberRequest _emsRequest;
 
+        public DgmemsAPIClient(string url)
+        {
+            _url = url;
+        }
 
         /// <summary>
         /// Maps the receiver city through the AddressMapping setting; an exact city key wins over a
