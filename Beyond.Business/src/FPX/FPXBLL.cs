@@ -51,7 +51,7 @@ namespace Beyond.Business.FPX
                     {
                         packageCode = transportOrderMst.TransportOrderID.ToString(),
                         shippingNo = transportOrderMst.TransportOrderCode,
-                        consignee = transportOrderMst.Mobile,
+                        consignee = transportOrderMst.TrueName,
                         deliveryDistrict = transportOrderMst.AreaName,
                         deliveryType = "NOR",
                         address = transportOrderMst.AreaName,
