@@ -62,15 +62,10 @@ namespace Beyond.Business.API.RebatesMe
             strResult.AppendFormat("<error_desc>{0}</error_desc>", error_msg);
             strResult.Append("</result>");
 
-            if (!string.IsNullOrEmpty(debugMsg))
-            {
-                strResult = new StringBuilder(debugMsg);
-            }
-
             logData.ErrorCode = errorCode;
             logData.ErrorDesc = error_msg;
             logData.RequestState = (100 == errorCode || 105 == errorCode) ? 1 : 0;
-            logData.ResponseXml = strResult.ToString();
+            logData.ResponseXml = string.IsNullOrEmpty(debugMsg) ? strResult.ToString() : debugMsg;
             int eff = Add(logData);
             if (eff <= 0)
             {
@@ -320,15 +315,10 @@ namespace Beyond.Business.API.RebatesMe
             strResult.AppendFormat("<error_desc>{0}</error_desc>", error_msg);
             strResult.Append("</result>");
 
-            if (!string.IsNullOrEmpty(debugMsg))
-            {
-                strResult = new StringBuilder(debugMsg);
-            }
-
             logData.ErrorCode = errorCode;
             logData.ErrorDesc = error_msg;
             logData.RequestState = 100 == errorCode ? 1 : 0;
-            logData.ResponseXml = strResult.ToString();
+            logData.ResponseXml = string.IsNullOrEmpty(debugMsg) ? strResult.ToString() : debugMsg;
             Add(logData);
 
             return strResult.ToString();
