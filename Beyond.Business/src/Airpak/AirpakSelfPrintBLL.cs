@@ -64,6 +64,11 @@ namespace Beyond.Business.Airpak
                 throw new Exception("该客户没有此转运单权限！");
             }
 
+            if (userInfo.ChildUserOrderRight != 1 && userInfo.ChildUserOrderRight != 2 && userInfo.UserID != (int)entityMst.CreateUser)
+            {
+                throw new Exception("该客户没有此转运单权限！");
+            }
+
             List<TR_TransportFromItem> products = base.GetList<TR_TransportFromItem>(where:new WhereClip<TR_TransportFromItem>(p => p.TransportFormMstID == transportFormMstId));
 
             if (products == null || products.Count == 0)
