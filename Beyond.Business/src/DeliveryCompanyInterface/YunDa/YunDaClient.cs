@@ -25,7 +25,7 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDa
     {
         private const string ChannelCode = "YD";
         private readonly YundaRequestNew _ydRequest;
-        private readonly string _url = "";
+        private readonly string _url;
 
         public YundaAPIClientNew(string url)
         {
