@@ -100,9 +100,8 @@ namespace Beyond.Business.Common
                 // equal to the balance is allowed: 30 + 50 - 80 = 0 is not short.
                 if ((mst.RefundAmount + mst.UnRefundAmount - totalAmount) < 0)//快递余额不足
                 {
-                    // This branch writes problem-case records and flags but takes no money. It
-                    // still returns Success once the flags are queued, so callers must check the
-                    // order's PayFlag rather than the returned status alone.
+                    // This branch writes problem-case records and flags but takes no money, so it
+                    // returns BalanceNotEnough once the flags are committed.
                     result.Status = ResultType.BalanceNotEnough;
 
                     if (fromMstList.Any())
@@ -179,10 +178,10 @@ namespace Beyond.Business.Common
                         }
                     }
                     
-                    // This sets a status and falls through to the commit below, so this branch's
-                    // queued records are passed to the TransactionScopeHandler update.
-                    result.Status = ResultType.Success;
-                    result.Message = "扣费成功,TransportOrderCode：" + orderMst.TransportOrderCode + "";
+                    // This keeps the short-balance status and falls through to the commit below, so
+                    // this branch's queued records are passed to the TransactionScopeHandler update.
+                    result.Status = ResultType.BalanceNotEnough;
+                    result.Message = "扣费失败，用户余额不足TransportOrderCode：" + orderMst.TransportOrderCode + "";
                 }
                 else
                 {
@@ -404,9 +403,9 @@ namespace Beyond.Business.Common
                result.Status = ResultType.ServiceExecptionError;
                result.Message = "扣费失败，"+errMsg;
            }
-           else
+           else if (result.Status != ResultType.BalanceNotEnough)
            {
-               // Success is reported only when the transaction commit succeeds.
+               // Success is reported only when the transaction commit succeeds and money was taken.
                result.Status = ResultType.Success;
            }
 
