@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Beyond.Business.API;
 using Beyond.Entity.DBEntity;
 using Beyond.TaoBao.API;
@@ -20,8 +21,10 @@ namespace Beyond.Tests
             int productId = api.AddReturnID(new Tst_TransportChannel { ChannelCode = Rows.Code("P"), ChannelName = "Rush Air", StatusFlag = 1, DeleteUser = 0 });
             api.Add(new Adm_RearfreightConfig { WareHoseId = house, ChannelId = courierId, ProductId = productId, SupportClaimRush = true, DeleteUser = 0 });
             api.Add(new Adm_RearfreightConfig { WareHoseId = house, ChannelId = courierId, ProductId = productId, SupportClaimRush = false, DeleteUser = 0 });
+            api.Add(new Adm_RearfreightConfig { WareHoseId = house, ChannelId = courierId, ProductId = -productId, SupportClaimRush = true, DeleteUser = 0 });
             var rows = JArray.Parse(new WareHouseAPIV1().GetTupleData("WH-LOCAL-KEY", house));
-            var row = Assert.Single(rows);
+            Assert.Equal("", (string)rows.Single(r => (int)r["Item4"] == -productId)["Item2"]);
+            var row = rows.Single(r => (int)r["Item4"] == productId);
             Assert.Equal(courier, (string)row["Item1"]);
             Assert.Equal("Rush Air", (string)row["Item2"]);
             Assert.Equal(productId, (int)row["Item4"]);

@@ -42,13 +42,14 @@ namespace Beyond.Business.Admin
             {
                 //物流公司英文编码
                 var expCompanyCode =
-                    list.FirstOrDefault(a => a.ChannelID == item.ChannelId).ChannelCode;
+                    list.FirstOrDefault(a => a.ChannelID == item.ChannelId)?.ChannelCode;
 
                 //物流产品中文名
                 var prodName =
-                    list.FirstOrDefault(a => a.ChannelID == item.ProductId).ChannelName;
+                    list.FirstOrDefault(a => a.ChannelID == item.ProductId)?.ChannelName;
 
-                    // Each tuple holds the courier code, the product name (empty if null), an
+                    // Each tuple holds the courier code (null when the channel is not in the
+                    // list), the product name (empty if null or not in the list), an
                     // always-empty third value, the product id (0 if null) and the warehouse id (0
                     // if null).
                     yield return
