@@ -1,15 +1,17 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Beyond.API;
 using Beyond.Business.API;
 using Beyond.Business.Common;
 using Beyond.Entity.DBEntity;
+using Beyond.Entity.Transport;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Beyond.Tests
 {
-    /// <summary>Agent client login and express codes (AgentPlayAPI.Post_Login, Post_GetExpressCode to AgentPlayAPIBLL).</summary>
+    /// <summary>Agent client login, forecasts and express codes (AgentPlayAPI.Post_Login, Input_UploadForecast, Post_GetExpressCode to AgentPlayAPIBLL).</summary>
     public class AgentClientTests
     {
         [Fact]
@@ -26,6 +28,19 @@ namespace Beyond.Tests
             Assert.Equal(member.UserCode, (string)user["UserCode"]);
             Assert.Null((string)user["Password"]);
             Assert.NotNull(new PDAApi().Get<Log_UserInfo>(a => a.UserID == id));
+        }
+
+        [Fact]
+        public void Input_UploadForecast_files_a_forecast_that_has_no_courier_number_yet()
+        {
+            string name = Rows.Code("UF");
+            int catalog = new PDAApi().AddReturnID(new Tst_Catalog { CatalogName = "Toys", IDPath = "1" });
+            var item = new TR_TransportFromItem { ProductCatalogID = catalog, ProductName = "Robot", ProductNum = 2, ProductUnitPrice = 3.5m };
+            var forecast = new TransportParam { TransportFromMst = new TR_TransportFromMst { TransportFormName = name, UserCode = "U1", WarehouseID = 4, Weight = 1.5m }, TransportFromDtl = new TR_TransportFromDtl(), TransportFromAttr = new Tr_TransportFromAttr(), TransportFromItemList = new List<TR_TransportFromItem> { item } };
+            string answer = null;
+            Http.Run("/API/AgentPlayAPI.asmx", "", c => answer = new AgentPlayAPI().Input_UploadForecast(new List<TransportParam> { forecast }));
+            Assert.True((bool)JObject.Parse(answer)["BoolOut"], answer);
+            Assert.Equal(7m, new PDAApi().Get<TR_TransportFromMst>(a => a.TransportFormName == name && a.DeleteUser == 0).ProductPriceEXR);
         }
 
         [Fact]

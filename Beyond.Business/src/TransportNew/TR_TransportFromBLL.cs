@@ -957,10 +957,10 @@ namespace Beyond.Business.TransportNew
             // OSDeliveryCode is cut to its trailing part when it has one of two fixed lengths. A
             // 30-character code loses its first 8 characters and keeps the last 22. A 34-character
             // code loses its first 22 and keeps the last 12. After the first cut the code is 22
-            // long, so the second rule cannot also apply. The duplicate check below runs on the
-            // trimmed code.
-            if (param.TransportFromMst.OSDeliveryCode.Length == 30) param.TransportFromMst.OSDeliveryCode = param.TransportFromMst.OSDeliveryCode.Remove(0, 8);
-            if (param.TransportFromMst.OSDeliveryCode.Length == 34) param.TransportFromMst.OSDeliveryCode = param.TransportFromMst.OSDeliveryCode.Remove(0, 22);
+            // long, so the second rule cannot also apply. A null code is left as it is. The
+            // duplicate check below runs on the trimmed code.
+            if (param.TransportFromMst.OSDeliveryCode?.Length == 30) param.TransportFromMst.OSDeliveryCode = param.TransportFromMst.OSDeliveryCode.Remove(0, 8);
+            if (param.TransportFromMst.OSDeliveryCode?.Length == 34) param.TransportFromMst.OSDeliveryCode = param.TransportFromMst.OSDeliveryCode.Remove(0, 22);
 
             // A code only counts as a duplicate if it belongs to a master that is not deleted
             // (DeleteUser 0) and not cancelled (StatusFlag -3). A cancelled pre-alert therefore
