@@ -52,6 +52,7 @@ namespace Beyond.Tests
                 Assert.Equal(order, (string)number["OrderCode"]);
                 Assert.NotEmpty((string)number["TrackingNumer"]);
             }
+            Assert.Single(System.Net.ServicePointManager.ServerCertificateValidationCallback.GetInvocationList());
         }
 
         [Fact]

@@ -150,7 +150,7 @@ namespace Beyond.Business.Common
         /// <returns></returns>
         public string DoPost(String url, String uploadData, String contectType, int? timeOut = null)
         {
-            // Each call adds another handler to the process-wide validation callback.
+            // Sets the process-wide validation callback to this one handler on each call.
             SetCertificatePolicy(); // 验证服务器证书回调自动验证 
 
             if (url.Contains("https"))
@@ -386,7 +386,7 @@ namespace Beyond.Business.Common
         /// </summary>
         public static void SetCertificatePolicy()
         {
-            ServicePointManager.ServerCertificateValidationCallback += RemoteCertificateValidate;
+            ServicePointManager.ServerCertificateValidationCallback = RemoteCertificateValidate;
         }
 
         /// <summary>
