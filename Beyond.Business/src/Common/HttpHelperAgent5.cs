@@ -235,8 +235,8 @@ namespace Beyond.Business.Common
             reqStream.Close();
 
             HttpWebResponse rsp = (HttpWebResponse)req.GetResponse();
-            // GetEncoding throws if the response declares no usable charset.
-            Encoding encoding = Encoding.GetEncoding(rsp.CharacterSet);
+            // A response that declares no charset is read as UTF-8, the encoding of the request.
+            Encoding encoding = string.IsNullOrEmpty(rsp.CharacterSet) ? Encoding.UTF8 : Encoding.GetEncoding(rsp.CharacterSet);
             return GetResponseAsString(rsp, encoding);
         }
 
