@@ -17,12 +17,14 @@ namespace Beyond.Tests
         {
             string house = Rows.Code("W");
             string uid = new EncryptCore().Encrypt("7", "WH-LOCAL-KEY", "WH-LOCAL-KEY");
-            var json = "{\"StrOPUserID\":\"" + uid + "\",\"WarehouseID\":4,\"WarehouseCode\":\"" + house + "\",\"DestinationPort\":\"HKG\"}";
+            var json = "{\"StrOPUserID\":\"" + uid + "\",\"WarehouseID\":4,\"WarehouseCode\":\"" + house + "\",\"DestinationPort\":\"GZG\"}";
             var answer = JObject.Parse(new WareHouseAPIV1().CreateLogisticsTransferMst("WH-LOCAL-KEY", json));
             Assert.True((bool)answer["BoolOut"], (string)answer["ErrMsg"]);
             string code = house + DateTime.Now.ToString("yyMMdd") + "01";
             Assert.Equal(code, (string)answer["StrOut"]);
-            Assert.Equal(7, new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == code).CreateUser);
+            var bill = new PDAApi().Get<Tst_LogisticsTransferMst>(a => a.LogisticsTransferMstCode == code);
+            Assert.Equal(7, bill.CreateUser);
+            Assert.Equal(1, bill.Customs);
             Assert.Equal("请登录后再操作", (string)JObject.Parse(new WareHouseAPIV1().CreateLogisticsTransferMst("WH-LOCAL-KEY", json.Replace(uid, "bad")))["ErrMsg"]);
         }
 

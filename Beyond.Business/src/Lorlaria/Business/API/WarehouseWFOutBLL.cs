@@ -169,8 +169,8 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             
 
             Tst_LogisticsTransferMst entity = new Tst_LogisticsTransferMst();
-            // inputData is read by position: 0 batch code, 1 logistics ID, 2 user, 3 customs/port
-            // code, 4 virtual warehouse, 5 destination, 6 single-order flag text, 7 optional
+            // inputData is read by position: 0 batch code, 1 logistics ID, 2 user, 3 destination/port
+            // ID, 4 virtual warehouse, 5 destination customs code, 6 single-order flag text, 7 optional
             // port-express marker. It must hold at least 8 items.
             entity.LogisticsTransferMstCode = inputData[0].ToString();
             entity.LogisticsID = new System.Nullable<int>(BeyondV3.Utility.Utils.StrToInt(inputData[1]));
@@ -178,9 +178,9 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
             entity.StatusFlag = new System.Nullable<short>((short)Beyond.Param.Enum.EnumStatusFlag.UnComplete);
             entity.InterDeliveryCode = "";
             entity.BagNum = new System.Nullable<int>(0);
-            // inputData[3] goes through GetCustoms here, but it is also parsed as an int for the
-            // port express ID below. Any code GetCustoms does not list maps to 0.
-            entity.Customs = new System.Nullable<int>(this.GetCustoms(inputData[3].ToString()));
+            // The customs code in inputData[5] (the destination port) goes through GetCustoms;
+            // inputData[3] is the numeric ID parsed below. Any code GetCustoms does not list maps to 0.
+            entity.Customs = new System.Nullable<int>(this.GetCustoms(inputData[5].ToString()));
             entity.DirectMail = new System.Nullable<bool>(false);
             entity.FromNum = new System.Nullable<int>(0);
             entity.OrderNum = new System.Nullable<int>(0);
@@ -210,8 +210,7 @@ WHERE   t.LogisticsTransferDtlCode = @LogisticsTransferDtlCode;
                 entity.EmsBatchNo = attrBL.GetEmsBatchNo(sChannelCode);
             }
 
-            // int.Parse throws on non-numeric text, so a letter code in inputData[3] fails here
-            // even though GetCustoms accepted it above.
+            // int.Parse throws on non-numeric text in inputData[3].
             int portExpressID = int.Parse(inputData[3].ToString());
             System.Nullable<int> logisticsID2 = new System.Nullable<int>(int.Parse(inputData[1].ToString()));
             // When inputData[7] is given, its value is ignored and PortExpressID is fixed at 1.
