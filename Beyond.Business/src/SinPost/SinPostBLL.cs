@@ -324,9 +324,7 @@ namespace Beyond.Business.SinPost
                                     ///子包裹编辑后要修改订单状态
                                     transportFromMst.PackageState = (int)Logistics_PackageState.packageCreatedFromIC;
 
-                                    // Only ExternalCode is passed to Edit, so the create time and
-                                    // package state set above may not be saved.
-                                    Edit(transportFromMst, "ExternalCode");
+                                    Edit(transportFromMst, "ExternalCode", "LogisticOrderCreateTime", "PackageState");
 
                                     ///修改物流单跳转状态
                                     entity.TransferStatus = 20;
