@@ -125,13 +125,13 @@ namespace Beyond.Business.SinPost
 
                                     // Catalog English names are joined with ';' into
                                     // TransportFormMstCodes, while TransportFormMstCode holds the
-                                    // joined IDs.
+                                    // transport order code that ConfirmForecast looks up.
                                     var catalogs = GetList<Tst_Catalog>(c => catalogIds.Contains(c.CatalogID.Value)).Select(a => a.EnglishName).ToArray();
                                     //生成出仓预报
                                     Catalog transportFormMst = new Catalog()
                                     {
                                         ExternalCode = requestResult.RefrenceCode,
-                                        TransportFormMstCode = string.Join(";", formMstIds)
+                                        TransportFormMstCode = transportOrderCode
                                         ,
                                         TransportFormMstCodes = string.Join(";", catalogs)
                                         ,

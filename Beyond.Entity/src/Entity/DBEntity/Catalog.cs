@@ -49,7 +49,7 @@ namespace Beyond.Entity.DBEntity
 
 		private string  _transportFormMstCode;
 		/// <summary>
-		/// 出仓指令(TR_TransportFromMst)ID，多个以;分隔
+		/// 出仓指令(TR_TransportFromMst)的转运单号
 		/// </summary>
 		[ColumnMapping(Name="TransportFormMstCode")]
 		public string TransportFormMstCode
