@@ -212,13 +212,13 @@ namespace Beyond.Business.TransportNew
                 return rp;
             }
             Beyond.Entity.DBEntity.TR_TransportFromMst tst_TransportFromMst = new Beyond.Entity.DBEntity.TR_TransportFromMst();
-            // The written flag follows the current one: 0 stays 0 and any nonzero value is written
-            // as 1. The log text uses the same test. IndemnityFlag must have a value, because
-            // .Value is read directly.
+            // The flag is switched: 0 is written as 1 and any nonzero value as 0. The log text
+            // follows the written flag. IndemnityFlag must have a value, because .Value is read
+            // directly.
             if (tst_TransportFromMstGet.IndemnityFlag.Value == 0)
-                tst_TransportFromMst.IndemnityFlag = 0;
-            else
                 tst_TransportFromMst.IndemnityFlag = 1;
+            else
+                tst_TransportFromMst.IndemnityFlag = 0;
 
             rp.BoolOut = this.Edit<Beyond.Entity.DBEntity.TR_TransportFromMst>(tst_TransportFromMst, new WhereClip<Beyond.Entity.DBEntity.TR_TransportFromMst>(a => a.TransportFormMstID == param.IntIn)) > 0;
             if (rp.BoolOut)
@@ -230,7 +230,7 @@ namespace Beyond.Business.TransportNew
                 entity.OrderCode = "";
                 entity.RelateID = param.IntIn;
                 entity.RelateType = 0;
-                entity.Remarks = tst_TransportFromMstGet.IndemnityFlag.Value == 0 ? "更新为未赔付状态" : "更新为已赔付状态";
+                entity.Remarks = tst_TransportFromMst.IndemnityFlag.Value == 0 ? "更新为未赔付状态" : "更新为已赔付状态";
                 new Beyond.Business.Log.Log_OrderLogBLL().Insert(entity);
             }
             return rp;
