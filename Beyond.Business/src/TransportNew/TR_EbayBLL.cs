@@ -168,11 +168,12 @@ namespace Beyond.Business.TransportNew
                         //这是生成预报单的开始
                         TransactionScopeEntity entity = new TransactionScopeEntity();
                         Logger.Info("大包裹号：" + item.PackageNumber + "订单：" + item.OSDeliveryCode + "生成预报单开始" + System.DateTime.Now);
-                        // A failure is only logged. Processing continues and the transfer-order
-                        // step runs anyway.
+                        // A failure is logged and makes the result false. Processing continues and
+                        // the transfer-order step runs anyway.
                         var rlt = new TR_TransportFromBLL().SaveTransportFrom(tff);
                         if (!rlt.BoolOut)
                         {
+                            result = false;
                             Logger.Info("生成预报单错误信息：" + rlt.StrOut);
                         }
                         Logger.Info("生成预报单结束" + System.DateTime.Now);
@@ -211,6 +212,7 @@ namespace Beyond.Business.TransportNew
                         var rltnew = new TR_TransportOrderBLL().NewTransNewOderEbay(isparam);
                         if (!rltnew.BoolOut)
                         {
+                            result = false;
                             Logger.Info("生成转运单错误信息：" + rltnew.StrOut);
                         }
                         Logger.Info("生成转运单结束" + System.DateTime.Now);
@@ -222,7 +224,7 @@ namespace Beyond.Business.TransportNew
                         if (rlt.BoolOut && rltnew.BoolOut)
                         {
                             var fromEntity = new TR_TransportFromBLL().GetFromMstEntityByDeliveryCode(tffm.OSDeliveryCode);
-                            SavaAllInfo(entity, item, fromEntity, userId);
+                            result = SavaAllInfo(entity, item, fromEntity, userId) && result;
 
 
                         }
@@ -237,7 +239,7 @@ namespace Beyond.Business.TransportNew
                     // Any exception ends the loop. Orders processed before it keep their changes.
                     throw new Exception(e.ToString());
                 }
-                // Reflects BindData only, not whether the individual orders succeeded.
+                // False when BindData or any order's forecast, transfer order or update failed.
                 return result;
             }
             else
