@@ -58,15 +58,16 @@ namespace QUADARIO.EntityDto
             if(string.IsNullOrEmpty(countryName)) return 1;
 
             // The name is trimmed before every comparison. Only Singapore and Malaysia also match
-            // English names, ignoring case; the other countries match only their Chinese names.
-            // Hongkong (7) and America (8) are never returned, so, for example, "Hong Kong" gives
-            // 1.
+            // English names, ignoring case; the other countries match only their Chinese names,
+            // so, for example, "Hong Kong" gives 1.
             if (countryName.Trim() == "中国") return 1;
             else if (countryName.Trim() == "新加坡" || countryName.Trim().ToUpper() == "SINGAPORE") return 2;
             else if (countryName.Trim() == "马来西亚" || countryName.Trim().ToUpper() == "MALAYSIA") return 3;
             else if (countryName.Trim() == "俄罗斯") return 4;
             else if (countryName.Trim() == "澳大利亚") return 5;
             else if (countryName.Trim() == "新西兰") return 6;
+            else if (countryName.Trim() == "香港") return 7;
+            else if (countryName.Trim() == "美国") return 8;
             else return 1;
         }
     }

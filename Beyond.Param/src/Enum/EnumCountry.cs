@@ -50,6 +50,8 @@ namespace Beyond.Param.Enum
             if (CountryName.Trim() == "俄罗斯") return Russia;
             if (CountryName.Trim() == "澳大利亚") return Australia;
             if (CountryName.Trim() == "新西兰") return NewZealand;
+            if (CountryName.Trim() == "香港") return Hongkong;
+            if (CountryName.Trim() == "美国") return America;
             // Any text not matched above falls back to china instead of signalling failure.
             return china;
         }
