@@ -202,21 +202,23 @@ namespace Beyond.Business.DeliveryCompanyInterface.YunDa
             CheckRequestParam(request);
             var trackingNumberResponsesList = new List<TrackingNumberResponse>();
             var trackingResult = DoYunDaResponses(request, _url);
-            var i = trackingResult.Responses;
-            var response = new TrackingNumberResponse
+            foreach (var i in trackingResult.Responses)
             {
-                OrderCode = i.OrderSerialNo,
-                IsSuccess = i.Status.Trim() == "1"
-            };
-            if (response.IsSuccess)
-            {
-                response.TrackingNumer = i.MailNo;
+                var response = new TrackingNumberResponse
+                {
+                    OrderCode = i.OrderSerialNo,
+                    IsSuccess = i.Status.Trim() == "1"
+                };
+                if (response.IsSuccess)
+                {
+                    response.TrackingNumer = i.MailNo;
+                }
+                else
+                {
+                    response.ReturnMessage = i.Msg;
+                }
+                trackingNumberResponsesList.Add(response);
             }
-            else
-            {
-                response.ReturnMessage = i.Msg;
-            }
-            trackingNumberResponsesList.Add(response);
             return trackingNumberResponsesList;
         }
 

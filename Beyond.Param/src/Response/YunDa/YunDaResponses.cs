@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Xml.Serialization;
 
 namespace Beyond.Param.Response.YunDa
 {
     /// <summary>
-    /// Shares the XML root "responses" with YunDaSingleReponse; both bind the same single
-    /// "response" element.
+    /// Shares the XML root "responses" with YunDaSingleReponse, which binds a single "response"
+    /// element; this class binds every "response" element, one per order.
     /// </summary>
     [Serializable]
     [XmlRoot(ElementName = "responses")]
@@ -14,12 +15,12 @@ namespace Beyond.Param.Response.YunDa
         /// <summary>
         /// Null when the "response" element is missing.
         /// </summary>
-        private YunDaResponse _response=null;
+        private List<YunDaResponse> _response=null;
         /// <summary>
         /// 请求报文体
         /// </summary>
         [XmlElement("response")]
-        public YunDaResponse Responses
+        public List<YunDaResponse> Responses
         {
             get { return _response; }
             set { _response = value; }
