@@ -483,19 +483,19 @@ namespace Lorlaria.Business.CommonWaybill.Common
                             }
                             if (tempStr.ToString().Contains("#totalPrice#"))
                             {
-                                // #totalPrice# here is the sum of unit prices without quantities,
-                                // while #packageTotalPrice# includes quantities.
-                                tempStr.Replace("#totalPrice#", request.ProductInfos.Count > 0 ? request.ProductInfos.Sum(x => x.ProductPrice).ToString() : "");
+                                // #totalPrice# is price times count in the request currency, while
+                                // #packageTotalPrice# is the same total converted.
+                                tempStr.Replace("#totalPrice#", request.ProductInfos.Count > 0 ? request.ProductInfos.Sum(x => x.ProductPrice * x.ProductCount).ToString() : "");
                             }
                             if (tempStr.ToString().Contains("#totalVNDPrice#"))
                             {
-                                vndPrice = request.ProductInfos.Sum(x => x.ProductPrice);
+                                vndPrice = request.ProductInfos.Sum(x => x.ProductPrice * x.ProductCount);
                                 vndPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(vndPrice, currencyEnum, 14);
                                 tempStr.Replace("#totalVNDPrice#", vndPrice.ToString());
                             }
                             if (tempStr.ToString().Contains("#totalRMBPrice#"))
                             {
-                                unitRMBPrice = request.ProductInfos.Sum(x => x.ProductPrice);
+                                unitRMBPrice = request.ProductInfos.Sum(x => x.ProductPrice * x.ProductCount);
                                 unitRMBPrice = new Fin_ExchangeRateBLL().MoneyCurrencyConverter(unitRMBPrice, currencyEnum, 1);
                                 tempStr.Replace("#totalRMBPrice#", unitRMBPrice.ToString());
                             }
