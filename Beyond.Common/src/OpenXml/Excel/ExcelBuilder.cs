@@ -151,9 +151,9 @@ namespace Beyond.OpenXml.Excel
                 // 输入列表数据
                 foreach (XmlNode itemNode in nodes)
                 {
-                    // Each item goes on the next row below the template row, with cell text taken
-                    // from that item.
-                    var currentRow = this.CopyRow(itemNode, modeSheet, buildMcells, modeRow, modeRow.RowIndex.Value + outputRows,true);
+                    // Each item goes on the next row below the template row, shifted by the rows
+                    // earlier lists added, with cell text taken from that item.
+                    var currentRow = this.CopyRow(itemNode, modeSheet, buildMcells, modeRow, modeRow.RowIndex.Value + this.AddRowCount.Value + outputRows,true);
 
                     sheetData.Append(currentRow);
                     
@@ -190,7 +190,7 @@ namespace Beyond.OpenXml.Excel
                     {
                         // With fewer items than the area, the leftover rows are still written from
                         // the template with empty values, so the layout keeps its full height.
-                        var currentRow = this.CopyRow(null, modeSheet, buildMcells, modeRow, modeRow.RowIndex.Value + outputRows+(uint)i, true);
+                        var currentRow = this.CopyRow(null, modeSheet, buildMcells, modeRow, modeRow.RowIndex.Value + this.AddRowCount.Value + outputRows+(uint)i, true);
                         // 将输出excle行追加到最新输出excle行后
 
                         sheetData.Append(currentRow);
