@@ -159,9 +159,9 @@ namespace Beyond.Business.Common
 		{
 			bool result = false;
 
-			// Every group in this pattern can match zero characters, so Match succeeds on any
-			// non-null string.
-			string pattern = @"(((([?](\w)+){1}[=]*))*((\w)+){1}([\&](\w)+[\=](\w)+)*)*";
+			// The whole string must be a scheme (http, https or ftp), "://", a host and an
+			// optional path and query without spaces.
+			string pattern = @"^(https?|ftp)://[^\s/?#]+\S*$";
 			Regex reg = new Regex(pattern);
 			Match math = reg.Match(url);
 			if (math.Success)
