@@ -87,13 +87,14 @@ namespace Beyond.Common
             }
             else if (MarketingPrice >= 0 && (MarketingBeginDate <= DateTime.Now || MarketingBeginDate == DATEBEGIN) && (MarketingEndDate >= DateTime.Now || MarketingEndDate == DATEBEGIN) && Limit != 0)
             {
-                if (OutSideLimitPrice > ProductPrice.Value)
+                // As in GetPrice, an outside-limit price above the campaign price replaces it.
+                if (OutSideLimitPrice > MarketingPrice.Value)
                 {
-                    returnFal = true;
+                    returnFal = false;
                 }
                 else
                 {
-                    returnFal = false;
+                    returnFal = true;
                 }
             }
             else
