@@ -10,9 +10,8 @@ namespace Beyond.Common
     public class BarcodeHelper
     {
         /// <summary>
-        /// Writes a Code 128 barcode to path. width and height are ignored, so the writer uses its
-        /// default size. Any failure, such as characters Code 128 can't encode or a bad path, is
-        /// swallowed, and no file is written.
+        /// Writes a Code 128 barcode of the given width and height to path. Any failure, such as
+        /// characters Code 128 can't encode or a bad path, is swallowed, and no file is written.
         /// </summary>
         public static void makeBarcode128BmpFile(string path, string code, int width, int height)
         {
@@ -24,6 +23,8 @@ namespace Beyond.Common
 
                 // PureBarcode leaves out the human-readable text under the bars.
                 writer2.Options.PureBarcode = true;
+                writer2.Options.Width = width;
+                writer2.Options.Height = height;
 
                 Bitmap image = writer2.Write(code);
                 // Saved in JPEG format whatever the file extension in path.
@@ -36,8 +37,7 @@ namespace Beyond.Common
 
 
         /// <summary>
-        /// Same as makeBarcode128BmpFile but returns the bitmap; null means encoding failed. width
-        /// and height are not used.
+        /// Same as makeBarcode128BmpFile but returns the bitmap; null means encoding failed.
         /// </summary>
         public static Bitmap makeBarcode128(string code, int width, int height)
         {
@@ -48,6 +48,8 @@ namespace Beyond.Common
                 BarcodeWriter writer2 = writer;
 
                 writer2.Options.PureBarcode = true;
+                writer2.Options.Width = width;
+                writer2.Options.Height = height;
                 return writer2.Write(code);
             }
             catch (Exception)
