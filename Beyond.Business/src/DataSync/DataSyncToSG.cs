@@ -101,7 +101,7 @@ namespace Beyond.Business.DataSync
             sb.Append("}");
 
             // Post returns the response body or an exception message, and the result here is never
-            // checked, so a failed push goes unnoticed apart from the timing log.
+            // checked; a failed push is recorded in the track log by Post.
             var header = HttpHelper.Post(sb.ToString(), api);
         }
 

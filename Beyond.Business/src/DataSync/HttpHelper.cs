@@ -28,7 +28,7 @@ namespace Beyond.Business.DataSync
             {
                 // Post never throws: any failure, including a bad URL, a timeout or an HTTP error
                 // status, comes back as the exception message in place of the response body, and
-                // callers cannot tell the two apart.
+                // is written to the track log with the URL and the posted data.
                 byte[] data = Encoding.GetEncoding(encode).GetBytes(param); //转换编码
                 HttpWebRequest http = (HttpWebRequest)WebRequest.Create(url);    //创建http关联带接口
                 http.Method = "POST";                    //设置请求方式
@@ -54,6 +54,14 @@ namespace Beyond.Business.DataSync
             }
             catch (Exception e)
             {
+                LogMonitor.InsertTrackLog(new TrackLogInfo
+                {
+                    Context = param,
+                    Remake = $"URL：{url}，异常信息：{e}",
+                    IsNew = true,
+                    Method = "PostError",
+                    Suffix = "PostError",
+                });
                 returnvalue = e.Message;
             }
             return returnvalue;
