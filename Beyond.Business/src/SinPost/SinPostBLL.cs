@@ -66,8 +66,6 @@ namespace Beyond.Business.SinPost
                                 return new WorkResult(result);
                             }
 
-                            var formMstIds = transportFromMsts.Select(a => a.TransportFormMstID.Value).ToArray();
-
                             // Names, codes and items come from the first outbound instruction
                             // only, while price and weight are summed over all of them.
                             var item = Get<TR_TransportFromMst>(q => q.TransportFormMstID == transportFromMsts[0].TransportFormMstID);
